@@ -1,16 +1,11 @@
 using UnityEngine;
 using Zenvavan.Core;
-using Zenvavan.Game.Player;
 using Zenvavan.Game.UI;
 using Zenvavan.Framework.Network;
 using Zenvavan.Game.UI.OutPlay;
-using Zenvavan.Game.UI.Ingame;
 using Zenvavan.Framework;
-using Zenvavan.Game.UI.Inventory;
 using Zenvavan.Framework.Network.DataClass;
 using Nettention.Proud;
-using Zenvavan.Game.Map;
-using Zenvavan.Framework.Game.Quest;
 using Zenvavan.External;
 
 /// <summary>

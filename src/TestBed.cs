@@ -1,6 +1,4 @@
 using UnityEngine;
-using Zenvavan.Game.Player;
-using Zenvavan.Framework.Game.Quest;
 
 /// <summary>
 /// Only holds an NGUI atlas reference. It has no behaviour.

@@ -3,7 +3,6 @@ using System.Collections;
 using Zenvavan.Core;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.Protocol.Data;
 using Zenvavan.External;
 using Zenvavan.Game.UI;
 

@@ -218,7 +218,19 @@ namespace Zenvavan.Common {
 		/// return either name.
 		/// </summary>
 		INVEN_START_SERVER = 0, 
-		INVEN_END_SERVER = 9
+		INVEN_END_SERVER = 9, 
+		/// <summary>
+		/// Older names of existing values: USER is the worn-equipment tab (tested with EQUIP and
+		/// WAREHOUSE_EQUIP as "an equipment tab"), the TAB_* names are the inventory tabs the bag
+		/// shows and the sort request sends, and SIZE is the container count of ItemInfo, which
+		/// must reach the recipe tabs (24 to 35).
+		/// </summary>
+		INVEN_USER = INVEN_WEAR, 
+		TAB_EQUIP = INVEN_EQUIP, 
+		TAB_GEM = INVEN_GEM, 
+		TAB_NORMAL = INVEN_NORMAL, 
+		TAB_QUEST = INVEN_QUEST, 
+		INVEN_SIZE = INVEN_MAX
 	}
 
 	public enum INVEN_WEAR_POSITION
@@ -269,7 +281,11 @@ namespace Zenvavan.Common {
 		ITEM_COMPARE_POPUP_CLOSE, 
 		ITEM_COMPARE_POPUP_ITEM_BUY, 
 		ITEM_COMPARE_POPUP_USE, 
-		ITEM_COMPARE_POPUP_ITEM_LINK
+		ITEM_COMPARE_POPUP_ITEM_LINK, 
+		/// <summary>
+		/// The bag's starting kind, before a caller picks one; same value as DEFAULT.
+		/// </summary>
+		ITEM_COMPARE_POPUP_NONE = ITEM_COMPARE_POPUP_DEFAULT
 	}
 
 	public enum ITEM_TYPE
@@ -296,7 +312,42 @@ namespace Zenvavan.Common {
 		/// <summary>
 		/// This implicit member is 383, one past MATERIAL, and not a count.
 		/// </summary>
-		INVEN_TYPE_MAX
+		INVEN_TYPE_MAX, 
+		/// <summary>
+		/// Names from an older item-type list. The five equipment and quest names are the same
+		/// types as above; the others have no item code here (codes give 300 to 399), so they sit
+		/// from 400 up and only need to differ from each other (UIItemSynthesize switch).
+		/// </summary>
+		ITEM_TYPE_EQUIP_WEAPON = ITEM_TYPE_WEAPON, 
+		ITEM_TYPE_HELMET = ITEM_TYPE_HELM, 
+		ITEM_TYPE_EQUIP_ARMOR = ITEM_TYPE_TOP, 
+		ITEM_TYPE_EQUIP_BOOTS = ITEM_TYPE_SHOES, 
+		ITEM_TYPE_QUEST_ITEM = ITEM_TYPE_QUEST, 
+		ITEM_TYPE_WEAPON_EQUIPMENT = 400, 
+		ITEM_TYPE_POTION, 
+		ITEM_TYPE_POTION_HP, 
+		ITEM_TYPE_POTION_MP, 
+		ITEM_TYPE_TOWN_RETURN, 
+		ITEM_TYPE_POSITION_RETURN, 
+		ITEM_TYPE_PERSONAL_TRANSITION_ITEM, 
+		ITEM_TYPE_GOLD_ITEM, 
+		ITEM_TYPE_RECIPE, 
+		ITEM_TYPE_RARE_ITEM_PART, 
+		ITEM_TYPE_SYNTHESIS_MATERIAL, 
+		ITEM_TYPE_DECOMPOSITION_MATERIAL, 
+		ITEM_TYPE_PET, 
+		ITEM_TYPE_PET_EGG, 
+		ITEM_TYPE_PET_ITEM, 
+		ITEM_TYPE_RIDDEN_PET
+	}
+
+	/// <summary>
+	/// Item tab numbers as Item.pTab reads them (9 random box, 21 general shop). An item won by
+	/// "once more" is shown as a plain shop item, without the random-box unknown bonuses.
+	/// </summary>
+	public enum ITEM_TAB
+	{
+		ECONOMICS = 21
 	}
 
 	public enum MONEY_KIND
@@ -357,7 +408,13 @@ namespace Zenvavan.Common {
 		SHOP_POTION, 
 		SHOP_STAMINA, 
 		SHOP_MATERIAL_1, 
-		SHOP_MAX
+		SHOP_MAX, 
+		/// <summary>
+		/// ShopItemInfoMng.ClearAll goes back to the first tab (the shop opens on tab 0); E_MAX is
+		/// the tab count.
+		/// </summary>
+		E_BUY_HOT_ITEM = SHOP_RANDOMBOX, 
+		E_MAX = SHOP_MAX
 	}
 
 	public enum SOCKET_TYPE
@@ -365,7 +422,14 @@ namespace Zenvavan.Common {
 		SOCKET_NOTHING, 
 		SOCKET_EMPTY, 
 		SOCKET_HAVE, 
-		SOCKET_RANDOM
+		SOCKET_RANDOM, 
+		/// <summary>
+		/// Older names for an item without a socket: NONE when the server says no socket exists,
+		/// NOT where a socket can be made, IMPOSSIBLE where a gem cannot be set.
+		/// </summary>
+		SOCKET_NONE = SOCKET_NOTHING, 
+		SOCKET_NOT = SOCKET_NOTHING, 
+		SOCKET_IMPOSSIBLE = SOCKET_NOTHING
 	}
 
 	public enum STAT_BONUS
@@ -389,6 +453,73 @@ namespace Zenvavan.Common {
 		/// 0x19 is Unity layer 25; a culling mask for it is 1 &lt;&lt; 25.
 		/// </summary>
 		UI_CAMERA_LAYER_INGAME = 0x19
+	}
+
+	/// <summary>
+	/// Passed as the int quest state of QuestInfo.create for a quest that is only being looked
+	/// at, so it is an int constant: 0, the state of a quest not started.
+	/// </summary>
+	public static class ACHIEVEMENT_KIND
+	{
+		public const int NONE = 0;
+	}
+
+	/// <summary>
+	/// The ten-millions digit of a shop item code after 300000000 is removed; 9 marks the
+	/// 39xxxxxxx shop-only goods, which Shop.cs also buys as premium.
+	/// </summary>
+	public enum SHOP_PACKAGE_KIND
+	{
+		SHOP_PACKAGE_NPC = 9
+	}
+
+	/// <summary>
+	/// Compared with the item table's job, which holds CHARACTER_TYPE values. THIEF has no job in
+	/// this build, so it takes the next free group (50).
+	/// </summary>
+	public enum JOB_GROUP_INDEX
+	{
+		JOB_WARRIOR = CHARACTER_TYPE.CHARACTER_TYPE_WARRIOR, 
+		JOB_SUPPORT = CHARACTER_TYPE.CHARACTER_TYPE_PALADIN, 
+		JOB_MAGE = CHARACTER_TYPE.CHARACTER_TYPE_SORCERESS, 
+		JOB_HUNTER = CHARACTER_TYPE.CHARACTER_TYPE_ASSASSIN, 
+		JOB_RECON = CHARACTER_TYPE.CHARACTER_TYPE_ARCHER, 
+		JOB_THIEF = 50
+	}
+
+	/// <summary>
+	/// Default weapon shape ids (PC shape table) for a preview avatar. SWORD and STAFF are the
+	/// first starting weapons of the warrior and the sorceress (OutGame); the others follow the
+	/// same pattern, one thousand per job group.
+	/// </summary>
+	public enum MAIN_HAND_WEAPON_INDEX_POST
+	{
+		WEAPON_INDEX_POST_SWORD = 340000100, 
+		WEAPON_INDEX_POST_STAFF = 340001000, 
+		WEAPON_INDEX_POST_DAGGER = 340002000, 
+		WEAPON_INDEX_POST_ARROW = 340003000, 
+		WEAPON_INDEX_POST_GUN = 340004000
+	}
+
+	/// <summary>
+	/// Rows of the random-box detail panel (ShopDetailInfo.m_cRandomBoxItems), in the order the
+	/// panel turns them on; the gold row is the optional last one.
+	/// </summary>
+	public enum RANDOM_BOX_INFO
+	{
+		RANDOM_BOX_HP, 
+		RANDOM_BOX_ITEM_PASSIVE, 
+		RANDOM_BOX_ITEM_ACTIVE, 
+		RANDOM_BOX_GOLD
+	}
+
+	/// <summary>
+	/// UISwitchSprite index of a package row: the item's own icon or the money icon.
+	/// </summary>
+	public enum COMMON_ICON_TYPE
+	{
+		COMMON_ICON_TYPE_ITEM, 
+		COMMON_ICON_TYPE_MONEY
 	}
 }
 
@@ -451,7 +582,11 @@ namespace Zenvavan.Common.Chat
 		PICKUP, 
 		RARE_PRODUCT, 
 		BOX_OPEN, 
-		ITEM_LEVELUP
+		ITEM_LEVELUP, 
+		/// <summary>
+		/// A normal (not rare) crafted item; the chat shows it like RARE_PRODUCT.
+		/// </summary>
+		NORMAL_PRODUCT
 	}
 }
 
@@ -492,7 +627,8 @@ namespace Zenvavan.Common.Mail
 		ATTACH_STAMINA, 
 		ATTACH_GACHA, 
 		ATTACH_AVATAR, 
-		ATTACH_PVPTICKET
+		ATTACH_PVPTICKET, 
+		ATTACH_TYPE_NONE = ATTACH_NONE
 	}
 
 	public enum MAIL_GACHA
@@ -576,7 +712,8 @@ namespace Zenvavan.Common.Network
 		eFail, 
 		eCheckCredentialFail, 
 		eNoGameRoom, 
-		eUnexpected
+		eUnexpected, 
+		Success = eSuccess
 	}
 	
 	public enum SyncInfo
@@ -867,4 +1004,15 @@ namespace Zenvavan.Common.Party
 		eUnderGame
 	}
 	
+}
+
+namespace Zenvavan.Game.Actor.Motion
+{
+	/// <summary>
+	/// Action names for IActionManager.AddCurrentAction(string), like "Die" and "Rage".
+	/// </summary>
+	public static class MOTION_STATE
+	{
+		public const string REVIVAL = "Revival";
+	}
 }

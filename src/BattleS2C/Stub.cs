@@ -1,5 +1,4 @@
 using Nettention.Proud;
-using ProudNet.Serializer;
 
 namespace BattleS2C
 {

@@ -48,6 +48,42 @@ namespace EntryS2C
         public const RmiID ServerTimeNotify = (RmiID)2033;
         public const RmiID CPIGiftAck = (RmiID)2034;
         public const RmiID PopupMsgNotify = (RmiID)2035;
+        // The same ids under the RmiID_ names that EntryS2C.Stub reads.
+        public const RmiID RmiID_ErrorNotify = ErrorNotify;
+        public const RmiID RmiID_NotifyUnauthedAccess = NotifyUnauthedAccess;
+        public const RmiID RmiID_ShowError = ShowError;
+        public const RmiID RmiID_NotifyNextLogonFailed = NotifyNextLogonFailed;
+        public const RmiID RmiID_NotifyNextLogonSuccess = NotifyNextLogonSuccess;
+        public const RmiID RmiID_NotifyReturnToEntryFailed = NotifyReturnToEntryFailed;
+        public const RmiID RmiID_NotifySelectHeroFailed = NotifySelectHeroFailed;
+        public const RmiID RmiID_NotifySelectHeroSuccess = NotifySelectHeroSuccess;
+        public const RmiID RmiID_HeroSlotOpenNotify = HeroSlotOpenNotify;
+        public const RmiID RmiID_HeroList_Begin = HeroList_Begin;
+        public const RmiID RmiID_HeroList_Add = HeroList_Add;
+        public const RmiID RmiID_HeroList_End = HeroList_End;
+        public const RmiID RmiID_RemovedHeroList_Begin = RemovedHeroList_Begin;
+        public const RmiID RmiID_RemovedHeroList_Add = RemovedHeroList_Add;
+        public const RmiID RmiID_RemovedHeroList_End = RemovedHeroList_End;
+        public const RmiID RmiID_NotifySelectedHero = NotifySelectedHero;
+        public const RmiID RmiID_NotifyAddHeroSuccess = NotifyAddHeroSuccess;
+        public const RmiID RmiID_NotifyAddHeroFailed = NotifyAddHeroFailed;
+        public const RmiID RmiID_NotifyRemoveHeroSuccess = NotifyRemoveHeroSuccess;
+        public const RmiID RmiID_LobbyList_Begin = LobbyList_Begin;
+        public const RmiID RmiID_LobbyList_Add = LobbyList_Add;
+        public const RmiID RmiID_LobbyList_End = LobbyList_End;
+        public const RmiID RmiID_EnterPrologueStage = EnterPrologueStage;
+        public const RmiID RmiID_NoticeAck = NoticeAck;
+        public const RmiID RmiID_NoticeShoutNotify = NoticeShoutNotify;
+        public const RmiID RmiID_NoticeShoutListNotify = NoticeShoutListNotify;
+        public const RmiID RmiID_NotifyGamerInfo = NotifyGamerInfo;
+        public const RmiID RmiID_DiamondNotifyAck = DiamondNotifyAck;
+        public const RmiID RmiID_ExpandCharSlotAck = ExpandCharSlotAck;
+        public const RmiID RmiID_RecommendFriendNotify = RecommendFriendNotify;
+        public const RmiID RmiID_RecommendFriendAck = RecommendFriendAck;
+        public const RmiID RmiID_InAppPurchaseResultAck = InAppPurchaseResultAck;
+        public const RmiID RmiID_ServerTimeNotify = ServerTimeNotify;
+        public const RmiID RmiID_CPIGiftAck = CPIGiftAck;
+        public const RmiID RmiID_PopupMsgNotify = PopupMsgNotify;
         /// <summary>
         /// Must hold every constant above, in the same values: 35 entries, 2001 through 2035. When
         /// an ID is added or renumbered, update this array as well as its constant.

@@ -1,8 +1,6 @@
 namespace LobbyC2S
 {
     using Nettention.Proud;
-    using LobbyC2SProxy;
-    using LobbyKr;
     using System;
 
 internal partial class Stub : RmiStub

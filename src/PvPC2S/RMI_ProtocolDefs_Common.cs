@@ -109,7 +109,7 @@ namespace PvPS2C
 		/// The array length 36 must equal the number of notices listed (9001 through 9036); an ID
 		/// missing from the list is excluded from it even though its constant still compiles.
 		/// </summary>
-		public static RmiID[] RmiIDList = new RmiID[36]{
+		public static Nettention.Proud.RmiID[] RmiIDList = new Nettention.Proud.RmiID[36]{
 			ErrorNotify, Chat, ChatNotice, NoticeShoutNotify, NoticeShoutListNotify, NotifyNextLogonFailed, NotifyNextLogonSuccess, StatNotify, SkillInfoNotify, InventoryItemInfoNotify, MatchingNotify, StartGameAck, ServerTimeSyncNotify, OtherCharEnterVisualRangeNotify, CharacterDieNotify, CharacterAttackAck, StageClearNotify, PvPResultNotify, RecoveryHP, SkillUseAck, UserBuffStartNotify, UserBuffEndNotify, OtherCharMoveNotify, OtherCharActionChangeNotify, OtherCharLeaveVisualRangeNotify, OtherCharVisualChangeNotify, ProjectileFireAck, ProjectileExtictAck, PopupMsgNotify, NotifyUnauthedAccess, ReturnToLobbyServerAck, PvPReadyAck, PvPStartNofify, PvPJoinUserInfoNotify, FriendUserSearchInfoAck, PvPMatchingResult
 		};
 	}

@@ -464,7 +464,7 @@ namespace PvPS2C
 			// fall-through path below.
 			int messageReadOffset = rmiMessage.ReadOffset;
 			
-			RmiID rmiID = RmiID.RmiID_None;
+			Nettention.Proud.RmiID rmiID = Nettention.Proud.RmiID.RmiID_None;
 			// If even the id cannot be read, the message is rejected at this point without
 			// entering any case.
 			if (!rmiMessage.Read(out rmiID))
@@ -2556,7 +2556,7 @@ namespace PvPS2C
 		/// The id list comes from Common.RmiIDList. The stub dispatches only the ids handled by the
 		/// cases above.
 		/// </summary>
-		public override RmiID[] GetRmiIDList 
+		public override Nettention.Proud.RmiID[] GetRmiIDList 
 		{
 			get { return Common.RmiIDList; }
 		}

@@ -288,6 +288,7 @@ namespace Zenvavan
             for (int i = 0; i < value.m_count; i++)
             {
                 msg.Write(value.m_noticeList[i].m_index);
+                msg.Write(value.m_noticeList[i].m_category);
                 msg.Write(value.m_noticeList[i].m_title);
                 msg.Write(value.m_noticeList[i].m_subStance);
                 msg.Write(value.m_noticeList[i].m_regDate);

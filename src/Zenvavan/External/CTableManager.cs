@@ -5,15 +5,9 @@ using System.Reflection;
 using Zenvavan.Core;
 
 using Zenvavan.Common;
-using Zenvavan.Framework.Network.Packet;
-using Zenvavan.Framework.Network.Message;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.UI.OutPlay;
-using Zenvavan.Game.Network;
-using Zenvavan.Framework.Input;
-using PlayMakerFsmAndGlobalVariable;
 using Zenvavan.Game.UI;
-using Zenvavan.Game.UI.InPlay;
 using Zenvavan.Framework;
 using System.Xml.Serialization;
 using System.Security.AccessControl;

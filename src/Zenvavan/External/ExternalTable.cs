@@ -10,7 +10,9 @@ namespace Zenvavan.External
     {
         E_UNKOWN = 0,
         E_LITTLE = 1,
-        E_BIG = 2
+        E_BIG = 2,
+        Little = E_LITTLE,
+        Big = E_BIG
     }
 
     /// <summary>

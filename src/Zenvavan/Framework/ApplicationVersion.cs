@@ -45,6 +45,7 @@ namespace Zenvavan.Framework
             E_CHINA = 6,
             E_QA = 100,
             E_REVIEW = 101,
+            E_SERVER_TYPE_NONE = E_NONE,
         }
 
         /// <summary>

@@ -595,7 +595,7 @@ namespace Zenvavan.Framework
         /// <param name="i_strPath">로딩할 Asset 명</param>
         /// <param name="i_delComplete">로딩 완료 함수</param>
         /// <returns>AsyncAsset을 리턴함.</returns>
-        public AsyncAsset AsyncLoadAsset(string i_strPath, AsyncAsset.OnLoadComplete i_delComplete)
+        public AsyncAsset AsyncLoadAsset(string i_strPath, AsyncAsset.OnLoadComplete i_delComplete = null)
         {
             i_strPath = i_strPath.Replace('\\', '/');
             i_strPath = i_strPath.ToLower();

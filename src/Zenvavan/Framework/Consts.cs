@@ -1,7 +1,6 @@
 #if UNITY_IOS  // unity 4.2 버전에서는 Unity_iOS 로 컴파일 하고 4.3 버전에서는 UNITY_IOS로 컴파일 한다. 
 using PluginClassName = DeliciousFramework;
 #else
-using PluginClassName = DeliciousFrameworkClient;
 #endif
 
 namespace Zenvavan.Framework
@@ -23,6 +22,10 @@ namespace Zenvavan.Framework
         Layer02 = 4,
         Layer03 = 8,
         Layer04 = 16,
-        Layer05 = 32
+        Layer05 = 32,
+        /// <summary>
+        /// No filter (as a filter) or no layer (as a message layer): both pass every message.
+        /// </summary>
+        None = LayerAll
     }
 }

@@ -7,19 +7,12 @@ using Nettention.Proud;
 using Zenvavan.Framework.Network;
 using Zenvavan.Game.UI;
 using System.Collections.Generic;
-using Zenvavan.Framework.Network.Server;
-using Zenvavan.Framework.Data;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Core;
-using Zenvavan.Framework.ui;
 
 using Object = UnityEngine.Object;
+using DataClass = Zenvavan.Framework.Network.DataClass;
 
-using UI_Z = Zenvavan.Framework.ui.UI_Z;
-using PlayerTag = Zenvavan.Game.Player.PlayerTag;
-using StateTag = Zenvavan.Game.Player.StateTag;
-using Layers = Zenvavan.Framework.Layers;
-using PlayerState = Zenvavan.Game.Player.PlayerState;
 
 namespace Zenvavan.Framework
 {

@@ -28,7 +28,11 @@ namespace Zenvavan.Framework {
 			/// Japanese only.
 			/// </summary>
 			E_END = Japanese,
-			Current = 9999
+			Current = 9999,
+			/// <summary>
+			/// Taiwan: the traditional Chinese text, the last language of the settings cycle.
+			/// </summary>
+			TW = Chinese_Tra
 		}
 		
 		private eLanguage	m_language;

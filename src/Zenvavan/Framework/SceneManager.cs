@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Zenvavan.Core;
 using Zenvavan.Framework.Network;
 using Zenvavan.External;
-using Zenvavan.Framework.Network.QueryStruct;
 using Zenvavan.Framework.ThirdParty;
 using Zenvavan.Game.UI;
 using Zenvavan.Framework.Network.DataClass;

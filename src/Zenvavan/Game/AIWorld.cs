@@ -6,13 +6,11 @@ using Zenvavan.Core;
 using Zenvavan.Common.Map;
 using Zenvavan.Game.Actor;
 using Zenvavan.Game.Actor.AI;
-using Zenvavan.Game.Actor.AI.Execute;
 using Zenvavan.Game.Actor.Player.Manager;
 using Zenvavan.Framework;
 using Zenvavan.Render;
 using Zenvavan.Game.UI;
 using Zenvavan.Game.UI.OutPlay;
-using Zenvavan.Game.NET.BattleManagement;
 using Zenvavan.Game.Camera;
 
 namespace Zenvavan.Game
@@ -875,7 +873,7 @@ namespace Zenvavan.Game
                 createAI.pCurrentHP = m_MaxHP;
 
                 // Champion grade and above switches the stage music to the boss track.
-                if ((int)createAI.pGrade >= (int)AIData.eGrade.Champion)
+                if ((int)createAI.pGrade >= (int)eAIGrade.Boss)
                 {
                     AIWorld.instance.pBGM.bossAppear();
                 }

@@ -16,6 +16,10 @@ namespace Zenvavan.Game
             E_NONE,
             E_TOWN,
             E_BATTLE,
+            // Only E_BATTLE picks the battle prefab, so the older names map onto the two looks.
+            E_UI = E_TOWN,
+            OTHER_PLAYER = E_TOWN,
+            OTHER_PLAYER_IN_BATTLE = E_BATTLE,
         }
 
         private GameObject m_TestResource;

@@ -2,7 +2,6 @@ using Zenvavan.Common;
 using Zenvavan.Core;
 using Zenvavan.Framework;
 using Zenvavan.Render;
-using zenvavan.purchase;
 
 namespace Zenvavan.Game
 {

@@ -4,7 +4,6 @@ using System.Collections;
 
 using Zenvavan.Core;
 using Zenvavan.Framework;
-using Zenvavan.Common.Struct;
 using Zenvavan.Game;
 using Zenvavan.Game.Actor.NPC;
 

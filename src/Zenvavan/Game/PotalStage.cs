@@ -7,8 +7,6 @@ using Zenvavan.Game.UI;
 using Zenvavan.Game.Tutorial;
 using Zenvavan.Common.Util;
 
-using Component = Zenvavan.Common.Network.Component;
-using Msg = Zenvavan.Common.Network.Msg;
 using Alim = Zenvavan.Common.Network.Alim;
 using Zenvavan.Game.Actor;
 

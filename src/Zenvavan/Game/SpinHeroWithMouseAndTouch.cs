@@ -7,7 +7,7 @@ namespace Zenvavan.Game
     public class SpinHeroWithMouseAndTouch : MonoBehaviour
     {
         [UnityEngine.SerializeField]
-        private Camera m_camera;
+        private UnityEngine.Camera m_camera;
 
         [UnityEngine.SerializeField]
         private float m_rotSpeed = 1.0f;

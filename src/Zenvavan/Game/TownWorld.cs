@@ -227,7 +227,7 @@ namespace Zenvavan.Game
             foreach (var _id in pActiveNPC.pAbleGainQuestID)
             {
                 External.CQuestTableRow tableRow = Core.BaseSingleton<External.CTableManager>.instance.getQuestTableRow(_id);
-                if (tableRow.getQuestType() == External.CQuestTableRow.eQuestType.MAIN)    return true;
+                if (tableRow.getQuestType() == (int)eQuestType.MAIN)    return true;
             }
 
             return false;

@@ -4,7 +4,6 @@ using Zenvavan.Common;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.UI;
-using ZenvavanData;
 
 namespace Zenvavan.Game
 {

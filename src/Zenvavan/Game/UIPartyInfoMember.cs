@@ -2,8 +2,6 @@ using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.PROUD;
-using Game;
 using Zenvavan.Game.UI;
 using Zenvavan.Common;
 

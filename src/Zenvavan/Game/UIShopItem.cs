@@ -6,10 +6,7 @@ using Zenvavan.Game.UI;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Framework.ThirdParty;
-using Zenvavan.Framework.UnityWrapper.Graphics;
-using Zenvavan.Framework.Network.Object;
 
-using mDebug = Zenvavan.Core.BaseMonoSingleton<Zenvavan.Framework.Debuger>;
 
 namespace Zenvavan.Game
 {

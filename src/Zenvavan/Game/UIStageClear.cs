@@ -5,24 +5,15 @@ using Zenvavan.External;
 using Zenvavan.Framework;
 using Zenvavan.Common.Item;
 using Zenvavan.Common.Chat;
-using Zenvavan.Common.Field;
-using Zenvavan.Common.Mission;
-using Zenvavan.Common.Enum;
 using Zenvavan.Common.Shop;
 using Zenvavan.Game;
 using Zenvavan.Game.Actor;
 using Zenvavan.Game.UI;
-using Zenvavan.Game.Ability;
 using Zenvavan.Game.UI.OutPlay;
-using Zenvavan.Game.UI.Outplay;
-using Zenvavan.Game.UI.Play;
 using System;
 using UnityEngine;
 using Nettention.Proud;
-using HeartsExtensions;
-using Zenvavan.Common.Equip;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Game.Sound;
 
 namespace Zenvavan.Game
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Zenvavan.Core;
-using Zenvavan.Game.Item;
 
 namespace Zenvavan.Render
 {

@@ -4,7 +4,6 @@ using Zenvavan.Framework.Network;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Framework.ThirdParty;
 using Zenvavan.Game;
-using Zenvavan.Game.NetworkState;
 using Zenvavan.Game.UI;
 using Zenvavan.Game.UI.OutPlay;
 using Nettention.Proud;

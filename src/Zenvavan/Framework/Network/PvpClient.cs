@@ -10,17 +10,13 @@ using Zenvavan.Common.Item;
 using Zenvavan.Common.Character;
 using Zenvavan.Common.Skill;
 using Zenvavan.Common.Quest;
-using Zenvavan.Common.Store;
-using Zenvavan.Common.ETC;
 using Zenvavan.Common.PvP;
-using Zenvavan.Game.App;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Game.Event;
-using Zenvavan.Game.Contents.Dungeon;
 using UnityEngine;
-using Debug = AppAssist.Debug;
+using Console = Zenvavan.Game.UI.OutPlay.Console;
 namespace Zenvavan.Framework.Network
 {
+	using Debug = AppAssist.Debug;
 	/// <summary>
 	/// Connection to the PvP battle server. Start wires all handlers before anything is sent,
 	/// FrameMove must be pumped every frame, and m_bActive stays true only from a successful

@@ -2,9 +2,6 @@ using UnityEngine;
 
 using System;
 using Zenvavan.External.Table;
-using Zenvavan.Core.UI;
-using Zenvavan.Core.Sound;
-using Sound = Zenvavan.Core.Sound;
 
 namespace Zenvavan.Game.Actor
 {

@@ -1,11 +1,7 @@
 using UnityEngine;
 using Zenvavan.External;
-using Zenvavan.Game.Effect;
 using System.Collections.Generic;
-using Zenvavan.Game.Unit;
-using Zenvavan.Game.Cheat;
 using Zenvavan.Framework;
-using Zenvavan.Game.Sound;
 
 namespace Zenvavan.Game.Actor
 {

@@ -1,9 +1,5 @@
 using UnityEngine;
-using PlayerSyncData = Zenvavan.Game.Actor.Player.Manager.Mine.PlayerSyncData;
 using Zenvavan.External.Table;
-using Zenvavan.Core.UI;
-using Zenvavan.Core.Sound;
-using Sound = Zenvavan.Core.Sound;
 using Zenvavan.Game.Actor;
 using Zenvavan.Game.Actor.Player.Manager;
 using Zenvavan.Framework.Network;

@@ -1,10 +1,7 @@
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Framework;
-using Zenvavan.Game.Sound;
 using Zenvavan.Game.Actor;
-using Zenvavan.Game.Resource;
-using Zenvavan.Game.Cheat;
 using Zenvavan.External;
 
 namespace Zenvavan.Game.Actor

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using Zenvavan.Framework;
-using Zenvavan.Game.Table;
 using Zenvavan.Core;
 
 namespace Zenvavan.Game.Actor

@@ -5,12 +5,7 @@ using System;
 using Zenvavan.Framework;
 using Zenvavan.Core;
 using Zenvavan.Common;
-using Zenvavan.Data;
 using Zenvavan.Render;
-using Zenvavan.Data.Proxy;
-using Zenvavan.Data.Table;
-using Zenvavan.Management;
-using Zenvavan.Network;
 
 namespace Zenvavan.Game.Actor
 {
@@ -33,7 +28,8 @@ namespace Zenvavan.Game.Actor
 			E_Player= 1,
 			E_Monster,
 			E_NPC,
-			E_NONE
+			E_NONE,
+			E_Hero = E_Player
 
 		}
 		

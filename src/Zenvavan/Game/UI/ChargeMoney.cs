@@ -1,8 +1,6 @@
 using UnityEngine;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Core.Base;
 using Zenvavan.Common.Network.Error;
-using Zenvavan.Common.Network.Mission;
 using Zenvavan.External;
 using Zenvavan.Common.Shop;
 using Zenvavan.Framework;

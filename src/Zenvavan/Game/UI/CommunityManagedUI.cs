@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Zenvavan.Game.UI.UIControl;
 using Zenvavan.Core;
 using Zenvavan.Common;
-using Zenvavan.Game.SNS;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Common.Friend;

@@ -5,8 +5,6 @@ using Zenvavan.Render;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.UI;
 using Zenvavan.Framework;
-using Zenvavan.Render.Sound;
-using Zenvavan.Render.Animation;
 using Zenvavan.Common;
 
 namespace Zenvavan.Game.UI

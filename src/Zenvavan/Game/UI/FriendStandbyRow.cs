@@ -108,7 +108,7 @@ namespace Zenvavan.Game.UI
             {
                 m_cJobName.text = EnumJobtoText.GetText((CHARACTER_TYPE)value);
                 // The name and the icon use two different mappings of the same job value.
-                m_cJobIcon.pSwitch = (float)EnumJobtoText.GetNum((CHARACTER_TYPE)value);
+                m_cJobIcon.pSwitch = EnumJobtoText.GetNum((CHARACTER_TYPE)value);
             }
         }
 

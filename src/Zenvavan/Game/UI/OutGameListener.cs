@@ -4,10 +4,10 @@ using Zenvavan.Framework;
 namespace Zenvavan.Game.UI
 {
     /// <summary>
-    /// Implementers receive their OutGameManager through SetManager.
+    /// Implementers receive their OutGame through SetManager.
     /// </summary>
     public interface OutGameListener
     {
-        void SetManager(OutGameManager i_cManager);
+        void SetManager(OutGame i_cManager);
     }
 }

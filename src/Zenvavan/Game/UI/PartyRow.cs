@@ -1,6 +1,7 @@
 using UnityEngine;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Framework;
+using Zenvavan.Common;
 using Zenvavan.Core ;
 namespace Zenvavan.Game.UI
 {
@@ -36,7 +37,7 @@ namespace Zenvavan.Game.UI
             set
             {
                 m_cJobName.text = EnumJobtoText.GetText((CHARACTER_TYPE)value);
-                m_cJobIcon.pSwitch = (float)EnumJobtoText.GetNum((CHARACTER_TYPE)value);
+                m_cJobIcon.pSwitch = EnumJobtoText.GetNum((CHARACTER_TYPE)value);
             }
         }
 

@@ -7,7 +7,8 @@ namespace Zenvavan.Game.UI
     /// </summary>
     public enum eTypeUIHP
     {
-        Monster, Boss, Party, Npc
+        Monster, Boss, Party, Npc,
+        NORMAL = Monster, BOSS = Boss
     }
     
     /// <summary>
@@ -28,7 +29,8 @@ namespace Zenvavan.Game.UI
     {
         eSuccess = 0,
         eFail,
-        eNothing
+        eNothing,
+        eSuccessful = eSuccess
     }
     
     /// <summary>
@@ -123,6 +125,9 @@ namespace Zenvavan.Game.UI
         Default = 0,  
         Select,       
         Disable,      
-        Now  
+        Now,
+        Normal = Default,
+        E_DEFAULT = Default,
+        E_DISABLE = Disable
     }
 }

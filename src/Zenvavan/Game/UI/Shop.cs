@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Zenvavan.Common.Battle.Data;
 
 namespace Zenvavan.Game.UI
 {
@@ -253,7 +252,7 @@ namespace Zenvavan.Game.UI
         {
             switch (i_cSelectShopItem.pCateGory)
             {
-                case (int)Zenvavan.Common.Network.Packet.REQUEST.SHOP_ITEM_TYPE.TYPE_AVATAR:
+                case (int)E_SHOPTAB.E_SHOPTAB_AVATAR:
                     bool bAvatarCheck = HaveAvatarCheck(i_cSelectShopItem.pTableRowData.getItem());
                     if (bAvatarCheck == true)
                     {
@@ -285,7 +284,7 @@ namespace Zenvavan.Game.UI
                         }
                     }
                     break;
-                case (int)Zenvavan.Common.Network.Packet.REQUEST.SHOP_ITEM_TYPE.TYPE_PREMIUM:
+                case (int)E_SHOPTAB.E_SHOPTAB_PREMIUM:
                     bool bPremiumCheck = HavePremiumCheck(i_cSelectShopItem.pTableRowData.getItem());
                     // The buy button is shown for an unowned premium item and hidden for one the
                     // player already owns.
@@ -300,7 +299,7 @@ namespace Zenvavan.Game.UI
                         m_cShopBtns[(int)E_BTN_KIND.E_BTN_BUY].pState = eState.Select;
                     }
                     break;
-                case (int)Zenvavan.Common.Network.Packet.REQUEST.SHOP_ITEM_TYPE.TYPE_ITEM:
+                case (int)E_SHOPTAB.E_SHOPTAB_GENERAL:
                     m_cShopBtns[(int)E_BTN_KIND.E_BTN_BUY].pState = eState.Select;
                     break;
             }

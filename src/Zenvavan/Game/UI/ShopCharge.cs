@@ -1,20 +1,12 @@
 using Zenvavan.Common;
-using Zenvavan.Common.Legacy;
 using Zenvavan.Common.Network.Alim;
-using Zenvavan.Common.Network.Attandance;
-using Zenvavan.Common.Network.Guild;
-using Zenvavan.Common.Network.Quest;
-using Zenvavan.Common.Network.Shop;
-using Zenvavan.Common.Network.User;
 using Zenvavan.Common.Shop;
 using Zenvavan.Core;
 using Zenvavan.External;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.PlatformSDK;
 using Zenvavan.Framework.ThirdParty;
-using Zenvavan.Game.Data;
 using Nettention.Proud;
 using UnityEngine;
 

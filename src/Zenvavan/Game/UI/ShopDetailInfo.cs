@@ -5,7 +5,6 @@ using Zenvavan.External;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Game.Data;
 using System;
 using UnityEngine;
 
@@ -88,7 +87,7 @@ namespace Zenvavan.Game.UI
 
                 // Avatars are previewed on the shared 3D hero, wearing the avatar body with the
                 // selected hero's face and hair.
-                if (m_cShopItemData.pCateGory == (int)ePRODUCT_CATEGORY.AVATAR_CATEGORY)
+                if (m_cShopItemData.pCateGory == (int)MENU_CATEGORY.CATEGORY_AVATAR)
                 {
                     m_cCharacterObject.gameObject.SetActive(true);
                     m_cUiItemIcon.gameObject.SetActive(false);
@@ -155,7 +154,7 @@ namespace Zenvavan.Game.UI
                 {
                     m_cCharacterObject.gameObject.SetActive(false);
 
-                    if (m_cShopItemData.pCateGory == (int)ePRODUCT_CATEGORY.RANDOM_BOX_CATEGORY)
+                    if (m_cShopItemData.pCateGory == (int)MENU_CATEGORY.CATEGORY_RANDOM_CHEST)
                     {
                         m_cRandomBoxItems[(int)RANDOM_BOX_INFO.RANDOM_BOX_HP].gameObject.SetActive(true);
                         m_cRandomBoxItems[(int)RANDOM_BOX_INFO.RANDOM_BOX_ITEM_PASSIVE].gameObject.SetActive(true);
@@ -175,14 +174,14 @@ namespace Zenvavan.Game.UI
                         m_cUiItemIcon.gameObject.SetActive(true);
                     }
 
-                    if (m_cShopItemData.pCateGory == (int)ePRODUCT_CATEGORY.RANDOM_BOX_CATEGORY)
+                    if (m_cShopItemData.pCateGory == (int)MENU_CATEGORY.CATEGORY_RANDOM_CHEST)
                     {
                         if (m_cShopItemData.pSetRandomChestTableRowData != null)
                         {
                             m_cUiItemName.text = Localizer.instance.findString(m_cShopItemData.pSetRandomChestTableRowData.getName());
                         }
                     }
-                    else if (m_cShopItemData.pCateGory == (int)ePRODUCT_CATEGORY.PREMIUM_CATEGORY)
+                    else if (m_cShopItemData.pCateGory == (int)MENU_CATEGORY.CATEGORY_PREMIUM)
                     {
                         if (m_cShopItemData.pPremiumTableData != null)
                         {
@@ -207,13 +206,13 @@ namespace Zenvavan.Game.UI
                 }
 
                 // A cash kind other than gold or diamond leaves the previous currency icon.
-                if (m_cShopItemData.pTableRowData.getCash() == (int)SHOP_PAY_KIND.SHOP_GOLD)
+                if (m_cShopItemData.pTableRowData.getCash() == (int)MONEY_TYPE.MONEY_TYPE_GOLD)
                 {
-                    m_cUiMoneyKind.pSwitch = (int)SHOP_PAY_KIND.SHOP_GOLD;
+                    m_cUiMoneyKind.pSwitch = (int)MONEY_TYPE.MONEY_TYPE_GOLD;
                 }
-                else if (m_cShopItemData.pTableRowData.getCash() == (int)SHOP_PAY_KIND.SHOP_DIA)
+                else if (m_cShopItemData.pTableRowData.getCash() == (int)MONEY_TYPE.MONEY_TYPE_DIA)
                 {
-                    m_cUiMoneyKind.pSwitch = (int)SHOP_PAY_KIND.SHOP_DIA;
+                    m_cUiMoneyKind.pSwitch = (int)MONEY_TYPE.MONEY_TYPE_DIA;
                 }
 
                 m_cUiMoneyNum.text = String.Format("{0}", value.pTableRowData.getPrice());
@@ -222,7 +221,7 @@ namespace Zenvavan.Game.UI
                 // (312345678 - 300000000) / 10000000 = 1.
                 int npcIndex = (value.pTableRowData.getItem() - 300000000) / 10000000;
 
-                if (m_cShopItemData.pCateGory == (int)ePRODUCT_CATEGORY.PREMIUM_CATEGORY && npcIndex == (int)SHOP_PACKAGE_KIND.SHOP_PACKAGE_NPC)
+                if (m_cShopItemData.pCateGory == (int)MENU_CATEGORY.CATEGORY_PREMIUM && npcIndex == (int)SHOP_PACKAGE_KIND.SHOP_PACKAGE_NPC)
                 {
                     m_cUiItemIcon.gameObject.SetActive(false);
                     m_cUiPremiumInfo.gameObject.SetActive(true);
@@ -294,7 +293,7 @@ namespace Zenvavan.Game.UI
 						m_cPackageItem[nBuildIndex].GetComponentInChildren<UILabel>().text = strItemName;
 					}
                 }
-                else if (m_cShopItemData.pCateGory == (int)ePRODUCT_CATEGORY.AVATAR_CATEGORY)
+                else if (m_cShopItemData.pCateGory == (int)MENU_CATEGORY.CATEGORY_AVATAR)
                 {
                     m_UiAvatarInfo.gameObject.SetActive(true);
                     m_UiAvatarInfo.text = Localizer.instance.getString(value.pTableRowData.getItemDesc());

@@ -5,7 +5,6 @@ using Zenvavan.Framework;
 using Zenvavan.Game.UI;
 using Zenvavan.Framework.Network.DataClass;
 
-using Font = Zenvavan.Common.Font;
 
 namespace Zenvavan.Game.UI
 {

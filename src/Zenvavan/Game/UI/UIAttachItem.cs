@@ -7,7 +7,6 @@ using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Common.Network.Alim;
 using System.Reflection;
 
-using Font = Zenvavan.Common.Font;
 
 namespace Zenvavan.Game.UI
 {

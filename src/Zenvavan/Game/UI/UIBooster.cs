@@ -1,12 +1,11 @@
 using UnityEngine;
 
-using IconLibrary;
+using IconSet = Zenvavan.Game.UI.IconLibrary.IconSet;
 using Zenvavan.External;
 using Zenvavan.Core;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 
-using protocol;
 
 namespace Zenvavan.Game.UI
 {

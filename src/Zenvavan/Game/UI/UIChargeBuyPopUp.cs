@@ -55,7 +55,7 @@ namespace Zenvavan.Game.UI
 		/// Fills title and message, stores both callbacks and moves the message label to a per-kind
 		/// position; the caller still calls setTypeInfo to fill values.
 		/// </summary>
-		public static UIChargeBuyPopUp PopUp(CHANGE_KIND i_Type, onClickOK i_EventOK, onClickCancel i_EventCancel)
+		public static UIChargeBuyPopUp PopUp(CHANGE_KIND i_Type, onClickOK i_EventOK, onClickCancel i_EventCancel = null)
 		{
 			UIChargeBuyPopUp Popup = UIWorldFunction.popupChargeBuy();
 			Popup.pChargeBuyPopUpTitle = Localizer.instance.getString (540000561);

@@ -4,7 +4,6 @@ using Zenvavan.Core;
 using Zenvavan.Framework;
 using Zenvavan.External;
 
-using protocol;
 
 namespace Zenvavan.Game.UI
 {

@@ -6,7 +6,6 @@ using Zenvavan.Framework;
 using Zenvavan.External;
 using Zenvavan.Framework.Network.DataClass;
 
-using protocol;
 
 namespace Zenvavan.Game.UI
 {

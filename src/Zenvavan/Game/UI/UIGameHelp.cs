@@ -4,11 +4,8 @@ namespace Zenvavan.Game.UI
     using External;
     using Core;
     using Framework;
-    using Framework.External;
-    using Framework.Loader;
     using Framework.ThirdParty;
     using Framework.Network;
-    using CSprotocol;
     using Nettention.Proud;
     using UnityEngine;
     

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Zenvavan.Game.Camera;
 using UnityEngine;
-using IconLibrary;
+using IconSet = Zenvavan.Game.UI.IconLibrary.IconSet;
 using Zenvavan.Core;
 
 namespace Zenvavan.Game.UI

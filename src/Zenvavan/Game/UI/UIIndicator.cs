@@ -64,7 +64,8 @@ namespace Zenvavan.Game.UI
             Enemy,
             Party,
             TownPortal,
-            Nothing
+            Nothing,
+            Quest = MainQuest
         }
 
         public eType pType

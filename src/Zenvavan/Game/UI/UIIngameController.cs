@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using Zenvavan.Core;
 using Zenvavan.Framework;
-using Zenvavan.Framework.Network.Protocol;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.UI.UIControl;
 using Zenvavan.Game.UI.InGame;

@@ -5,7 +5,6 @@ using Zenvavan.Common.Network.Error;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Core;
-using Zenvavan.Common.ManuelData;
 
 namespace Zenvavan.Game.UI
 {

@@ -3,7 +3,6 @@ using Zenvavan.Core;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.UI.UIControl;
-using Zenvavan.Common.Const;
 
 namespace Zenvavan.Game.UI
 {

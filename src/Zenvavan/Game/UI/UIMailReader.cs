@@ -3,7 +3,6 @@ using Zenvavan.Common;
 using Zenvavan.Common.Mail;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.Client;
 using Zenvavan.Core;
 namespace Zenvavan.Game.UI
 {

@@ -1,13 +1,9 @@
 using UnityEngine;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
-using LobbyNet.Client;
-using LobbyNet.Command;
 
-using Zenvavan.Game.Item;
 using Zenvavan.External;
 using Zenvavan.Core;
-using Zenvavan.Game.Quest;
 using Zenvavan.Common;
 using Zenvavan.Common.Item;
 

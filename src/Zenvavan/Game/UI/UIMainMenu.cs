@@ -2,14 +2,11 @@ using System.Collections;
 using UnityEngine;
 
 using Zenvavan.Core;
-using Zenvavan.Common.Model;
 using Zenvavan.External;
-using Zenvavan.Game.Stage;
 using Zenvavan.Framework.Network;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Framework;
 using Zenvavan.Common.Network.Alim;
-using protocol.game;
 
 namespace Zenvavan.Game.UI
 {

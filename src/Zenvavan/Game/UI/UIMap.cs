@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Zenvavan.Common.Model;
 using Zenvavan.Core;
 using Zenvavan.External;
 using Zenvavan.Framework;

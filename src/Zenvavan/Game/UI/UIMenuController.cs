@@ -1,12 +1,6 @@
 using UnityEngine;
-using Zenvavan.Common.Const;
 using Zenvavan.Framework;
-using Zenvavan.Framework.Network.Protocol;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.Packet;
-using Zenvavan.Framework.Data;
-using Zenvavan.Framework.Data.ExcelData;
-using Zenvavan.Game.Data;
 using Zenvavan.Game.UI.UIControl;
 using Zenvavan.Common.Network.Error;
 

@@ -4,7 +4,6 @@ using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 
 namespace Zenvavan.Game.UI {
-    using KeyStoneSystem;
 
     public class UIMessageBox : MonoBehaviour
     {
@@ -393,7 +392,7 @@ namespace Zenvavan.Game.UI {
 			
             return  MB;
         }
-        public  static  UIMessageBox    popup( eType i_type, eKind i_kind, onClickOK i_eventOK,  onClickCancel i_eventCancel )
+        public  static  UIMessageBox    popup( eType i_type, eKind i_kind, onClickOK i_eventOK = null,  onClickCancel i_eventCancel = null )
         {
             string              strTitle    = onFindString( i_kind, eParts.Title );
             string              strMessage  = onFindString( i_kind, eParts.Message );

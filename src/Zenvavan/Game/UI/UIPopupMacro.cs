@@ -1,9 +1,7 @@
 using UnityEngine;
-using Zenvavan.Framework.Configure;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.Actor.Player;
 using Zenvavan.Core;
-using Zenvavan.Core.Base;
 using Zenvavan.Framework;					
 
 namespace Zenvavan.Game.UI

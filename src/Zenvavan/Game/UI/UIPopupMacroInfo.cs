@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections;
-using Zenvavan.Framework.Configure;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.Actor.Player;
 using Zenvavan.Core;
-using Zenvavan.Core.Base;		
 
 namespace Zenvavan.Game.UI
 {

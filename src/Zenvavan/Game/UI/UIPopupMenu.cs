@@ -5,7 +5,6 @@ using Zenvavan.External;
 using Zenvavan.Framework;
 using Zenvavan.Framework.ThirdParty;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.Network_Manager;
 using Zenvavan.Game;
 
 namespace Zenvavan.Game.UI

@@ -1,7 +1,6 @@
 using Zenvavan.Common.Network.Alim;
 using Zenvavan.External;
 using Zenvavan.Framework;
-using Zenvavan.Framework.Network.Packet;
 using UnityEngine;
 
 

@@ -6,22 +6,17 @@ using Zenvavan.Common.Network.Alim;
 using System.Diagnostics;
 using Zenvavan.External;
 using Zenvavan.Framework;
-using Zenvavan.Framework.Event;
 using Zenvavan.Framework.Network;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.Functions;
-using Zenvavan.Framework.Network.GTUS;
 using Zenvavan.Core;
 using Zenvavan.Game;
-using Zenvavan.Game.Data;
-using Zenvavan.Game.Network.GTUSAnswer.Pvp;
 using DebugException = System.Exception;
-using Debug = UnityEngine.Debug;
 using Exception = System.Exception;
 using int64 = System.Int64;
 
 namespace Zenvavan.Game.UI
 {
+    using Debug = UnityEngine.Debug;
     public class UIPvpRanking : MonoBehaviour
     {
         /// <summary>

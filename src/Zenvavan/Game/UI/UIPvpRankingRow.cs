@@ -2,8 +2,8 @@ using System;
 using Zenvavan.Common;
 using Zenvavan.Game;
 using Zenvavan.Framework;
+using Zenvavan.Core;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.Functions;
 using UnityEngine;
 
 namespace Zenvavan.Game.UI

@@ -1,10 +1,7 @@
 using UnityEngine;
-using Zenvavan.Common.PVP;
 using Zenvavan.Framework;
-using Zenvavan.Framework.Event;
 using Zenvavan.Framework.Network;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Game.Data;
 using Zenvavan.Core;
 
 namespace Zenvavan.Game.UI

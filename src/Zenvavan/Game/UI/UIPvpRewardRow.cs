@@ -2,7 +2,6 @@ using Zenvavan.Common;
 using Zenvavan.Game;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Network.Functions;
 using UnityEngine;
 
 namespace Zenvavan.Game.UI

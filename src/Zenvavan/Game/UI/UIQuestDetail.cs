@@ -92,7 +92,7 @@ namespace Zenvavan.Game.UI
 				m_selectRewardItem = 0;
 				// 퀘스트 이름
 				if(null != m_name)
-					m_name.pText = Singleton<Localizer>.instance.findString(pTableData.getUIName());
+					m_name.pText = BaseSingleton<Localizer>.instance.findString(pTableData.getUIName());
 
 				// 레벨 아이콘
 				if(null != m_stageLevel)
@@ -100,7 +100,7 @@ namespace Zenvavan.Game.UI
 
 				// 스테이지 이름
 				if(null != m_stage)
-					m_stage.pText = Singleton<Localizer>.instance.findString(pTableData.getUIStageName());
+					m_stage.pText = BaseSingleton<Localizer>.instance.findString(pTableData.getUIStageName());
 
 				// 퀘스트 종류
 				if(null != m_questType)
@@ -115,7 +115,7 @@ namespace Zenvavan.Game.UI
 
 				// UI 지역 타입
 				if(null != m_uiType)
-					m_uiType.pText = Singleton<Localizer>.instance.findString(pTableData.getUIType()); 
+					m_uiType.pText = BaseSingleton<Localizer>.instance.findString(pTableData.getUIType()); 
 
 				// 퀘스트 목표
 				if(null != m_questGoal)

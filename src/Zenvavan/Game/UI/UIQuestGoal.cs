@@ -28,13 +28,13 @@ namespace Zenvavan.Game.UI
 			public int pValue { get; set; }
 			public void update()
 			{
-				m_type.text = Singleton<Localizer>.instance.findString(pType);
+				m_type.text = BaseSingleton<Localizer>.instance.findString(pType);
 				// A goal with no positive count shows only its target name. Otherwise it shows
 				// progress, for example "name 3/10".
 				if(pMax > 0)
-					m_target.text = Singleton<Localizer>.instance.findString(pTarget) + string.Format(" {0}/{1}", pValue, pMax);
+					m_target.text = BaseSingleton<Localizer>.instance.findString(pTarget) + string.Format(" {0}/{1}", pValue, pMax);
 				else
-					m_target.text = Singleton<Localizer>.instance.findString(pTarget);
+					m_target.text = BaseSingleton<Localizer>.instance.findString(pTarget);
 				m_value.gameObject.SetActive(false);
 			}
 		}

@@ -108,7 +108,7 @@ namespace Zenvavan.Game.UI
 		IEnumerator Start()
 		{
 			// Waits frame by frame until the quest manager has started before building the list.
-			while(!Singleton<QuestInfoMng>.instance.pIsStart)
+			while(!BaseSingleton<QuestInfoMng>.instance.pIsStart)
 			{
 				yield return 0;
 			}
@@ -121,7 +121,7 @@ namespace Zenvavan.Game.UI
 			// The handlers are removed in OnDisable, so a disabled list is not rebuilt.
 			QuestInfoMng.initQuestStateUIHandler += onInit;
 
-			if(Singleton<QuestInfoMng>.instance.pIsStart)
+			if(BaseSingleton<QuestInfoMng>.instance.pIsStart)
 				onInit();
 		}
 

@@ -34,7 +34,7 @@ namespace Zenvavan.Game.UI
 		{
 			// The redraw stays pending until the quest manager has started, so a stage set early
 			// is applied later.
-			if(Singleton<QuestInfoMng>.instance.pIsStart && m_isModify)
+			if(BaseSingleton<QuestInfoMng>.instance.pIsStart && m_isModify)
 			{
 				// The category comes from integer division of the stage ID. Town and stage rows
 				// are read from different tables.
@@ -43,18 +43,18 @@ namespace Zenvavan.Game.UI
 				switch(type)
 				{
 				case 0x190:
-					m_stageName.pText = Singleton<Localizer>.instance.findString(Singleton<CTableManager>.instance.getTownTableRow(m_stageID).getTownName());
-					Singleton<Localizer>.instance.findTableCodeByString(Singleton<CTableManager>.instance.getTownTableRow(m_stageID).getTownName(),
+					m_stageName.pText = BaseSingleton<Localizer>.instance.findString(BaseSingleton<CTableManager>.instance.getTownTableRow(m_stageID).getTownName());
+					BaseSingleton<Localizer>.instance.findTableCodeByString(BaseSingleton<CTableManager>.instance.getTownTableRow(m_stageID).getTownName(),
 					                                                   out tableCode);
 					m_stageName.pTableID = tableCode;
 					// Towns have no level, so the level icon is set to switch 0.
 					m_stageLevel.pSwitch = 0;
 					break;
 				case 0x192:
-					m_stageName.pText = Singleton<Localizer>.instance.findString(Singleton<CTableManager>.instance.getStageTableRow(m_stageID).getStageName());
-					Singleton<Localizer>.instance.findTableCodeByString(Singleton<CTableManager>.instance.getStageTableRow(m_stageID).getStageName(), out tableCode);
+					m_stageName.pText = BaseSingleton<Localizer>.instance.findString(BaseSingleton<CTableManager>.instance.getStageTableRow(m_stageID).getStageName());
+					BaseSingleton<Localizer>.instance.findTableCodeByString(BaseSingleton<CTableManager>.instance.getStageTableRow(m_stageID).getStageName(), out tableCode);
 					m_stageName.pTableID = tableCode;
-					m_stageLevel.pSwitch = Singleton<CTableManager>.instance.getStageTableRow(m_stageID).getStageLevel();
+					m_stageLevel.pSwitch = BaseSingleton<CTableManager>.instance.getStageTableRow(m_stageID).getStageLevel();
 					break;
 				}
 				// IDs that match neither category are consumed without changing the display.

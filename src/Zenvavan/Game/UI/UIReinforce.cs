@@ -57,7 +57,7 @@ namespace Zenvavan.Game.UI
 
 		public void setCostItem(int i_code, int i_costCnt, int i_haveCnt)
 		{
-			if(Singleton<CTableManager>.instance.isValidItemTableRow(i_code))
+			if(BaseSingleton<CTableManager>.instance.isValidItemTableRow(i_code))
 			{
 				m_codeCostItem = i_code;
 				// This is a display-only item holding the owned count. The required count is shown
@@ -133,16 +133,16 @@ namespace Zenvavan.Game.UI
 			switch(m_selectOption)
 			{
 			case 0:
-				str_upgradeOption = Singleton<Localizer>.instance.getString(514000059);
+				str_upgradeOption = BaseSingleton<Localizer>.instance.getString(514000059);
 				// Option 0 is charged in cash, while options 1 and 2 are charged in gold.
 				cost_cash += m_normalProbablityCost;
 				break;
 			case 1:
-				str_upgradeOption = Singleton<Localizer>.instance.getString(514000060);
+				str_upgradeOption = BaseSingleton<Localizer>.instance.getString(514000060);
 				cost_gold += m_highProbablityCost;
 				break;
 			case 2:
-				str_upgradeOption = Singleton<Localizer>.instance.getString(514000061);
+				str_upgradeOption = BaseSingleton<Localizer>.instance.getString(514000061);
 				cost_gold += m_randomEnchantCost;
 				break;
 			}
@@ -152,7 +152,7 @@ namespace Zenvavan.Game.UI
 			{
 				// Insurance always adds gold, and the option text becomes "insurance/option".
 				cost_gold += m_insuranceCost;
-				str_upgradeDesc = Singleton<Localizer>.instance.getString(514000057);
+				str_upgradeDesc = BaseSingleton<Localizer>.instance.getString(514000057);
 				str_target = string.Format("{0}/{1}", str_upgradeDesc, str_upgradeOption);
 			}
 			else

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Zenvavan.Framework;
+using Zenvavan.Core;
 
 namespace Zenvavan.Game.UI
 {

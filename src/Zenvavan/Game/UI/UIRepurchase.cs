@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Zenvavan.Core;
+using Zenvavan.Framework;
 using Zenvavan.External;
 using Zenvavan.Game;
 using Zenvavan.Common.Shop;

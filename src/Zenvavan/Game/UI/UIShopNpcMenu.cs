@@ -1,9 +1,7 @@
 using UnityEngine;
-using UI2DTools;
 using Zenvavan.Common;
 using Zenvavan.Core;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Game.Resources;
 using Zenvavan.Framework;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using IconLibrary;
 
 
 namespace Zenvavan.Game.UI

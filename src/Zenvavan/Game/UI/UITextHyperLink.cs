@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Zenvavan.Network;
 
 namespace Zenvavan.Game.UI
 {

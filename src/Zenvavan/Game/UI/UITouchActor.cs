@@ -1,14 +1,12 @@
 using Zenvavan.Framework;
 using Zenvavan.Game.Tutorial;
 using UnityEngine;
-using DAInspectorTag;
 using System;
 using Zenvavan.Core;
 using Zenvavan.Game;
 using Zenvavan.Common;
 using Zenvavan.Game.UI.InGame;
 using Zenvavan.Game.Camera;
-using IconLibrary;
 
 namespace Zenvavan.Game.UI
 {
@@ -94,8 +92,8 @@ namespace Zenvavan.Game.UI
         void onTouchOtherPlayer( bool i_press )
         {
             // Looking up other players is blocked while any tutorial is running.
-            UITutorial.eTutorial eTut = BaseMonoSingleton<TutorialManager>.instance.pTutorial;
-            if( UITutorial.eTutorial.Null != eTut )
+            TutorialManager.E_TUTORIAL eTut = BaseMonoSingleton<TutorialManager>.instance.pTutorial;
+            if( TutorialManager.E_TUTORIAL.E_NONE != eTut )
                 return;
 
             // 채팅이 꽉 찼을 경우 스킵.

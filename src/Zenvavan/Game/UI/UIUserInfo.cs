@@ -2,7 +2,6 @@ using System;
 using Zenvavan.Common.Character;
 using Zenvavan.Common.Item;
 using Zenvavan.External;
-using Zenvavan.Game.Item;
 using Zenvavan.Common.Network.Alim;
 using Zenvavan.Common.Network.Error;
 using Zenvavan.Common;

@@ -2,13 +2,14 @@ using UnityEngine;
 using System.Collections;
 using Zenvavan.Game;
 using Zenvavan.Game.Actor.AI;
-using Zenvavan.Game.AIWorld;
+using static Zenvavan.Game.AIWorld;
 using Zenvavan.Game.UI;
 using Zenvavan.Core;
 using Zenvavan.Framework;
 
 namespace Zenvavan.Game.UI
 {
+	using Camera = UnityEngine.Camera;
 	/// <summary>
 	/// Root UI singleton. It owns the layer controllers and the inspector lookup tables for event,
 	/// mail, grade, job and colour display data.

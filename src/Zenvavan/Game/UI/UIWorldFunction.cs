@@ -2,7 +2,6 @@ using UnityEngine;
 
 using Zenvavan.Core;
 using Zenvavan.Common;
-using Zenvavan.Common.UserData;
 using Zenvavan.Common.Quest;
 using Zenvavan.Common.Skill;
 using Zenvavan.Common.Shop;
@@ -12,11 +11,8 @@ using Zenvavan.Common.Network.Error;
 
 using Zenvavan.Framework;
 using Zenvavan.Framework.ThirdParty;
-using Zenvavan.Framework.Effect;
 
 using Zenvavan.Game.Actor.Player;
-using Zenvavan.Game.Buff;
-using Zenvavan.Game.Weapon;
 using Zenvavan.Game.Tutorial;
 using Zenvavan.Game.Tutorial.Prologue;
 using Zenvavan.Game.UI;
@@ -264,13 +260,13 @@ namespace Zenvavan.Game.UI
             PopupMessage.errorNotify(i_errCode);
         }
 
-        public static void error(string i_strMessage, object i_cObject, string i_strMethod, object[] i_aParam)
+        public static void error(string i_strMessage, object i_cObject = null, string i_strMethod = null, object[] i_aParam = null)
         {
             ErrorMessage errorMsg = pUIWorld.pMessage.popupError(true);
             errorMsg.setMessage(i_strMessage, i_cObject, i_strMethod, i_aParam);
         }
 
-        public static void Notice(string i_strMessage, object i_cObject, string i_strMethod, object[] i_aParam)
+        public static void Notice(string i_strMessage, object i_cObject = null, string i_strMethod = null, object[] i_aParam = null)
         {
             NoticeShoutMessage noticeMsg = pUIWorld.pMessage.popupNoticeShout(true);
             noticeMsg.setNoticeMessage(i_strMessage, i_cObject, i_strMethod, i_aParam, true);
@@ -648,7 +644,7 @@ namespace Zenvavan.Game.UI
             {
                 pIngame.onMap();
             }
-            else if (eTutorial.NONE != TutorialManager.instance.pTutorial)
+            else if (TutorialManager.eTutorial.NONE != TutorialManager.instance.pTutorial)
             {
                 TutorialManager.instance.AddIgnore(BaseMonoSingleton<TutorialManager>.instance.pTutorial);
                 TutorialManager.instance.Pause();

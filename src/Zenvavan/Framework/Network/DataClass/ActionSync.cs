@@ -1,6 +1,5 @@
 namespace Zenvavan.Framework.Network.DataClass
 {
-  using Zenvavan.Common.Battle;
   using Zenvavan.Common.Character;
   using Zenvavan.Core;
   using Zenvavan.Framework.Network;

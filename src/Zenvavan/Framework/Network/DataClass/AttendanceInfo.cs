@@ -6,7 +6,6 @@ namespace Zenvavan.Framework.Network.DataClass
   using Zenvavan.Core;
   using Zenvavan.External;
   using Zenvavan.Game.UI;
-  using Zenvavan.Utily.Text;
 
   using Nettention.Proud;
 

@@ -5,14 +5,7 @@ namespace Zenvavan.Framework.Network.DataClass
   using Common.Party;
   using External;
 
-  using Card;
-  using Character;
   using Core;
-  using Map;
-  using Party;
-  using Quest;
-  using Skill;
-  using Utily;
 
   using UnityEngine;
 

@@ -332,7 +332,7 @@ namespace Zenvavan.Framework.Network.DataClass
 		{
 			if (pIsMaster)
 			{
-				Zenvavan.Framework.Network.DataClass.PopupMessage.readyMasterMessageBox(pMyRoomInfo);
+				Zenvavan.Framework.PopupMessage.readyMasterMessageBox(pMyRoomInfo);
 			}
 			else
 			{

@@ -4,10 +4,10 @@ using Nettention.Proud;
 
 namespace Zenvavan.Framework.Network.DataClass
 {	
-	using LoginClient = Login.LoginClient;
-    using EntryClient = Entry.EntryClient;
+	using LoginClient = Zenvavan.Framework.Network.NewLoginClient;
+    using EntryClient = Zenvavan.Framework.Network.EntryClient;
 	using LobbyClient = Lobby.LobbyClient;
-	using BattleClient = Battle.BattleClient;
+	using BattleClient = Zenvavan.Framework.Network.BattleClient;
 
 	/// <summary>
 	/// Registers with the login, entry, lobby and battle clients so their delegates can reach this

@@ -10,7 +10,7 @@ using Nettention.Proud;
 
 namespace Zenvavan.Framework.Network.DataClass
 {
-	using EntryClient = Entry.EntryClient;
+	using EntryClient = Zenvavan.Framework.Network.EntryClient;
 	using LobbyClient = Lobby.LobbyClient;
 
 	/// <summary>

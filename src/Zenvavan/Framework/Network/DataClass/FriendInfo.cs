@@ -12,7 +12,7 @@ using UnityEngine;
 namespace Zenvavan.Framework.Network.DataClass
 {
 	using LobbyClient = Lobby.LobbyClient;
-	using BattleClient = Battle.BattleClient;
+	using BattleClient = Zenvavan.Framework.Network.BattleClient;
 
 	/// <summary>
 	/// Shared friend state. The refresh and alarm flags are set here and read elsewhere.

@@ -5,13 +5,11 @@ using Zenvavan.Common.Character;
 using Zenvavan.Common.Item;
 using Zenvavan.Common.Party;
 using Zenvavan.External;
-using Zenvavan.Game.AIWorld;
-using Zenvavan.Game.DGOWorld.Object.PC;
-using Zenvavan.Game.GOWorld;
+using static Zenvavan.Game.AIWorld;
 using Zenvavan.Game.UI;
 using Zenvavan.Game.UI.UIControl;
 using LobbyClient = Zenvavan.Framework.Network.Lobby.LobbyClient;
-using EntryClient = Zenvavan.Framework.Network.Entry.EntryClient;
+using EntryClient = Zenvavan.Framework.Network.EntryClient;
 using NetDataClass = Zenvavan.Framework.Network.DataClass;
 
 namespace Zenvavan.Framework.Network.DataClass

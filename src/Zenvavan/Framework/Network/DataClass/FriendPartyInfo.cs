@@ -6,7 +6,6 @@ using Zenvavan.Framework.Network;
 using Zenvavan.Core;
 using Zenvavan.External;
 using Zenvavan.Game;
-using Zenvavan.Game.Processor;
 using Zenvavan.Game.UI;
 using Nettention.Proud;
 using Zenvavan.Common.Character;
@@ -15,8 +14,6 @@ using Zenvavan.Common.Network.Alim;
 
 using Zenvavan.Common.Party;
 using Zenvavan.Common.Stage;
-using Zenvavan.Common.Guild;
-using Zenvavan.Game.UI.Lobby;
 using Zenvavan.Common.Map;
 using System;
 using System.Linq;

@@ -5,7 +5,6 @@ using Zenvavan.Framework.Network;
 using Zenvavan.Core;
 using Zenvavan.External;
 using Zenvavan.Game;
-using Zenvavan.Game.Processor;
 using Nettention.Proud;
 using Zenvavan.Common.Character;
 using Zenvavan.Common.Item;

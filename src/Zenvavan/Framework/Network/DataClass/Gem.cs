@@ -5,7 +5,6 @@ using Zenvavan.Framework.Network;
 using Zenvavan.Core;
 using Zenvavan.External;
 using Zenvavan.Game;
-using Zenvavan.Game.Processor;
 using Zenvavan.Game.UI;
 using Nettention.Proud;
 using Zenvavan.Common.Character;
@@ -14,8 +13,6 @@ using Zenvavan.Common.Skill;
 using Zenvavan.Common.Item;
 using Zenvavan.Common.Party;
 using Zenvavan.Common.Stage;
-using Zenvavan.Common.Guild;
-using Zenvavan.Game.UI.Lobby;
 namespace Zenvavan.Framework.Network.DataClass
 {
     /// <summary>

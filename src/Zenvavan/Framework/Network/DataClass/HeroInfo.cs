@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using Zenvavan.Core;
 using Zenvavan.Game.Actor.Player;
-using Zenvavan.Utility;
 using Zenvavan.Common;
 using Zenvavan.Common.Item;
 using Zenvavan.Common.Network.Alim;
@@ -13,7 +12,6 @@ using Zenvavan.Common.Skill;
 using Zenvavan.Game.UI;
 using Nettention.Proud;
 using Zenvavan.Common.Quest;
-using Zenvavan.Game.Quest;
 using Zenvavan.Game.Tutorial;
 
 namespace Zenvavan.Framework.Network.DataClass

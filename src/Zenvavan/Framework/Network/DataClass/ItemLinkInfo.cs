@@ -1,6 +1,5 @@
 using System;
 using Zenvavan.Framework.Network;
-using Zenvavan.Framework.Network.Protocol;
 using Zenvavan.Game.UI;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Zenvavan.Common.Money;
 using Zenvavan.Core;
 using Zenvavan.External;
 using Zenvavan.Game.UI;

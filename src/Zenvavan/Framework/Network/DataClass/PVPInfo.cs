@@ -11,7 +11,6 @@ using Zenvavan.Common.Character;
 using Zenvavan.Common.Item;
 using Zenvavan.Common.Network;
 using Zenvavan.Common.Map;
-using Zenvavan.Framework.Network.Communication;
 using Zenvavan.Game.UI;
 using Zenvavan.External;
 

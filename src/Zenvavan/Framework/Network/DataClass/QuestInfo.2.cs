@@ -11,6 +11,7 @@ namespace Zenvavan.Framework.Network.DataClass
         MainQuest,
         SelectQuest,
         EventQuest,
+        MAIN = MainQuest,
     }
 
     public enum eQuestState
@@ -31,5 +32,19 @@ namespace Zenvavan.Framework.Network.DataClass
         Hell,
 
         MAX_COUNT
+    }
+
+    /// <summary>
+    /// Quest table mission types of the mini-game missions, which count on every stage. No
+    /// table or server code gives their numbers, so they sit apart from the ordinary mission
+    /// types, one block per mini-game with the tiers rising.
+    /// </summary>
+    public enum eQuestDetailType
+    {
+        SHOOTING_HOOP_BRONZE = 101,
+        SHOOTING_HOOP_SILVER,
+        SHOOTING_HOOP_GOLD,
+        OBSTERCLE_COURSE_BRONZE = 111,
+        OBSTERCLE_COURSE_SILVER,
     }
 }

@@ -1,4 +1,3 @@
-using Zenvavan.Framework.Manager;
 
 namespace Zenvavan.Framework.Network.DataClass
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using NLib;
 using UnityEngine;
 using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
@@ -9,7 +8,7 @@ using Zenvavan.Framework;
 using Zenvavan.External;
 using Zenvavan.Core;
 using Zenvavan.Game.UI;
-using Zenvavan.Common.Basic;
+using ActionManager = Zenvavan.Game.Actor;
 
 namespace Zenvavan.Game.Actor.AI
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Zenvavan.Game.Actor.AI;
 using Zenvavan.Framework;
-using Zenvavan.Framework.UI;
 
 namespace Zenvavan.Game.Actor.AI
 {

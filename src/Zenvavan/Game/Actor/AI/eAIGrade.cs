@@ -1,7 +1,6 @@
 using UnityEngine;
 using Zenvavan.External;
 using Zenvavan.External.Table;
-using Zenvavan.Game.Actor.Parts.Drop;
 
 namespace Zenvavan.Game.Actor.AI
 {

@@ -5,7 +5,6 @@ using Zenvavan.Core;
 using Zenvavan.External;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Sound;
 using Zenvavan.Game.Camera;
 using Zenvavan.Game.Actor.NPC.Manager;
 using Zenvavan.Game.UI;

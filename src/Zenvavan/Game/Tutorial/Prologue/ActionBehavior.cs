@@ -1,6 +1,5 @@
 using UnityEngine;
 using Zenvavan.Game.Actor;
-using Zenvavan.Framework.Scene.Stage;
 
 namespace Zenvavan.Game.Tutorial.Prologue
 {

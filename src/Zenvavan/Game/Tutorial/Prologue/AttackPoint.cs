@@ -3,7 +3,6 @@ using Zenvavan.Core;
 using Zenvavan.Game.Actor.Player;
 using Zenvavan.Game.Actor.AI;
 using Zenvavan.Game.Actor;
-using Zenvavan.Framework.Data.Contents;
 
 namespace Zenvavan.Game.Tutorial.Prologue
 {

@@ -7,9 +7,6 @@ using Zenvavan.Framework;
 using Zenvavan.Game.UI.UIControl;
 using Zenvavan.Game.Actor.Player;
 using Zenvavan.Game.Actor.AI;
-using Zenvavan.Framework.Data.Contents;
-using Zenvavan.Network.EntryClient;
-using Zenvavan.Game.Scene.Scene;
 
 namespace Zenvavan.Game.Tutorial.Prologue
 {

@@ -6,6 +6,7 @@ using Zenvavan.Framework.Network.DataClass;
 
 namespace Zenvavan.Game.UI.InGame
 {
+	using Camera = UnityEngine.Camera;
 	/// <summary>
 	/// Menu singleton that builds the inventory, skill, status, community, shop and quest windows
 	/// once and shows one at a time.

@@ -1,8 +1,6 @@
 using UnityEngine;
-using Zenvavan.Core.Base;
 using Zenvavan.Core;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.Configure;
 
 namespace Zenvavan.Game.UI.InGame
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Zenvavan.Core.Base;
 
 namespace Zenvavan.Game.UI.InGame
 {

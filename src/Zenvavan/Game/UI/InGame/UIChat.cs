@@ -689,7 +689,7 @@ namespace Zenvavan.Game.UI.InGame
 		private bool NoticeShoutNotifyDelegate(HostID remote, RmiContext rmiContext, Zenvavan.Common.Notice.CNoticeShout noticeShout)
 		{
 			Debug.Log("NoticeShoutAckDelegate");
-			if (noticeShout.m_position == 0 || noticeShout.m_position == Zenvavan.Common.Notice.NOTICE_POSITION.NOTICE_POSITION_BACKGROUND_DRUM)
+			if (noticeShout.m_position == 0 || noticeShout.m_position == (int)NOTICE_POSION.NOTICE_POSION_CHAT_SCREEN)
 			{
 				string text = EnumNoticeLocalizer.GetText(noticeShout);
 				NoticeChat(text);

@@ -36,7 +36,7 @@ namespace Zenvavan.Game.UI.OutPlay
 				}
 		
 				//msg Queue담아 놓기..
-				public void setNoticeMessage(string i_strMessge, object i_cObject, string i_strMethod, object[] i_aParam, bool i_bMsgAdd)
+				public void setNoticeMessage(string i_strMessge, object i_cObject = null, string i_strMethod = null, object[] i_aParam = null, bool i_bMsgAdd = true)
 				{
 						if( ( null != m_cLabel ) &&
 								( string.Empty != i_strMessge ) )

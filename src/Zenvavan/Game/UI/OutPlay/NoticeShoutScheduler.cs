@@ -2,11 +2,8 @@ using System;
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Framework;
-using Zenvavan.Framework.Network.NetworkObject;
-using Zenvavan.Framework.UI;
 using Zenvavan.Game.UI.InGame;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Framework.BehaviourModel;
 using Zenvavan.Common.Notice;
 
 namespace Zenvavan.Game.UI.OutPlay

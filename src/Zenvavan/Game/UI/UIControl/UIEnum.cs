@@ -125,6 +125,8 @@ namespace Zenvavan.Game.UI.UIControl
         {
             E_NONE,
 
+            E_POPUP                         = 1,        // plain popups; not a notify group
+
             E_NEW_ITEM_NOTIFY               = 101,
             E_OLD_ITEM_NOTIFY               = 102,      
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Framework;
-using Zenvavan.Framework.Packet;
-using MaInterface = Zenvavan.Framework.Interface;
-using Zenvavan.Game.Actor.Manager;
 using Zenvavan.Game.UI;
 
 namespace Zenvavan.Game.Actor.AI.Manager{

@@ -2,15 +2,14 @@ using UnityEngine;
 
 
 using Zenvavan.Core;
+using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
 using Zenvavan.Game.Camera;
-using Zenvavan.Game.RPG;
 using Zenvavan.Game.Tutorial;
 using Zenvavan.Game.UI;
 using Zenvavan.Game.UI.InGame;
 
 using DataClass = Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Game.Network.FP;
 
 namespace Zenvavan.Game.Actor.Player.Manager
 {

@@ -5,12 +5,10 @@ using System.Collections;
 using Zenvavan.Core;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
-using Zenvavan.Game.Actor.Unit.Hero;
 
 using Zenvavan.Game.UI.InGame;
 using Zenvavan.Game.UI;
 
-using Zenvavan.Game.Network.FP;
 namespace Zenvavan.Game.Actor.Player.Manager
 {
 	/// <summary>

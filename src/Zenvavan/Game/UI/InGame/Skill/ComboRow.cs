@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Zenvavan.Game.Skill;
 namespace Zenvavan.Game.UI.InGame.Skill
 {
     /// <summary>
