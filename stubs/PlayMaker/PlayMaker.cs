@@ -754,11 +754,6 @@ public class PlayMakerFSM : MonoBehaviour
 		get { return Fsm.Variables; }
 	}
 
-	public string FsmName
-	{
-		get { return Fsm.Name; }
-	}
-
 	public string ActiveStateName
 	{
 		get { return Fsm.ActiveStateName; }
