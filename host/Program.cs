@@ -1,0 +1,114 @@
+// The host: does Unity's part for the client and no more. It points the Unity stand-in at the data folder, loads the first
+// scene, "Framework" (whose FrameworkCreator starts the game), and runs the frame loop until the input ends or the game quits.
+// The player's input comes as lines on standard input:
+//   click <object path>          a touch on that object, delivered as NGUI delivers it
+//   type <object path> <text>    typing into the UIInput on that object
+//   show                         prints each active label's text and each active button, by object path
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+namespace Host
+{
+	public static class Program
+	{
+		const float c_fFrame = 1f / 30f;
+
+		public static int Main(string[] args)
+		{
+			string data = args.Length > 0 ? args[0] : FindData();
+			Headless.dataPath = data;
+			Headless.persistentDataPath = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "zenvavan");
+			Headless.httpRoot = Path.Combine(data, "http");
+			Directory.CreateDirectory(Headless.persistentDataPath);
+
+			BlockingCollection<string> input = new BlockingCollection<string>();
+			Thread reader = new Thread(() => { string line; while ((line = System.Console.ReadLine()) != null) input.Add(line); input.CompleteAdding(); });
+			reader.IsBackground = true;
+			reader.Start();
+
+			Headless.LoadScene("Framework");
+			while (!Headless.quitRequested && !input.IsCompleted)
+			{
+				string line;
+				while (input.TryTake(out line))
+				{
+					Run(line.Trim());
+				}
+				Headless.Step(c_fFrame);
+				Thread.Sleep(5);
+			}
+			return 0;
+		}
+
+		static string FindData()
+		{
+			for (DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
+			{
+				if (Directory.Exists(Path.Combine(dir.FullName, "data", "Scenes")))
+				{
+					return Path.Combine(dir.FullName, "data");
+				}
+			}
+			throw new DirectoryNotFoundException("data folder not found");
+		}
+
+		public static void Run(string line)
+		{
+			string[] parts = line.Split(new[] { ' ' }, 3);
+			GameObject go = parts.Length > 1 ? Headless.Find(parts[1]) : null;
+			switch (parts[0])
+			{
+				case "click":
+					if (go == null || !UICamera.Click(go)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
+					break;
+				case "type":
+					UIInput field = go != null ? go.GetComponent<UIInput>() : null;
+					if (field == null || !UICamera.Type(field, parts.Length > 2 ? parts[2] : "")) System.Console.WriteLine("cannot type into " + (parts.Length > 1 ? parts[1] : ""));
+					break;
+				case "show":
+					System.Console.Write(Show());
+					break;
+				case "":
+					break;
+				default:
+					System.Console.WriteLine("commands: click <path> | type <path> <text> | show");
+					break;
+			}
+		}
+
+		/// <summary>Each active label's text and each active button, by object path.</summary>
+		public static string Show()
+		{
+			System.Text.StringBuilder text = new System.Text.StringBuilder();
+			foreach (GameObject root in Headless.roots)
+			{
+				Walk(root.transform, text);
+			}
+			return text.ToString();
+		}
+
+		static void Walk(Transform t, System.Text.StringBuilder text)
+		{
+			if (!t.gameObject.activeSelf)
+			{
+				return;
+			}
+			UILabel label = t.GetComponent<UILabel>();
+			if (label != null && label.enabled && !string.IsNullOrEmpty(label.text))
+			{
+				text.AppendLine("label  " + Headless.PathOf(t.gameObject) + " = " + label.text);
+			}
+			if (t.GetComponent<UIButton>() != null || t.GetComponent<UIButtonMessage>() != null)
+			{
+				text.AppendLine("button " + Headless.PathOf(t.gameObject));
+			}
+			foreach (Transform child in t)
+			{
+				Walk(child, text);
+			}
+		}
+	}
+}

@@ -1,0 +1,26 @@
+// Stand-in game server (not the game's real servers): a console program that runs the login, entry, lobby, battle and PvP
+// servers on 127.0.0.1 until it is stopped. Usage: GameServer [login port, default 43556]
+using System;
+using System.Threading;
+
+namespace GameServer
+{
+	public static class Program
+	{
+		public static void Main(string[] args)
+		{
+			ushort port = args.Length > 0 ? ushort.Parse(args[0]) : Server.DefaultLoginPort;
+			using (Server server = new Server())
+			{
+				server.Start(port);
+				Console.WriteLine("GameServer: login {0}:{1}, entry {2}, lobby {3}, battle {4}, pvp {5}", Server.Address, server.m_login.Port,
+					server.m_entry.Port, server.m_lobby.Port, server.m_battle.Port, server.m_pvp.Port);
+				while (true)
+				{
+					server.FrameMove();
+					Thread.Sleep(2);
+				}
+			}
+		}
+	}
+}
