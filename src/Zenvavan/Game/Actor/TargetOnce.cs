@@ -16,7 +16,7 @@ namespace Zenvavan.Game.Actor
 	public class TargetOnce : IAction
 	{
 		Vector3 m_v3StartLookAt = Vector3.zero;
-		public TargetOnce(ActionStockList.StockStruct i_cStock, IActor i_cOwner, bool i_bCheckOne = false)
+		public TargetOnce(ActionStockList.StockStruct i_cStock, IActor i_cOwner, bool i_bCheckOne)
 		:base(i_cStock, i_cOwner)
 		{
 			Mine cMine = i_cOwner.pManager as Mine;

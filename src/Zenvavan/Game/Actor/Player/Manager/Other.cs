@@ -57,24 +57,24 @@ namespace Zenvavan.Game.Actor.Player.Manager
 			switch(i_cStock.MoveType) {
 			case ActionStockList.E_MOVE_TYPE.E_LOOK:
 			case ActionStockList.E_MOVE_TYPE.E_CONTROL_LOOKAT_DETECT: {
-					cReturn = new ControlLookAt(i_cStock, i_cOwner);
+					cReturn = new SyncAction.ControlLookAt(i_cStock, i_cOwner);
 					break;
 				}
 			case ActionStockList.E_MOVE_TYPE.E_ONLY_MOVE: {
-					cReturn = new ControlOnlyMove(i_cStock, i_cOwner);
+					cReturn = new SyncAction.ControlOnlyMove(i_cStock, i_cOwner);
 					break;
 				}
 			case ActionStockList.E_MOVE_TYPE.E_TARGET_ONCE:
 			case ActionStockList.E_MOVE_TYPE.E_DETECT_TARGET: {
-					cReturn = new TargetOnce(i_cStock, i_cOwner);
+					cReturn = new SyncAction.TargetOnce(i_cStock, i_cOwner);
 					break;
 				}
 			case ActionStockList.E_MOVE_TYPE.E_TAGET_FOLLOW: {
-					cReturn = new TargetFollow(i_cStock, i_cOwner);
+					cReturn = new SyncAction.TargetFollow(i_cStock, i_cOwner);
 					break;
 				}
 			case ActionStockList.E_MOVE_TYPE.E_LOOK_ONCE: {
-					cReturn = new ControlOnce(i_cStock, i_cOwner);
+					cReturn = new SyncAction.ControlOnce(i_cStock, i_cOwner);
 					break;
 				}
 			default: {
