@@ -20,6 +20,7 @@ namespace Host
 		{
 			string data = args.Length > 0 ? args[0] : FindData();
 			Headless.dataPath = data;
+			Tables.Make(data);
 			Headless.persistentDataPath = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "zenvavan");
 			Headless.httpRoot = Path.Combine(data, "http");
 			Directory.CreateDirectory(Headless.persistentDataPath);

@@ -31,6 +31,7 @@ namespace GameServer
 		/// <summary>The login server listens on the given port (0: any free one); the others on free ports that the servers hand out.</summary>
 		public void Start(ushort loginPort)
 		{
+			Tables.Load();
 			Guid version = Zenvavan.Common.Version.ProtocolVersion;
 			m_login.Start(loginPort, version);
 			m_entry.Start(0, version);
