@@ -55,11 +55,6 @@ namespace Host
 					}
 					int pos = cBody.pCursor;
 					cBody.addData((IRow)getRow.Invoke(cTable, new object[] { code }));
-					if (cBody.pCursor == pos)
-					{
-						Debug.LogWarning(rowType.Name + " has no binary form (its doSerialize writes nothing); its rows stay out of the binary tables");
-						break;
-					}
 					cHeader.add(eType, code, pos);
 				}
 			}

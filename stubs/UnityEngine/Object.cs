@@ -56,7 +56,14 @@ namespace UnityEngine
 			foreach (Object o in Engine.FindLive(type)) return o;
 			return null;
 		}
-		public static Object[] FindObjectsOfType(Type type) { return Engine.FindLive(type).ToArray(); }
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			// typed to the requested type, so callers may cast the result to T[]
+			List<Object> live = Engine.FindLive(type);
+			Object[] result = (Object[])Array.CreateInstance(type, live.Count);
+			live.CopyTo(result);
+			return result;
+		}
 		public static T FindObjectOfType<T>() where T : Object { return FindObjectOfType(typeof(T)) as T; }
 		public static T[] FindObjectsOfType<T>() where T : Object
 		{

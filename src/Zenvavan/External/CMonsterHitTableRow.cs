@@ -4,7 +4,7 @@ namespace Zenvavan.External
 {
     /// <summary>
     /// Unlike the other rows, this one derives from CTableRow and does not declare IRow. It defines
-    /// only doField, so its string, float and bool columns are filled from text alone.
+    /// doField and its own byte form (doSerialize/doDeserialize, in the same field order).
     /// </summary>
     public class CMonsterHitTableRow : CTableRow
     {
@@ -87,6 +87,60 @@ namespace Zenvavan.External
             TableHelper.parsing(i_row[i++], out m_CamZoom);
             TableHelper.parsing(i_row[i++], out m_CamZoomTime);
             TableHelper.parsing(i_row[i++], out m_HitSoundPreFix);
+        }
+
+        // #3-2 doField와 같은 순서로 바이너리에 쓰고 읽는다.
+        public override void doSerialize(ref System.Collections.Generic.List<byte> i_aBody)
+        {
+            int start = 0;
+            int end = 0;
+            TableHelper.insertToBin(m_id, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_Comment, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_DamageFactor, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_CheckType, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_SizeX, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_SizeY, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_SizeZ, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_Radius, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_Angle, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_Buff, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_BreakArmor, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_LookAtTarget, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_ToAction, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_Stuck, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_CamShake, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_CamShakeTime, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_CamZoomInTime, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_CamZoomOutTime, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_CamZoom, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_CamZoomTime, ref i_aBody, out start, out end);
+            TableHelper.insertToBin(m_HitSoundPreFix, ref i_aBody, out start, out end);
+        }
+
+        public override void doDeserialize(byte[] i_aBody, int i_start, out int i_end)
+        {
+            i_end = i_start;
+            TableHelper.searchFromBin(out m_id, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_Comment, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_DamageFactor, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_CheckType, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_SizeX, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_SizeY, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_SizeZ, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_Radius, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_Angle, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_Buff, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_BreakArmor, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_LookAtTarget, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_ToAction, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_Stuck, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_CamShake, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_CamShakeTime, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_CamZoomInTime, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_CamZoomOutTime, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_CamZoom, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_CamZoomTime, i_aBody, i_end, out i_end);
+            TableHelper.searchFromBin(out m_HitSoundPreFix, i_aBody, i_end, out i_end);
         }
     }
 }

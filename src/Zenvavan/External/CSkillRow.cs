@@ -2,7 +2,7 @@ using UnityEngine;
 namespace Zenvavan.External
 {
     /// <summary>
-    /// Skill row. Only text parsing is shown here, so its byte form and size come from CTableRow.
+    /// Skill row. Its byte form is its own; only its size estimate comes from CTableRow.
     /// </summary>
     public class CSkillRow : CTableRow
     {
@@ -86,6 +86,40 @@ return m_ActionID;
         TableHelper.parsing(i_row[_i++],out m_ToBeforeSK);
         TableHelper.parsing(i_row[_i++],out m_ToNextSK);
         TableHelper.parsing(i_row[_i++],out m_ActionID);
+        }
+        /// <summary>
+        /// Writes the id and the ten fields in doField's order; doDeserialize reads them back in
+        /// the same order.
+        /// </summary>
+        public override void doSerialize(ref System.Collections.Generic.List<byte> i_aBody)
+        {
+        int _i;int _b;
+        TableHelper.insertToBin(m_id,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_Comment,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_Job,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_SkillName,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_SkillLevel,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_GetLevel,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_AutoGet,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_NeedSP,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_ToBeforeSK,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_ToNextSK,ref i_aBody,out _i,out _b);
+        TableHelper.insertToBin(m_ActionID,ref i_aBody,out _i,out _b);
+        }
+        public override void doDeserialize(byte[] i_aBody,int i_start,out int i_end)
+        {
+        i_end=i_start;
+        TableHelper.searchFromBin(out m_id,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_Comment,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_Job,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_SkillName,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_SkillLevel,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_GetLevel,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_AutoGet,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_NeedSP,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_ToBeforeSK,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_ToNextSK,i_aBody,i_end,out i_end);
+        TableHelper.searchFromBin(out m_ActionID,i_aBody,i_end,out i_end);
         }
     }
 }

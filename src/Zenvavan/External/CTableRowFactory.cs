@@ -52,6 +52,8 @@ namespace Zenvavan.External
 			E_CPvPStageTableRow,
 			E_CPortalTableRow,
 			E_CServerNumberTableRow,
+			E_CSpecialBonusTableRow,
+			E_CStockStructRow,
 			
 			E_CNT,
 		}
@@ -171,6 +173,12 @@ namespace Zenvavan.External
 			} else if( i_type == eType.E_CServerNumberTableRow )
 			{
 				result = new CServerNumberTableRow();
+			} else if( i_type == eType.E_CSpecialBonusTableRow )
+			{
+				result = new CSpecialBonusTableRow();
+			} else if( i_type == eType.E_CStockStructRow )
+			{
+				result = new CStockStructRow();
 			}
 			
 			return result;

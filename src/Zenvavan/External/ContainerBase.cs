@@ -150,9 +150,10 @@ namespace Zenvavan.External
 					{
 						m_min[x] = float.Parse(_min);
 						m_max[x] = float.Parse(_max);
-						if (m_min[x] >= m_max[x])
+						if (m_min[x] < m_max[x])
 						{
-							// m_inRange is set only here. Otherwise it keeps its default of false.
+							// m_inRange is set only here, for a column whose min is below its max.
+							// Otherwise it keeps its default of false and the column is not checked.
 							m_inRange[x] = true;
 						}
 					}

@@ -76,6 +76,26 @@ namespace Zenvavan.External
 
 		public bool buildManager()
 		{			
+			Debug.Log( "Build Table Manager C# File : " + fullPath ) ;
+
+			StreamWriter sw = new StreamWriter( fullPath ) ;
+
+			onStartTableManagerClass( sw ) ;
+			foreach( TableDefine i in TableGenerator.db.items )
+			{
+				onTableManagerMember( sw, i ) ;
+			}
+
+			onStartTableManagerContruct( sw ) ;
+			foreach( TableDefine i in TableGenerator.db.items )
+			{
+				onTableManagerMemberLoad( sw, i ) ;
+			}
+			onEndTableManagerContruct( sw ) ;
+
+			onEndTableManagerClass( sw ) ;
+
+			sw.Close() ;
 			return true ;
 		}
 	}

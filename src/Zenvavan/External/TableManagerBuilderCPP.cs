@@ -78,6 +78,14 @@ namespace Zenvavan.External
 
 		public bool buildManager()
 		{			
+			StreamWriter sw = new StreamWriter( fullPath ) ;
+
+			onStartTableManagerClass( sw ) ;
+			onTableManagerMember( sw ) ;
+			onTableManagerContruct( sw ) ;
+			onEndTableManagerClass( sw ) ;
+
+			sw.Close() ;
 			return true ;
 		}
 	}

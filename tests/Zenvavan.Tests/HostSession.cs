@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>The tests that start the stand-in server on its fixed login port run one at a time.</summary>
+	[CollectionDefinition("Host")]
+	public class HostCollection
+	{
+	}
+
+	/// <summary>
+	/// The stand-in server, in this process, and the host program, run as a player runs it: its lines typed on standard input,
+	/// the screen read through its `show` command.
+	/// </summary>
+	public sealed class HostSession : IDisposable
+	{
+		public static readonly string Root = FindRoot();
+		public readonly GameServer.Server m_server = new GameServer.Server();
+		public readonly string m_persistent = Path.Combine(Path.GetTempPath(), "zenvavan-test-" + Guid.NewGuid().ToString("N"));
+		readonly Process m_host;
+		readonly List<string> m_output = new List<string>();
+
+		public HostSession()
+		{
+			m_server.Start(GameServer.Server.DefaultLoginPort);
+			m_server.RunInBackground();
+			Directory.CreateDirectory(m_persistent);
+			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Parent.Name;
+			ProcessStartInfo start = new ProcessStartInfo("dotnet");
+			start.ArgumentList.Add(Path.Combine(Root, "host", "bin", config, "net10.0", "Host.dll"));
+			start.ArgumentList.Add(Path.Combine(Root, "data"));
+			start.ArgumentList.Add(m_persistent);
+			start.RedirectStandardInput = true;
+			start.RedirectStandardOutput = true;
+			start.UseShellExecute = false;
+			m_host = Process.Start(start);
+			m_host.OutputDataReceived += (s, e) => { if (e.Data != null) lock (m_output) m_output.Add(e.Data); };
+			m_host.BeginOutputReadLine();
+		}
+
+		public void Type(string line)
+		{
+			m_host.StandardInput.WriteLine(line);
+			m_host.StandardInput.Flush();
+		}
+
+		/// <summary>Asks `show` until a shown line contains the text; returns that screen.</summary>
+		public string WaitFor(string text, int seconds = 60)
+		{
+			DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+			string screen = "";
+			while (DateTime.UtcNow < end)
+			{
+				int from;
+				lock (m_output) from = m_output.Count;
+				Type("show");
+				Thread.Sleep(300);
+				lock (m_output) screen = string.Join("\n", m_output.Skip(from).Where(l => l.StartsWith("label ") || l.StartsWith("button ")));
+				if (screen.Contains(text))
+				{
+					return screen;
+				}
+			}
+			Assert.Fail("not shown within " + seconds + " s: " + text + "\nlast screen:\n" + screen + "\nlast output:\n" + string.Join("\n", m_output.Skip(Math.Max(0, m_output.Count - 40))));
+			return null;
+		}
+
+		public void Dispose()
+		{
+			try { m_host.Kill(); } catch (InvalidOperationException) { }
+			m_host.WaitForExit();
+			m_server.Dispose();
+			Directory.Delete(m_persistent, true);
+		}
+
+		static string FindRoot()
+		{
+			for (DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
+			{
+				if (File.Exists(Path.Combine(dir.FullName, "Zenvavan.sln")))
+				{
+					return dir.FullName;
+				}
+			}
+			throw new DirectoryNotFoundException("Zenvavan.sln");
+		}
+	}
+}

@@ -1,0 +1,261 @@
+// The tool jobs of issue 14: table text to binary and back through CTableManager, the row-class and manager generators, the patch packer.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml;
+using ICSharpCode.SharpZipLib.Zip;
+using Microsoft.CodeAnalysis;
+using Microsoft.CodeAnalysis.CSharp;
+using UnityEngine;
+using Xunit;
+using Zenvavan.Core;
+using Zenvavan.External;
+using Zenvavan.Framework;
+
+namespace Zenvavan.Tests
+{
+	[Collection("Host")]
+	public sealed class ToolTests : IDisposable
+	{
+		// Lower case: AssetsInfo.Save lower-cases Application.dataPath before it cuts "/assets".
+		readonly string m_root = Path.Combine(Path.GetTempPath(), "zenvavan-tool-" + Guid.NewGuid().ToString("N"));
+		readonly string m_savedDataPath = Headless.dataPath;
+		readonly string m_savedPersistent = Headless.persistentDataPath;
+		// The singletons these jobs use are set aside and put back, so other tests keep theirs.
+		readonly object[] m_savedSingletons;
+		static readonly Type[] s_singletons = { typeof(AssetsInfo), typeof(AssetLoader2), typeof(CTableManager) };
+
+		public ToolTests()
+		{
+			Directory.CreateDirectory(m_root);
+			m_savedSingletons = s_singletons.Select(t => Instance(t).GetValue(null)).ToArray();
+			foreach (Type t in s_singletons) Instance(t).SetValue(null, null);
+		}
+
+		public void Dispose()
+		{
+			for (int i = 0; i < s_singletons.Length; i++) Instance(s_singletons[i]).SetValue(null, m_savedSingletons[i]);
+			Headless.dataPath = m_savedDataPath;
+			Headless.persistentDataPath = m_savedPersistent;
+			Directory.Delete(m_root, true);
+		}
+
+		static FieldInfo Instance(Type t)
+		{
+			return typeof(BaseSingleton<>).MakeGenericType(t).GetField("s_instance", BindingFlags.Static | BindingFlags.NonPublic);
+		}
+
+		[Fact]
+		public void TextTablesBecomeBinariesThatCTableManagerReadsBackRowForRow()
+		{
+			// As host/Tables.cs does: every row type's text table through ContainerBase, addData/add, then both saves.
+			string resources = Path.Combine(m_root, "Resources");
+			Directory.CreateDirectory(Path.Combine(resources, "work", "resource", "table"));
+			TableBinaryHeader cHeader = new TableBinaryHeader();
+			TableBinaryBody cBody = new TableBinaryBody();
+			Dictionary<int, IRow> texts = new Dictionary<int, IRow>();
+			List<string> names = new List<string>();
+			for (CTableRowFactory.eType eType = 0; eType < CTableRowFactory.eType.E_CNT; ++eType)
+			{
+				Type rowType = CTableRowFactory.create(eType).GetType();
+				string name = rowType.Name.Substring(1, rowType.Name.Length - (rowType.Name.EndsWith("TableRow") ? 9 : 4));
+				names.Add(name);
+				CargoBase cTable = (CargoBase)Activator.CreateInstance(typeof(ContainerBase<>).MakeGenericType(rowType));
+				cTable.load(Path.Combine(HostSession.Root, "data", "tables", name));
+				Assert.NotEmpty(cTable.indices);
+				foreach (int code in cTable.indices)
+				{
+					IRow row = (IRow)cTable.GetType().GetMethod("getRow").Invoke(cTable, new object[] { code });
+					cHeader.add(eType, code, cBody.pCursor);
+					cBody.addData(row);
+					texts.Add(code, row);
+				}
+			}
+			// Every table the game's data has is a row type the factory makes.
+			Assert.Equal(Directory.GetFiles(Path.Combine(HostSession.Root, "data", "tables"), "*.txt").Select(Path.GetFileNameWithoutExtension).OrderBy(n => n), names.OrderBy(n => n));
+			Headless.dataPath = resources;
+			cHeader.save();
+			cBody.save();
+
+			// As the app does: assetsinfo.xml maps the bytes to Resources, AssetLoader2 preloads them, CTableManager reads them.
+			Headless.dataPath = m_root;
+			Headless.persistentDataPath = Path.Combine(m_root, "persistent");
+			Directory.CreateDirectory(Path.Combine(Headless.persistentDataPath, "assetbundles"));
+			File.WriteAllText(Path.Combine(Headless.persistentDataPath, "assetbundles", "assetsinfo.xml"),
+				"<AssetInfo><Resource FileName=\"assets/work/resource/preloadlist.txt\" ResourceLoad=\"preloadlist\" />"
+				+ "<Resource FileName=\"assets/work/resource/table/tableheader.bytes\" ResourceLoad=\"work/resource/table/tableheader\" />"
+				+ "<Resource FileName=\"assets/work/resource/table/tablebody.bytes\" ResourceLoad=\"work/resource/table/tablebody\" /></AssetInfo>");
+			File.WriteAllText(Path.Combine(resources, "preloadlist.txt"), "assets/work/resource/table/tableheader.bytes\nassets/work/resource/table/tablebody.bytes\n");
+			bool ready = false;
+			AssetLoader2.instance.Initialize(() => ready = true);
+			for (int i = 0; i < 100 && !ready; i++) Headless.Step(0.03f);
+			Assert.True(ready);
+			TableBinaryData data = (TableBinaryData)typeof(CTableManager).GetField("m_data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(CTableManager.instance);
+
+			foreach (KeyValuePair<int, IRow> text in texts)
+			{
+				IRow read = data.getRow(text.Key);
+				Assert.IsType(text.Value.GetType(), read);
+				for (Type t = read.GetType(); t != typeof(object); t = t.BaseType)
+					foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+						Assert.True(Equals(field.GetValue(text.Value), field.GetValue(read)), t.Name + "." + field.Name + " of " + text.Key);
+			}
+		}
+
+		[Fact]
+		public void ARowThatBreaksItsColumnTypeOrRangeIsRefused()
+		{
+			// SpecialBonus's id, Comment and eight INT columns; Reflect (column 2) must lie in 1..10. Rows start at grid row 11.
+			string head = "VERSION\t1\nID\t35\nNAME\tSpecialBonus\n#\n#\nINT\tSTRING\tINT\tINT\tINT\tINT\tINT\tINT\tINT\tINT\n#\n\t\t1\n\t\t10\n"
+				+ "id\tComment\tReflect\tBulletGuard\tReduceSkillCool\tHPLowATKUp\tHPLowDEFUp\tMultiKillHeal\tMultiKillEXP\tMultiKillGold\n\t\t1\t0\t0\t0\t0\t0\t0\t0\n";
+			List<string> errors = new List<string>();
+			Action<LogType, string> onLog = (type, text) => { if (type == LogType.Error) errors.Add(text); };
+			Headless.onLog += onLog;
+			try
+			{
+				Load(head + "820000001\tin\t10\t0\t0\t0\t0\t0\t0\t0\n");
+				Assert.Empty(errors);
+				Load(head + "820000001\tabove\t11\t0\t0\t0\t0\t0\t0\t0\n");
+				Assert.Contains(errors, e => e.StartsWith("Out Range Value"));
+				Exception e = Assert.Throws<Exception>(() => Load(head + "820000001\tword\t5\tten\t0\t0\t0\t0\t0\t0\n"));
+				Assert.StartsWith("can not parsing int cell: ten", e.Message);
+			}
+			finally
+			{
+				Headless.onLog -= onLog;
+			}
+		}
+
+		void Load(string text)
+		{
+			string file = Path.Combine(m_root, "SpecialBonus");
+			File.WriteAllText(file + ".txt", text.Replace("\n", "\r\n"));
+			new ContainerBase<CSpecialBonusTableRow>().load(file);
+		}
+
+		[Fact]
+		public void RowClassGeneratorWritesACsRowThatCompilesBesideTheProjectAndACppHeader()
+		{
+			Headless.dataPath = Path.Combine(m_root, "project", "Assets");
+			Directory.CreateDirectory(TableHelper.rootTableCSPath);
+			Directory.CreateDirectory(TableHelper.rootTableCPPPath);
+			TableDefine cTable = Define("Probe");
+
+			Assert.True(new TableRowBuilder().build(cTable));
+			Assert.True(new TableRowBuilderCPP().build(cTable));
+
+			string cs = File.ReadAllText(Path.Combine(TableHelper.rootTableCSPath, "CProbeRow.cs"));
+			IEnumerable<MetadataReference> references = ((string)AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES")).Split(Path.PathSeparator)
+				.Concat(new[] { typeof(IRow).Assembly.Location, typeof(Debug).Assembly.Location })
+				.Select(p => MetadataReference.CreateFromFile(p));
+			CSharpCompilation compilation = CSharpCompilation.Create("Probe",
+				new[] { CSharpSyntaxTree.ParseText(cs, new CSharpParseOptions(LanguageVersion.CSharp13, preprocessorSymbols: new[] { "UNITY_ANDROID" })) },
+				references, new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary));
+			Assert.Empty(compilation.GetDiagnostics().Where(d => d.Severity == DiagnosticSeverity.Error));
+			Assert.Contains("class CProbeRow : public CTableRow", File.ReadAllText(Path.Combine(TableHelper.rootTableCPPPath, "CProbeRow.h")));
+		}
+
+		[Fact]
+		public void ManagerGeneratorWritesCTableManagerCsAndH()
+		{
+			Headless.dataPath = Path.Combine(m_root, "project", "Assets");
+			Directory.CreateDirectory(TableHelper.rootTableCSPath);
+			Directory.CreateDirectory(TableHelper.rootTableCPPPath);
+			GameObject go = new GameObject("TableGenerator");
+			try
+			{
+				// The editor's scene holds one TableGenerator with the table definitions.
+				go.AddComponent<TableGenerator>().items.Add(Define("Probe"));
+
+				Assert.True(new TableManagerBuilder().buildManager());
+				Assert.True(new TableManagerBuilderCPP().buildManager());
+
+				string cs = File.ReadAllText(Path.Combine(TableHelper.rootTableCSPath, "CTableManager.cs"));
+				Assert.Contains("private ContainerBase<CProbeRow> m_Probe", cs);
+				Assert.Contains("m_Probe.load(\"Table/Probe\");", cs);
+				string h = File.ReadAllText(Path.Combine(TableHelper.rootTableCPPPath, "CTableManager.h"));
+				Assert.Contains("#include \"CProbeRow.h\"", h);
+				Assert.Contains("m_Probe.load(L\"Probe.txt\");", h);
+			}
+			finally
+			{
+				UnityEngine.Object.DestroyImmediate(go);
+			}
+		}
+
+		static TableDefine Define(string name)
+		{
+			TableDefine cTable = new TableDefine();
+			cTable.name = name;
+			foreach (TableColumn.eType type in Enum.GetValues(typeof(TableColumn.eType)))
+			{
+				TableColumn cColumn = cTable.addColumn();
+				cColumn.type = type;
+				cColumn.name = "Col" + type;
+			}
+			return cTable;
+		}
+
+		[Fact]
+		public void PackerZipsChangedBundlesAndAssetsInfoWithTheirCrcsAndTheUnzipReadsThemBack()
+		{
+			string project = Path.Combine(m_root, "project");
+			Headless.dataPath = Path.Combine(project, "Assets");
+			string[] bundles = { "assetbundles/scenes/town.unity3d", "assetbundles/work/resource/hero.prefab" };
+			foreach (string bundle in bundles)
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(project, bundle)));
+				File.WriteAllText(Path.Combine(project, bundle), "first " + bundle);
+			}
+			AssetsInfo.instance.AddResource("assets/work/resource/table/tableheader.bytes", "assets/work/resources/table/tableheader.bytes");
+			AssetsInfo.instance.AddDefendency("assets/work/resource/hero.prefab", new[] { "assets/work/resource/sword.prefab" });
+			AssetsInfo.instance.AddScene("town", new[] { "assets/work/resource/hero.prefab" }, new[] { Vector3.one }, new[] { Quaternion.identity }, bundles[0]);
+			AssetsInfo.instance.Save();
+			string version = Path.Combine(project, "AssetBundleVersion.xml");
+			string zip = Path.Combine(m_root, "out", "patch.zip");
+
+			// The first pack takes every bundle; after one bundle changes, the next takes only it (and assetsinfo.xml).
+			Assert.True(AssetPacker.OutputZipFile(bundles.ToDictionary(b => b, b => CRC.GetCRC(Path.Combine(project, b))), zip, version, project, "assetbundles/assetsinfo.xml"));
+			Assert.False(AssetPacker.OutputZipFile(bundles.ToDictionary(b => b, b => CRC.GetCRC(Path.Combine(project, b))), zip + "2", version, project, "assetbundles/assetsinfo.xml"));
+			File.WriteAllText(Path.Combine(project, bundles[1]), "second");
+			Dictionary<string, string> crcs = bundles.ToDictionary(b => b, b => CRC.GetCRC(Path.Combine(project, b)));
+			Assert.True(AssetPacker.OutputZipFile(crcs, zip, version, project, "assetbundles/assetsinfo.xml"));
+
+			XmlDocument versions = new XmlDocument();
+			versions.Load(version);
+			Assert.Equal(crcs, versions.FirstChild.ChildNodes.Cast<XmlNode>().ToDictionary(n => n.Attributes["FileName"].Value, n => n.Attributes["VersionCRC"].Value));
+
+			// FrameworkCreator's unzip, as its bundle download runs it, into persistentDataPath.
+			Headless.persistentDataPath = Path.Combine(m_root, "persistent");
+			string download = Path.Combine(Headless.persistentDataPath, "Temp.zip");
+			Directory.CreateDirectory(Headless.persistentDataPath);
+			File.Copy(zip, download);
+			GameObject go = new GameObject("Framework");
+			go.SetActive(false);
+			try
+			{
+				FrameworkCreator cCreator = go.AddComponent<FrameworkCreator>();
+				typeof(FrameworkCreator).GetField("m_cStateLable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cCreator, go.AddComponent<UILabel>());
+				typeof(FrameworkCreator).GetField("m_cSlider", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cCreator, go.AddComponent<UISlider>());
+				IEnumerator unzip = (IEnumerator)typeof(FrameworkCreator).GetMethod("DeCompressionSharpZip", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cCreator, new object[] { download });
+				while (unzip.MoveNext()) { }
+			}
+			finally
+			{
+				UnityEngine.Object.DestroyImmediate(go);
+			}
+
+			Assert.Equal(new[] { "assetbundles/assetsinfo.xml", bundles[1] }, Directory.GetFiles(Headless.persistentDataPath, "*", SearchOption.AllDirectories)
+				.Select(f => Path.GetRelativePath(Headless.persistentDataPath, f).Replace('\\', '/')).OrderBy(f => f));
+			Assert.Equal(crcs[bundles[1]], CRC.GetCRC(Path.Combine(Headless.persistentDataPath, bundles[1])));
+			AssetsInfo.instance.Load();
+			Assert.Equal(AssetsInfo.E_LOAD_TYPE.E_RESOURCE, AssetsInfo.instance.GetLoadType("assets/work/resource/table/tableheader.bytes"));
+			Assert.Equal("table/tableheader", AssetsInfo.instance.GetResourceFile("assets/work/resource/table/tableheader.bytes"));
+			Assert.Equal(new[] { "assets/work/resource/sword.prefab" }, AssetsInfo.instance.GetDependencies("assets/work/resource/hero.prefab"));
+			Assert.Equal(bundles[0], AssetsInfo.instance.GetSceneBundlePath("town"));
+		}
+	}
+}
