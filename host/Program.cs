@@ -31,7 +31,8 @@ namespace Host
 			reader.Start();
 
 			Headless.LoadScene("Framework");
-			while (!Headless.quitRequested && !input.IsCompleted)
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			for (long frame = 1; !Headless.quitRequested && !input.IsCompleted; ++frame)
 			{
 				string line;
 				while (input.TryTake(out line))
@@ -39,7 +40,8 @@ namespace Host
 					Run(line.Trim());
 				}
 				Headless.Step(c_fFrame);
-				Thread.Sleep(5);
+				// frames keep to real time, as on a device
+				Thread.Sleep((int)Math.Max(0, frame * c_fFrame * 1000 - clock.ElapsedMilliseconds));
 			}
 			return 0;
 		}

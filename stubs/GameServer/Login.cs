@@ -12,7 +12,7 @@ namespace GameServer
 		/// <summary>The one world: the name the client sends back in ConnectEntryServerReq, and the NameString row its
 		/// server-select list shows (OutGameSelectServer: Localizer.getString(nameCode)).</summary>
 		public const string WorldName = "Zenvavan";
-		public const int WorldNameCode = 500000331;
+		public const int WorldNameCode = 500000301;
 
 		readonly LoginC2S.Stub m_loginStub = new LoginC2S.Stub();
 		readonly LoginS2C.Proxy m_loginProxy = new LoginS2C.Proxy();

@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine (headless, written from src/'s calls): rendering, camera, lights, audio, particles, fonts and Android bridges — inert members that keep their values.
+// Stand-in for UnityEngine (headless, written from src/'s calls): rendering, camera, lights, audio, particles, fonts and Android bridges — inert members that keep their values; the device plugin's download fetches as WWW does.
 using System;
+using System.IO;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -207,7 +208,31 @@ namespace UnityEngine
 	{
 		internal AndroidJavaObject(string className) { }
 		public void Call(string methodName, params object[] args) { }
-		public ReturnType Call<ReturnType>(string methodName, params object[] args) { return Default<ReturnType>(); }
+		public ReturnType Call<ReturnType>(string methodName, params object[] args)
+		{
+			// The device plugin's download (DownloadData, then polled): the URL is fetched as WWW fetches it, into the file.
+			switch (methodName)
+			{
+				case "DownloadData": return (ReturnType)(object)Download((string)args[0], (string)args[1]);
+				case "GetDownloadComplete": return (ReturnType)(object)true;
+				case "GetDownloadFailed": return (ReturnType)(object)s_bDownloadFailed;
+				case "GetDownloadValue": return (ReturnType)(object)1f;
+			}
+			return Default<ReturnType>();
+		}
+		static bool s_bDownloadFailed;
+		static bool Download(string url, string path)
+		{
+			using (WWW www = new WWW(url))
+			{
+				while (!www.isDone) System.Threading.Thread.Sleep(1);
+				s_bDownloadFailed = !string.IsNullOrEmpty(www.error);
+				if (File.Exists(path)) File.Delete(path);
+				if (www.m_localPath != null && Directory.Exists(www.m_localPath)) System.IO.Compression.ZipFile.CreateFromDirectory(www.m_localPath, path);
+				else if (!s_bDownloadFailed) File.WriteAllBytes(path, www.bytes);
+			}
+			return true;
+		}
 		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return Default<ReturnType>(); }
 		public void Dispose() { }
 		static T Default<T>()

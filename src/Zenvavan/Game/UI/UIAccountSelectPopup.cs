@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Zenvavan.Game.UI
 {
 	/// <summary>
-	/// Login-choice popup; the guest and platform handlers only write a log.
+	/// Login-choice popup; the guest handler starts the guest login, the platform handler only writes a log.
 	/// </summary>
 	public class UIAccountSelectPopup : MonoBehaviour
     {
@@ -23,6 +23,8 @@ namespace Zenvavan.Game.UI
 		public void OnGuest()
 		{
 			Debug.Log("OnGuest");
+			Zenvavan.Framework.AccountInfo.instance.pType = Zenvavan.Framework.AccountManager.E_TYPE.E_GUEST;
+			BaseSingleton<Zenvavan.Framework.AccountManager>.instance.LoginGame(delegate(bool i_bSuccess) { if (!i_bSuccess) Zenvavan.Framework.Network.DataClass.DisconnectInfo.instance.popupDisconectedServer(); });
 		}
 		
 		// 플랫폼 로그인 

@@ -1,0 +1,1 @@
+<mcc><result_value>1</result_value><cloud_url>4</cloud_url></mcc>
