@@ -31,7 +31,7 @@ namespace Zenvavan.Tests
 			m_server.Start(GameServer.Server.DefaultLoginPort);
 			m_server.RunInBackground();
 			Directory.CreateDirectory(m_persistent);
-			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Parent.Name;
+			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
 			ProcessStartInfo start = new ProcessStartInfo("dotnet");
 			start.ArgumentList.Add(Path.Combine(Root, "host", "bin", config, "net10.0", "Host.dll"));
 			start.ArgumentList.Add(Path.Combine(Root, "data"));
