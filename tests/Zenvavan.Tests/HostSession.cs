@@ -26,7 +26,8 @@ namespace Zenvavan.Tests
 		readonly Process m_host;
 		readonly List<string> m_output = new List<string>();
 
-		public HostSession()
+		/// <param name="data">the data folder the host reads (default: the repository's data/)</param>
+		public HostSession(string data = null)
 		{
 			m_server.Start(GameServer.Server.DefaultLoginPort);
 			m_server.RunInBackground();
@@ -34,7 +35,7 @@ namespace Zenvavan.Tests
 			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
 			ProcessStartInfo start = new ProcessStartInfo("dotnet");
 			start.ArgumentList.Add(Path.Combine(Root, "host", "bin", config, "net10.0", "Host.dll"));
-			start.ArgumentList.Add(Path.Combine(Root, "data"));
+			start.ArgumentList.Add(data ?? Path.Combine(Root, "data"));
 			start.ArgumentList.Add(m_persistent);
 			start.RedirectStandardInput = true;
 			start.RedirectStandardOutput = true;
@@ -69,6 +70,22 @@ namespace Zenvavan.Tests
 			}
 			Assert.Fail("not shown within " + seconds + " s: " + text + "\nlast screen:\n" + screen + "\nlast output:\n" + string.Join("\n", m_output.Skip(Math.Max(0, m_output.Count - 40))));
 			return null;
+		}
+
+		/// <summary>Waits until the host has printed a line (its log included) that contains the text.</summary>
+		public void WaitForPrint(string text, int seconds = 60)
+		{
+			for (DateTime end = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < end; Thread.Sleep(100))
+			{
+				lock (m_output) if (m_output.Any(l => l.Contains(text))) return;
+			}
+			Assert.Fail("not printed within " + seconds + " s: " + text);
+		}
+
+		/// <summary>Whether the host program ends (the game quit) within the time.</summary>
+		public bool Exits(int seconds = 10)
+		{
+			return m_host.WaitForExit(seconds * 1000);
 		}
 
 		public void Dispose()

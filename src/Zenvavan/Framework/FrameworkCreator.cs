@@ -438,7 +438,7 @@ namespace Zenvavan.Framework
         }
         if (m_cConnectConfig.pNeedUpdate)
         {
-          m_cPopupDescription.text = m_arBundleUpdate[m_nCurrentLanguage];
+          m_cPopupDescription.text = m_arUpdatePopupDescription[m_nCurrentLanguage];
           m_cPopupOKDescription.text = m_arOKBtn[m_nCurrentLanguage];
           m_cPopup.SetActive(true);
           m_cPopupOKButton.onClick.Clear();

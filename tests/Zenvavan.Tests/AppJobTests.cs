@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Nettention.Proud;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>The app's own jobs before town: maintenance, forced update, region, disconnect; typed into the host against the stand-in server.</summary>
+	[Collection("Host")]
+	public class AppJobTests
+	{
+		/// <summary>The repository's data/ with the test's own copy of the CDN files (http/), changed by the test; the rest linked.</summary>
+		sealed class DataCopy : IDisposable
+		{
+			public readonly string m_path = Path.Combine(Path.GetTempPath(), "zenvavan-data-" + Guid.NewGuid().ToString("N"));
+
+			public DataCopy()
+			{
+				string data = Path.Combine(HostSession.Root, "data");
+				Directory.CreateDirectory(m_path);
+				foreach (string dir in Directory.GetDirectories(data).Where(d => Path.GetFileName(d) != "http"))
+				{
+					Directory.CreateSymbolicLink(Path.Combine(m_path, Path.GetFileName(dir)), dir);
+				}
+				foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
+				{
+					string to = Path.Combine(m_path, Path.GetRelativePath(data, file));
+					Directory.CreateDirectory(Path.GetDirectoryName(to));
+					File.Copy(file, to);
+				}
+			}
+
+			/// <summary>Replaces text in a CDN file of the copy (path below http/).</summary>
+			public DataCopy Change(string file, string from, string to)
+			{
+				string path = Path.Combine(m_path, "http", file);
+				string text = File.ReadAllText(path);
+				Assert.Contains(from, text);
+				File.WriteAllText(path, text.Replace(from, to));
+				return this;
+			}
+
+			public void Dispose()
+			{
+				Directory.Delete(m_path, true);
+			}
+		}
+
+		[Fact]
+		public void ClosedServerShowsTheMaintenancePopupWhoseButtonsOpenTheLinkAndQuit()
+		{
+			using (DataCopy data = new DataCopy().Change("ServerCheck/android/ServerState_E_ETC.xml", "Open=\"true\"", "Open=\"false\"")
+				.Change("ServerCheck/android/ServerState_E_ETC.xml", "Text=\"The server is under maintenance.\" Link1=\"\"", "Text=\"Back at noon.\" Link1=\"http://community.example/news\""))
+			using (HostSession host = new HostSession(data.m_path))
+			{
+				host.WaitFor("Framework/ServerCheckPopup/Description = Back at noon.");
+				host.Type("click Framework/ServerCheckPopup/Community");
+				host.WaitForPrint("Application.OpenURL: http://community.example/news");
+				host.Type("click Framework/ServerCheckPopup/OK");
+				Assert.True(host.Exits());
+			}
+		}
+
+		[Fact]
+		public void UpdateAppFlagShowsTheUpdatePopupWhoseOkOpensTheStore()
+		{
+			using (DataCopy data = new DataCopy().Change("connect/android/E_ETC1.0.5.xml", "UpdateApp=\"false\"", "UpdateApp=\"true\""))
+			using (HostSession host = new HostSession(data.m_path))
+			{
+				host.WaitFor("Framework/Popup/Description = A new version is out. Please update.");
+				host.Type("click Framework/Popup/OK");
+				host.WaitForPrint("Application.OpenURL: market://details?id=");
+			}
+		}
+
+		[Fact]
+		public void MccAnswerPicksTheRegionWhoseFilesLeadToTheLoginServer()
+		{
+			using (DataCopy data = new DataCopy().Change("mcc/mcc_check_v2.php", "<cloud_url>4</cloud_url>", "<cloud_url>3</cloud_url>"))
+			{
+				File.Delete(Path.Combine(data.m_path, "http/ServerCheck/android/ServerState_E_ETC.xml"));
+				File.Delete(Path.Combine(data.m_path, "http/connect/android/E_ETC1.0.5.xml"));
+				using (HostSession host = new HostSession(data.m_path))
+				{
+					StartJobTests.LogIn(host);
+					host.WaitFor("LoginScene/SelectServer/Servers/Server(Clone)/Name = Greenvale");
+				}
+			}
+		}
+
+		const string c_ok = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK";
+
+		[Fact]
+		public void DroppedClientGetsTheReconnectPopupAndReconnectJoinsAgain()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.LogIn(host);
+				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
+				host.m_server.m_login.CloseConnection(host.m_server.m_login.GetClientHostIDs().Single());
+				Assert.Contains("The network is slow.", host.WaitFor("button " + c_ok));
+				host.Type("click " + c_ok);
+				host.WaitFor("button LoginScene/Login/Guest");
+				host.Type("click LoginScene/Login/Guest");
+				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
+				host.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
+				host.Type("click LoginScene/SelectServer/Connect");
+				host.WaitFor("button EntryScene/Create/Next");
+
+				HostID dropped = host.m_server.m_entry.GetClientHostIDs().Single();
+				host.m_server.m_entry.CloseConnection(dropped);
+				Assert.Contains("The network is slow.", host.WaitFor("button " + c_ok));
+				host.Type("click " + c_ok);
+				for (int i = 0; i < 100 && !host.m_server.m_entry.GetClientHostIDs().Any(id => id != dropped); ++i) Thread.Sleep(100);
+				Assert.DoesNotContain(c_ok, host.WaitFor("button EntryScene/Create/Next"));
+				Assert.NotEqual(dropped, host.m_server.m_entry.GetClientHostIDs().Single());
+			}
+		}
+
+		[Fact]
+		public void ReconnectToAServerThatIsGoneGoesBackToTheStart()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.LogIn(host);
+				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
+				host.m_server.m_login.Stop();
+				host.WaitFor("button " + c_ok);
+				host.Type("click " + c_ok);
+				host.WaitFor("Message = The connection to the server was lost.");
+				host.Type("click " + c_ok);
+				host.WaitFor("button StartScene/Start");
+			}
+		}
+	}
+}
