@@ -1,7 +1,7 @@
 // The host: does Unity's part for the client and no more. It points the Unity stand-in at the data folder, loads the first
 // scene, "Framework" (whose FrameworkCreator starts the game), and runs the frame loop until the input ends or the game quits.
 // The player's input comes as lines on standard input:
-//   click <object path>          a touch on that object, delivered as NGUI delivers it
+//   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it
 //   type <object path> <text>    typing into the UIInput on that object
 //   show                         prints each active label's text and each active button, by object path
 using System;
@@ -15,6 +15,7 @@ namespace Host
 	public static class Program
 	{
 		const float c_fFrame = 1f / 30f;
+		static readonly System.Collections.Generic.List<GameObject> s_liTouched = new System.Collections.Generic.List<GameObject>();
 
 		public static int Main(string[] args)
 		{
@@ -40,6 +41,13 @@ namespace Host
 					Run(line.Trim());
 				}
 				Headless.Step(c_fFrame);
+				// a touch lasts a frame: the press above, the release and the click after it
+				foreach (GameObject touched in s_liTouched)
+				{
+					UICamera.Notify(touched, "OnPress", false);
+					UICamera.Notify(touched, "OnClick", null);
+				}
+				s_liTouched.Clear();
 				// frames keep to real time, as on a device
 				Thread.Sleep((int)Math.Max(0, frame * c_fFrame * 1000 - clock.ElapsedMilliseconds));
 			}
@@ -65,7 +73,8 @@ namespace Host
 			switch (parts[0])
 			{
 				case "click":
-					if (go == null || !UICamera.Click(go)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
+					if (go == null || !UICamera.Press(go, true)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
+					else s_liTouched.Add(go);
 					break;
 				case "type":
 					UIInput field = go != null ? go.GetComponent<UIInput>() : null;

@@ -8,7 +8,21 @@ namespace UnityEngine
 	public static class Headless
 	{
 		// ---- settings ----
-		public static string dataPath { get { return Application.s_dataPath; } set { Application.s_dataPath = value; } }
+		// Setting it also reads the project's layer names, one per line by index, from <dataPath>/ProjectSettings/layers.txt when there.
+		public static string dataPath
+		{
+			get { return Application.s_dataPath; }
+			set
+			{
+				Application.s_dataPath = value;
+				string file = value == null ? null : Path.Combine(value, "ProjectSettings", "layers.txt");
+				if (file != null && File.Exists(file))
+				{
+					string[] names = File.ReadAllLines(file);
+					for (int i = 0; i < layers.Length; ++i) layers[i] = i < names.Length ? names[i].Trim() : "";
+				}
+			}
+		}
 		public static string persistentDataPath { get { return Application.s_persistentDataPath; } set { Application.s_persistentDataPath = value; } }
 		// Where http(s) URLs of WWW go: null = no network (error); a folder = the URL path is read below it; "http://127.0.0.1:<port>" = sent there.
 		public static string httpRoot;

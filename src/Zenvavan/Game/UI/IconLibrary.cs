@@ -1,4 +1,4 @@
-// IconLibrary: maps the icon index of the data tables to an NGUI atlas and sprite (iconlibrary.prefab).
+// IconLibrary: maps the icon code of the data tables to an NGUI atlas and sprite (iconlibrary.prefab).
 using System;
 using UnityEngine;
 using Zenvavan.Core;
@@ -7,14 +7,16 @@ namespace Zenvavan.Game.UI
 {
     /// <summary>
     /// Lives on assets/work/resource/ui/iconlibrary.prefab, which MainFramework loads once. The
-    /// icon index of a table row (item, skill, buff, shop, booster...) is the position in
-    /// m_arIcon, the way the prefab tables (IPrefabData) use the array index as id.
+    /// icon index of a table row (item, skill, buff, shop, booster...) is a code, as the callers
+    /// pass it (UIMailAttach passes the gacha shop codes), matched against m_nIcon of each entry.
     /// </summary>
     public class IconLibrary : BaseMonoSingleton<IconLibrary>
     {
         [Serializable]
         public class IconSet
         {
+            /// <summary>The icon code the tables give.</summary>
+            public int m_nIcon;
             public UIAtlas m_UIAtlas;
             /// <summary>Sprite name in m_UIAtlas, as set on the prefab.</summary>
             public string m_strSprite;
@@ -37,18 +39,18 @@ namespace Zenvavan.Game.UI
         }
 
         /// <summary>
-        /// The atlas and sprite of a table icon index, or null when the index has no icon.
+        /// The atlas and sprite of a table icon code, or null when the code has no icon.
         /// </summary>
         public IconSet FindIcon(int i_nIconIndex)
         {
-            if (i_nIconIndex < 0 || i_nIconIndex >= m_arIcon.Length)
+            IconSet cIcon = Array.Find(m_arIcon, i => null != i && i.m_nIcon == i_nIconIndex);
+            if (null == cIcon)
             {
                 Debug.LogWarning("IconLibrary : no icon " + i_nIconIndex);
                 return null;
             }
 
-            IconSet cIcon = m_arIcon[i_nIconIndex];
-            if (null == cIcon || null == cIcon.m_UIAtlas)
+            if (null == cIcon.m_UIAtlas)
             {
                 Debug.LogWarning("IconLibrary : no atlas for icon " + i_nIconIndex);
                 return null;

@@ -52,12 +52,11 @@ namespace Zenvavan.Game.Actor.Player
                 Debug.LogError("null==cGameObject", this);
                 return;
             }
+            // The chosen hero is reparented to this selector's parent first, so it no longer
+            // depends on this object's transform and keeps its place when the selector moves to it.
+            t.transform.parent = this.transform.parent;
             this.transform.position = t.transform.position;
             this.transform.rotation = t.transform.rotation;
-
-            // The chosen hero is reparented to this selector's parent, so it no longer depends on
-            // this object's transform.
-            t.transform.parent = this.transform.parent;
             CameraControl.pCharacter = t;
         }
 

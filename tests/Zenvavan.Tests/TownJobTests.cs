@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>From hero select into the first town, and the town's own requests to the lobby, typed into the host as a player types them.</summary>
+	[Collection("Host")]
+	public class TownJobTests
+	{
+		/// <summary>
+		/// From launch to Play on a new hero that the server records as having played the prologue (its own Hero.m_bPrologueDone),
+		/// after any other change of the server's record of the hero.
+		/// </summary>
+		static void PlayHero(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StartJobTests.CreateHero(host, name);
+			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
+			hero.m_bPrologueDone = true;
+			record?.Invoke(hero);
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+		}
+
+		[Fact]
+		public void PlayLogsOnToTheLobbyAndEntersTownWithItsNpcsAndTheHeroOnTheHud()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Aria");
+				string screen = host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Assert.Contains("Ingame(Clone)/Hero/Level = LV. 1", screen);
+				Assert.Contains("Ingame(Clone)/Player/Level = 1", screen);
+				screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+				Assert.Contains("NamePlate(Clone)/Name = Bram", screen);
+				Assert.Contains("NamePlate(Clone)/Name = Orla", screen);
+			}
+		}
+
+		[Fact]
+		public void TownPortalAsksTheLobbyForTheTownsAndListsThem()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the hero logged out standing in the town portal (Town01/TownPortal), so it enters the town there
+				PlayHero(host, "Brin", hero => hero.m_info.m_vPos = new Vector3(0, 0, -8));
+				string screen = host.WaitFor("SelectTown(Clone)/Town1/Label = Greenvale");
+				Assert.Contains("SelectTown(Clone)/Town1/Level = LV.1", screen);
+			}
+		}
+	}
+}
