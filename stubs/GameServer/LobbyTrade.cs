@@ -686,7 +686,7 @@ namespace GameServer
 		/// returns the item it ended in, or null when there is no room (then nothing changed). Sends nothing: the caller tells
 		/// its client (ItemInsertNotify when the serial is new to it, else ItemUpdateNotify).
 		/// </summary>
-		internal CItem GiveItem(Hero hero, int code, byte count)
+		public CItem GiveItem(Hero hero, int code, byte count)
 		{
 			TradeInit(hero);
 			List<CItem> inserted = new List<CItem>();

@@ -1386,6 +1386,7 @@ namespace Zenvavan.Framework.Network.Lobby
 
 			BaseSingleton<Zenvavan.Game.Actor.Player.Manager.SkillSet>.instance.OnLevelUp(nNextLevel);
 			NetworkManager.instance.pSelectedHeroInfo.pSP = iResultSP;
+			NetworkManager.instance.OnUpgradeSkillSuccessUpdate();
 			return true;
 		}
 

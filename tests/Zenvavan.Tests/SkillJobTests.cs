@@ -1,0 +1,91 @@
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>The skill screen of the town's main menu, clicked through as a player does, with the lobby answering.</summary>
+	[Collection("Host")]
+	public class SkillJobTests
+	{
+		const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
+		// the first row is the warrior's Guard Break (PCSkill 110110031: level 1, 1 skill point, not given by itself)
+		const string FirstRow = Skills + "/Rows/SkillRow(Clone)";
+		const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
+
+		/// <summary>
+		/// From launch into town on a new hero with the skill points the server keeps for it (as after level-ups), the HUD's
+		/// Skill button, then the first row's skill and Learn, confirmed.
+		/// </summary>
+		static void LearnFirstSkill(HostSession host, string name, short sp)
+		{
+			StartJobTests.CreateHero(host, name);
+			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
+			hero.m_bPrologueDone = true;
+			hero.m_info.m_sp = sp;
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+			Assert.Contains(FirstRow + "/Lv = Lv 0", host.WaitFor(Skills + "/SP = " + sp));
+			host.Type("click " + FirstRow + "/SkillButton");
+			host.WaitFor("button " + Setting + "/Learn");
+			host.Type("click " + Setting + "/Learn");
+			host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+			host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+		}
+
+		[Fact]
+		public void ASkillIsLearntForItsSkillPointsOnTheSkillScreen()
+		{
+			using (HostSession host = new HostSession())
+			{
+				LearnFirstSkill(host, "Cato", 2);
+				string screen = host.WaitFor(Skills + "/SP = 1");
+				Assert.DoesNotContain("Lv 0", screen);
+				Assert.Contains(FirstRow + "/Upgrade = +1", screen);
+			}
+		}
+
+		[Fact]
+		public void ALearntSkillIsUpgradedForItsNextLevelsSkillPoints()
+		{
+			using (HostSession host = new HostSession())
+			{
+				LearnFirstSkill(host, "Elia", 2);
+				host.WaitFor(Skills + "/SP = 1");
+				host.Type("click " + FirstRow + "/SkillButton");
+				host.WaitFor("button " + Setting + "/UpgradeSkill");
+				host.Type("click " + Setting + "/UpgradeSkill");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				Assert.Contains(Setting + "/SP = 0", host.WaitFor(Setting + "/Upgrade = +2"));
+				host.Type("click " + Setting + "/Close");
+				Assert.Contains(FirstRow + "/Upgrade = +2", host.WaitFor(Skills + "/SP = 0"));
+			}
+		}
+
+		[Fact]
+		public void ALearntSkillIsEquippedInTheSlotPicked()
+		{
+			using (HostSession host = new HostSession())
+			{
+				LearnFirstSkill(host, "Fenn", 1);
+				host.WaitFor(Skills + "/SP = 0");
+				host.Type("click " + Setting + "/Slot1");
+				host.WaitFor(FirstRow + "/Slot = 1");
+			}
+		}
+
+		[Fact]
+		public void LearningWithoutSkillPointsIsRefused()
+		{
+			using (HostSession host = new HostSession())
+			{
+				LearnFirstSkill(host, "Dara", 0);
+				// the client asks; the lobby refuses (ERROR_SKILL_POINT_NOT) and nothing is learnt
+				string screen = host.WaitFor("ErrorMessage(Clone)/Box/Text = Skill point not.");
+				Assert.Contains(FirstRow + "/Lv = Lv 0", screen);
+				Assert.Contains(Skills + "/SP = 0", screen);
+			}
+		}
+	}
+}
