@@ -3,6 +3,7 @@
 // The player's input comes as lines on standard input:
 //   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it
 //   type <object path> <text>    typing into the UIInput on that object
+//   drag <object path> <x> <y> <frames>   a finger on that object's joystick, held at (x, y) (-1..1) for that many frames
 //   show                         prints each active label's text and each active button, by object path
 using System;
 using System.Collections.Concurrent;
@@ -16,6 +17,7 @@ namespace Host
 	{
 		const float c_fFrame = 1f / 30f;
 		static readonly System.Collections.Generic.List<GameObject> s_liTouched = new System.Collections.Generic.List<GameObject>();
+		static readonly System.Collections.Generic.Dictionary<EasyJoystick, int> s_dicHeld = new System.Collections.Generic.Dictionary<EasyJoystick, int>();
 
 		public static int Main(string[] args)
 		{
@@ -48,6 +50,10 @@ namespace Host
 					UICamera.Notify(touched, "OnClick", null);
 				}
 				s_liTouched.Clear();
+				foreach (EasyJoystick stick in new System.Collections.Generic.List<EasyJoystick>(s_dicHeld.Keys))
+				{
+					if (--s_dicHeld[stick] <= 0) { s_dicHeld.Remove(stick); stick.Release(); }
+				}
 				// frames keep to real time, as on a device
 				Thread.Sleep((int)Math.Max(0, frame * c_fFrame * 1000 - clock.ElapsedMilliseconds));
 			}
@@ -80,13 +86,19 @@ namespace Host
 					UIInput field = go != null ? go.GetComponent<UIInput>() : null;
 					if (field == null || !UICamera.Type(field, parts.Length > 2 ? parts[2] : "")) System.Console.WriteLine("cannot type into " + (parts.Length > 1 ? parts[1] : ""));
 					break;
+				case "drag":
+					EasyJoystick joystick = go != null ? go.GetComponentInChildren<EasyJoystick>() : null;
+					string[] held = parts.Length > 2 ? parts[2].Split(' ') : new string[0];
+					if (joystick == null || held.Length < 3) System.Console.WriteLine("cannot drag " + (parts.Length > 1 ? parts[1] : ""));
+					else { joystick.Move(new Vector2(float.Parse(held[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(held[1], System.Globalization.CultureInfo.InvariantCulture))); s_dicHeld[joystick] = int.Parse(held[2]); }
+					break;
 				case "show":
 					System.Console.Write(Show());
 					break;
 				case "":
 					break;
 				default:
-					System.Console.WriteLine("commands: click <path> | type <path> <text> | show");
+					System.Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <x> <y> <frames> | show");
 					break;
 			}
 		}
