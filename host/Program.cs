@@ -25,7 +25,7 @@ namespace Host
 			Headless.dataPath = data;
 			Tables.Make(data);
 			Headless.persistentDataPath = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "zenvavan");
-			Headless.httpRoot = Path.Combine(data, "http");
+			Headless.httpRoot = args.Length > 2 ? args[2] : Path.Combine(data, "http");
 			Directory.CreateDirectory(Headless.persistentDataPath);
 
 			BlockingCollection<string> input = new BlockingCollection<string>();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Zenvavan.Tests
 {
-	/// <summary>The tests that start the stand-in server on its fixed login port run one at a time.</summary>
+	/// <summary>The tests that start the stand-in server and the host run one at a time.</summary>
 	[CollectionDefinition("Host")]
 	public class HostCollection
 	{
@@ -23,20 +23,35 @@ namespace Zenvavan.Tests
 		public static readonly string Root = FindRoot();
 		public readonly GameServer.Server m_server = new GameServer.Server();
 		public readonly string m_persistent = Path.Combine(Path.GetTempPath(), "zenvavan-test-" + Guid.NewGuid().ToString("N"));
+		readonly string m_http = Path.Combine(Path.GetTempPath(), "zenvavan-http-" + Guid.NewGuid().ToString("N"));
 		readonly Process m_host;
 		readonly List<string> m_output = new List<string>();
 
 		/// <param name="data">the data folder the host reads (default: the repository's data/)</param>
 		public HostSession(string data = null)
 		{
-			m_server.Start(GameServer.Server.DefaultLoginPort);
+			data = data ?? Path.Combine(Root, "data");
+			// the login server on a free port, and the CDN files that name it copied with that port, so sessions don't share a port
+			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			free.Start();
+			ushort port = (ushort)((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			m_server.Start(port);
 			m_server.RunInBackground();
 			Directory.CreateDirectory(m_persistent);
+			foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
+			{
+				string copy = Path.Combine(m_http, Path.GetRelativePath(Path.Combine(data, "http"), file));
+				Directory.CreateDirectory(Path.GetDirectoryName(copy));
+				if (file.EndsWith(".xml")) File.WriteAllText(copy, File.ReadAllText(file).Replace(GameServer.Server.DefaultLoginPort.ToString(), port.ToString()));
+				else File.Copy(file, copy);
+			}
 			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
 			ProcessStartInfo start = new ProcessStartInfo("dotnet");
 			start.ArgumentList.Add(Path.Combine(Root, "host", "bin", config, "net10.0", "Host.dll"));
-			start.ArgumentList.Add(data ?? Path.Combine(Root, "data"));
+			start.ArgumentList.Add(data);
 			start.ArgumentList.Add(m_persistent);
+			start.ArgumentList.Add(m_http);
 			start.RedirectStandardInput = true;
 			start.RedirectStandardOutput = true;
 			start.UseShellExecute = false;
@@ -94,6 +109,7 @@ namespace Zenvavan.Tests
 			m_host.WaitForExit();
 			m_server.Dispose();
 			Directory.Delete(m_persistent, true);
+			Directory.Delete(m_http, true);
 		}
 
 		static string FindRoot()
