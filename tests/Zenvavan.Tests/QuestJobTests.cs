@@ -1,0 +1,63 @@
+using System;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>Quests from a town NPC, typed into the host as a player types them.</summary>
+	[Collection("Host")]
+	public class QuestJobTests
+	{
+		internal const int GOBLIN_TROUBLE = 600000001;
+		internal const string NPC_QUEST = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/NpcQuest(Clone)/Detail/";
+		const string QUEST = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Quest(Clone)/Detail/";
+
+		/// <summary>Plays a new hero past the prologue that logged out facing Captain Hale (Town01 NPC at 0,0,9) and talks to him from the HUD.</summary>
+		internal static void TalkToTheCaptain(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StartJobTests.CreateHero(host, name);
+			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
+			hero.m_bPrologueDone = true;
+			hero.m_info.m_vPos = new Vector3(0, 0, 7);
+			record?.Invoke(hero);
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
+		}
+
+		/// <summary>Waits until the condition on the server's record holds.</summary>
+		internal static void Until(Func<bool> condition, string what, int seconds = 30)
+		{
+			for (DateTime end = DateTime.UtcNow.AddSeconds(seconds); !condition(); Thread.Sleep(200))
+			{
+				Assert.True(DateTime.UtcNow < end, "not within " + seconds + " s: " + what);
+			}
+		}
+
+		[Fact]
+		public void TheCaptainGivesAQuestThatTheQuestMenuShowsAndGivingItUpDropsIt()
+		{
+			using (HostSession host = new HostSession())
+			{
+				TalkToTheCaptain(host, "Quinn");
+				string screen = host.WaitFor(NPC_QUEST + "Name = Goblin Trouble");
+				Assert.Contains(NPC_QUEST + "Goal/Target1 = Goblin 0/5", screen);
+				Assert.Contains(NPC_QUEST + "Gold = 50", screen);
+				host.Type("click " + NPC_QUEST + "Accept");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Quinn");
+				Until(() => hero.m_quests.Exists(q => q.m_questCode == GOBLIN_TROUBLE), "the quest accepted");
+				// the HUD's quest button shows the quest held
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Quest");
+				screen = host.WaitFor(QUEST + "Name = Goblin Trouble");
+				Assert.Contains(QUEST + "Goal/Target1 = Goblin 0/5", screen);
+				host.Type("click " + QUEST + "Giveup");
+				host.WaitFor("MessageBox(Clone)/Message = Give up this quest?");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				Until(() => hero.m_quests.Count == 0, "the quest given up");
+				Until(() => !host.WaitFor("MainMenu(Clone)/Tabs/Quest").Contains(QUEST), "the quest gone from the quest menu");
+			}
+		}
+	}
+}
