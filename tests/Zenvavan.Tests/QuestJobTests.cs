@@ -59,5 +59,29 @@ namespace Zenvavan.Tests
 				Until(() => !host.WaitFor("MainMenu(Clone)/Tabs/Quest").Contains(QUEST), "the quest gone from the quest menu");
 			}
 		}
+
+		[Fact]
+		public void ADoneQuestIsReportedToTheCaptainForItsReward()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the server's record: no gold, the five goblins already killed
+				TalkToTheCaptain(host, "Rhea", hero =>
+				{
+					hero.m_info.m_money = 0;
+					hero.m_quests.Add(new Zenvavan.Common.Quest.CQuest { m_questCode = GOBLIN_TROUBLE, m_questState = 2, m_target1Count = 5 });
+				});
+				string screen = host.WaitFor(NPC_QUEST + "Goal/Target1 = Goblin 5/5");
+				Assert.Contains(NPC_QUEST + "Complete", screen);
+				Assert.DoesNotContain(NPC_QUEST + "Accept", screen);
+				host.Type("click " + NPC_QUEST + "Complete");
+				// the reward's 100 exp make level 2
+				host.WaitFor("Ingame(Clone)/Player/Level = 2");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Rhea");
+				Assert.Equal(50, hero.m_info.m_money);
+				Assert.Contains(GOBLIN_TROUBLE, hero.m_completedQuests);
+				Assert.Empty(hero.m_quests);
+			}
+		}
 	}
 }
