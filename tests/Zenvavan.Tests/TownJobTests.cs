@@ -8,6 +8,8 @@ namespace Zenvavan.Tests
 	[Collection("Host")]
 	public class TownJobTests
 	{
+		const string SelectTown = "UIWorld(Clone)/Menu/Menu(Clone)/SelectTown/SelectTown(Clone)";
+
 		/// <summary>
 		/// From launch to Play on a new hero that the server records as having played the prologue (its own Hero.m_bPrologueDone),
 		/// after any other change of the server's record of the hero.
@@ -46,6 +48,21 @@ namespace Zenvavan.Tests
 				PlayHero(host, "Brin", hero => hero.m_info.m_vPos = new Vector3(0, 0, -8));
 				string screen = host.WaitFor("SelectTown(Clone)/Town1/Label = Greenvale");
 				Assert.Contains("SelectTown(Clone)/Town1/Level = LV.1", screen);
+			}
+		}
+
+		[Fact]
+		public void JoiningAnotherTownFromTheTownListLoadsItWithItsNpcs()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Cato", hero => hero.m_info.m_vPos = new Vector3(0, 0, -8));
+				host.WaitFor("SelectTown(Clone)/Town2/Label = Stonebridge");
+				host.Type("click " + SelectTown + "/Town2");
+				host.Type("click " + SelectTown + "/Join");
+				string screen = host.WaitFor("NamePlate(Clone)/Name = Wren");
+				Assert.DoesNotContain("Name = Bram", screen);
+				Assert.Equal(400000200, host.m_server.m_world.FindHero("Cato").m_info.m_iTownIndex);
 			}
 		}
 	}

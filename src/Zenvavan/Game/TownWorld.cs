@@ -320,6 +320,7 @@ namespace Zenvavan.Game
 
         public void onTownPortalAppear()
         {
+            portalUpdate();
         }
 
         private bool portalStageAppear(int i_index)
