@@ -8,6 +8,8 @@ namespace Zenvavan.Tests
 	[Collection("Host")]
 	public class TownJobTests
 	{
+		const string ChannelSelect = "UIWorld(Clone)/Popup/Popup(Clone)/ChannelSelect(Clone)";
+		const string Channels = ChannelSelect + "/Channels";
 		const string SelectTown = "UIWorld(Clone)/Menu/Menu(Clone)/SelectTown/SelectTown(Clone)";
 
 		/// <summary>
@@ -63,6 +65,28 @@ namespace Zenvavan.Tests
 				string screen = host.WaitFor("NamePlate(Clone)/Name = Wren");
 				Assert.DoesNotContain("Name = Bram", screen);
 				Assert.Equal(400000200, host.m_server.m_world.FindHero("Cato").m_info.m_iTownIndex);
+			}
+		}
+
+		[Fact]
+		public void ChannelListMovesTheHeroToTheChosenLobbyChannel()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the hero logged out on the second channel; the list's first row is the first channel
+				PlayHero(host, "Dara", hero => hero.m_channel = 2);
+				host.WaitFor("Ingame(Clone)/Hero/Name = Dara");
+				GameServer.Hero record = host.m_server.m_world.FindHero("Dara");
+				Assert.Equal(2, record.m_channel);
+				ushort guid = record.m_twGuid;
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Channel");
+				host.WaitFor(Channels + "/Row(Clone)/Name = Lobby 1");
+				host.Type("click " + Channels + "/Row(Clone)");
+				host.Type("click " + ChannelSelect + "/Connect");
+				for (int i = 0; i < 100 && record.m_twGuid == guid; ++i) System.Threading.Thread.Sleep(200);
+				Assert.NotEqual(guid, record.m_twGuid);
+				Assert.Equal(1, record.m_channel);
+				host.WaitFor("Ingame(Clone)/Hero/Name = Dara");
 			}
 		}
 	}

@@ -1202,6 +1202,7 @@ namespace Zenvavan.Framework.Network.Lobby
 			kEntry.m_strName = lobbyName;
 			kEntry.m_kAddr = serverAddr;
 			m_liLobbyList.Add(kEntry);
+			InvokeListenerCallBack(remote, rmiContext, lobbyName, serverAddr, gamerCount);
 			return true;
 		}
 

@@ -112,6 +112,23 @@ namespace Zenvavan.Game.UI
 			UIWorld.instance.pPopup.close( ePopupType.E_CHANNEL_SELECT );
 		}
 		
+		/// <summary>
+		/// Each listed lobby takes the next pooled row; its slot is its 1-based place in the list.
+		/// </summary>
+		bool LobbyList_Add(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, string lobbyName, NamedAddrPort serverAddr, int gamerCount)
+		{
+			if( m_aChannelList.Count < m_listChannelRowList.Count )
+			{
+				ChannelRow row = m_listChannelRowList[m_aChannelList.Count].GetComponent<ChannelRow>();
+				row.pChannelName = lobbyName;
+				row.pChannelSlotIndex = m_aChannelList.Count + 1;
+				row.pChannelSelectLine = false;
+				row.gameObject.SetActive(true);
+				m_aChannelList.Add(row);
+			}
+			return true;
+		}
+
 		bool LobbyList_EndDelegate(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext)
 		{
 			return true;

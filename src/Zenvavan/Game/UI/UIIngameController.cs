@@ -688,6 +688,12 @@ namespace Zenvavan.Game.UI
 		}
 
 
+		public void onChannelSelect()
+		{
+			Debug.Log("onChannelSelect");
+			UIWorld.instance.pPopup.popup<UIChannelSelect>(ePopupType.E_CHANNEL_SELECT);
+		}
+
 		public void onRemoteNpc()
 		{
 			Debug.Log("onRemoteNpc");
