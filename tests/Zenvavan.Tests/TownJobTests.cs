@@ -89,5 +89,26 @@ namespace Zenvavan.Tests
 				host.WaitFor("Ingame(Clone)/Hero/Name = Dara");
 			}
 		}
+
+		[Fact]
+		public void HudShowsGoldDiamondsAndStatsFromTheServerAndTheMapOpens()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Edda", hero =>
+				{
+					hero.m_info.m_money = 1234;
+					host.m_server.m_world.m_accounts.Find(a => a.m_heroes.Contains(hero)).SetDiamond(56);
+				});
+				string screen = host.WaitFor("Ingame(Clone)/Resources/Gold = 1234");
+				Assert.Contains("Ingame(Clone)/Resources/Dia = 56", screen);
+				GameServer.Hero record = host.m_server.m_world.FindHero("Edda");
+				Assert.Contains("Ingame(Clone)/Hero/MaxHP = " + record.ComputeStat().m_finalStat.m_hp, screen);
+				Assert.Contains("Ingame(Clone)/Hero/Power = " + record.ComputeStat().m_basicStat.m_power, screen);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/MapButton");
+				screen = host.WaitFor("Ingame(Clone)/Map/Close/Label = Close");
+				Assert.DoesNotContain("Ingame(Clone)/MapButton", screen);
+			}
+		}
 	}
 }
