@@ -8,6 +8,10 @@ namespace Zenvavan.Tests
 	[Collection("Host")]
 	public class TownJobTests
 	{
+		const string ChannelSelect = "UIWorld(Clone)/Popup/Popup(Clone)/ChannelSelect(Clone)";
+		const string Channels = ChannelSelect + "/Channels";
+		const string SelectTown = "UIWorld(Clone)/Menu/Menu(Clone)/SelectTown/SelectTown(Clone)";
+
 		/// <summary>
 		/// From launch to Play on a new hero that the server records as having played the prologue (its own Hero.m_bPrologueDone),
 		/// after any other change of the server's record of the hero.
@@ -46,6 +50,64 @@ namespace Zenvavan.Tests
 				PlayHero(host, "Brin", hero => hero.m_info.m_vPos = new Vector3(0, 0, -8));
 				string screen = host.WaitFor("SelectTown(Clone)/Town1/Label = Greenvale");
 				Assert.Contains("SelectTown(Clone)/Town1/Level = LV.1", screen);
+			}
+		}
+
+		[Fact]
+		public void JoiningAnotherTownFromTheTownListLoadsItWithItsNpcs()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Cato", hero => hero.m_info.m_vPos = new Vector3(0, 0, -8));
+				host.WaitFor("SelectTown(Clone)/Town2/Label = Stonebridge");
+				host.Type("click " + SelectTown + "/Town2");
+				host.Type("click " + SelectTown + "/Join");
+				string screen = host.WaitFor("NamePlate(Clone)/Name = Wren");
+				Assert.DoesNotContain("Name = Bram", screen);
+				Assert.Equal(400000200, host.m_server.m_world.FindHero("Cato").m_info.m_iTownIndex);
+			}
+		}
+
+		[Fact]
+		public void ChannelListMovesTheHeroToTheChosenLobbyChannel()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the hero logged out on the second channel; the list's first row is the first channel
+				PlayHero(host, "Dara", hero => hero.m_channel = 2);
+				host.WaitFor("Ingame(Clone)/Hero/Name = Dara");
+				GameServer.Hero record = host.m_server.m_world.FindHero("Dara");
+				Assert.Equal(2, record.m_channel);
+				ushort guid = record.m_twGuid;
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Channel");
+				host.WaitFor(Channels + "/Row(Clone)/Name = Lobby 1");
+				host.Type("click " + Channels + "/Row(Clone)");
+				host.Type("click " + ChannelSelect + "/Connect");
+				for (int i = 0; i < 100 && record.m_twGuid == guid; ++i) System.Threading.Thread.Sleep(200);
+				Assert.NotEqual(guid, record.m_twGuid);
+				Assert.Equal(1, record.m_channel);
+				host.WaitFor("Ingame(Clone)/Hero/Name = Dara");
+			}
+		}
+
+		[Fact]
+		public void HudShowsGoldDiamondsAndStatsFromTheServerAndTheMapOpens()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Edda", hero =>
+				{
+					hero.m_info.m_money = 1234;
+					host.m_server.m_world.m_accounts.Find(a => a.m_heroes.Contains(hero)).SetDiamond(56);
+				});
+				string screen = host.WaitFor("Ingame(Clone)/Resources/Gold = 1234");
+				Assert.Contains("Ingame(Clone)/Resources/Dia = 56", screen);
+				GameServer.Hero record = host.m_server.m_world.FindHero("Edda");
+				Assert.Contains("Ingame(Clone)/Hero/MaxHP = " + record.ComputeStat().m_finalStat.m_hp, screen);
+				Assert.Contains("Ingame(Clone)/Hero/Power = " + record.ComputeStat().m_basicStat.m_power, screen);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/MapButton");
+				screen = host.WaitFor("Ingame(Clone)/Map/Close/Label = Close");
+				Assert.DoesNotContain("Ingame(Clone)/MapButton", screen);
 			}
 		}
 	}
