@@ -72,7 +72,23 @@ namespace Zenvavan.Tests
 				host.WaitFor(Skills + "/SP = 0");
 				host.Type("click " + Setting + "/Slot1");
 				host.WaitFor(FirstRow + "/Slot = 1");
+				// the slots go to the server in the hero's user data (HeroInfo.Serialize), which a re-login hands back
+				Assert.Equal(110110031, EquippedSlot(host, "Fenn", 0));
 			}
+		}
+
+		/// <summary>The skill the server's record of the hero keeps on a slot: its user data holds a 4-byte version, the slot count, then each slot's skill (big-endian).</summary>
+		internal static int EquippedSlot(HostSession host, string name, int slot)
+		{
+			for (System.DateTime end = System.DateTime.UtcNow.AddSeconds(10); System.DateTime.UtcNow < end; System.Threading.Thread.Sleep(100))
+			{
+				byte[] data = host.m_server.m_world.FindHero(name).m_info.m_tutorial.data;
+				if (data != null && data.Length >= 5 + 4 * (slot + 1) && System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 5 + 4 * slot, 4)) != 0)
+				{
+					return System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 5 + 4 * slot, 4));
+				}
+			}
+			return 0;
 		}
 
 		[Fact]
