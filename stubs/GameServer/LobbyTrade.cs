@@ -3175,8 +3175,9 @@ namespace GameServer
 				hero.m_trade.m_skills.Clear();
 				hero.m_trade.m_skills.AddRange(kept);
 				hero.m_info.m_sp = (short)(hero.m_info.m_sp + refund);
-				TradeSendSkills(remote, hero);
+				// the points first: the skill list's notice refreshes the skill screen, which shows them
 				m_lobbyProxy.SkillPointNotify(remote, RmiContext.ReliableSend, hero.m_info.m_sp);
+				TradeSendSkills(remote, hero);
 			});
 		}
 

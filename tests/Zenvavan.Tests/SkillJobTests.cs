@@ -92,6 +92,25 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void AResetGivesTheSkillPointsBackForItsDiamondsAndTheSkillsAreUnlearnt()
+		{
+			using (HostSession host = new HostSession())
+			{
+				LearnFirstSkill(host, "Gale", 2);
+				host.WaitFor(Skills + "/SP = 1");
+				host.m_server.m_world.FindHero("Gale").m_info.m_diamond = 60;
+				host.Type("click " + Setting + "/Close");
+				host.Type("click " + Skills + "/Reset");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				Assert.Contains(FirstRow + "/Lv = Lv 0", host.WaitFor(Skills + "/SP = 2"));
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Gale");
+				Assert.Equal(10, hero.m_info.m_diamond);
+				Assert.DoesNotContain(hero.m_trade.m_skills, s => s.m_skillCode == 110110031);
+			}
+		}
+
+		[Fact]
 		public void LearningWithoutSkillPointsIsRefused()
 		{
 			using (HostSession host = new HostSession())

@@ -183,6 +183,9 @@ namespace Zenvavan.Game.UI.InGame
         void LearnSkill_Refresh()
         {
             OnRefresh();
+            // The learn that OnGet started has its answer here, so a later success event (a reset's
+            // or a job change's skill list) takes the slot rebuild branch.
+            m_nLearn_UpgradeSkillIndex = -1;
         }
 
         void UpgradeSuccessSkill_Refresh()
