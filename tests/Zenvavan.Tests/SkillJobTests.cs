@@ -72,6 +72,41 @@ namespace Zenvavan.Tests
 				host.WaitFor(Skills + "/SP = 0");
 				host.Type("click " + Setting + "/Slot1");
 				host.WaitFor(FirstRow + "/Slot = 1");
+				// the slots go to the server in the hero's user data (HeroInfo.Serialize), which a re-login hands back
+				Assert.Equal(110110031, EquippedSlot(host, "Fenn", 0));
+			}
+		}
+
+		/// <summary>The skill the server's record of the hero keeps on a slot: its user data holds a 4-byte version, the slot count, then each slot's skill (big-endian).</summary>
+		internal static int EquippedSlot(HostSession host, string name, int slot)
+		{
+			for (System.DateTime end = System.DateTime.UtcNow.AddSeconds(10); System.DateTime.UtcNow < end; System.Threading.Thread.Sleep(100))
+			{
+				byte[] data = host.m_server.m_world.FindHero(name).m_info.m_tutorial.data;
+				if (data != null && data.Length >= 5 + 4 * (slot + 1) && System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 5 + 4 * slot, 4)) != 0)
+				{
+					return System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(data, 5 + 4 * slot, 4));
+				}
+			}
+			return 0;
+		}
+
+		[Fact]
+		public void AResetGivesTheSkillPointsBackForItsDiamondsAndTheSkillsAreUnlearnt()
+		{
+			using (HostSession host = new HostSession())
+			{
+				LearnFirstSkill(host, "Gale", 2);
+				host.WaitFor(Skills + "/SP = 1");
+				host.m_server.m_world.FindHero("Gale").m_info.m_diamond = 60;
+				host.Type("click " + Setting + "/Close");
+				host.Type("click " + Skills + "/Reset");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				Assert.Contains(FirstRow + "/Lv = Lv 0", host.WaitFor(Skills + "/SP = 2"));
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Gale");
+				Assert.Equal(10, hero.m_info.m_diamond);
+				Assert.DoesNotContain(hero.m_trade.m_skills, s => s.m_skillCode == 110110031);
 			}
 		}
 
