@@ -1,0 +1,69 @@
+using System;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>The shop, the currency charge and in-app purchase, premium, attendance and events, typed into the host as a player types them.</summary>
+	[Collection("Host")]
+	public class CommerceJobTests
+	{
+		const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";
+		const string MENU = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/";
+		const string SHOP = MENU + "Shop(Clone)/";
+		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
+		const int LONG_SWORD = 300110120;
+
+		/// <summary>Plays a new hero past the prologue into town, after any change of the server's record of it.</summary>
+		internal static GameServer.Hero PlayHero(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StartJobTests.CreateHero(host, name);
+			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
+			hero.m_bPrologueDone = true;
+			record?.Invoke(hero);
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor(HUD + "Hero/Name = " + name);
+			return hero;
+		}
+
+		/// <summary>The shop from the HUD's box button, on its general tab with its first good chosen.</summary>
+		static string OpenGeneralGood(HostSession host)
+		{
+			host.Type("click " + HUD + "RandomBoxShop");
+			host.WaitFor("button " + SHOP + "Buttons/Pluck");
+			host.Type("click " + SHOP + "Tabs/General");
+			host.WaitFor(SHOP + "Bag/Table/Item(Clone)/Name = ");
+			host.Type("click " + SHOP + "Bag/Table/Item(Clone)");
+			return host.WaitFor("button " + SHOP + "Buttons/Buy");
+		}
+
+		/// <summary>Buy, and OK on the price popup.</summary>
+		static void Buy(HostSession host)
+		{
+			host.Type("click " + SHOP + "Buttons/Buy");
+			host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+			host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+		}
+
+		[Fact]
+		public void ShopListsTheServersGoodsAndBuyingOneSpendsTheGoldAndPutsItInTheBag()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = PlayHero(host, "Sela", h => h.m_info.m_money = 300);
+				string screen = OpenGeneralGood(host);
+				Assert.Contains(SHOP + "Bag/Table/Item(Clone)/Name = Long Sword", screen);
+				Assert.Contains(SHOP + "Detail/Name = Long Sword", screen);
+				Assert.Contains(SHOP + "Detail/Price = 200", screen);
+				Buy(host);
+				// the bag (from the HUD) holds the long sword, the gold is spent
+				host.Type("click " + MENU + "Close");
+				host.Type("click " + HUD + "Inventory");
+				screen = host.WaitFor(MENU + "Inventory(Clone)/Gold = 100");
+				Assert.Contains(MENU + "Inventory(Clone)/Bag/Bag(Clone)/Table/Item(Clone)/Level = LvL.5", screen);
+				Assert.Equal(100, hero.m_info.m_money);
+				Assert.Contains(hero.m_items, i => i.m_code == LONG_SWORD);
+			}
+		}
+	}
+}
