@@ -26,6 +26,8 @@ namespace Host
 			Tables.Make(data);
 			Headless.persistentDataPath = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "zenvavan");
 			Headless.httpRoot = args.Length > 2 ? args[2] : Path.Combine(data, "http");
+			// a fourth argument names the device (a second player on this machine is another device)
+			if (args.Length > 3) Headless.deviceId = args[3];
 			Directory.CreateDirectory(Headless.persistentDataPath);
 
 			BlockingCollection<string> input = new BlockingCollection<string>();

@@ -5,13 +5,59 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// Calls a method of a MonoBehaviour by name (public or private, parameterless), the way NGUI's inspector-wired callbacks work.
+/// Calls a method of a MonoBehaviour by name (public or private), the way NGUI's inspector-wired callbacks work; its arguments
+/// are the inspector's parameters when given, else their defaults.
 /// </summary>
 [Serializable]
 public class EventDelegate
 {
+	/// <summary>
+	/// An argument: the object, or its field or property named by field (read when the call runs; on a GameObject, from the
+	/// first component of it or its children that has that member).
+	/// </summary>
+	[Serializable]
+	public class Parameter
+	{
+		public UnityEngine.Object obj;
+		public string field;
+
+		public object value
+		{
+			get
+			{
+				if (obj == null || string.IsNullOrEmpty(field))
+				{
+					return obj;
+				}
+				List<object> owners = new List<object> { obj };
+				if (obj is GameObject)
+				{
+					foreach (Transform t in ((GameObject)obj).GetComponentsInChildren<Transform>())
+					{
+						owners.AddRange(t.GetComponents(typeof(Component)));
+					}
+				}
+				foreach (object owner in owners)
+				{
+					PropertyInfo p = owner.GetType().GetProperty(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (p != null && p.CanRead)
+					{
+						return p.GetValue(owner);
+					}
+					FieldInfo f = owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (f != null)
+					{
+						return f.GetValue(owner);
+					}
+				}
+				return null;
+			}
+		}
+	}
+
 	[SerializeField] MonoBehaviour m_target;
 	[SerializeField] string m_methodName;
+	[SerializeField] Parameter[] m_parameters;
 	[NonSerialized] MethodInfo m_method;
 
 	public EventDelegate()
@@ -66,7 +112,7 @@ public class EventDelegate
 			for (int i = 0; i < pars.Length; ++i)
 			{
 				Type t = pars[i].ParameterType;
-				args[i] = pars[i].HasDefaultValue ? pars[i].DefaultValue : (t.IsValueType ? Activator.CreateInstance(t) : null);
+				args[i] = m_parameters != null && i < m_parameters.Length ? m_parameters[i].value : pars[i].HasDefaultValue ? pars[i].DefaultValue : (t.IsValueType ? Activator.CreateInstance(t) : null);
 			}
 		}
 		try

@@ -21,16 +21,19 @@ namespace Zenvavan.Tests
 	public sealed class HostSession : IDisposable
 	{
 		public static readonly string Root = FindRoot();
-		public readonly GameServer.Server m_server = new GameServer.Server();
+		public readonly GameServer.Server m_server;
 		public readonly string m_persistent = Path.Combine(Path.GetTempPath(), "zenvavan-test-" + Guid.NewGuid().ToString("N"));
 		readonly string m_http = Path.Combine(Path.GetTempPath(), "zenvavan-http-" + Guid.NewGuid().ToString("N"));
 		readonly Process m_host;
 		readonly List<string> m_output = new List<string>();
+		/// <summary>Whether this session started the server and the CDN copy (a second player's session joins them).</summary>
+		readonly bool m_owner = true;
 
 		/// <param name="data">the data folder the host reads (default: the repository's data/)</param>
 		public HostSession(string data = null)
 		{
 			data = data ?? Path.Combine(Root, "data");
+			m_server = new GameServer.Server();
 			// the login server on a free port, and the CDN files that name it copied with that port, so sessions don't share a port
 			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			free.Start();
@@ -38,7 +41,6 @@ namespace Zenvavan.Tests
 			free.Stop();
 			m_server.Start(port);
 			m_server.RunInBackground();
-			Directory.CreateDirectory(m_persistent);
 			foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
 			{
 				string copy = Path.Combine(m_http, Path.GetRelativePath(Path.Combine(data, "http"), file));
@@ -46,18 +48,35 @@ namespace Zenvavan.Tests
 				if (file.EndsWith(".xml")) File.WriteAllText(copy, File.ReadAllText(file).Replace(GameServer.Server.DefaultLoginPort.ToString(), port.ToString()));
 				else File.Copy(file, copy);
 			}
+			m_host = StartHost(data);
+		}
+
+		/// <summary>A second player: another host against the first session's server and CDN copy (which stay the first's).</summary>
+		public HostSession(HostSession first, string data = null)
+		{
+			m_server = first.m_server;
+			m_http = first.m_http;
+			m_owner = false;
+			m_host = StartHost(data ?? Path.Combine(Root, "data"), "headless-device-0002");
+		}
+
+		Process StartHost(string data, string device = null)
+		{
+			Directory.CreateDirectory(m_persistent);
 			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
 			ProcessStartInfo start = new ProcessStartInfo("dotnet");
 			start.ArgumentList.Add(Path.Combine(Root, "host", "bin", config, "net10.0", "Host.dll"));
 			start.ArgumentList.Add(data);
 			start.ArgumentList.Add(m_persistent);
 			start.ArgumentList.Add(m_http);
+			if (device != null) start.ArgumentList.Add(device);
 			start.RedirectStandardInput = true;
 			start.RedirectStandardOutput = true;
 			start.UseShellExecute = false;
-			m_host = Process.Start(start);
-			m_host.OutputDataReceived += (s, e) => { if (e.Data != null) lock (m_output) m_output.Add(e.Data); };
-			m_host.BeginOutputReadLine();
+			Process host = Process.Start(start);
+			host.OutputDataReceived += (s, e) => { if (e.Data != null) lock (m_output) m_output.Add(e.Data); };
+			host.BeginOutputReadLine();
+			return host;
 		}
 
 		public void Type(string line)
@@ -107,9 +126,12 @@ namespace Zenvavan.Tests
 		{
 			try { m_host.Kill(); } catch (InvalidOperationException) { }
 			m_host.WaitForExit();
-			m_server.Dispose();
 			Directory.Delete(m_persistent, true);
-			Directory.Delete(m_http, true);
+			if (m_owner)
+			{
+				m_server.Dispose();
+				Directory.Delete(m_http, true);
+			}
 		}
 
 		static string FindRoot()

@@ -61,12 +61,16 @@ namespace Zenvavan.Game.UI
 
         public void onDettachItem(Zenvavan.Framework.Network.DataClass.Item i_item)
         {
-
+            // The shown item carries its attachment id (MailData.copyTintyItem).
+            if (null != i_item)
+            {
+                MailBoxInfo.instance.sendMailDetachItemReq(m_data.pGuid, i_item.pGuid);
+            }
         }
 
         public void onDettachGold()
         {
-
+            MailBoxInfo.instance.sendMailDetachMoneyReq(m_data.pGuid);
         }      
 
         public void onDeleteCallback()
@@ -93,6 +97,8 @@ namespace Zenvavan.Game.UI
         public void onDettachRandomBox()
         {
             Debug.Log("onDettachRandomBox");
+            // The random box is drawn with the mail's other attachments.
+            MailBoxInfo.instance.sendMailDetachReq(m_data.pGuid);
         }
         #endregion
 

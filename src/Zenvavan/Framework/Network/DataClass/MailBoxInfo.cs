@@ -265,6 +265,19 @@ namespace Zenvavan.Framework.Network.DataClass
             return true;
         }
         /// <summary>
+        /// The gold or one item taken: the mail as it is now, as after taking all.
+        /// </summary>
+        public bool MailDetachMoneyAckDelegate(HostID remote, RmiContext rmiContext, CMail mail)
+        {
+            return MailDetachAckDelegate(remote, rmiContext, mail);
+        }
+
+        public bool MailDetachItemAckDelegate(HostID remote, RmiContext rmiContext, CMail mail)
+        {
+            return MailDetachAckDelegate(remote, rmiContext, mail);
+        }
+
+        /// <summary>
         /// 편지지우기
         /// </summary>
         /// <param name="remote"></param>

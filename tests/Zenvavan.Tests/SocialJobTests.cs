@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>Mail, chat, friends, parties and PvP between two players in town, typed into two hosts against one stand-in server.</summary>
+	[Collection("Host")]
+	public class SocialJobTests
+	{
+		const int LONG_SWORD = 300110120;
+		const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";
+		const string COMMUNITY = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Community(Clone)/";
+		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
+
+		/// <summary>A new hero past the prologue, after any change of the server's record of it, played into town.</summary>
+		internal static void InTown(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StartJobTests.CreateHero(host, name);
+			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
+			hero.m_bPrologueDone = true;
+			record?.Invoke(hero);
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor(HUD + "Hero/Name = " + name);
+		}
+
+		[Fact]
+		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana))
+			{
+				InTown(ana, "Ana", hero => { hero.m_info.m_money = 1000; ana.m_server.GiveItem(hero, LONG_SWORD, 1); });
+				InTown(bo, "Bo");
+				// Ana writes to Bo, with 5 (x100) gold and the sword from her bag
+				ana.Type("click " + HUD + "Mail");
+				ana.WaitFor("button " + COMMUNITY + "MailBox/Write");
+				ana.Type("click " + COMMUNITY + "MailBox/Write");
+				ana.WaitFor("button " + POPUP + "MailWriter(Clone)/Send");
+				ana.Type("type " + POPUP + "MailWriter(Clone)/To Bo");
+				ana.Type("type " + POPUP + "MailWriter(Clone)/Title Hello");
+				ana.Type("type " + POPUP + "MailWriter(Clone)/Contents A gift");
+				ana.Type("click " + POPUP + "MailWriter(Clone)/AttachGold");
+				ana.WaitFor("button " + POPUP + "AttachGold(Clone)/Attach");
+				ana.Type("type " + POPUP + "AttachGold(Clone)/Input 5");
+				ana.Type("click " + POPUP + "AttachGold(Clone)/Attach");
+				ana.WaitFor(POPUP + "MailWriter(Clone)/Gold = 500");
+				ana.Type("click " + POPUP + "MailWriter(Clone)/Item1/Item(Clone)");
+				const string BAG = POPUP + "AttachItem(Clone)/Storage/Storage(Clone)/Bag/Bag(Clone)/Table/Item(Clone)";
+				ana.WaitFor(BAG + "/Level = LvL.5");
+				ana.Type("click " + BAG);
+				ana.WaitFor("button " + POPUP + "ItemCompare(Clone)/Buttons/MaterialIn/In");
+				ana.Type("click " + POPUP + "ItemCompare(Clone)/Buttons/MaterialIn/In");
+				ana.WaitFor(POPUP + "MailWriter(Clone)/Item1/Item(Clone)/Level = LvL.5");
+				ana.Type("click " + POPUP + "MailWriter(Clone)/Send");
+				ana.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				ana.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				GameServer.Hero anaHero = ana.m_server.m_world.FindHero("Ana");
+				GameServer.Hero boHero = ana.m_server.m_world.FindHero("Bo");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_trade.m_mails.Count == 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(500, anaHero.m_info.m_money);
+				Assert.DoesNotContain(anaHero.m_items, i => i.m_code == LONG_SWORD);
+				// Bo's list shows it (MailArriveNotify): he reads it and takes the sword, then the gold, and deletes it
+				bo.Type("click " + HUD + "Mail");
+				bo.WaitFor(COMMUNITY + "MailBox/Grid/Mail(Clone)/Title = Hello");
+				bo.Type("click " + COMMUNITY + "MailBox/Grid/Mail(Clone)");
+				string screen = bo.WaitFor(POPUP + "MailReader(Clone)/Contents = A gift");
+				Assert.Contains(POPUP + "MailReader(Clone)/Sender = Ana", screen);
+				Assert.Contains(POPUP + "MailReader(Clone)/Attach1/Value = 500", screen);
+				Assert.Contains(POPUP + "MailReader(Clone)/Item1/Item(Clone)/Level = LvL.5", screen);
+				bo.Type("click " + POPUP + "MailReader(Clone)/Item1/Take");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); !boHero.m_items.Any(i => i.m_code == LONG_SWORD) && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Contains(boHero.m_items, i => i.m_code == LONG_SWORD);
+				int before = boHero.m_info.m_money;
+				bo.Type("click " + POPUP + "MailReader(Clone)/TakeGold");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_info.m_money == before && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(before + 500, boHero.m_info.m_money);
+				bo.Type("click " + POPUP + "MailReader(Clone)/Delete");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_trade.m_mails.Count > 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Empty(boHero.m_trade.m_mails);
+				Assert.DoesNotContain("Mail(Clone)/Title = Hello", bo.WaitFor(COMMUNITY + "MailBox/Write"));
+			}
+		}
+	}
+}
