@@ -51,13 +51,13 @@ namespace Zenvavan.Tests
 			m_host = StartHost(data);
 		}
 
-		/// <summary>A second player: another host against the first session's server and CDN copy (which stay the first's).</summary>
-		public HostSession(HostSession first, string data = null)
+		/// <summary>Another player: another host, on its own device, against the first session's server and CDN copy (which stay the first's).</summary>
+		public HostSession(HostSession first, string device)
 		{
 			m_server = first.m_server;
 			m_http = first.m_http;
 			m_owner = false;
-			m_host = StartHost(data ?? Path.Combine(Root, "data"), "headless-device-0002");
+			m_host = StartHost(Path.Combine(Root, "data"), device);
 		}
 
 		Process StartHost(string data, string device = null)
@@ -114,6 +114,12 @@ namespace Zenvavan.Tests
 				lock (m_output) if (m_output.Any(l => l.Contains(text))) return;
 			}
 			Assert.Fail("not printed within " + seconds + " s: " + text);
+		}
+
+		/// <summary>All the host has printed so far (its log included).</summary>
+		public string Printed
+		{
+			get { lock (m_output) return string.Join("\n", m_output); }
 		}
 
 		/// <summary>Whether the host program ends (the game quit) within the time.</summary>

@@ -25,11 +25,71 @@ namespace Zenvavan.Tests
 			host.WaitFor(HUD + "Hero/Name = " + name);
 		}
 
+		const string CHAT = HUD + "Chat/UIChat(Clone)/";
+
+		/// <summary>Asks `show` until the host has printed the text (a chat list's label prints a line per message).</summary>
+		internal static void Shows(HostSession host, string text, int seconds = 30)
+		{
+			for (DateTime end = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < end; System.Threading.Thread.Sleep(300))
+			{
+				host.Type("show");
+				if (host.Printed.Contains(text)) return;
+			}
+			Assert.Fail("not shown within " + seconds + " s: " + text);
+		}
+
+		/// <summary>Opens the full chat (its area tab chosen).</summary>
+		static void OpenChat(HostSession host)
+		{
+			host.WaitFor("button " + CHAT + "Mini/Open");
+			host.Type("click " + CHAT + "Mini/Open");
+			host.WaitFor("button " + CHAT + "Full/Send");
+		}
+
+		[Fact]
+		public void ChatReachesThePlayersInTownAWhisperOnlyItsTargetAndTheChannelSettingsDecideWhatShows()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			using (HostSession cy = new HostSession(ana, "headless-device-0003"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				InTown(cy, "Cy");
+				OpenChat(ana);
+				OpenChat(bo);
+				OpenChat(cy);
+				// Cy turns the area channel off
+				cy.Type("click " + CHAT + "Full/Settings");
+				cy.WaitFor("button " + CHAT + "Setting/Area");
+				cy.Type("click " + CHAT + "Setting/Area");
+				cy.Type("click " + CHAT + "Setting/Close");
+				ana.Type("type " + CHAT + "Full/Input hello town");
+				ana.Type("click " + CHAT + "Full/Send");
+				Shows(bo, "Ana[/url] :[FFFFFF]hello town");
+				// a whisper to Bo
+				ana.Type("click " + CHAT + "Full/Tabs/Whisper");
+				ana.WaitFor(CHAT + "Full/To");
+				ana.Type("type " + CHAT + "Full/To Bo");
+				ana.Type("type " + CHAT + "Full/Input psst");
+				ana.Type("click " + CHAT + "Full/Send");
+				Shows(bo, "Ana[/url] :[FFFFFF]psst");
+				Shows(ana, "psst");
+				// the trade channel reaches everyone: Cy hears it, and neither of the others
+				ana.Type("click " + CHAT + "Full/Tabs/Trade");
+				ana.Type("type " + CHAT + "Full/Input selling swords");
+				ana.Type("click " + CHAT + "Full/Send");
+				Shows(cy, "Ana[/url] :[FFFFFF]selling swords");
+				Assert.DoesNotContain("hello town", cy.Printed);
+				Assert.DoesNotContain("psst", cy.Printed);
+			}
+		}
+
 		[Fact]
 		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
 		{
 			using (HostSession ana = new HostSession())
-			using (HostSession bo = new HostSession(ana))
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
 			{
 				InTown(ana, "Ana", hero => { hero.m_info.m_money = 1000; ana.m_server.GiveItem(hero, LONG_SWORD, 1); });
 				InTown(bo, "Bo");
