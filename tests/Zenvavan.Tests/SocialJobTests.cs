@@ -85,6 +85,60 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		/// <summary>Opens the community's friends from the HUD.</summary>
+		static void OpenFriends(HostSession host)
+		{
+			host.Type("click " + HUD + "Community");
+			host.WaitFor(COMMUNITY + "Tabs/Friends/Label");
+			host.Type("click " + COMMUNITY + "Tabs/Friends");
+			host.WaitFor("button " + COMMUNITY + "Friend/Search");
+		}
+
+		/// <summary>Searches the named player from the friends screen and asks it to be a friend from its card.</summary>
+		static void AskFriend(HostSession host, string name)
+		{
+			host.Type("click " + COMMUNITY + "Friend/Search");
+			host.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+			host.Type("type " + POPUP + "UserSearch(Clone)/Name " + name);
+			host.Type("click " + POPUP + "UserSearch(Clone)/Search");
+			host.WaitFor(POPUP + "UserInfo(Clone)/Name = " + name);
+			host.Type("click " + POPUP + "UserInfo(Clone)/Friend");
+		}
+
+		const string REQUEST = COMMUNITY + "Friend/Requests/FriendStandbyRow(Clone)/";
+		const string FRIEND = COMMUNITY + "Friend/List/FriendRow(Clone)/";
+
+		[Fact]
+		public void AFriendRequestAcceptedShowsInBothListsAndIsDeleted()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				OpenFriends(ana);
+				OpenFriends(bo);
+				AskFriend(ana, "Bo");
+				bo.Type("click " + COMMUNITY + "Friend/Tabs/Requests");
+				bo.WaitFor(REQUEST + "Name = Ana");
+				bo.Type("click " + REQUEST + "Accept");
+				bo.Type("click " + COMMUNITY + "Friend/Tabs/List");
+				Assert.DoesNotContain(REQUEST + "Name = Ana", bo.WaitFor(FRIEND + "Name = Ana"));
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
+				ana.WaitFor(FRIEND + "Name = Bo");
+				GameServer.Hero anaHero = ana.m_server.m_world.FindHero("Ana");
+				Assert.Contains(anaHero.m_trade.m_friends, f => f.m_hero.m_info.m_name == "Bo" && f.m_state == 2);
+				// Ana deletes Bo (confirmed)
+				ana.Type("click " + FRIEND + "Delete");
+				ana.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				ana.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); anaHero.m_trade.m_friends.Count > 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Empty(anaHero.m_trade.m_friends);
+				Assert.Empty(ana.m_server.m_world.FindHero("Bo").m_trade.m_friends);
+				Assert.DoesNotContain(FRIEND + "Name = Bo", ana.WaitFor("button " + COMMUNITY + "Friend/Search"));
+			}
+		}
+
 		[Fact]
 		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
 		{

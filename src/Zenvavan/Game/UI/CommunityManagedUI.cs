@@ -287,8 +287,22 @@ namespace Zenvavan.Game.UI
             }
         }
 
+        /// <summary>
+        /// Shows the friend list or the pending requests, as the community tabs switch panels.
+        /// </summary>
         private void OnChangeFriendSubTab(int i_nActiveValue)
         {
+            switch ((E_FRIEND_SUB_TAB)i_nActiveValue)
+            {
+                case E_FRIEND_SUB_TAB.E_FRIEND_SUB_LIST:
+                    m_cFriendRowGrid.gameObject.SetActive(true);
+                    m_cFriendStandbyRowGrid.gameObject.SetActive(false);
+                    break;
+                case E_FRIEND_SUB_TAB.E_FRIEND_SUB_STANDBY:
+                    m_cFriendRowGrid.gameObject.SetActive(false);
+                    m_cFriendStandbyRowGrid.gameObject.SetActive(true);
+                    break;
+            }
         }
 
         /// <summary>
