@@ -62,23 +62,57 @@ namespace UnityEngine
 		}
 	}
 
-	// Values last for the run (kept in memory).
+	// Values are kept in <persistentDataPath>/PlayerPrefs.json (read on first use, written on each change), so they last across runs as on a device.
 	public static class PlayerPrefs
 	{
-		static Dictionary<string, object> s_values = new Dictionary<string, object>();
+		static Dictionary<string, object> s_values;
 
-		public static void SetInt(string key, int value) { s_values[key] = value; }
-		public static void SetFloat(string key, float value) { s_values[key] = value; }
-		public static void SetString(string key, string value) { s_values[key] = value ?? ""; }
+		static Dictionary<string, object> Values
+		{
+			get
+			{
+				if (s_values == null)
+				{
+					s_values = new Dictionary<string, object>();
+					string path = FilePath();
+					if (File.Exists(path))
+						foreach (System.Collections.Generic.KeyValuePair<string, System.Text.Json.JsonElement> e in System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, System.Text.Json.JsonElement>>(File.ReadAllText(path)))
+						{
+							if (e.Value.ValueKind == System.Text.Json.JsonValueKind.String) s_values[e.Key] = e.Value.GetString();
+							else if (e.Value.ValueKind == System.Text.Json.JsonValueKind.Object) s_values[e.Key] = e.Value.GetProperty("f").GetSingle();
+							else s_values[e.Key] = e.Value.GetInt32();
+						}
+				}
+				return s_values;
+			}
+		}
+		static string FilePath() { return Path.Combine(Application.s_persistentDataPath, "PlayerPrefs.json"); }
+		static void Set(string key, object value)
+		{
+			object old;
+			if (Values.TryGetValue(key, out old) && Equals(old, value)) return;
+			s_values[key] = value;
+			Save();
+		}
+
+		public static void SetInt(string key, int value) { Set(key, value); }
+		public static void SetFloat(string key, float value) { Set(key, value); }
+		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static int GetInt(string key, int defaultValue) { object v; return s_values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
+		public static int GetInt(string key, int defaultValue) { object v; return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { object v; return s_values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
+		public static float GetFloat(string key, float defaultValue) { object v; return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
 		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string defaultValue) { object v; return s_values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
-		public static bool HasKey(string key) { return s_values.ContainsKey(key); }
-		public static void DeleteKey(string key) { s_values.Remove(key); }
-		public static void Save() { }
+		public static string GetString(string key, string defaultValue) { object v; return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
+		public static bool HasKey(string key) { return Values.ContainsKey(key); }
+		public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
+		public static void Save()
+		{
+			Dictionary<string, object> data = new Dictionary<string, object>();
+			foreach (System.Collections.Generic.KeyValuePair<string, object> e in Values) data[e.Key] = e.Value is float ? (object)new Dictionary<string, float> { { "f", (float)e.Value } } : e.Value;
+			Directory.CreateDirectory(Application.s_persistentDataPath);
+			File.WriteAllText(FilePath(), System.Text.Json.JsonSerializer.Serialize(data));
+		}
 	}
 
 	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }

@@ -134,5 +134,52 @@ namespace Zenvavan.Tests
 				host.WaitFor("button StartScene/Start");
 			}
 		}
+
+		const string c_popup = "UIWorld(Clone)/Popup/Popup(Clone)/";
+
+		/// <summary>From launch into town with a new hero that has played the prologue, then the HUD's menu.</summary>
+		internal static void OpenMenuInTown(HostSession host, string name)
+		{
+			StartJobTests.CreateHero(host, name);
+			host.m_server.m_world.FindHero(name).m_bPrologueDone = true;
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+			host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Setting");
+		}
+
+		/// <summary>The saved PlayerPrefs of the host's device (its persistent folder).</summary>
+		static string Prefs(HostSession host)
+		{
+			return File.ReadAllText(Path.Combine(host.m_persistent, "PlayerPrefs.json"));
+		}
+
+		[Fact]
+		public void SettingsSwitchLanguageSoundAndPushAndKeepThem()
+		{
+			using (HostSession host = new HostSession())
+			{
+				OpenMenuInTown(host, "Aria");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Setting");
+				host.WaitFor(c_popup + "GameSetting(Clone)/Title = Settings");
+				host.WaitFor(c_popup + "GameSetting(Clone)/Language/English = English");
+				host.Type("click " + c_popup + "GameSetting(Clone)/Next");
+				host.WaitFor(c_popup + "GameSetting(Clone)/Language/ChineseSim = 简体中文");
+				host.Type("click " + c_popup + "GameSetting(Clone)/SoundOff");
+				host.Type("click " + c_popup + "GameSetting(Clone)/PushOff");
+				host.Type("click " + c_popup + "GameSetting(Clone)/Ok");
+				string screen = host.WaitFor(c_popup + "GameSetting(Clone)/Title = 设置");
+				Assert.Contains(c_popup + "GameSetting(Clone)/Sound/Off = Sound off", screen);
+				host.WaitFor(c_popup + "GameSetting(Clone)/Push/Off = Push off");
+				Assert.Equal((byte)Zenvavan.Framework.Localizer.eLanguage.Chinese_Sim, host.m_server.m_world.FindHero("Aria").m_language);
+				string prefs = Prefs(host);
+				Assert.Contains("\"Localizer Language\":4", prefs);
+				Assert.Contains("\"SOUND\":0", prefs);
+				Assert.Contains("\"PUSH_STATE_KEY\":0", prefs);
+				host.Type("click " + c_popup + "GameSetting(Clone)/License");
+				host.WaitForPrint("Application.OpenURL: http://zenvavan.example/licence");
+			}
+		}
 	}
 }
