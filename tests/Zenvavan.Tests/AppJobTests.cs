@@ -136,6 +136,7 @@ namespace Zenvavan.Tests
 		}
 
 		const string c_popup = "UIWorld(Clone)/Popup/Popup(Clone)/";
+		const string c_okCancel = c_popup + "MessageBox(Clone)/Buttons/OkCancel/OK";
 
 		/// <summary>From launch into town with a new hero that has played the prologue, then the HUD's menu.</summary>
 		internal static void OpenMenuInTown(HostSession host, string name)
@@ -179,6 +180,28 @@ namespace Zenvavan.Tests
 				Assert.Contains("\"PUSH_STATE_KEY\":0", prefs);
 				host.Type("click " + c_popup + "GameSetting(Clone)/License");
 				host.WaitForPrint("Application.OpenURL: http://zenvavan.example/licence");
+			}
+		}
+
+		[Fact]
+		public void RegionChangeFromSettingsReconnectsToTheLoginServerAndIsKept()
+		{
+			using (HostSession host = new HostSession())
+			{
+				OpenMenuInTown(host, "Aria");
+				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ETC\"", Prefs(host));
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Setting");
+				host.WaitFor("button " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.Type("click " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.WaitFor(c_popup + "ServerSelect(Clone)/Servers/Row(Clone)/Name = Asia");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Servers/Row(Clone)");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
+				host.WaitFor("button " + c_okCancel);
+				host.Type("click " + c_okCancel);
+				host.WaitFor("button LoginScene/Login/Guest");
+				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", Prefs(host));
+				host.Type("click LoginScene/Login/Guest");
+				host.WaitFor("LoginScene/SelectServer/Servers/Server(Clone)/Name = Greenvale");
 			}
 		}
 	}
