@@ -22,6 +22,17 @@ namespace Host
 			string header = Path.Combine(target, "tableheader.bytes");
 			string body = Path.Combine(target, "tablebody.bytes");
 			Directory.CreateDirectory(target);
+			// two hosts started at once (two players' devices) make them one after the other
+			using (System.Threading.Mutex made = new System.Threading.Mutex(false, "zenvavan-tables"))
+			{
+				made.WaitOne();
+				try { Make(source, resources, target, header, body); }
+				finally { made.ReleaseMutex(); }
+			}
+		}
+
+		static void Make(string source, string resources, string target, string header, string body)
+		{
 			File.Copy(Path.Combine(source, "InAppProduct.txt"), Path.Combine(target, "InAppProduct.txt"), true);
 
 			DateTime newest = DateTime.MinValue;
