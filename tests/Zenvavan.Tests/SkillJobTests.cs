@@ -9,6 +9,8 @@ namespace Zenvavan.Tests
 		const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
 		// the first row is the warrior's Guard Break (PCSkill 110110031: level 1, 1 skill point, not given by itself)
 		const string FirstRow = Skills + "/Rows/SkillRow(Clone)";
+		// the first row of the second job's skills
+		const string JobRow = Skills + "/JobRows/SkillRow(Clone)";
 		const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
 
 		/// <summary>
@@ -107,6 +109,32 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Gale");
 				Assert.Equal(10, hero.m_info.m_diamond);
 				Assert.DoesNotContain(hero.m_trade.m_skills, s => s.m_skillCode == 110110031);
+			}
+		}
+
+		[Fact]
+		public void AtTheLevelOfItsSkillsTheHeroChangesToASecondJobAndGetsItsSkills()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Hana");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Hana");
+				hero.m_bPrologueDone = true;
+				// the paladin's skills (PCSkill job 12) begin at level 15
+				hero.m_info.m_level = 15;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				// in town the hero of that level is asked to change job; OK leads to the skill screen
+				host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
+				host.WaitFor(Skills + "/Job1/Name = Paladin");
+				host.Type("click " + Skills + "/Job1/Button");
+				Assert.Contains(Skills + "/ChangeJob/Info = A warrior who guards the party.", host.WaitFor("button " + Skills + "/ChangeJob/Change"));
+				host.Type("click " + Skills + "/ChangeJob/Change");
+				string screen = host.WaitFor(JobRow + "/Upgrade = +1");
+				Assert.Equal(12, hero.m_info.m_type);
+				Assert.Contains(hero.m_trade.m_skills, s => s.m_skillCode == 110120011);
+				Assert.Contains(JobRow + "/SkillButton/Label = Holy Strike", screen);
 			}
 		}
 
