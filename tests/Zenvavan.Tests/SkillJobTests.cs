@@ -11,6 +11,8 @@ namespace Zenvavan.Tests
 		const string FirstRow = Skills + "/Rows/SkillRow(Clone)";
 		// the first row of the second job's skills
 		const string JobRow = Skills + "/JobRows/SkillRow(Clone)";
+		const string Combos = Skills + "/ComboList";
+		const string ComboRow = Combos + "/Rows/ComboRow(Clone)";
 		const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
 
 		/// <summary>
@@ -135,6 +137,35 @@ namespace Zenvavan.Tests
 				Assert.Equal(12, hero.m_info.m_type);
 				Assert.Contains(hero.m_trade.m_skills, s => s.m_skillCode == 110120011);
 				Assert.Contains(JobRow + "/SkillButton/Label = Holy Strike", screen);
+			}
+		}
+
+		[Fact]
+		public void ACombosMacroIsMadeOnTheComboListAndKeptForTheHero()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Iris");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Iris");
+				hero.m_bPrologueDone = true;
+				// the warrior's combo (ComboSkill 114000001) is Slash then Whirlwind: a hero of level 3 who has both can use it
+				hero.m_info.m_level = 3;
+				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110021 });
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor("button " + Skills + "/Combo");
+				host.Type("click " + Skills + "/Combo");
+				Assert.Contains(Combos + "/Macro1/Add = Add", host.WaitFor(ComboRow + "/Button/Label = COMBO1"));
+				host.Type("click " + ComboRow + "/Button");
+				host.Type("click " + Combos + "/Macro1");
+				Assert.Contains(ComboRow + "/Equipped = Macro", host.WaitFor(Combos + "/Macro1/Combo = COMBO1"));
+				// kept under the hero's name: the list opened again shows it
+				host.Type("click " + Combos + "/Close");
+				host.WaitFor("button " + Skills + "/Combo");
+				host.Type("click " + Skills + "/Combo");
+				Assert.DoesNotContain(Combos + "/Macro1/Add", host.WaitFor(Combos + "/Macro1/Combo = COMBO1"));
 			}
 		}
 
