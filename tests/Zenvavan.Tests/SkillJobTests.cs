@@ -81,6 +81,30 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		[Fact]
+		public void TheSlotsTheServerKeepsAreEquippedAgainAtTheNextLogin()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Juno");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Juno");
+				hero.m_bPrologueDone = true;
+				// as an earlier session left it: Guard Break learnt and on the first slot, Slash on the second
+				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
+				byte[] data = new byte[4 + 1 + 8 * 4 + 1];
+				System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(new System.Span<byte>(data, 0, 4), 2014040201);
+				data[4] = 8;
+				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(data, 5, 4), 110110031);
+				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(data, 9, 4), 110110011);
+				hero.m_info.m_tutorial = new Nettention.Proud.ByteArray(data);
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor(FirstRow + "/Slot = 1");
+			}
+		}
+
 		/// <summary>The skill the server's record of the hero keeps on a slot: its user data holds a 4-byte version, the slot count, then each slot's skill (big-endian).</summary>
 		internal static int EquippedSlot(HostSession host, string name, int slot)
 		{
