@@ -148,6 +148,7 @@ namespace Zenvavan.Tests
 				hero.m_bPrologueDone = true;
 				// the paladin's skills (PCSkill job 12) begin at level 15
 				hero.m_info.m_level = 15;
+				hero.m_info.m_exp = 10500;
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				// in town the hero of that level is asked to change job; OK leads to the skill screen
@@ -190,6 +191,24 @@ namespace Zenvavan.Tests
 				host.WaitFor("button " + Skills + "/Combo");
 				host.Type("click " + Skills + "/Combo");
 				Assert.DoesNotContain(Combos + "/Macro1/Add", host.WaitFor(Combos + "/Macro1/Combo = COMBO1"));
+			}
+		}
+
+		[Fact]
+		public void AResetWithNothingLearntIsRefused()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Kira");
+				host.m_server.m_world.FindHero("Kira").m_bPrologueDone = true;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor(Skills + "/SP = 0");
+				host.Type("click " + Skills + "/Reset");
+				// level 1 with no points spent: nothing to give back (ALIM_SKILL_POINT_INIT_NOT), the server is not asked
+				host.WaitFor("ErrorMessage(Clone)/Box/Text = Skill point init not.");
 			}
 		}
 
