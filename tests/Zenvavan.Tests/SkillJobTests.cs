@@ -9,6 +9,10 @@ namespace Zenvavan.Tests
 		const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
 		// the first row is the warrior's Guard Break (PCSkill 110110031: level 1, 1 skill point, not given by itself)
 		const string FirstRow = Skills + "/Rows/SkillRow(Clone)";
+		// the first row of the second job's skills
+		const string JobRow = Skills + "/JobRows/SkillRow(Clone)";
+		const string Combos = Skills + "/ComboList";
+		const string ComboRow = Combos + "/Rows/ComboRow(Clone)";
 		const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
 
 		/// <summary>
@@ -77,6 +81,30 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		[Fact]
+		public void TheSlotsTheServerKeepsAreEquippedAgainAtTheNextLogin()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Juno");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Juno");
+				hero.m_bPrologueDone = true;
+				// as an earlier session left it: Guard Break learnt and on the first slot, Slash on the second
+				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
+				byte[] data = new byte[4 + 1 + 8 * 4 + 1];
+				System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(new System.Span<byte>(data, 0, 4), 2014040201);
+				data[4] = 8;
+				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(data, 5, 4), 110110031);
+				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(data, 9, 4), 110110011);
+				hero.m_info.m_tutorial = new Nettention.Proud.ByteArray(data);
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor(FirstRow + "/Slot = 1");
+			}
+		}
+
 		/// <summary>The skill the server's record of the hero keeps on a slot: its user data holds a 4-byte version, the slot count, then each slot's skill (big-endian).</summary>
 		internal static int EquippedSlot(HostSession host, string name, int slot)
 		{
@@ -107,6 +135,80 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Gale");
 				Assert.Equal(10, hero.m_info.m_diamond);
 				Assert.DoesNotContain(hero.m_trade.m_skills, s => s.m_skillCode == 110110031);
+			}
+		}
+
+		[Fact]
+		public void AtTheLevelOfItsSkillsTheHeroChangesToASecondJobAndGetsItsSkills()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Hana");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Hana");
+				hero.m_bPrologueDone = true;
+				// the paladin's skills (PCSkill job 12) begin at level 15
+				hero.m_info.m_level = 15;
+				hero.m_info.m_exp = 10500;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				// in town the hero of that level is asked to change job; OK leads to the skill screen
+				host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
+				host.WaitFor(Skills + "/Job1/Name = Paladin");
+				host.Type("click " + Skills + "/Job1/Button");
+				Assert.Contains(Skills + "/ChangeJob/Info = A warrior who guards the party.", host.WaitFor("button " + Skills + "/ChangeJob/Change"));
+				host.Type("click " + Skills + "/ChangeJob/Change");
+				string screen = host.WaitFor(JobRow + "/Upgrade = +1");
+				Assert.Equal(12, hero.m_info.m_type);
+				Assert.Contains(hero.m_trade.m_skills, s => s.m_skillCode == 110120011);
+				Assert.Contains(JobRow + "/SkillButton/Label = Holy Strike", screen);
+			}
+		}
+
+		[Fact]
+		public void ACombosMacroIsMadeOnTheComboListAndKeptForTheHero()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Iris");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Iris");
+				hero.m_bPrologueDone = true;
+				// the warrior's combo (ComboSkill 114000001) is Slash then Whirlwind: a hero of level 3 who has both can use it
+				hero.m_info.m_level = 3;
+				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110021 });
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor("button " + Skills + "/Combo");
+				host.Type("click " + Skills + "/Combo");
+				Assert.Contains(Combos + "/Macro1/Add = Add", host.WaitFor(ComboRow + "/Button/Label = COMBO1"));
+				host.Type("click " + ComboRow + "/Button");
+				host.Type("click " + Combos + "/Macro1");
+				Assert.Contains(ComboRow + "/Equipped = Macro", host.WaitFor(Combos + "/Macro1/Combo = COMBO1"));
+				// kept under the hero's name: the list opened again shows it
+				host.Type("click " + Combos + "/Close");
+				host.WaitFor("button " + Skills + "/Combo");
+				host.Type("click " + Skills + "/Combo");
+				Assert.DoesNotContain(Combos + "/Macro1/Add", host.WaitFor(Combos + "/Macro1/Combo = COMBO1"));
+			}
+		}
+
+		[Fact]
+		public void AResetWithNothingLearntIsRefused()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Kira");
+				host.m_server.m_world.FindHero("Kira").m_bPrologueDone = true;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor(Skills + "/SP = 0");
+				host.Type("click " + Skills + "/Reset");
+				// level 1 with no points spent: nothing to give back (ALIM_SKILL_POINT_INIT_NOT), the server is not asked
+				host.WaitFor("ErrorMessage(Clone)/Box/Text = Skill point init not.");
 			}
 		}
 
