@@ -32,5 +32,53 @@ namespace Zenvavan.Tests
 				Assert.Contains("SelectTown(Clone)/Town1/Level = LV.1", screen);
 			}
 		}
+
+		/// <summary>The hit points of each monster of the server's stages (its battle record), by guid.</summary>
+		internal static Dictionary<ushort, int> Monsters(HostSession host)
+		{
+			Dictionary<ushort, int> monsters = new Dictionary<ushort, int>();
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+			System.Collections.IDictionary stages = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battleStages", flags).GetValue(host.m_server);
+			lock (host.m_server)
+			{
+				foreach (object stage in new List<object>(System.Linq.Enumerable.Cast<object>(stages.Values)))
+				{
+					System.Collections.IDictionary list = (System.Collections.IDictionary)stage.GetType().GetField("m_monsters", flags).GetValue(stage);
+					foreach (object monster in list.Values)
+					{
+						monsters[(ushort)monster.GetType().GetField("m_guid", flags).GetValue(monster)] = (int)monster.GetType().GetField("m_hp", flags).GetValue(monster);
+					}
+				}
+			}
+			return monsters;
+		}
+
+		/// <summary>From town through the stage portal (Town01/StagePortal) and its stage select into the first stage, until its battle HUD shows.</summary>
+		internal static string EnterStage(HostSession host, string name)
+		{
+			EnterTown(host, name);
+			host.Type("drag Warrior 0 1 60");
+			host.WaitFor("SelectStage(Clone)/Enter");
+			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			return host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+		}
+
+		[Fact]
+		public void StagePortalListsTheStagesAndEnteringLoadsTheStageWithTheServersMonsters()
+		{
+			using (HostSession host = new HostSession())
+			{
+				EnterTown(host, "Aria");
+				host.Type("drag Warrior 0 1 60");
+				string screen = host.WaitFor("SelectStage(Clone)/Enter");
+				Assert.Contains("SelectStage(Clone)/Stage1/Label = Goblin Woods", screen);
+				Assert.Contains("SelectStage(Clone)/StageName = Goblin Woods", screen);
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+				// the server's map (data/Stage0101.txt) spawns its two goblins at the start
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); Monsters(host).Count < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(new[] { 60, 60 }, Monsters(host).Values);
+			}
+		}
 	}
 }

@@ -288,6 +288,8 @@ namespace Zenvavan.Game
                 UITimer.ms_instacne.end();
             }
             UIWorldFunction.updateSwitchAlim();
+            // The lobby sends the town's portals before the town is loaded; they are opened here.
+            portalUpdate();
         }
 
         /// <summary>
