@@ -4,7 +4,7 @@
 //   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it
 //   type <object path> <text>    typing into the UIInput on that object
 //   drag <object path> <x> <y> <frames>   a finger on that object's joystick, held at (x, y) (-1..1) for that many frames
-//   show                         prints each active label's text and each active button, by object path
+//   show                         prints each active label's text (and floating HUD texts) and each active button, by object path
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -124,6 +124,14 @@ namespace Host
 			if (label != null && label.enabled && !string.IsNullOrEmpty(label.text))
 			{
 				text.AppendLine("label  " + Headless.PathOf(t.gameObject) + " = " + label.text);
+			}
+			HUDText hud = t.GetComponent<HUDText>();
+			if (hud != null && hud.enabled)
+			{
+				foreach (string shown in hud.shownTexts)
+				{
+					text.AppendLine("label  " + Headless.PathOf(t.gameObject) + " = " + shown);
+				}
 			}
 			if (t.GetComponent<UIButton>() != null || t.GetComponent<UIButtonMessage>() != null)
 			{

@@ -25,6 +25,12 @@ public class HUDText : MonoBehaviour
 		m_entries.Add(e);
 	}
 
+	/// <summary>The texts shown now (for the host's screen listing).</summary>
+	public IEnumerable<string> shownTexts
+	{
+		get { foreach (Entry e in m_entries) yield return e.text; }
+	}
+
 	void Update()
 	{
 		float now = Time.time;

@@ -80,5 +80,38 @@ namespace Zenvavan.Tests
 				Assert.Equal(new[] { 60, 60 }, Monsters(host).Values);
 			}
 		}
+
+		/// <summary>Closes the stage's opening booster offer (the mini-shop popup), which holds the hero still while it shows.</summary>
+		internal static void CloseMiniShop(HostSession host)
+		{
+			host.WaitFor("MiniShop(Clone)/Close");
+			host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MiniShop(Clone)/Close");
+			for (DateTime end = DateTime.UtcNow.AddSeconds(10); host.WaitFor("Ingame(Clone)").Contains("MiniShop(Clone)") && DateTime.UtcNow < end; ) { }
+		}
+
+		[Fact]
+		public void AttackingTheGoblinsUntilTheyDieShowsTheDamageAndTheServerRecordsThemDead()
+		{
+			using (HostSession host = new HostSession())
+			{
+				EnterStage(host, "Aria");
+				CloseMiniShop(host);
+				// up to the two goblins (Stage0101.txt: at x -1.5 and 1.5, z 6), then a swing of the sword
+				host.Type("drag Warrior 0 1 25");
+				System.Threading.Thread.Sleep(1500);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+				string screen = host.WaitFor("Hud(Clone)/Damage/Text(Clone) = ");
+				Assert.Contains("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin", screen);
+				Assert.All(Monsters(host).Values, hp => Assert.InRange(hp, 1, 59));
+				for (int i = 0; i < 10 && Monsters(host).Count > 0; i++)
+				{
+					host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+					System.Threading.Thread.Sleep(700);
+				}
+				Assert.Empty(Monsters(host));
+				// each goblin's exp (MonsterGeneral: 10), and the clear's share on top
+				Assert.InRange(host.m_server.m_world.FindHero("Aria").m_info.m_exp, 20, 1000);
+			}
+		}
 	}
 }
