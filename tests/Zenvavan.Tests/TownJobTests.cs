@@ -10,6 +10,8 @@ namespace Zenvavan.Tests
 	{
 		const string ChannelSelect = "UIWorld(Clone)/Popup/Popup(Clone)/ChannelSelect(Clone)";
 		const string Channels = ChannelSelect + "/Channels";
+		const string NpcMenu = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)";
+		const string RemoteNpc = "UIWorld(Clone)/Popup/Popup(Clone)/RemoteNpc(Clone)";
 		const string SelectTown = "UIWorld(Clone)/Menu/Menu(Clone)/SelectTown/SelectTown(Clone)";
 
 		/// <summary>
@@ -108,6 +110,59 @@ namespace Zenvavan.Tests
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/MapButton");
 				screen = host.WaitFor("Ingame(Clone)/Map/Close/Label = Close");
 				Assert.DoesNotContain("Ingame(Clone)/MapButton", screen);
+			}
+		}
+
+		[Fact]
+		public void TalkNearAnNpcOpensItsMenuWithTheEntriesOfItsTableRow()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the hero logged out just in front of Orla (Town01_NPC: -4 0 6, trigger radius 3)
+				PlayHero(host, "Fenn", hero => hero.m_info.m_vPos = new Vector3(-4, 0, 4.5f));
+				host.WaitFor("Ingame(Clone)/Hero/Name = Fenn");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
+				string screen = host.WaitFor(NpcMenu + "/Name = Orla");
+				Assert.Contains(NpcMenu + "/Talk = Bring me ore and I will forge you a blade.", screen);
+				Assert.Contains("button " + NpcMenu + "/Buttons/Storage", screen);
+				Assert.Contains("button " + NpcMenu + "/Buttons/Shop", screen);
+				Assert.Contains("button " + NpcMenu + "/Buttons/Craft", screen);
+				Assert.DoesNotContain(NpcMenu + "/Buttons/Quest", screen);
+				Assert.DoesNotContain(NpcMenu + "/Buttons/Premium", screen);
+			}
+		}
+
+		[Fact]
+		public void PremiumHeroCallsARemoteNpcFromTheHudAndGetsItsMenu()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Gale", hero =>
+				{
+					hero.m_info.m_premiumCode = 392000001;
+					hero.m_info.m_premiumRemainTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
+				});
+				host.WaitFor("Ingame(Clone)/Hero/Name = Gale");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/RemoteNpc");
+				host.WaitFor(RemoteNpc + "/Npc1/Button/Label = Orla");
+				host.Type("click " + RemoteNpc + "/Npc1/Button");
+				string screen = host.WaitFor(NpcMenu + "/Name = Orla");
+				Assert.Contains("button " + NpcMenu + "/Buttons/Craft", screen);
+			}
+		}
+
+		[Fact]
+		public void HeroWithoutPremiumIsOfferedThePremiumShopInsteadOfARemoteNpc()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Hale");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Hale");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/RemoteNpc");
+				host.WaitFor(RemoteNpc + "/Npc1/Button/Label = Orla");
+				host.Type("click " + RemoteNpc + "/Npc1/Button");
+				string screen = host.WaitFor("MessageBox(Clone)/Message = Calling an NPC from afar is a premium right. Open the premium shop?");
+				Assert.DoesNotContain(NpcMenu, screen);
 			}
 		}
 	}
