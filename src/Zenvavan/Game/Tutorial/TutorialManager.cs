@@ -124,15 +124,26 @@ namespace Zenvavan.Game.Tutorial
         /// <summary>Skill index the current step points at (FocusSkill).</summary>
         public int pSkill { get; set; }
 
+        /// <summary>Resources path of the tutorial object: this manager and the PlayMakerFSM of the flow.</summary>
+        public const string PATH = "tutorial/tutorialmanager";
+
         /// <summary>
-        /// Uses the tutorial object of the scene when there is one, otherwise makes an empty one,
-        /// so callers always get an instance.
+        /// Uses the tutorial object of the scene when there is one, otherwise makes one from the
+        /// tutorial prefab (an empty one without it), so callers always get an instance.
         /// </summary>
         protected static void CreateInstance()
         {
             s_instance = (TutorialManager)UnityEngine.Object.FindObjectOfType(typeof(TutorialManager));
             if (s_instance != null)
             {
+                return;
+            }
+
+            GameObject cPrefab = Resources.Load(PATH) as GameObject;
+            if (null != cPrefab)
+            {
+                GameObject cTutorial = (GameObject)UnityEngine.Object.Instantiate(cPrefab);
+                s_instance = cTutorial.GetComponent<TutorialManager>();
                 return;
             }
 
