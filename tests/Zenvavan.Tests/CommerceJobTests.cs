@@ -65,5 +65,21 @@ namespace Zenvavan.Tests
 				Assert.Contains(hero.m_items, i => i.m_code == LONG_SWORD);
 			}
 		}
+
+		[Fact]
+		public void BuyingWithoutEnoughGoldIsRefusedAndOpensTheGoldCharge()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = PlayHero(host, "Tovi", h => h.m_info.m_money = 100);
+				OpenGeneralGood(host);
+				Buy(host);
+				// the lobby refuses (ERROR_MONEY_NOT_ENOUGH): its message, then the charge popup on its gold tab
+				host.WaitFor("ErrorMessage(Clone)/Box/Text = Money not enough.");
+				host.WaitFor(POPUP + "ShopCharge(Clone)/Bag/Table/Item(Clone)/Name = Gold x1000");
+				Assert.Equal(100, hero.m_info.m_money);
+				Assert.DoesNotContain(hero.m_items, i => i.m_code == LONG_SWORD);
+			}
+		}
 	}
 }
