@@ -37,6 +37,15 @@ namespace Zenvavan.Tests
 			return host.WaitFor("button " + SHOP + "Buttons/Buy");
 		}
 
+		/// <summary>Waits until the condition holds (on the server's record).</summary>
+		internal static void Until(Func<bool> condition, int seconds = 30)
+		{
+			for (DateTime end = DateTime.UtcNow.AddSeconds(seconds); !condition(); System.Threading.Thread.Sleep(100))
+			{
+				Assert.True(DateTime.UtcNow < end, "not within " + seconds + " s");
+			}
+		}
+
 		/// <summary>Buy, and OK on the price popup.</summary>
 		static void Buy(HostSession host)
 		{
@@ -79,6 +88,33 @@ namespace Zenvavan.Tests
 				host.WaitFor(POPUP + "ShopCharge(Clone)/Bag/Table/Item(Clone)/Name = Gold x1000");
 				Assert.Equal(100, hero.m_info.m_money);
 				Assert.DoesNotContain(hero.m_items, i => i.m_code == LONG_SWORD);
+			}
+		}
+
+		[Fact]
+		public void RandomBoxDrawSpendsTheDiamondsAndGivesWhatTheServerDrew()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = PlayHero(host, "Rhea", h => h.m_info.m_diamond = 100);
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor(SHOP + "Bag/Table/Item(Clone)/Name = Bronze Box");
+				host.Type("click " + SHOP + "Bag/Table/Item(Clone)");
+				host.WaitFor(SHOP + "Detail/Name = Bronze Box");
+				host.Type("click " + SHOP + "Buttons/Pluck");
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+				// the drawn item shows with the offer of one more draw at the box's price
+				string screen = host.WaitFor(POPUP + "PluckCompletion(Clone)/OneMore/Price = 30");
+				Assert.Contains(POPUP + "PluckCompletion(Clone)/Item/Level = LvL.1", screen);
+				Assert.Equal(70, hero.m_info.m_diamond);
+				Assert.Single(hero.m_items, i => i.m_code == 381000001 || i.m_code == 330000110 || i.m_code == 321000110);
+				// done: the warning, then the drawing closes on the server
+				host.Type("click " + POPUP + "PluckCompletion(Clone)/Cancel");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				Until(() => hero.m_trade.m_iChestShop == 0);
+				Assert.DoesNotContain("PluckCompletion(Clone)", host.WaitFor("button " + SHOP + "Buttons/Pluck"));
 			}
 		}
 	}
