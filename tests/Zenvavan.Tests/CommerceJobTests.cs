@@ -11,6 +11,7 @@ namespace Zenvavan.Tests
 		const string MENU = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/";
 		const string SHOP = MENU + "Shop(Clone)/";
 		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
+		const string CHARGE = POPUP + "ShopCharge(Clone)/";
 		const int LONG_SWORD = 300110120;
 
 		/// <summary>Plays a new hero past the prologue into town, after any change of the server's record of it.</summary>
@@ -115,6 +116,25 @@ namespace Zenvavan.Tests
 				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
 				Until(() => hero.m_trade.m_iChestShop == 0);
 				Assert.DoesNotContain("PluckCompletion(Clone)", host.WaitFor("button " + SHOP + "Buttons/Pluck"));
+			}
+		}
+
+		[Fact]
+		public void GoldBoughtWithDiamondsFromTheChargeScreen()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = PlayHero(host, "Gwen", h => { h.m_info.m_money = 0; h.m_info.m_diamond = 100; });
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Charge/Gold");
+				host.Type("click " + SHOP + "Charge/Gold");
+				host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Gold x1000");
+				host.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+				host.WaitFor("ErrorMessage(Clone)/Box/Text = Buy item.");
+				Assert.Equal("1000 90", hero.m_info.m_money + " " + hero.m_info.m_diamond);
+				Assert.Equal(90, hero.m_info.m_diamond);
 			}
 		}
 	}
