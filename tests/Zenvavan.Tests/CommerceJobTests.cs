@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Zenvavan.Tests
@@ -97,7 +98,8 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				GameServer.Hero hero = PlayHero(host, "Rhea", h => h.m_info.m_diamond = 100);
+				// a new account holds 100 diamonds
+				GameServer.Hero hero = PlayHero(host, "Rhea");
 				host.Type("click " + HUD + "RandomBoxShop");
 				host.WaitFor(SHOP + "Bag/Table/Item(Clone)/Name = Bronze Box");
 				host.Type("click " + SHOP + "Bag/Table/Item(Clone)");
@@ -124,7 +126,8 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				GameServer.Hero hero = PlayHero(host, "Gwen", h => { h.m_info.m_money = 0; h.m_info.m_diamond = 100; });
+				// a new account holds 100 diamonds
+				GameServer.Hero hero = PlayHero(host, "Gwen", h => h.m_info.m_money = 0);
 				host.Type("click " + HUD + "RandomBoxShop");
 				host.WaitFor("button " + SHOP + "Charge/Gold");
 				host.Type("click " + SHOP + "Charge/Gold");
@@ -135,6 +138,26 @@ namespace Zenvavan.Tests
 				host.WaitFor("ErrorMessage(Clone)/Box/Text = Buy item.");
 				Assert.Equal("1000 90", hero.m_info.m_money + " " + hero.m_info.m_diamond);
 				Assert.Equal(90, hero.m_info.m_diamond);
+			}
+		}
+
+		[Fact]
+		public void DiamondsForRealMoneyAreNotGrantedWhenTheStoreAnswersUnpaid()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// a new account holds 100 diamonds
+				GameServer.Hero hero = PlayHero(host, "Ivo");
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Charge/Diamond");
+				host.Type("click " + SHOP + "Charge/Diamond");
+				host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = ");
+				host.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				// the lobby gave an order number, the store answered unpaid, the client reported the failure: the order is closed
+				Until(() => host.m_server.m_world.m_tradeOrders.Values.Any(o => o.m_hero == hero && o.m_bDone));
+				string screen = host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100");
+				Assert.DoesNotContain(CHARGE + "Wait", screen);
+				Assert.Equal(100, hero.m_info.m_diamond);
 			}
 		}
 	}
