@@ -1,5 +1,12 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using UnityEngine;
 using Xunit;
 
 namespace Zenvavan.Tests
@@ -161,4 +168,167 @@ namespace Zenvavan.Tests
 			}
 		}
 	}
+
+	/// <summary>The in-app purchase that the store takes as paid: only a test's own call makes the store stand-in answer so.</summary>
+	[Collection("InProcess")]
+	public class InAppPurchasePaidTests
+	{
+		[Fact]
+		public void DiamondsForRealMoneyAreGrantedForAPaidReceipt()
+		{
+			using (InProcessClient client = new InProcessClient())
+			{
+				const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";
+				const string CHARGE = "UIWorld(Clone)/Popup/Popup(Clone)/ShopCharge(Clone)/";
+				client.WaitFor("Framework/BundleUpdatePopup/OK");
+				client.Type("click Framework/BundleUpdatePopup/OK");
+				client.WaitFor("button StartScene/Start");
+				client.Type("click StartScene/Start");
+				client.WaitFor("IntroScene/Start");
+				client.Type("click IntroScene/Start");
+				client.WaitFor("button LoginScene/Login/Guest");
+				client.Type("click LoginScene/Login/Guest");
+				client.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
+				client.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
+				client.Type("click LoginScene/SelectServer/Connect");
+				client.WaitFor("button EntryScene/Create/Next");
+				client.Type("click EntryScene/Create/Next");
+				client.WaitFor("button EntryScene/Customize/Create");
+				client.Type("type EntryScene/Customize/Name Pax");
+				client.Type("click EntryScene/Customize/Create");
+				client.WaitFor("EntryScene/Select/Slot1/Name = Pax");
+				GameServer.Hero hero = client.m_server.m_world.FindHero("Pax");
+				hero.m_bPrologueDone = true;
+				client.Type("click EntryScene/Select/Slot1");
+				client.Type("click EntryScene/Select/Play");
+				client.WaitFor(HUD + "Hero/Name = Pax");
+				client.Type("click " + HUD + "RandomBoxShop");
+				client.WaitFor("button UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
+				client.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
+				client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100");
+				// the player pays in the store
+				C2SModule.Inapp.TestSetPaid(true);
+				client.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				// the receipt went to the lobby with the order number; it granted the good's 100 diamonds and closed the order
+				CommerceJobTests.Until(() => hero.m_info.m_diamond == 200);
+				Assert.Contains(client.m_server.m_world.m_tradeOrders.Values, o => o.m_hero == hero && o.m_bDone);
+				Assert.DoesNotContain(CHARGE + "Wait", client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100"));
+			}
+		}
+	}
+
+	/// <summary>The client in this test process, alone (its engine is this process's), so that a test's own call reaches its store stand-in.</summary>
+	[CollectionDefinition("InProcess", DisableParallelization = true)]
+	public class InProcessCollection
+	{
+	}
+
+	/// <summary>
+	/// The stand-in server and the client, both in this process: the host's own steps (its tables step, its frame loop, its
+	/// click/type/show commands from Host.dll) on a thread of their own, the lines typed as into the host.
+	/// </summary>
+	public sealed class InProcessClient : IDisposable
+	{
+		static readonly Type s_program, s_tables;
+		public readonly GameServer.Server m_server = new GameServer.Server();
+		readonly string m_root = Path.Combine(Path.GetTempPath(), "zenvavan-inproc-" + Guid.NewGuid().ToString("N"));
+		readonly BlockingCollection<Action> m_queue = new BlockingCollection<Action>();
+		readonly Thread m_loop;
+		volatile bool m_bStop;
+
+		static InProcessClient()
+		{
+			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
+			Assembly host = Assembly.LoadFrom(Path.Combine(HostSession.Root, "host", "bin", config, "net10.0", "Host.dll"));
+			s_program = host.GetType("Host.Program");
+			s_tables = host.GetType("Host.Tables");
+		}
+
+		public InProcessClient()
+		{
+			string data = Path.Combine(HostSession.Root, "data");
+			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			free.Start();
+			ushort port = (ushort)((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			m_server.Start(port);
+			m_server.RunInBackground();
+			string http = Path.Combine(m_root, "http");
+			foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
+			{
+				string copy = Path.Combine(http, Path.GetRelativePath(Path.Combine(data, "http"), file));
+				Directory.CreateDirectory(Path.GetDirectoryName(copy));
+				if (file.EndsWith(".xml")) File.WriteAllText(copy, File.ReadAllText(file).Replace(GameServer.Server.DefaultLoginPort.ToString(), port.ToString()));
+				else File.Copy(file, copy);
+			}
+			Directory.CreateDirectory(Path.Combine(m_root, "persistent"));
+			m_loop = new Thread(() => Loop(data, Path.Combine(m_root, "persistent"), http));
+			m_loop.Start();
+		}
+
+		/// <summary>The host's Main, its frame loop: the typed lines, a frame, then the touches of that frame let go and clicked.</summary>
+		void Loop(string data, string persistent, string http)
+		{
+			Headless.log = TextWriter.Null;
+			Headless.dataPath = data;
+			s_tables.GetMethod("Make").Invoke(null, new object[] { data });
+			Headless.persistentDataPath = persistent;
+			Headless.httpRoot = http;
+			Headless.LoadScene("Framework");
+			List<GameObject> touched = (List<GameObject>)s_program.GetField("s_liTouched", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			while (!m_bStop)
+			{
+				Action action;
+				while (m_queue.TryTake(out action))
+				{
+					action();
+				}
+				Headless.Step(1f / 30f);
+				foreach (GameObject go in touched)
+				{
+					UICamera.Notify(go, "OnPress", false);
+					UICamera.Notify(go, "OnClick", null);
+				}
+				touched.Clear();
+				Thread.Sleep(33);
+			}
+			foreach (GameObject root in Headless.roots)
+			{
+				UnityEngine.Object.DestroyImmediate(root);
+			}
+		}
+
+		public void Type(string line)
+		{
+			m_queue.Add(() => s_program.GetMethod("Run").Invoke(null, new object[] { line }));
+		}
+
+		/// <summary>Asks `show` until a shown line contains the text; returns that screen.</summary>
+		public string WaitFor(string text, int seconds = 60)
+		{
+			string screen = "";
+			for (DateTime end = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < end; Thread.Sleep(300))
+			{
+				TaskCompletionSource<string> shown = new TaskCompletionSource<string>();
+				m_queue.Add(() => shown.SetResult((string)s_program.GetMethod("Show").Invoke(null, null)));
+				screen = shown.Task.Result;
+				if (screen.Contains(text))
+				{
+					return screen;
+				}
+			}
+			Assert.Fail("not shown within " + seconds + " s: " + text + "\nlast screen:\n" + screen);
+			return null;
+		}
+
+		public void Dispose()
+		{
+			m_bStop = true;
+			m_loop.Join();
+			m_server.Dispose();
+			C2SModule.Inapp.TestSetPaid(false);
+			Directory.Delete(m_root, true);
+		}
+	}
 }
+
