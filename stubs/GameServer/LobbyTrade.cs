@@ -2090,8 +2090,9 @@ namespace GameServer
 					return;
 				}
 				hero.m_info.m_avatar = code;
-				m_lobbyProxy.AvatarMountAck(remote, RmiContext.ReliableSend, code);
+				// the new look first: the shop redraws its buttons from it on the answer
 				m_lobbyProxy.ChangeAvatarNotify(remote, RmiContext.ReliableSend, code);
+				m_lobbyProxy.AvatarMountAck(remote, RmiContext.ReliableSend, code);
 			});
 		}
 
@@ -2101,8 +2102,8 @@ namespace GameServer
 			return TradeWith(remote, hero =>
 			{
 				hero.m_info.m_avatar = hero.m_trade.m_iBaseAvatar;
-				m_lobbyProxy.AvatarUnmountAck(remote, RmiContext.ReliableSend, code);
 				m_lobbyProxy.ChangeAvatarNotify(remote, RmiContext.ReliableSend, hero.m_info.m_avatar);
+				m_lobbyProxy.AvatarUnmountAck(remote, RmiContext.ReliableSend, code);
 			});
 		}
 

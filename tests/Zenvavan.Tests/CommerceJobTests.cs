@@ -129,6 +129,28 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void AnAvatarIsBoughtAndWorn()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// a hero of a later job (the base jobs may not buy avatars), a new account with 100 diamonds
+				GameServer.Hero hero = PlayHero(host, "Ansel", h => h.m_info.m_type = (int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_PALADIN);
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Buttons/Pluck");
+				host.Type("click " + SHOP + "Tabs/Avatar");
+				host.WaitFor(SHOP + "Bag/Table/Item(Clone)/Name = ");
+				host.Type("click " + SHOP + "Bag/Table/Item(Clone)");
+				host.WaitFor(SHOP + "Detail/Name = Paladin Outfit");
+				Buy(host);
+				// bought and worn at once: the shop offers to take it off
+				host.WaitFor("button " + SHOP + "Buttons/UnEquip");
+				Assert.Equal(340000210, hero.m_info.m_avatar);
+				Assert.Contains(340000210, hero.m_trade.m_avatars);
+				Assert.Equal(0, hero.m_info.m_diamond);
+			}
+		}
+
+		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
 			using (HostSession host = new HostSession())
