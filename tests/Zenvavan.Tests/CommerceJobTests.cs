@@ -20,7 +20,7 @@ namespace Zenvavan.Tests
 		const string SHOP = MENU + "Shop(Clone)/";
 		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
 		const string CHARGE = POPUP + "ShopCharge(Clone)/";
-		const int LONG_SWORD = 300110120;
+		const int LONG_SWORD = 300110120, PREMIUM_1 = 392000001;
 
 		/// <summary>Plays a new hero past the prologue into town, after any change of the server's record of it.</summary>
 		internal static GameServer.Hero PlayHero(HostSession host, string name, Action<GameServer.Hero> record = null)
@@ -147,6 +147,28 @@ namespace Zenvavan.Tests
 				Assert.Equal(340000210, hero.m_info.m_avatar);
 				Assert.Contains(340000210, hero.m_trade.m_avatars);
 				Assert.Equal(0, hero.m_info.m_diamond);
+			}
+		}
+
+		[Fact]
+		public void AnExpiredMembershipIsBoughtBackFromItsOffer()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// premium 1 ended an hour ago; the account holds 500 diamonds
+				GameServer.Hero hero = PlayHero(host, "Orin", h =>
+				{
+					h.m_info.m_premiumCode = PREMIUM_1;
+					h.m_info.m_premiumRemainTime = GameServer.TradeRules.TimeText(DateTime.Now.AddHours(-1));
+					h.m_account.SetDiamond(500);
+				});
+				// the lobby ended it on the log-on and offered it again
+				string screen = host.WaitFor(POPUP + "Repurchase(Clone)/Name = Premium 1");
+				Assert.Contains(POPUP + "Repurchase(Clone)/Cost = 300", screen);
+				host.Type("click " + POPUP + "Repurchase(Clone)/Buy");
+				Until(() => hero.m_info.m_premiumCode == PREMIUM_1);
+				Assert.Equal(200, hero.m_info.m_diamond);
+				Assert.Empty(hero.m_trade.m_expireKeys);
 			}
 		}
 
