@@ -173,6 +173,28 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void MembershipIsBoughtFromThePremiumShopAndShowsItsTime()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string PREMIUM = "UIWorld(Clone)/Menu/Menu(Clone)/PremiumShop/PremiumShop(Clone)/";
+				GameServer.Hero hero = PlayHero(host, "Mira", h => h.m_account.SetDiamond(500));
+				host.Type("click " + HUD + "PremiumShop");
+				string screen = host.WaitFor(PREMIUM + "Price = 300");
+				Assert.Contains(PREMIUM + "Items/Item1/Name = [FFFFFF]1.Small Health Potion 5", screen);
+				Assert.DoesNotContain(PREMIUM + "Membership/Active", screen);
+				host.Type("click " + PREMIUM + "Buy");
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+				// the membership of step 1 and its time left (30 hours)
+				screen = host.WaitFor(PREMIUM + "Membership/Active/Remain/Time = 1d");
+				Assert.Contains(PREMIUM + "Membership/Active/Level = 1", screen);
+				Assert.Equal(PREMIUM_1, hero.m_info.m_premiumCode);
+				Assert.Equal(200, hero.m_info.m_diamond);
+			}
+		}
+
+		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
 			using (HostSession host = new HostSession())

@@ -1778,11 +1778,13 @@ namespace Zenvavan.Framework.Network.Lobby
 		}
 
 		/// <summary>
-		/// The listeners take the premium code only, so the hero info stays here and
-		/// ShopBuyPremiumAckDelegate forwards (and is replayed when queued) with the code.
+		/// The listeners take the premium code only, so the hero info (the membership's code and
+		/// end) goes to PremiumInfo here and ShopBuyPremiumAckDelegate forwards (and is replayed
+		/// when queued) with the code.
 		/// </summary>
 		bool ShopBuyPremiumAck(HostID remote, RmiContext rmiContext, int code, CHeroInfo charInfo)
 		{
+			PremiumInfo.instance.onUpdate(charInfo);
 			return ShopBuyPremiumAckDelegate(remote, rmiContext, code);
 		}
 

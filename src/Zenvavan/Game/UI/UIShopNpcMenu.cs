@@ -371,7 +371,7 @@ namespace Zenvavan.Game.UI
 
         public void onSelectInvenTab(int i_tab)
         {
-
+            pInvenTab = (INVEN_TAB)i_tab;
         }
 
         /// <summary>
