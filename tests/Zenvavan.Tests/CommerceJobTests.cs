@@ -195,6 +195,38 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void MembershipOfStepTwoOpensItsAutoLootAndAutoPotionSettings()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string PREMIUM = "UIWorld(Clone)/Menu/Menu(Clone)/PremiumShop/PremiumShop(Clone)/";
+				const string SETTING = POPUP + "PremiumSetting(Clone)/";
+				GameServer.Hero hero = PlayHero(host, "Nell", h => h.m_account.SetDiamond(500));
+				host.Type("click " + HUD + "PremiumShop");
+				host.WaitFor(PREMIUM + "Price = 300");
+				host.Type("click " + PREMIUM + "Right");
+				host.WaitFor(PREMIUM + "Price = 500");
+				host.Type("click " + PREMIUM + "Buy");
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+				host.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/Ok/OK");
+				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/Ok/OK");
+				// step 2 offers its settings: nothing is set yet
+				string screen = host.WaitFor(SETTING + "LootHigh/Label");
+				Assert.DoesNotContain("Check", screen);
+				Assert.Equal(392000002, hero.m_info.m_premiumCode);
+				host.Type("click " + SETTING + "LootHigh");
+				host.Type("click " + SETTING + "Potion");
+				screen = host.WaitFor(SETTING + "Potion/Check/Label = On");
+				Assert.Contains(SETTING + "LootHigh/Check/Label = On", screen);
+				// the rare grade replaces the high grade
+				host.Type("click " + SETTING + "LootRare");
+				screen = host.WaitFor(SETTING + "LootRare/Check/Label = On");
+				Assert.DoesNotContain(SETTING + "LootHigh/Check", screen);
+			}
+		}
+
+		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
 			using (HostSession host = new HostSession())
