@@ -140,6 +140,31 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void AFriendRequestRefusedLeavesBothListsEmpty()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				OpenFriends(ana);
+				OpenFriends(bo);
+				AskFriend(ana, "Bo");
+				bo.Type("click " + COMMUNITY + "Friend/Tabs/Requests");
+				bo.WaitFor(REQUEST + "Name = Ana");
+				GameServer.Hero boHero = bo.m_server.m_world.FindHero("Bo");
+				Assert.Contains(boHero.m_trade.m_friends, f => f.m_hero.m_info.m_name == "Ana" && f.m_state == 1);
+				bo.Type("click " + REQUEST + "Refuse");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_trade.m_friends.Count > 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Empty(boHero.m_trade.m_friends);
+				Assert.Empty(ana.m_server.m_world.FindHero("Ana").m_trade.m_friends);
+				Assert.DoesNotContain(REQUEST + "Name = Ana", bo.WaitFor("button " + COMMUNITY + "Friend/Search"));
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
+				Assert.DoesNotContain(FRIEND + "Name = Bo", ana.WaitFor("button " + COMMUNITY + "Friend/Search"));
+			}
+		}
+
+		[Fact]
 		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
 		{
 			using (HostSession ana = new HostSession())
