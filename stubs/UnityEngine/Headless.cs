@@ -80,7 +80,20 @@ namespace UnityEngine
 			{
 				if (root.name != rootName) continue;
 				Transform t = slash < 0 ? root.transform : root.transform.Find(path.Substring(slash + 1));
+				// among siblings of the same name (rows of a list), the one on screen
+				if (t != null && !t.gameObject.activeInHierarchy && slash >= 0) t = FindActive(root.transform, path.Substring(slash + 1).Split('/'), 0) ?? t;
 				if (t != null) return t.gameObject;
+			}
+			return null;
+		}
+		static Transform FindActive(Transform parent, string[] names, int index)
+		{
+			if (index == names.Length) return parent.gameObject.activeInHierarchy ? parent : null;
+			foreach (Transform child in parent)
+			{
+				if (child.name != names[index]) continue;
+				Transform found = FindActive(child, names, index + 1);
+				if (found != null) return found;
 			}
 			return null;
 		}

@@ -164,6 +164,41 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		const string PARTY = COMMUNITY + "Party/Grid/PartyRow(Clone)/";
+
+		[Fact]
+		public void APartyInviteAcceptedShowsTheMembersAndALeaveEndsIt()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				OpenFriends(ana);
+				ana.Type("click " + COMMUNITY + "Friend/Search");
+				ana.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+				ana.Type("type " + POPUP + "UserSearch(Clone)/Name Bo");
+				ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
+				ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Party");
+				// Bo accepts the invite in its message box
+				bo.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.WaitFor(HUD + "Party/Member1/Name = Ana");
+				ana.WaitFor(HUD + "Party/Member1/Name = Bo");
+				// the community's party screen lists both, the leader first
+				bo.Type("click " + HUD + "Community");
+				string screen = bo.WaitFor(PARTY + "Name = Bo");
+				Assert.Contains(PARTY + "Name = Ana", screen);
+				Assert.Contains(PARTY + "Leader/Label = Leader", screen);
+				// Bo leaves: the party of one ends
+				bo.Type("click " + PARTY + "Leave");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains(HUD + "Party/Member1") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+				Assert.DoesNotContain(HUD + "Party/Member1", ana.WaitFor(HUD + "Hero/Name"));
+				Assert.DoesNotContain(PARTY + "Name = Ana", bo.WaitFor(HUD + "Hero/Name"));
+			}
+		}
+
 		[Fact]
 		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
 		{
