@@ -1552,8 +1552,9 @@ namespace GameServer
 			room.m_difficulty = entry.m_difficulty;
 			room.m_members.Add(hero);
 			m_autoRooms.Add(room);
-			m_lobbyProxy.PartyAutoMatchCreatePartyAck(remote, RmiContext.ReliableSend, room.m_guid);
+			// the room first, so the creator's list has it when the answer redraws the list
 			AutoRoomUpdate(room);
+			m_lobbyProxy.PartyAutoMatchCreatePartyAck(remote, RmiContext.ReliableSend, room.m_guid);
 		}
 
 		void AutoJoin(HostID remote, Hero hero, AutoMatchRoom room)

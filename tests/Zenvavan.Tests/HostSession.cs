@@ -57,6 +57,8 @@ namespace Zenvavan.Tests
 			m_server = first.m_server;
 			m_http = first.m_http;
 			m_owner = false;
+			// the first host writes the tables' binaries into the data folder as it starts: the next one starts after it printed
+			for (DateTime end = DateTime.UtcNow.AddSeconds(60); first.Printed.Length == 0 && DateTime.UtcNow < end; Thread.Sleep(100)) { }
 			m_host = StartHost(Path.Combine(Root, "data"), device);
 		}
 

@@ -199,6 +199,36 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		const string ROOM = POPUP + "AutoParty(Clone)/Rooms/Room(Clone)/";
+
+		[Fact]
+		public void AnAutoPartyRoomMadeByOneIsListedAndJoinedByTheOther()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				// Ana makes a room for the first stage she can play (Goblin Woods, easy)
+				ana.Type("click " + HUD + "AutoParty");
+				ana.WaitFor("button " + POPUP + "AutoParty(Clone)/Create");
+				ana.Type("click " + POPUP + "AutoParty(Clone)/Create");
+				ana.WaitFor("button " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
+				ana.Type("click " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
+				string screen = ana.WaitFor("button " + ROOM + "Start/Go");
+				Assert.Contains("button " + ROOM + "Enter/Leave", screen);
+				Assert.Contains(ROOM + "Member1/PartyMember(Clone)/Master/Yes/Label = Leader", screen);
+				// Bo's list shows it; he joins
+				bo.Type("click " + HUD + "AutoParty");
+				bo.WaitFor("button " + ROOM + "Enter/Join");
+				bo.Type("click " + ROOM + "Enter/Join");
+				screen = bo.WaitFor("button " + ROOM + "Enter/Leave");
+				Assert.DoesNotContain("button " + ROOM + "Start/Go", screen);
+				Assert.Contains(ROOM + "Member2/PartyMember(Clone)/Me/Label = Me", bo.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level"));
+				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
+			}
+		}
+
 		[Fact]
 		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
 		{
