@@ -229,6 +229,32 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		/// <summary>PvP is shut in this build: the HUD's PvP button and a player card's duel answer "Coming soon." (ERROR_COMING_SOON).</summary>
+		[Fact]
+		public void PvpFromTheHudAndADuelFromAPlayersCardAreRefusedAsComingSoon()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				OpenFriends(ana);
+				ana.Type("click " + COMMUNITY + "Friend/Search");
+				ana.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+				ana.Type("type " + POPUP + "UserSearch(Clone)/Name Bo");
+				ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
+				ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Pvp");
+				ana.WaitFor("= Coming soon.");
+				// the message goes after its time; the HUD's PvP button shows it again
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains("= Coming soon.") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
+				ana.Type("click " + HUD + "Pvp");
+				Assert.DoesNotContain("PvpRanking(Clone)", ana.WaitFor("= Coming soon."));
+				Assert.DoesNotContain("PvpWaiting(Clone)", ana.Printed);
+			}
+		}
+
 		[Fact]
 		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
 		{
