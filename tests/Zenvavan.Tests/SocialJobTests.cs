@@ -140,6 +140,122 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void AFriendRequestRefusedLeavesBothListsEmpty()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				OpenFriends(ana);
+				OpenFriends(bo);
+				AskFriend(ana, "Bo");
+				bo.Type("click " + COMMUNITY + "Friend/Tabs/Requests");
+				bo.WaitFor(REQUEST + "Name = Ana");
+				GameServer.Hero boHero = bo.m_server.m_world.FindHero("Bo");
+				Assert.Contains(boHero.m_trade.m_friends, f => f.m_hero.m_info.m_name == "Ana" && f.m_state == 1);
+				bo.Type("click " + REQUEST + "Refuse");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_trade.m_friends.Count > 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Empty(boHero.m_trade.m_friends);
+				Assert.Empty(ana.m_server.m_world.FindHero("Ana").m_trade.m_friends);
+				Assert.DoesNotContain(REQUEST + "Name = Ana", bo.WaitFor("button " + COMMUNITY + "Friend/Search"));
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
+				Assert.DoesNotContain(FRIEND + "Name = Bo", ana.WaitFor("button " + COMMUNITY + "Friend/Search"));
+			}
+		}
+
+		const string PARTY = COMMUNITY + "Party/Grid/PartyRow(Clone)/";
+
+		[Fact]
+		public void APartyInviteAcceptedShowsTheMembersAndALeaveEndsIt()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				OpenFriends(ana);
+				ana.Type("click " + COMMUNITY + "Friend/Search");
+				ana.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+				ana.Type("type " + POPUP + "UserSearch(Clone)/Name Bo");
+				ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
+				ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Party");
+				// Bo accepts the invite in its message box
+				bo.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.WaitFor(HUD + "Party/Member1/Name = Ana");
+				ana.WaitFor(HUD + "Party/Member1/Name = Bo");
+				// the community's party screen lists both, the leader first
+				bo.Type("click " + HUD + "Community");
+				string screen = bo.WaitFor(PARTY + "Name = Bo");
+				Assert.Contains(PARTY + "Name = Ana", screen);
+				Assert.Contains(PARTY + "Leader/Label = Leader", screen);
+				// Bo leaves: the party of one ends
+				bo.Type("click " + PARTY + "Leave");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains(HUD + "Party/Member1") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+				Assert.DoesNotContain(HUD + "Party/Member1", ana.WaitFor(HUD + "Hero/Name"));
+				Assert.DoesNotContain(PARTY + "Name = Ana", bo.WaitFor(HUD + "Hero/Name"));
+			}
+		}
+
+		const string ROOM = POPUP + "AutoParty(Clone)/Rooms/Room(Clone)/";
+
+		[Fact]
+		public void AnAutoPartyRoomMadeByOneIsListedAndJoinedByTheOther()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				// Ana makes a room for the first stage she can play (Goblin Woods, easy)
+				ana.Type("click " + HUD + "AutoParty");
+				ana.WaitFor("button " + POPUP + "AutoParty(Clone)/Create");
+				ana.Type("click " + POPUP + "AutoParty(Clone)/Create");
+				ana.WaitFor("button " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
+				ana.Type("click " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
+				string screen = ana.WaitFor("button " + ROOM + "Start/Go");
+				Assert.Contains("button " + ROOM + "Enter/Leave", screen);
+				Assert.Contains(ROOM + "Member1/PartyMember(Clone)/Master/Yes/Label = Leader", screen);
+				// Bo's list shows it; he joins
+				bo.Type("click " + HUD + "AutoParty");
+				bo.WaitFor("button " + ROOM + "Enter/Join");
+				bo.Type("click " + ROOM + "Enter/Join");
+				screen = bo.WaitFor("button " + ROOM + "Enter/Leave");
+				Assert.DoesNotContain("button " + ROOM + "Start/Go", screen);
+				Assert.Contains(ROOM + "Member2/PartyMember(Clone)/Me/Label = Me", bo.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level"));
+				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
+			}
+		}
+
+		/// <summary>PvP is shut in this build: the HUD's PvP button and a player card's duel answer "Coming soon." (ERROR_COMING_SOON).</summary>
+		[Fact]
+		public void PvpFromTheHudAndADuelFromAPlayersCardAreRefusedAsComingSoon()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InTown(ana, "Ana");
+				InTown(bo, "Bo");
+				OpenFriends(ana);
+				ana.Type("click " + COMMUNITY + "Friend/Search");
+				ana.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+				ana.Type("type " + POPUP + "UserSearch(Clone)/Name Bo");
+				ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
+				ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Pvp");
+				ana.WaitFor("= Coming soon.");
+				// the message goes after its time; the HUD's PvP button shows it again
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains("= Coming soon.") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
+				ana.Type("click " + HUD + "Pvp");
+				Assert.DoesNotContain("PvpRanking(Clone)", ana.WaitFor("= Coming soon."));
+				Assert.DoesNotContain("PvpWaiting(Clone)", ana.Printed);
+			}
+		}
+
+		[Fact]
 		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
 		{
 			using (HostSession ana = new HostSession())
