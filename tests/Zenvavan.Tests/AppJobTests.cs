@@ -157,7 +157,7 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
-		public void SettingsSwitchLanguageSoundAndPushAndKeepThem()
+		public void SettingsSwitchLanguageSoundAndPushKeepThemAndExitQuits()
 		{
 			using (HostSession host = new HostSession())
 			{
@@ -180,6 +180,13 @@ namespace Zenvavan.Tests
 				Assert.Contains("\"PUSH_STATE_KEY\":0", prefs);
 				host.Type("click " + c_popup + "GameSetting(Clone)/License");
 				host.WaitForPrint("Application.OpenURL: http://zenvavan.example/licence");
+				host.Type("click " + c_popup + "GameSetting(Clone)/Close");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Exit");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Exit");
+				host.WaitFor("button " + c_okCancel);
+				host.Type("click " + c_okCancel);
+				Assert.True(host.Exits());
 			}
 		}
 
@@ -202,6 +209,32 @@ namespace Zenvavan.Tests
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", Prefs(host));
 				host.Type("click LoginScene/Login/Guest");
 				host.WaitFor("LoginScene/SelectServer/Servers/Server(Clone)/Name = Greenvale");
+			}
+		}
+
+		[Fact]
+		public void GuestLinkedFromTheMenuIsConvertedAndThenLogsOut()
+		{
+			using (HostSession host = new HostSession())
+			{
+				OpenMenuInTown(host, "Aria");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Login");
+				host.WaitFor("button LoginScene/Login/Platform");
+				host.Type("click LoginScene/Login/Platform");
+				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
+				GameServer.Account account = host.m_server.m_world.m_accounts.Single();
+				for (int i = 0; i < 50 && account.m_type != (byte)Zenvavan.Framework.AccountManager.E_TYPE.E_HIVE; ++i) Thread.Sleep(100);
+				Assert.Equal((byte)Zenvavan.Framework.AccountManager.E_TYPE.E_HIVE, account.m_type);
+				host.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
+				host.Type("click LoginScene/SelectServer/Connect");
+				host.WaitFor("EntryScene/Select/Slot1/Name = Aria");
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+				Assert.DoesNotContain(c_popup + "PopupMenu(Clone)/Login", host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Logout"));
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Logout");
+				host.WaitFor("button LoginScene/Login/Guest");
 			}
 		}
 	}

@@ -31,6 +31,8 @@ namespace Zenvavan.Game.UI
 		public void OnPlatform()
 		{
 			Debug.Log("OnRalraTiaLiveLogin");
+			Zenvavan.Framework.AccountInfo.instance.pType = Zenvavan.Framework.AccountManager.E_TYPE.E_HIVE;
+			BaseSingleton<Zenvavan.Framework.AccountManager>.instance.LoginGame(delegate(bool i_bSuccess) { if (!i_bSuccess) Zenvavan.Framework.Network.DataClass.DisconnectInfo.instance.popupDisconectedServer(); });
 		}
 		
 		public void OnClose()
