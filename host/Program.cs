@@ -5,6 +5,7 @@
 //   type <object path> <text>    typing into the UIInput on that object
 //   drag <object path> <x> <y> <frames>   a finger on that object's joystick, held at (x, y) (-1..1) for that many frames
 //   show                         prints each active label's text and each active button, by object path
+//   key <KeyCode>                a key pressed for one frame (Menu: the device's menu key)
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -17,6 +18,7 @@ namespace Host
 	{
 		const float c_fFrame = 1f / 30f;
 		static readonly System.Collections.Generic.List<GameObject> s_liTouched = new System.Collections.Generic.List<GameObject>();
+		static readonly System.Collections.Generic.List<KeyCode> s_liKeys = new System.Collections.Generic.List<KeyCode>();
 		static readonly System.Collections.Generic.Dictionary<EasyJoystick, int> s_dicHeld = new System.Collections.Generic.Dictionary<EasyJoystick, int>();
 
 		public static int Main(string[] args)
@@ -50,6 +52,8 @@ namespace Host
 					UICamera.Notify(touched, "OnClick", null);
 				}
 				s_liTouched.Clear();
+				foreach (KeyCode key in s_liKeys) Headless.SetKey(key, false);
+				s_liKeys.Clear();
 				foreach (EasyJoystick stick in new System.Collections.Generic.List<EasyJoystick>(s_dicHeld.Keys))
 				{
 					if (--s_dicHeld[stick] <= 0) { s_dicHeld.Remove(stick); stick.Release(); }
@@ -95,10 +99,15 @@ namespace Host
 				case "show":
 					System.Console.Write(Show());
 					break;
+				case "key":
+					KeyCode code;
+					if (parts.Length < 2 || !Enum.TryParse(parts[1], out code)) System.Console.WriteLine("cannot press " + (parts.Length > 1 ? parts[1] : ""));
+					else { Headless.SetKey(code, true); s_liKeys.Add(code); }
+					break;
 				case "":
 					break;
 				default:
-					System.Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <x> <y> <frames> | show");
+					System.Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <x> <y> <frames> | show | key <KeyCode>");
 					break;
 			}
 		}

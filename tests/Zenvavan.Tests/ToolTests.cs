@@ -257,5 +257,57 @@ namespace Zenvavan.Tests
 			Assert.Equal(new[] { "assets/work/resource/sword.prefab" }, AssetsInfo.instance.GetDependencies("assets/work/resource/hero.prefab"));
 			Assert.Equal(bundles[0], AssetsInfo.instance.GetSceneBundlePath("town"));
 		}
+
+		/// <summary>
+		/// A developer's device: SkipUpdate.txt names the login server, skips the bundle check ("co") and turns the log and the
+		/// console on ("debug"); the region comes from the PlayerPrefs of an earlier run. Written before the host starts reading them.
+		/// </summary>
+		internal static HostSession DeveloperHost()
+		{
+			HostSession host = new HostSession();
+			File.WriteAllText(Path.Combine(host.m_persistent, "PlayerPrefs.json"), "{\"CONNECT_SERVER_ENUM\":\"E_ETC\"}");
+			File.WriteAllLines(Path.Combine(host.m_persistent, "SkipUpdate.txt"), new[] { "1", "127.0.0.1", host.m_server.m_login.Port.ToString(), "co", "debug" });
+			return host;
+		}
+
+		const string c_console = "Framework(Clone)/Console/";
+
+		static void Cheat(HostSession host, string line)
+		{
+			host.Type("type " + c_console + "Input " + line);
+			host.Type("click " + c_console + "Input/Send");
+		}
+
+		[Fact]
+		public void CheatConsoleOpensWithTheMenuKeyAndRunsItsCommands()
+		{
+			using (HostSession host = DeveloperHost())
+			{
+				string prefs = Path.Combine(host.m_persistent, "PlayerPrefs.json");
+				StartJobTests.CreateHero(host, "Aria");
+				Assert.Contains("INTRO_STARTED", File.ReadAllText(prefs));
+				host.m_server.m_world.FindHero("Aria").m_bPrologueDone = true;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				Assert.DoesNotContain(c_console, host.WaitFor("Ingame(Clone)/Hero/Name = Aria"));
+				host.Type("key Menu");
+				host.WaitFor("button " + c_console + "Input/Send");
+				Cheat(host, "reset intro");
+				host.WaitForPrint("reset intro complete!!!!");
+				Assert.DoesNotContain("INTRO_STARTED", File.ReadAllText(prefs));
+				Cheat(host, "c:fps");
+				host.WaitFor(c_console + "Version = FPS : ");
+				Cheat(host, "uiworld");
+				string screen = "";
+				for (int i = 0; i < 20 && (screen = host.WaitFor(c_console + "Input/Send")).Contains("Hero/Name = Aria"); ++i) { }
+				Assert.DoesNotContain("Hero/Name = Aria", screen);
+				Cheat(host, "uiworld");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Cheat(host, "change asia");
+				for (int i = 0; i < 50 && !File.ReadAllText(prefs).Contains("E_ASIA"); ++i) System.Threading.Thread.Sleep(100);
+				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", File.ReadAllText(prefs));
+				host.WaitFor("button LoginScene/Login/Guest");
+			}
+		}
 	}
 }
