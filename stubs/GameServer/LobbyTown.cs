@@ -877,6 +877,13 @@ namespace GameServer
 					to.AddRange(m_lobbyHeroes.Keys);
 					break;
 				case CHATTING_TYPE.CHATTING_TYPE_CHEAT:
+					// the console's item cheat (CTableManager.excuteCheatItem): "item <code> <count>"
+					string[] cheat = message.m_message.Split(' ');
+					int code, count;
+					if (cheat.Length == 3 && cheat[0] == "item" && int.TryParse(cheat[1], out code) && int.TryParse(cheat[2], out count) && Tables.Row<CItemTableRow>(code) != null)
+					{
+						GiveItems(remote, hero, code, count);
+					}
 					return;
 				default:
 					to.Add(remote);

@@ -303,6 +303,10 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("Hero/Name = Aria", screen);
 				Cheat(host, "uiworld");
 				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Cheat(host, "starter");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Aria");
+				for (int i = 0; i < 50 && !hero.m_items.Any(item => item.m_code == 381000001 && item.m_count == 10); ++i) System.Threading.Thread.Sleep(100);
+				Assert.Contains(hero.m_items, item => item.m_code == 381000001 && item.m_count == 10);
 				Cheat(host, "change asia");
 				for (int i = 0; i < 50 && !File.ReadAllText(prefs).Contains("E_ASIA"); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", File.ReadAllText(prefs));
