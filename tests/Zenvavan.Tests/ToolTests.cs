@@ -307,6 +307,13 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Aria");
 				for (int i = 0; i < 50 && !hero.m_items.Any(item => item.m_code == 381000001 && item.m_count == 10); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Contains(hero.m_items, item => item.m_code == 381000001 && item.m_count == 10);
+				Nettention.Proud.ByteArray saved = hero.m_info.m_tutorial;
+				Cheat(host, "tra");
+				host.WaitForPrint("Tutorial remove all");
+				for (int i = 0; i < 50 && hero.m_info.m_tutorial == saved; ++i) System.Threading.Thread.Sleep(100);
+				Assert.NotSame(saved, hero.m_info.m_tutorial);
+				Cheat(host, "ti");
+				host.WaitForPrint("==Ignored Tutorial==");
 				Cheat(host, "change asia");
 				for (int i = 0; i < 50 && !File.ReadAllText(prefs).Contains("E_ASIA"); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", File.ReadAllText(prefs));
