@@ -320,5 +320,29 @@ namespace Zenvavan.Tests
 				host.WaitFor("button LoginScene/Login/Guest");
 			}
 		}
+
+		[Fact]
+		public void NetworkManagerReadWithNoneMadeIsTheOfflineFakeWithItsHero()
+		{
+			// A stage scene played directly: no Framework scene made a NetworkManager; the data and the unpacked assetsinfo.xml are there.
+			Headless.dataPath = Path.Combine(HostSession.Root, "data");
+			Headless.persistentDataPath = Path.Combine(m_root, "persistent");
+			Directory.CreateDirectory(Path.Combine(Headless.persistentDataPath, "assetbundles"));
+			File.Copy(Path.Combine(HostSession.Root, "data", "http", "bundle", "android", "Patch_1", "assetbundles", "assetsinfo.xml"), Path.Combine(Headless.persistentDataPath, "assetbundles", "assetsinfo.xml"));
+			Assert.False(NetworkManager.IsInstance());
+			try
+			{
+				NetworkManager manager = NetworkManager.instance;
+				Assert.IsType<FakeNetworkManager>(manager);
+				Assert.True(manager.IsOffLineMode());
+				Assert.Equal(20, manager.pSelectedHeroInfo.pLevel);
+				Assert.Equal((int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_WARRIOR, manager.pSelectedHeroInfo.pType);
+				Assert.Equal(new[] { 110110011, 110110021 }, manager.pSelectedHeroInfo.pSkillSlot.Take(2));
+			}
+			finally
+			{
+				if (NetworkManager.IsInstance()) UnityEngine.Object.DestroyImmediate(NetworkManager.instance.gameObject);
+			}
+		}
 	}
 }
