@@ -4,7 +4,7 @@
 //   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it
 //   type <object path> <text>    typing into the UIInput on that object
 //   drag <object path> <x> <y> <frames>   a finger on that object's joystick, held at (x, y) (-1..1) for that many frames
-//   show                         prints each active label's text and each active button, by object path
+//   show                         prints each active label's text and each active button, by object path, and what OnGUI draws
 //   key <KeyCode>                a key pressed for one frame (Menu: the device's menu key)
 using System;
 using System.Collections.Concurrent;
@@ -112,13 +112,17 @@ namespace Host
 			}
 		}
 
-		/// <summary>Each active label's text and each active button, by object path.</summary>
+		/// <summary>Each active label's text and each active button, by object path; then each text OnGUI draws.</summary>
 		public static string Show()
 		{
 			System.Text.StringBuilder text = new System.Text.StringBuilder();
 			foreach (GameObject root in Headless.roots)
 			{
 				Walk(root.transform, text);
+			}
+			foreach (System.Collections.Generic.KeyValuePair<GameObject, string> gui in Headless.DrawGUI())
+			{
+				text.AppendLine("label  " + Headless.PathOf(gui.Key) + " (OnGUI) = " + gui.Value);
 			}
 			return text.ToString();
 		}

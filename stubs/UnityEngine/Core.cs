@@ -253,9 +253,11 @@ namespace UnityEngine
 		public static int GetRuntimeMemorySize(Object o) { return 0; }
 	}
 
+	// Labels drawn by OnGUI are kept for the frame's GUI pass (Headless.DrawGUI) to read.
 	public static class GUI
 	{
-		public static void Label(Rect position, string text) { }
+		internal static List<string> s_labels = new List<string>();
+		public static void Label(Rect position, string text) { s_labels.Add(text); }
 	}
 
 	public class GUIContent

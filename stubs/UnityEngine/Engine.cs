@@ -390,6 +390,21 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in new List<MonoBehaviour>(s_behaviours))
 				if (mb.m_onEnabled && mb.m_started && !mb.m_destroyed) Messenger.CallLifecycle(mb, message);
 		}
+		// OnGUI on each live script; what its GUI.Label calls drew, by its object.
+		internal static List<KeyValuePair<GameObject, string>> DrawGUI()
+		{
+			List<KeyValuePair<GameObject, string>> drawn = new List<KeyValuePair<GameObject, string>>();
+			foreach (MonoBehaviour mb in new List<MonoBehaviour>(s_behaviours))
+			{
+				if (mb.m_destroyed || !mb.m_gameObject.activeInHierarchy || !mb.enabled) continue;
+				MethodInfo m = Messenger.FindMethod(mb.GetType(), "OnGUI", false);
+				if (m == null) continue;
+				GUI.s_labels.Clear();
+				Messenger.Call(m, mb, null);
+				foreach (string text in GUI.s_labels) drawn.Add(new KeyValuePair<GameObject, string>(mb.m_gameObject, text));
+			}
+			return drawn;
+		}
 		internal static void SendAll(string message, object arg)
 		{
 			foreach (MonoBehaviour mb in new List<MonoBehaviour>(s_behaviours))

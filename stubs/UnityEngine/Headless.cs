@@ -93,6 +93,9 @@ namespace UnityEngine
 			return p;
 		}
 
+		// A GUI pass: OnGUI on every live script; the texts their GUI.Label calls drew, by object.
+		public static List<KeyValuePair<GameObject, string>> DrawGUI() { return Engine.DrawGUI(); }
+
 		// Application messages to all live scripts.
 		public static void Pause(bool paused) { Engine.SendAll("OnApplicationPause", paused); }
 		public static void Quit() { Engine.SendAll("OnApplicationQuit", null); }

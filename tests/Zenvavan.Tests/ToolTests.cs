@@ -344,5 +344,28 @@ namespace Zenvavan.Tests
 				if (NetworkManager.IsInstance()) UnityEngine.Object.DestroyImmediate(NetworkManager.instance.gameObject);
 			}
 		}
+
+		[Fact]
+		public void DebugViewsInTheConsoleOpenTheMainMenuAndShowTheLog()
+		{
+			using (HostSession host = DeveloperHost())
+			{
+				StartJobTests.CreateHero(host, "Aria");
+				host.m_server.m_world.FindHero("Aria").m_bPrologueDone = true;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.Type("key Menu");
+				host.WaitFor("button " + c_console + "Input/Debug/MainMenu");
+				Cheat(host, "c:log");
+				host.Type("click " + c_console + "Input/Debug/MainMenu");
+				host.WaitFor("MainMenu(Clone)/Tabs/Skill/Label = Skill");
+				host.Type("click " + c_console + "Input/Debug/Tables");
+				// the in-game log, drawn by its OnGUI: one line per log entry
+				host.WaitFor(c_console.TrimEnd('/') + " (OnGUI) = ");
+				host.WaitFor(c_console.TrimEnd('/') + " (OnGUI) = ");
+				host.WaitForPrint("[Log] 00000");
+			}
+		}
 	}
 }
