@@ -213,7 +213,7 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
-		public void GuestLinkedFromTheMenuIsConvertedAndThenLogsOut()
+		public void GuestLinkedFromTheMenuIsConvertedLogsOutAndLogsInAgain()
 		{
 			using (HostSession host = new HostSession())
 			{
@@ -235,6 +235,9 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain(c_popup + "PopupMenu(Clone)/Login", host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Logout"));
 				host.Type("click " + c_popup + "PopupMenu(Clone)/Logout");
 				host.WaitFor("button LoginScene/Login/Guest");
+				host.Type("click LoginScene/Login/Platform");
+				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
+				Assert.Single(host.m_server.m_world.m_accounts);
 			}
 		}
 	}
