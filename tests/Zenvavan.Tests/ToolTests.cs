@@ -286,12 +286,15 @@ namespace Zenvavan.Tests
 				string prefs = Path.Combine(host.m_persistent, "PlayerPrefs.json");
 				StartJobTests.CreateHero(host, "Aria");
 				Assert.Contains("INTRO_STARTED", File.ReadAllText(prefs));
-				host.m_server.m_world.FindHero("Aria").m_bPrologueDone = true;
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
-				Assert.DoesNotContain(c_console, host.WaitFor("Ingame(Clone)/Hero/Name = Aria"));
+				Assert.DoesNotContain(c_console, host.WaitFor("Prologue/HUD/Attack/Tip_Attack(Clone)"));
 				host.Type("key Menu");
 				host.WaitFor("button " + c_console + "Input/Send");
+				// the prologue passed by the cheat: the server records it played, the hero comes to town
+				Cheat(host, "c:pstage pass");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Assert.True(host.m_server.m_world.FindHero("Aria").m_bPrologueDone);
 				Cheat(host, "reset intro");
 				host.WaitForPrint("reset intro complete!!!!");
 				Assert.DoesNotContain("INTRO_STARTED", File.ReadAllText(prefs));
