@@ -257,5 +257,118 @@ namespace Zenvavan.Tests
 			Assert.Equal(new[] { "assets/work/resource/sword.prefab" }, AssetsInfo.instance.GetDependencies("assets/work/resource/hero.prefab"));
 			Assert.Equal(bundles[0], AssetsInfo.instance.GetSceneBundlePath("town"));
 		}
+
+		/// <summary>
+		/// A developer's device: SkipUpdate.txt names the login server, skips the bundle check ("co") and turns the log and the
+		/// console on ("debug"); the region comes from the PlayerPrefs of an earlier run. Written before the host starts reading them.
+		/// </summary>
+		internal static HostSession DeveloperHost()
+		{
+			HostSession host = new HostSession();
+			File.WriteAllText(Path.Combine(host.m_persistent, "PlayerPrefs.json"), "{\"CONNECT_SERVER_ENUM\":\"E_ETC\"}");
+			File.WriteAllLines(Path.Combine(host.m_persistent, "SkipUpdate.txt"), new[] { "1", "127.0.0.1", host.m_server.m_login.Port.ToString(), "co", "debug" });
+			return host;
+		}
+
+		const string c_console = "Framework(Clone)/Console/";
+
+		static void Cheat(HostSession host, string line)
+		{
+			host.Type("type " + c_console + "Input " + line);
+			host.Type("click " + c_console + "Input/Send");
+		}
+
+		[Fact]
+		public void CheatConsoleOpensWithTheMenuKeyAndRunsItsCommands()
+		{
+			using (HostSession host = DeveloperHost())
+			{
+				string prefs = Path.Combine(host.m_persistent, "PlayerPrefs.json");
+				StartJobTests.CreateHero(host, "Aria");
+				Assert.Contains("INTRO_STARTED", File.ReadAllText(prefs));
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				Assert.DoesNotContain(c_console, host.WaitFor("Prologue/HUD/Attack/Tip_Attack(Clone)"));
+				host.Type("key Menu");
+				host.WaitFor("button " + c_console + "Input/Send");
+				// the prologue passed by the cheat: the server records it played, the hero comes to town
+				Cheat(host, "c:pstage pass");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Assert.True(host.m_server.m_world.FindHero("Aria").m_bPrologueDone);
+				Cheat(host, "reset intro");
+				host.WaitForPrint("reset intro complete!!!!");
+				Assert.DoesNotContain("INTRO_STARTED", File.ReadAllText(prefs));
+				Cheat(host, "c:fps");
+				host.WaitFor(c_console + "Version = FPS : ");
+				Cheat(host, "uiworld");
+				string screen = "";
+				for (int i = 0; i < 20 && (screen = host.WaitFor(c_console + "Input/Send")).Contains("Hero/Name = Aria"); ++i) { }
+				Assert.DoesNotContain("Hero/Name = Aria", screen);
+				Cheat(host, "uiworld");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Cheat(host, "starter");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Aria");
+				for (int i = 0; i < 50 && !hero.m_items.Any(item => item.m_code == 381000001 && item.m_count == 10); ++i) System.Threading.Thread.Sleep(100);
+				Assert.Contains(hero.m_items, item => item.m_code == 381000001 && item.m_count == 10);
+				Nettention.Proud.ByteArray saved = hero.m_info.m_tutorial;
+				Cheat(host, "tra");
+				host.WaitForPrint("Tutorial remove all");
+				for (int i = 0; i < 50 && hero.m_info.m_tutorial == saved; ++i) System.Threading.Thread.Sleep(100);
+				Assert.NotSame(saved, hero.m_info.m_tutorial);
+				Cheat(host, "ti");
+				host.WaitForPrint("==Ignored Tutorial==");
+				Cheat(host, "change asia");
+				for (int i = 0; i < 50 && !File.ReadAllText(prefs).Contains("E_ASIA"); ++i) System.Threading.Thread.Sleep(100);
+				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", File.ReadAllText(prefs));
+				host.WaitFor("button LoginScene/Login/Guest");
+			}
+		}
+
+		[Fact]
+		public void NetworkManagerReadWithNoneMadeIsTheOfflineFakeWithItsHero()
+		{
+			// A stage scene played directly: no Framework scene made a NetworkManager; the data and the unpacked assetsinfo.xml are there.
+			Headless.dataPath = Path.Combine(HostSession.Root, "data");
+			Headless.persistentDataPath = Path.Combine(m_root, "persistent");
+			Directory.CreateDirectory(Path.Combine(Headless.persistentDataPath, "assetbundles"));
+			File.Copy(Path.Combine(HostSession.Root, "data", "http", "bundle", "android", "Patch_1", "assetbundles", "assetsinfo.xml"), Path.Combine(Headless.persistentDataPath, "assetbundles", "assetsinfo.xml"));
+			Assert.False(NetworkManager.IsInstance());
+			try
+			{
+				NetworkManager manager = NetworkManager.instance;
+				Assert.IsType<FakeNetworkManager>(manager);
+				Assert.True(manager.IsOffLineMode());
+				Assert.Equal(20, manager.pSelectedHeroInfo.pLevel);
+				Assert.Equal((int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_WARRIOR, manager.pSelectedHeroInfo.pType);
+				Assert.Equal(new[] { 110110011, 110110021 }, manager.pSelectedHeroInfo.pSkillSlot.Take(2));
+			}
+			finally
+			{
+				if (NetworkManager.IsInstance()) UnityEngine.Object.DestroyImmediate(NetworkManager.instance.gameObject);
+			}
+		}
+
+		[Fact]
+		public void DebugViewsInTheConsoleOpenTheMainMenuAndShowTheLog()
+		{
+			using (HostSession host = DeveloperHost())
+			{
+				StartJobTests.CreateHero(host, "Aria");
+				host.m_server.m_world.FindHero("Aria").m_bPrologueDone = true;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.Type("key Menu");
+				host.WaitFor("button " + c_console + "Input/Debug/MainMenu");
+				Cheat(host, "c:log");
+				host.Type("click " + c_console + "Input/Debug/MainMenu");
+				host.WaitFor("MainMenu(Clone)/Tabs/Skill/Label = Skill");
+				host.Type("click " + c_console + "Input/Debug/Tables");
+				// the in-game log, drawn by its OnGUI: one line per log entry
+				host.WaitFor(c_console.TrimEnd('/') + " (OnGUI) = ");
+				host.WaitFor(c_console.TrimEnd('/') + " (OnGUI) = ");
+				host.WaitForPrint("[Log] 00000");
+			}
+		}
 	}
 }
