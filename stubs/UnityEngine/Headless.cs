@@ -79,10 +79,29 @@ namespace UnityEngine
 			foreach (GameObject root in Engine.Roots())
 			{
 				if (root.name != rootName) continue;
-				Transform t = slash < 0 ? root.transform : root.transform.Find(path.Substring(slash + 1));
+				Transform t = slash < 0 ? root.transform : FindNth(root.transform, path.Substring(slash + 1));
 				if (t != null) return t.gameObject;
 			}
 			return null;
+		}
+		// Like Transform.Find; a part "Name#n" is the n-th child (from 0) of that name, for objects that share a name (table slots).
+		static Transform FindNth(Transform cur, string rel)
+		{
+			foreach (string part in rel.Split('/'))
+			{
+				int hash = part.LastIndexOf('#'), n;
+				if (hash < 0 || !int.TryParse(part.Substring(hash + 1), out n)) { cur = cur.Find(part); }
+				else
+				{
+					string name = part.Substring(0, hash);
+					Transform next = null;
+					foreach (Transform c in cur.m_children)
+						if (!c.m_destroyed && c.gameObject.name == name && n-- == 0) { next = c; break; }
+					cur = next;
+				}
+				if (cur == null) return null;
+			}
+			return cur;
 		}
 		public static GameObject[] roots { get { return Engine.Roots().ToArray(); } }
 		public static string PathOf(GameObject go)

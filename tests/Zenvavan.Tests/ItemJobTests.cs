@@ -24,7 +24,60 @@ namespace Zenvavan.Tests
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 		}
 
+		const int SMALL_POTION = 381000001;
+
+		/// <summary>Plays a new hero past the prologue at level 5 with 100 gold, that the server gave these items, into town.</summary>
+		static GameServer.Hero PlayHero(HostSession host, string name, params int[] codes)
+		{
+			StartJobTests.CreateHero(host, name);
+			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
+			hero.m_bPrologueDone = true;
+			hero.m_info.m_money = 100;
+			hero.m_info.m_level = 5;
+			foreach (int code in codes)
+			{
+				host.m_server.GiveItem(hero, code, 1);
+			}
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			return hero;
+		}
+
+		/// <summary>Waits until the screen shows the first text above the second.</summary>
+		static void WaitForOrder(HostSession host, string first, string second)
+		{
+			for (int i = 0; i < 100; ++i)
+			{
+				string screen = host.WaitFor(second);
+				if (screen.IndexOf(first) >= 0 && screen.IndexOf(first) < screen.IndexOf(second))
+				{
+					return;
+				}
+			}
+			Assert.Fail("not shown above " + second + ": " + first);
+		}
+
+		/// <summary>Clicks the object until the screen shows the text (an answer the screen takes in a later frame).</summary>
+		static void ClickUntil(HostSession host, string path, string text)
+		{
+			for (int i = 0; ; ++i)
+			{
+				host.Type("click " + path);
+				try
+				{
+					host.WaitFor(text, 2);
+					return;
+				}
+				catch (Xunit.Sdk.FailException) when (i < 10)
+				{
+				}
+			}
+		}
+
 		const string INVENTORY = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Inventory(Clone)/";
+		const string BAG = INVENTORY + "Bag/Bag(Clone)/Table/Item(Clone)";
+		const string MESSAGE = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/";
 		const string COMPARE = "UIWorld(Clone)/Popup/Popup(Clone)/ItemCompare(Clone)/";
 
 		[Fact]
@@ -65,6 +118,46 @@ namespace Zenvavan.Tests
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 				host.WaitFor(INVENTORY + "Hero/Attack = 57");
+			}
+		}
+	
+		[Fact]
+		public void BagTabsSortSellAllRepairAndSlotBuyShowTheirEffect()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the cap before the long sword in the equipment tab, three potions in the items tab, the worn sword half broken
+				GameServer.Hero hero = PlayHero(host, "Gale", LEATHER_CAP, LONG_SWORD, SMALL_POTION, SMALL_POTION, SMALL_POTION);
+				hero.FindItem(0, 0).m_durability = 50;
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				string screen = host.WaitFor(BAG + "/Level = LvL.5");
+				Assert.True(screen.IndexOf(BAG + "/Level = LvL.1") < screen.IndexOf(BAG + "/Level = LvL.5"));
+				host.Type("click " + INVENTORY + "Sort");
+				WaitForOrder(host, BAG + "/Level = LvL.5", BAG + "/Level = LvL.1");
+				Assert.Equal(LONG_SWORD, hero.FindItem(1, 0).m_code);
+				// the items tab: sell all asks first, with the price
+				host.Type("click " + INVENTORY + "Tabs/Normal");
+				host.WaitFor(BAG + "/Count = 3");
+				host.Type("click " + INVENTORY + "SellAll");
+				host.WaitFor(MESSAGE + "Info/Gold/Value = 15");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				screen = host.WaitFor(INVENTORY + "Gold = 115");
+				Assert.DoesNotContain(BAG + "/Count", screen);
+				// repair all: the cost (50 points at 1 gold) is asked first
+				host.Type("click " + INVENTORY + "Repair");
+				host.WaitFor(MESSAGE + "Info/Gold/Value = 50");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				host.WaitFor(INVENTORY + "Gold = 65");
+				Assert.Equal(100, hero.FindItem(0, 0).m_durability);
+				// the slot after the 20 equipment slots buys 5 more for 50 diamonds; then the next 5 cost 60
+				host.Type("click " + INVENTORY + "Tabs/Equip");
+				host.WaitFor(BAG + "/Level = LvL.5");
+				host.Type("click " + BAG + "#20");
+				host.WaitFor(MESSAGE + "Info/Cash/Value = 50");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				host.WaitFor(INVENTORY + "Diamond = 50");
+				ClickUntil(host, BAG + "#25", MESSAGE + "Info/Cash/Value = 60");
+				Assert.Equal(25, hero.m_trade.m_aTabSize[1]);
 			}
 		}
 	}
