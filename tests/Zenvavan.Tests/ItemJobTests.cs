@@ -24,7 +24,23 @@ namespace Zenvavan.Tests
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 		}
 
-		const int SMALL_POTION = 381000001;
+		const int SMALL_POTION = 381000001, IRON_ORE = 382000001;
+
+		/// <summary>The server's dice for enchants, fixed to one roll (0..1).</summary>
+		class FixedRandom : System.Random
+		{
+			readonly double m_roll;
+
+			public FixedRandom(double roll)
+			{
+				m_roll = roll;
+			}
+
+			protected override double Sample()
+			{
+				return m_roll;
+			}
+		}
 
 		/// <summary>Plays a new hero past the prologue at level 5 with 100 gold, that the server gave these items, into town.</summary>
 		static GameServer.Hero PlayHero(HostSession host, string name, params int[] codes)
@@ -158,6 +174,52 @@ namespace Zenvavan.Tests
 				host.WaitFor(INVENTORY + "Diamond = 50");
 				ClickUntil(host, BAG + "#25", MESSAGE + "Info/Cash/Value = 60");
 				Assert.Equal(25, hero.m_trade.m_aTabSize[1]);
+			}
+		}
+	
+		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
+
+		[Fact]
+		public void ReinforcingSucceedsOrFailsByTheServersAnswerAndAFailedItemIsRestored()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = PlayHero(host, "Hale", LONG_SWORD, IRON_ORE, IRON_ORE, IRON_ORE);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				host.WaitFor(BAG + "/Level = LvL.5");
+				host.Type("click " + BAG);
+				host.WaitFor(COMPARE + "Select/Name = Long Sword");
+				host.Type("click " + COMPARE + "Buttons/Default/Reinforce");
+				// the costs of +1: an iron ore, 1 diamond, 100 gold for the insurance
+				string screen = host.WaitFor(POPUP + "Reinforce(Clone)/Insurance = 100");
+				Assert.Contains(POPUP + "Reinforce(Clone)/Stone/Need = Need 1", screen);
+				Assert.Contains(POPUP + "Reinforce(Clone)/Cost00 = 1", screen);
+				Assert.Contains("ItemCompareSimple(Clone)/Upgrade/Name = Long Sword +1", screen);
+				host.Type("click " + POPUP + "Reinforce(Clone)/Reinforce");
+				screen = host.WaitFor(POPUP + "ReinforceConfirm(Clone)/Gold/Cost = 100");
+				Assert.Contains(POPUP + "ReinforceConfirm(Clone)/Cash/Cost = 1", screen);
+				host.Type("click " + POPUP + "ReinforceConfirm(Clone)/OK");
+				host.WaitFor(POPUP + "ReinforceResult(Clone)/Result/Success = Success");
+				Assert.Equal(1, hero.FindItem(1, 0).m_enchant);
+				host.Type("click " + POPUP + "ReinforceResult(Clone)/OK");
+				host.WaitFor("Reinforce(Clone)/Compare/ItemCompareSimple(Clone)/Upgrade/Name = Long Sword +2");
+				// +2 without insurance, and the server's roll misses: the sword falls back to +0
+				host.m_server.m_world.m_tradeRandom = new FixedRandom(0.99);
+				host.Type("click " + POPUP + "Reinforce(Clone)/Safe");
+				host.Type("click " + POPUP + "Reinforce(Clone)/Reinforce");
+				screen = host.WaitFor(POPUP + "ReinforceConfirm(Clone)/Cash/Cost = 1");
+				Assert.DoesNotContain("ReinforceConfirm(Clone)/Gold", screen);
+				host.Type("click " + POPUP + "ReinforceConfirm(Clone)/OK");
+				host.WaitFor(POPUP + "ReinforceResult(Clone)/Result/Fail = Failed");
+				Assert.Equal(0, hero.FindItem(1, 0).m_enchant);
+				// restoring costs 5 diamonds and brings +1 back
+				host.Type("click " + POPUP + "ReinforceResult(Clone)/Restore");
+				host.WaitFor(MESSAGE + "Info/Cash/Value = 5");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				screen = host.WaitFor(POPUP + "Reinforce(Clone)/Luck = 1");
+				Assert.Contains("Reinforce(Clone)/Compare/ItemCompareSimple(Clone)/Select/Name = Long Sword +1", screen);
+				Assert.Equal(1, hero.FindItem(1, 0).m_enchant);
+				Assert.Equal(93, hero.m_info.m_diamond);
 			}
 		}
 	}

@@ -149,6 +149,15 @@ namespace Zenvavan.Game.UI
             onClose();
         }
 
+        /// <summary>Asks the cost of the item's next reinforce level; the answer opens the reinforce popup.</summary>
+        public void onReinforce()
+        {
+            if (null == m_data)
+                return;
+
+            ItemReinforceInfo.instance.sendItemEnchantCostReq((INVEN_TAB)m_data.pTab, m_data.pSlot);
+        }
+
         public void onClose()
         {
             if (BaseMonoSingleton<UIWorld>.IsInstance())

@@ -164,7 +164,7 @@ namespace Zenvavan.Game.UI
 			TextTagProcessor.setTargetString(TextTagProcessor.eTarget.UpgradeOption, str_target);
 			
 			UIReinforceConfirm popup = popupConfirm();
-			popup.init(cost_cash, cost_gold);
+			popup.init(cost_gold, cost_cash);
 		}
 
 		public void onHelpClose()
