@@ -24,7 +24,7 @@ namespace Zenvavan.Tests
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 		}
 
-		const int SMALL_POTION = 381000001, IRON_ORE = 382000001;
+		const int SMALL_POTION = 381000001, IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, BRONZE_SWORD = 300110130;
 
 		/// <summary>The server's dice for enchants, fixed to one roll (0..1).</summary>
 		class FixedRandom : System.Random
@@ -220,6 +220,28 @@ namespace Zenvavan.Tests
 				Assert.Contains("Reinforce(Clone)/Compare/ItemCompareSimple(Clone)/Select/Name = Long Sword +1", screen);
 				Assert.Equal(1, hero.FindItem(1, 0).m_enchant);
 				Assert.Equal(93, hero.m_info.m_diamond);
+			}
+		}
+	
+		[Fact]
+		public void DecomposingACheckedItemGivesItsMaterialsForItsGold()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = PlayHero(host, "Ivor", BRONZE_SWORD, BRONZE_SWORD);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				host.WaitFor(BAG + "/Level = LvL.1");
+				host.Type("click " + INVENTORY + "SelectMode");
+				host.Type("click " + BAG + "#1");
+				host.Type("click " + INVENTORY + "Decompose");
+				host.WaitFor(POPUP + "Decomposition(Clone)/CostLow = 10");
+				host.Type("click " + POPUP + "Decomposition(Clone)/OK");
+				string screen = host.WaitFor(POPUP + "GetMaterial(Clone)/Material1/Name = Leather Scrap");
+				Assert.Contains(POPUP + "GetMaterial(Clone)/Material1/Value = 3", screen);
+				host.WaitFor(INVENTORY + "Gold = 90");
+				Assert.Equal(BRONZE_SWORD, hero.FindItem(1, 0).m_code);
+				Assert.Null(hero.FindItem(1, 1));
+				Assert.Equal(3, hero.m_items.Find(i => i.m_code == LEATHER_SCRAP).m_count);
 			}
 		}
 	}
