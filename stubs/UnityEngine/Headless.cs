@@ -82,6 +82,7 @@ namespace UnityEngine
 				Transform t = slash < 0 ? root.transform : root.transform.Find(path.Substring(slash + 1));
 				// among siblings of the same name (rows of a list), the one on screen
 				if (t != null && !t.gameObject.activeInHierarchy && slash >= 0) t = FindActive(root.transform, path.Substring(slash + 1).Split('/'), 0) ?? t;
+				Transform t = slash < 0 ? root.transform : FindNth(root.transform, path.Substring(slash + 1));
 				if (t != null) return t.gameObject;
 			}
 			return null;
@@ -96,6 +97,24 @@ namespace UnityEngine
 				if (found != null) return found;
 			}
 			return null;
+		// Like Transform.Find; a part "Name#n" is the n-th child (from 0) of that name, for objects that share a name (table slots).
+		static Transform FindNth(Transform cur, string rel)
+		{
+			foreach (string part in rel.Split('/'))
+			{
+				int hash = part.LastIndexOf('#'), n;
+				if (hash < 0 || !int.TryParse(part.Substring(hash + 1), out n)) { cur = cur.Find(part); }
+				else
+				{
+					string name = part.Substring(0, hash);
+					Transform next = null;
+					foreach (Transform c in cur.m_children)
+						if (!c.m_destroyed && c.gameObject.name == name && n-- == 0) { next = c; break; }
+					cur = next;
+				}
+				if (cur == null) return null;
+			}
+			return cur;
 		}
 		public static GameObject[] roots { get { return Engine.Roots().ToArray(); } }
 		public static string PathOf(GameObject go)
