@@ -79,10 +79,9 @@ namespace UnityEngine
 			foreach (GameObject root in Engine.Roots())
 			{
 				if (root.name != rootName) continue;
-				Transform t = slash < 0 ? root.transform : root.transform.Find(path.Substring(slash + 1));
-				// among siblings of the same name (rows of a list), the one on screen
-				if (t != null && !t.gameObject.activeInHierarchy && slash >= 0) t = FindActive(root.transform, path.Substring(slash + 1).Split('/'), 0) ?? t;
 				Transform t = slash < 0 ? root.transform : FindNth(root.transform, path.Substring(slash + 1));
+				// among siblings of the same name (rows of a list), the one on screen
+				if (t != null && !t.gameObject.activeInHierarchy && slash >= 0 && path.IndexOf('#') < 0) t = FindActive(root.transform, path.Substring(slash + 1).Split('/'), 0) ?? t;
 				if (t != null) return t.gameObject;
 			}
 			return null;
@@ -97,6 +96,7 @@ namespace UnityEngine
 				if (found != null) return found;
 			}
 			return null;
+		}
 		// Like Transform.Find; a part "Name#n" is the n-th child (from 0) of that name, for objects that share a name (table slots).
 		static Transform FindNth(Transform cur, string rel)
 		{
