@@ -53,6 +53,18 @@ namespace Zenvavan.Tests
 			return monsters;
 		}
 
+		/// <summary>The hit points the battle server keeps for the (one) hero logged on to it.</summary>
+		internal static int HeroHP(HostSession host)
+		{
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
+			foreach (object player in new List<object>(System.Linq.Enumerable.Cast<object>(players.Values)))
+			{
+				return ((Zenvavan.Common.Character.CStatInfo)player.GetType().GetField("m_stat", flags).GetValue(player)).m_curHP;
+			}
+			return -1;
+		}
+
 		/// <summary>From town through the stage portal (Town01/StagePortal) and its stage select into the first stage, until its battle HUD shows.</summary>
 		internal static string EnterStage(HostSession host, string name)
 		{
@@ -96,12 +108,12 @@ namespace Zenvavan.Tests
 			{
 				EnterStage(host, "Aria");
 				CloseMiniShop(host);
-				// up to the two goblins (Stage0101.txt: at x -1.5 and 1.5, z 6), then a swing of the sword
-				host.Type("drag Warrior 0 1 25");
-				System.Threading.Thread.Sleep(1500);
+				// the goblins come up to the hero (their blows show over it), then a swing of the sword
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
-				string screen = host.WaitFor("Hud(Clone)/Damage/Text(Clone) = ");
-				Assert.Contains("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin", screen);
+				string screen = host.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
+				// the damage the server dealt, over the goblin (the goblins' own blows show as negative numbers over the hero)
+				Assert.Matches(@"Hud\(Clone\)/Damage/Text\(Clone\) = \d+", screen);
 				Assert.All(Monsters(host).Values, hp => Assert.InRange(hp, 1, 59));
 				for (int i = 0; i < 10 && Monsters(host).Count > 0; i++)
 				{
@@ -111,6 +123,19 @@ namespace Zenvavan.Tests
 				Assert.Empty(Monsters(host));
 				// each goblin's exp (MonsterGeneral: 10), and the clear's share on top
 				Assert.InRange(host.m_server.m_world.FindHero("Aria").m_info.m_exp, 20, 1000);
+			}
+		}
+
+		[Fact]
+		public void TheGoblinsChaseTheHeroAndTheirBlowsAreReportedToTheServer()
+		{
+			using (HostSession host = new HostSession())
+			{
+				EnterStage(host, "Aria");
+				CloseMiniShop(host);
+				// the hero stands still: the goblins' graph (monster/goblin_ai.json) asks for a target, chases and strikes
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				Assert.InRange(HeroHP(host), 1, host.m_server.m_world.FindHero("Aria").ComputeStat().m_finalStat.m_hp - 1);
 			}
 		}
 	}
