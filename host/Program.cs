@@ -4,7 +4,7 @@
 //   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it
 //   type <object path> <text>    typing into the UIInput on that object
 //   drag <object path> <x> <y> <frames>   a finger on that object's joystick, held at (x, y) (-1..1) for that many frames
-//   show                         prints each active label's text (and floating HUD texts) and each active button, by object path
+//   show                         prints each active label's text (and floating HUD texts, FSM text and number variables) and each active button, by object path
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -131,6 +131,18 @@ namespace Host
 				foreach (string shown in hud.shownTexts)
 				{
 					text.AppendLine("label  " + Headless.PathOf(t.gameObject) + " = " + shown);
+				}
+			}
+			PlayMakerFSM fsm = t.GetComponent<PlayMakerFSM>();
+			if (fsm != null && fsm.enabled)
+			{
+				// an FSM's text and number variables, which its screen shows
+				foreach (HutongGames.PlayMaker.NamedVariable variable in fsm.FsmVariables.All)
+				{
+					if (variable is HutongGames.PlayMaker.FsmString || variable is HutongGames.PlayMaker.FsmInt)
+					{
+						text.AppendLine("label  " + Headless.PathOf(t.gameObject) + "/" + variable.Name + " = " + variable);
+					}
 				}
 			}
 			if (t.GetComponent<UIButton>() != null || t.GetComponent<UIButtonMessage>() != null)

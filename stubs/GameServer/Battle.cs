@@ -819,6 +819,13 @@ namespace GameServer
 				{
 					return true;
 				}
+				// Back in the stage row's return town, at its return position (the lobby puts a zero position at the town's start).
+				CStageTableRow row = player.m_stage != null ? player.m_stage.m_row : null;
+				if (row != null && row.getReturnTownIndex() != 0)
+				{
+					player.m_hero.m_info.m_iTownIndex = row.getReturnTownIndex();
+					player.m_hero.m_info.m_vPos = new Vector3(row.getTownPosX(), row.getTownPosY(), row.getTownPosZ());
+				}
 				// The client logs on to the lobby with the session credential it has held since the entry server
 				// (NetworkManager.pCredential, the one it logged on here with): it stays valid, so there is nothing to hand over.
 				BattleLeave(remote);

@@ -138,5 +138,32 @@ namespace Zenvavan.Tests
 				Assert.InRange(HeroHP(host), 1, host.m_server.m_world.FindHero("Aria").ComputeStat().m_finalStat.m_hp - 1);
 			}
 		}
+
+		[Fact]
+		public void ClearingTheStageShowsTheResultAndGoingToTownReturnsToTheLobby()
+		{
+			using (HostSession host = new HostSession())
+			{
+				EnterStage(host, "Aria");
+				CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				for (int i = 0; i < 10 && Monsters(host).Count > 0; i++)
+				{
+					host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+					System.Threading.Thread.Sleep(700);
+				}
+				// the result screen's FSM holds what the server's StageClearResultNotify gave
+				string screen = host.WaitFor("StageClear(Clone)/Kill_Value = 2");
+				Assert.Contains("StageClear(Clone)/Die_Value = 0", screen);
+				Assert.Matches(@"StageClear\(Clone\)/Exp_Value = \d+XP", screen);
+				Assert.Matches(@"StageClear\(Clone\)/Total_Rank = \d", screen);
+				Assert.True(host.m_server.m_world.FindHero("Aria").m_stageClears.ContainsKey(403010101));
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/StageClear/StageClear(Clone)/GotoTown");
+				screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+				// at the stage row's return position (the town's start), not in the stage portal again
+				Assert.DoesNotContain("SelectStage(Clone)", screen);
+				Assert.DoesNotContain("StageClear(Clone)", screen);
+			}
+		}
 	}
 }
