@@ -82,9 +82,9 @@ namespace Zenvavan.Tests
 			{
 				EnterTown(host, "Aria");
 				host.Type("drag Warrior 0 1 60");
-				string screen = host.WaitFor("SelectStage(Clone)/Enter");
-				Assert.Contains("SelectStage(Clone)/Stage1/Label = Goblin Woods", screen);
+				string screen = host.WaitFor("SelectStage(Clone)/Stage1/Label = Goblin Woods");
 				Assert.Contains("SelectStage(Clone)/StageName = Goblin Woods", screen);
+				Assert.Contains("button UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter", screen);
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
 				host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
 				// the server's map (data/Stage0101.txt) spawns its two goblins at the start
