@@ -33,24 +33,31 @@ namespace Zenvavan.Tests
 			}
 		}
 
-		/// <summary>The hit points of each monster of the server's stages (its battle record), by guid.</summary>
+		/// <summary>The hit points of each monster of the server's stages (its battle record), by guid; read again if the server's
+		/// thread changed them meanwhile.</summary>
 		internal static Dictionary<ushort, int> Monsters(HostSession host)
 		{
-			Dictionary<ushort, int> monsters = new Dictionary<ushort, int>();
 			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
 			System.Collections.IDictionary stages = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battleStages", flags).GetValue(host.m_server);
-			lock (host.m_server)
+			while (true)
 			{
-				foreach (object stage in new List<object>(System.Linq.Enumerable.Cast<object>(stages.Values)))
+				try
 				{
-					System.Collections.IDictionary list = (System.Collections.IDictionary)stage.GetType().GetField("m_monsters", flags).GetValue(stage);
-					foreach (object monster in list.Values)
+					Dictionary<ushort, int> monsters = new Dictionary<ushort, int>();
+					foreach (object stage in stages.Values)
 					{
-						monsters[(ushort)monster.GetType().GetField("m_guid", flags).GetValue(monster)] = (int)monster.GetType().GetField("m_hp", flags).GetValue(monster);
+						System.Collections.IDictionary list = (System.Collections.IDictionary)stage.GetType().GetField("m_monsters", flags).GetValue(stage);
+						foreach (object monster in list.Values)
+						{
+							monsters[(ushort)monster.GetType().GetField("m_guid", flags).GetValue(monster)] = (int)monster.GetType().GetField("m_hp", flags).GetValue(monster);
+						}
 					}
+					return monsters;
+				}
+				catch (InvalidOperationException)
+				{
 				}
 			}
-			return monsters;
 		}
 
 		/// <summary>The hit points the battle server keeps for the (one) hero logged on to it.</summary>
@@ -58,7 +65,7 @@ namespace Zenvavan.Tests
 		{
 			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
 			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
-			foreach (object player in new List<object>(System.Linq.Enumerable.Cast<object>(players.Values)))
+			foreach (object player in players.Values)
 			{
 				return ((Zenvavan.Common.Character.CStatInfo)player.GetType().GetField("m_stat", flags).GetValue(player)).m_curHP;
 			}
