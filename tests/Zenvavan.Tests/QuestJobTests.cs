@@ -13,13 +13,13 @@ namespace Zenvavan.Tests
 		internal const string NPC_QUEST = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/NpcQuest(Clone)/Detail/";
 		const string QUEST = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Quest(Clone)/Detail/";
 
-		/// <summary>Plays a new hero past the prologue that logged out facing Captain Hale (Town01 NPC at 0,0,9) and talks to him from the HUD.</summary>
+		/// <summary>Plays a new hero past the prologue that logged out facing Captain Hale (Town01 NPC at 0,0,9; beside the stage portal) and talks to him from the HUD.</summary>
 		internal static void TalkToTheCaptain(HostSession host, string name, Action<GameServer.Hero> record = null)
 		{
 			StartJobTests.CreateHero(host, name);
 			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
 			hero.m_bPrologueDone = true;
-			hero.m_info.m_vPos = new Vector3(0, 0, 7);
+			hero.m_info.m_vPos = new Vector3(1.8f, 0, 7.5f);
 			record?.Invoke(hero);
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
@@ -81,6 +81,22 @@ namespace Zenvavan.Tests
 				Assert.Equal(50, hero.m_info.m_money);
 				Assert.Contains(GOBLIN_TROUBLE, hero.m_completedQuests);
 				Assert.Empty(hero.m_quests);
+			}
+		}
+
+		const string GOAL = "UIWorld(Clone)/InGame/Ingame(Clone)/QuestGoals/QuestGoal(Clone)/";
+
+		[Fact]
+		public void TheHeldQuestShowsOnTheStageSelectAndOnTheStageHud()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StageJobTests.EnterTown(host, "Sami", hero => hero.m_quests.Add(new Zenvavan.Common.Quest.CQuest { m_questCode = GOBLIN_TROUBLE, m_questState = 1 }));
+				host.Type("drag Warrior 0 1 60");
+				host.WaitFor("SelectStage(Clone)/Quests/QuestContent(Clone)/Name = Goblin Trouble");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				string screen = host.WaitFor(GOAL + "Target1 = Goblin 0/5");
+				Assert.Contains(GOAL + "Type1 = Defeat", screen);
 			}
 		}
 	}
