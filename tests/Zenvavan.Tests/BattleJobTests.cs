@@ -47,5 +47,78 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain(MINI_SHOP, host.WaitFor("Battle/Set1/Attack/Label = Attack"));
 			}
 		}
+
+		/// <summary>The server's dice always land on the lowest face: every drop of a monster's table falls.</summary>
+		class LuckyDice : System.Random
+		{
+			public override int Next(int max) { return 0; }
+			public override int Next(int min, int max) { return min; }
+		}
+
+		/// <summary>
+		/// Into the first stage with a hero (its server record changed first), every drop falling, past the mini-shop; up to the
+		/// two goblins (Stage0101.txt: x -1.5 and 1.5, z 6) and the sword swung until both are dead.
+		/// </summary>
+		internal static void KillTheGoblins(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StageJobTests.EnterTown(host, name, record);
+			typeof(GameServer.Server).GetField("m_battleRandom", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(host.m_server, new LuckyDice());
+			host.Type("drag Warrior 0 1 60");
+			host.WaitFor("SelectStage(Clone)/Enter");
+			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+			StageJobTests.CloseMiniShop(host);
+			host.Type("drag Warrior 0 1 25");
+			Thread.Sleep(1500);
+			for (int i = 0; i < 15 && StageJobTests.Monsters(host).Count > 0; i++)
+			{
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+				Thread.Sleep(700);
+			}
+			Assert.Empty(StageJobTests.Monsters(host));
+		}
+
+		/// <summary>The drops the server keeps on the ground of the hero's stage.</summary>
+		static int DropsOnTheGround(HostSession host)
+		{
+			object stage = BattlePlayer(host, "m_stage");
+			lock (host.m_server)
+			{
+				return ((System.Collections.IDictionary)stage.GetType().GetField("m_drops").GetValue(stage)).Count;
+			}
+		}
+
+		const int GOBLIN_EAR = 381000001;
+
+		[Fact]
+		public void WalkingOntoTheGoblinsDropsPicksThemUpIntoTheBag()
+		{
+			using (HostSession host = new HostSession())
+			{
+				KillTheGoblins(host, "Lute");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Lute");
+				int gold = hero.m_info.m_money;
+				// on between the two goblins' drops
+				host.Type("drag Warrior 0 1 15");
+				QuestJobTests.Until(() => hero.m_items.Exists(i => i.m_code == GOBLIN_EAR), "a goblin ear in the bag");
+				Assert.True(hero.m_info.m_money > gold);
+			}
+		}
+
+		[Fact]
+		public void PremiumAutoLootPicksUpTheDropsWithoutAStep()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// premium 1 (Premium.txt: AutoLoot)
+				KillTheGoblins(host, "Omar", hero =>
+				{
+					hero.m_info.m_premiumCode = 392000001;
+					hero.m_info.m_premiumRemainTime = DateTime.Now.AddDays(30).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+				});
+				QuestJobTests.Until(() => DropsOnTheGround(host) == 0, "every drop picked up");
+				Assert.Contains(host.m_server.m_world.FindHero("Omar").m_items, i => i.m_code == GOBLIN_EAR);
+			}
+		}
 	}
 }
