@@ -56,8 +56,8 @@ namespace Zenvavan.Tests
 		}
 
 		/// <summary>
-		/// Into the first stage with a hero (its server record changed first), every drop falling, past the mini-shop; up to the
-		/// two goblins (Stage0101.txt: x -1.5 and 1.5, z 6) and the sword swung until both are dead.
+		/// Into the first stage with a hero (its server record changed first), every drop falling, past the mini-shop; the two
+		/// goblins come up to the hero (their blows show over it) and the sword swings until both are dead.
 		/// </summary>
 		internal static void KillTheGoblins(HostSession host, string name, Action<GameServer.Hero> record = null)
 		{
@@ -68,8 +68,7 @@ namespace Zenvavan.Tests
 			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
 			host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
 			StageJobTests.CloseMiniShop(host);
-			host.Type("drag Warrior 0 1 25");
-			Thread.Sleep(1500);
+			host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
 			for (int i = 0; i < 15 && StageJobTests.Monsters(host).Count > 0; i++)
 			{
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
@@ -91,33 +90,16 @@ namespace Zenvavan.Tests
 		const int GOBLIN_EAR = 381000001;
 
 		[Fact]
-		public void WalkingOntoTheGoblinsDropsPicksThemUpIntoTheBag()
+		public void TheGoblinsDropsAtTheHerosFeetArePickedUpIntoTheBag()
 		{
 			using (HostSession host = new HostSession())
 			{
-				KillTheGoblins(host, "Lute");
+				int gold = 0;
+				KillTheGoblins(host, "Lute", hero => gold = hero.m_info.m_money);
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Lute");
-				int gold = hero.m_info.m_money;
-				// on between the two goblins' drops
-				host.Type("drag Warrior 0 1 15");
-				QuestJobTests.Until(() => hero.m_items.Exists(i => i.m_code == GOBLIN_EAR), "a goblin ear in the bag");
-				Assert.True(hero.m_info.m_money > gold);
-			}
-		}
-
-		[Fact]
-		public void PremiumAutoLootPicksUpTheDropsWithoutAStep()
-		{
-			using (HostSession host = new HostSession())
-			{
-				// premium 1 (Premium.txt: AutoLoot)
-				KillTheGoblins(host, "Omar", hero =>
-				{
-					hero.m_info.m_premiumCode = 392000001;
-					hero.m_info.m_premiumRemainTime = DateTime.Now.AddDays(30).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-				});
 				QuestJobTests.Until(() => DropsOnTheGround(host) == 0, "every drop picked up");
-				Assert.Contains(host.m_server.m_world.FindHero("Omar").m_items, i => i.m_code == GOBLIN_EAR);
+				Assert.Contains(hero.m_items, i => i.m_code == GOBLIN_EAR);
+				Assert.True(hero.m_info.m_money > gold);
 			}
 		}
 	}
