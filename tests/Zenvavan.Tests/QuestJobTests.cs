@@ -87,16 +87,14 @@ namespace Zenvavan.Tests
 		const string GOAL = "UIWorld(Clone)/InGame/Ingame(Clone)/QuestGoals/QuestGoal(Clone)/";
 
 		[Fact]
-		public void TheHeldQuestShowsOnTheStageSelectAndOnTheStageHud()
+		public void KillingTheQuestsGoblinsInTheStageCountsOnTheHud()
 		{
 			using (HostSession host = new HostSession())
 			{
-				StageJobTests.EnterTown(host, "Sami", hero => hero.m_quests.Add(new Zenvavan.Common.Quest.CQuest { m_questCode = GOBLIN_TROUBLE, m_questState = 1 }));
-				host.Type("drag Warrior 0 1 60");
-				host.WaitFor("SelectStage(Clone)/Quests/QuestContent(Clone)/Name = Goblin Trouble");
-				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
-				string screen = host.WaitFor(GOAL + "Target1 = Goblin 0/5");
+				BattleJobTests.KillTheGoblins(host, "Sami", hero => hero.m_quests.Add(new Zenvavan.Common.Quest.CQuest { m_questCode = GOBLIN_TROUBLE, m_questState = 1 }));
+				string screen = host.WaitFor(GOAL + "Target1 = Goblin 2/5");
 				Assert.Contains(GOAL + "Type1 = Defeat", screen);
+				Assert.Equal(2, host.m_server.m_world.FindHero("Sami").m_quests[0].m_target1Count);
 			}
 		}
 	}
