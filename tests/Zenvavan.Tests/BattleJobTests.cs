@@ -102,5 +102,73 @@ namespace Zenvavan.Tests
 				Assert.True(hero.m_info.m_money > gold);
 			}
 		}
+
+		const string DIE = "UIWorld(Clone)/Popup/Popup(Clone)/Die(Clone)/";
+		const string OK = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK";
+
+		/// <summary>Into the first stage past the mini-shop with a hero (its server record changed first) that the battle server keeps at 1 HP: the goblins' first blow kills it and the revival popup shows.</summary>
+		static string Die(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StageJobTests.EnterTown(host, name, record);
+			host.Type("drag Warrior 0 1 60");
+			host.WaitFor("SelectStage(Clone)/Enter");
+			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+			StageJobTests.CloseMiniShop(host);
+			Zenvavan.Common.Character.CStatInfo stat = (Zenvavan.Common.Character.CStatInfo)BattlePlayer(host, "m_stat");
+			lock (host.m_server)
+			{
+				stat.m_curHP = 1;
+			}
+			return host.WaitFor(DIE + "Revive");
+		}
+
+		[Fact]
+		public void TheHeroDiesAndTheFreeRevivalBringsItBackAtHalfItsHP()
+		{
+			using (HostSession host = new HostSession())
+			{
+				string screen = Die(host, "Vera");
+				// the costs of the first death: a revival coin, or 5 diamonds for the revenge
+				Assert.Contains(DIE + "Coin/Need = 1", screen);
+				Assert.Contains(DIE + "Revenge/Need = 5", screen);
+				Assert.True((bool)BattlePlayer(host, "m_dead"));
+				host.Type("click " + DIE + "Revive");
+				int full = host.m_server.m_world.FindHero("Vera").ComputeStat().m_finalStat.m_hp;
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				Assert.Equal(full / 2, StageJobTests.HeroHP(host));
+				Assert.DoesNotContain(DIE, host.WaitFor("Battle/Set1/Attack/Label = Attack"));
+			}
+		}
+
+		[Fact]
+		public void TheRevengeRevivalSpendsTheHerosDiamondsForFullHP()
+		{
+			using (HostSession host = new HostSession())
+			{
+				Die(host, "Wren");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Wren");
+				int diamonds = hero.m_info.m_diamond;
+				host.Type("click " + DIE + "Revenge");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + OK);
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				Assert.Equal(diamonds - 5, hero.m_info.m_diamond);
+				Assert.Equal(hero.ComputeStat().m_finalStat.m_hp, StageJobTests.HeroHP(host));
+			}
+		}
+
+		[Fact]
+		public void GoingToTownFromTheRevivalPopupLeavesTheStage()
+		{
+			using (HostSession host = new HostSession())
+			{
+				Die(host, "Yuri");
+				host.Type("click " + DIE + "Town");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + OK);
+				host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+			}
+		}
 	}
 }
