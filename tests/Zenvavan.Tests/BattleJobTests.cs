@@ -170,5 +170,29 @@ namespace Zenvavan.Tests
 				host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
 			}
 		}
+
+		const int REVIVAL_COIN = 381000203;
+
+		[Fact]
+		public void TheCoinRevivalSpendsARevivalCoin()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// two revival coins in their place, the recovery tab's slot 1 (where the coin shop puts them)
+				Die(host, "Xia", hero =>
+				{
+					Zenvavan.Common.Item.CItem coins = host.m_server.GiveItem(hero, REVIVAL_COIN, 2);
+					coins.m_tab = (byte)Zenvavan.Common.INVEN_TAB.INVEN_RECOVER;
+					coins.m_slot = 1;
+				});
+				host.Type("click " + DIE + "Coin");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + OK);
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Xia");
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				Assert.Equal(1, hero.m_items.Find(i => i.m_code == REVIVAL_COIN).m_count);
+				Assert.Equal(hero.ComputeStat().m_finalStat.m_hp, StageJobTests.HeroHP(host));
+			}
+		}
 	}
 }
