@@ -33,24 +33,31 @@ namespace Zenvavan.Tests
 			}
 		}
 
-		/// <summary>The hit points of each monster of the server's stages (its battle record), by guid.</summary>
+		/// <summary>The hit points of each monster of the server's stages (its battle record), by guid; read again if the server's
+		/// thread changed them meanwhile.</summary>
 		internal static Dictionary<ushort, int> Monsters(HostSession host)
 		{
-			Dictionary<ushort, int> monsters = new Dictionary<ushort, int>();
 			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
 			System.Collections.IDictionary stages = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battleStages", flags).GetValue(host.m_server);
-			lock (host.m_server)
+			while (true)
 			{
-				foreach (object stage in new List<object>(System.Linq.Enumerable.Cast<object>(stages.Values)))
+				try
 				{
-					System.Collections.IDictionary list = (System.Collections.IDictionary)stage.GetType().GetField("m_monsters", flags).GetValue(stage);
-					foreach (object monster in list.Values)
+					Dictionary<ushort, int> monsters = new Dictionary<ushort, int>();
+					foreach (object stage in stages.Values)
 					{
-						monsters[(ushort)monster.GetType().GetField("m_guid", flags).GetValue(monster)] = (int)monster.GetType().GetField("m_hp", flags).GetValue(monster);
+						System.Collections.IDictionary list = (System.Collections.IDictionary)stage.GetType().GetField("m_monsters", flags).GetValue(stage);
+						foreach (object monster in list.Values)
+						{
+							monsters[(ushort)monster.GetType().GetField("m_guid", flags).GetValue(monster)] = (int)monster.GetType().GetField("m_hp", flags).GetValue(monster);
+						}
 					}
+					return monsters;
+				}
+				catch (InvalidOperationException)
+				{
 				}
 			}
-			return monsters;
 		}
 
 		/// <summary>The hit points the battle server keeps for the (one) hero logged on to it.</summary>
@@ -58,7 +65,7 @@ namespace Zenvavan.Tests
 		{
 			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
 			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
-			foreach (object player in new List<object>(System.Linq.Enumerable.Cast<object>(players.Values)))
+			foreach (object player in players.Values)
 			{
 				return ((Zenvavan.Common.Character.CStatInfo)player.GetType().GetField("m_stat", flags).GetValue(player)).m_curHP;
 			}
@@ -82,9 +89,9 @@ namespace Zenvavan.Tests
 			{
 				EnterTown(host, "Aria");
 				host.Type("drag Warrior 0 1 60");
-				string screen = host.WaitFor("SelectStage(Clone)/Enter");
-				Assert.Contains("SelectStage(Clone)/Stage1/Label = Goblin Woods", screen);
+				string screen = host.WaitFor("SelectStage(Clone)/Stage1/Label = Goblin Woods");
 				Assert.Contains("SelectStage(Clone)/StageName = Goblin Woods", screen);
+				Assert.Contains("button UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter", screen);
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
 				host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
 				// the server's map (data/Stage0101.txt) spawns its two goblins at the start
@@ -136,6 +143,33 @@ namespace Zenvavan.Tests
 				// the hero stands still: the goblins' graph (monster/goblin_ai.json) asks for a target, chases and strikes
 				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
 				Assert.InRange(HeroHP(host), 1, host.m_server.m_world.FindHero("Aria").ComputeStat().m_finalStat.m_hp - 1);
+			}
+		}
+
+		[Fact]
+		public void ClearingTheStageShowsTheResultAndGoingToTownReturnsToTheLobby()
+		{
+			using (HostSession host = new HostSession())
+			{
+				EnterStage(host, "Aria");
+				CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				for (int i = 0; i < 10 && Monsters(host).Count > 0; i++)
+				{
+					host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+					System.Threading.Thread.Sleep(700);
+				}
+				// the result screen's FSM holds what the server's StageClearResultNotify gave
+				string screen = host.WaitFor("StageClear(Clone)/Kill_Value = 2");
+				Assert.Contains("StageClear(Clone)/Die_Value = 0", screen);
+				Assert.Matches(@"StageClear\(Clone\)/Exp_Value = \d+XP", screen);
+				Assert.Matches(@"StageClear\(Clone\)/Total_Rank = \d", screen);
+				Assert.True(host.m_server.m_world.FindHero("Aria").m_stageClears.ContainsKey(403010101));
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/StageClear/StageClear(Clone)/GotoTown");
+				screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+				// at the stage row's return position (the town's start), not in the stage portal again
+				Assert.DoesNotContain("SelectStage(Clone)", screen);
+				Assert.DoesNotContain("StageClear(Clone)", screen);
 			}
 		}
 	}
