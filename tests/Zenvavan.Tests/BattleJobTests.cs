@@ -47,5 +47,152 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain(MINI_SHOP, host.WaitFor("Battle/Set1/Attack/Label = Attack"));
 			}
 		}
+
+		/// <summary>The server's dice always land on the lowest face: every drop of a monster's table falls.</summary>
+		class LuckyDice : System.Random
+		{
+			public override int Next(int max) { return 0; }
+			public override int Next(int min, int max) { return min; }
+		}
+
+		/// <summary>
+		/// Into the first stage with a hero (its server record changed first), every drop falling, past the mini-shop; the two
+		/// goblins come up to the hero (their blows show over it) and the sword swings until both are dead.
+		/// </summary>
+		internal static void KillTheGoblins(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StageJobTests.EnterTown(host, name, record);
+			typeof(GameServer.Server).GetField("m_battleRandom", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(host.m_server, new LuckyDice());
+			host.Type("drag Warrior 0 1 60");
+			host.WaitFor("SelectStage(Clone)/Enter");
+			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+			StageJobTests.CloseMiniShop(host);
+			host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+			for (int i = 0; i < 15 && StageJobTests.Monsters(host).Count > 0; i++)
+			{
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+				Thread.Sleep(700);
+			}
+			Assert.Empty(StageJobTests.Monsters(host));
+		}
+
+		/// <summary>The drops the server keeps on the ground of the hero's stage.</summary>
+		static int DropsOnTheGround(HostSession host)
+		{
+			object stage = BattlePlayer(host, "m_stage");
+			lock (host.m_server)
+			{
+				return ((System.Collections.IDictionary)stage.GetType().GetField("m_drops").GetValue(stage)).Count;
+			}
+		}
+
+		const int GOBLIN_EAR = 381000001;
+
+		[Fact]
+		public void TheGoblinsDropsAtTheHerosFeetArePickedUpIntoTheBag()
+		{
+			using (HostSession host = new HostSession())
+			{
+				int gold = 0;
+				KillTheGoblins(host, "Lute", hero => gold = hero.m_info.m_money);
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Lute");
+				QuestJobTests.Until(() => DropsOnTheGround(host) == 0, "every drop picked up");
+				Assert.Contains(hero.m_items, i => i.m_code == GOBLIN_EAR);
+				Assert.True(hero.m_info.m_money > gold);
+			}
+		}
+
+		const string DIE = "UIWorld(Clone)/Popup/Popup(Clone)/Die(Clone)/";
+		const string OK = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK";
+
+		/// <summary>Into the first stage past the mini-shop with a hero (its server record changed first) that the battle server keeps at 1 HP: the goblins' first blow kills it and the revival popup shows.</summary>
+		static string Die(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StageJobTests.EnterTown(host, name, record);
+			host.Type("drag Warrior 0 1 60");
+			host.WaitFor("SelectStage(Clone)/Enter");
+			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+			StageJobTests.CloseMiniShop(host);
+			Zenvavan.Common.Character.CStatInfo stat = (Zenvavan.Common.Character.CStatInfo)BattlePlayer(host, "m_stat");
+			lock (host.m_server)
+			{
+				stat.m_curHP = 1;
+			}
+			return host.WaitFor(DIE + "Revive");
+		}
+
+		[Fact]
+		public void TheHeroDiesAndTheFreeRevivalBringsItBackAtHalfItsHP()
+		{
+			using (HostSession host = new HostSession())
+			{
+				string screen = Die(host, "Vera");
+				// the costs of the first death: a revival coin, or 5 diamonds for the revenge
+				Assert.Contains(DIE + "Coin/Need = 1", screen);
+				Assert.Contains(DIE + "Revenge/Need = 5", screen);
+				Assert.True((bool)BattlePlayer(host, "m_dead"));
+				host.Type("click " + DIE + "Revive");
+				int full = host.m_server.m_world.FindHero("Vera").ComputeStat().m_finalStat.m_hp;
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				Assert.Equal(full / 2, StageJobTests.HeroHP(host));
+				Assert.DoesNotContain(DIE, host.WaitFor("Battle/Set1/Attack/Label = Attack"));
+			}
+		}
+
+		[Fact]
+		public void TheRevengeRevivalSpendsTheHerosDiamondsForFullHP()
+		{
+			using (HostSession host = new HostSession())
+			{
+				Die(host, "Wren");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Wren");
+				int diamonds = hero.m_info.m_diamond;
+				host.Type("click " + DIE + "Revenge");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + OK);
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				Assert.Equal(diamonds - 5, hero.m_info.m_diamond);
+				Assert.Equal(hero.ComputeStat().m_finalStat.m_hp, StageJobTests.HeroHP(host));
+			}
+		}
+
+		[Fact]
+		public void GoingToTownFromTheRevivalPopupLeavesTheStage()
+		{
+			using (HostSession host = new HostSession())
+			{
+				Die(host, "Yuri");
+				host.Type("click " + DIE + "Town");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + OK);
+				host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+			}
+		}
+
+		const int REVIVAL_COIN = 381000203;
+
+		[Fact]
+		public void TheCoinRevivalSpendsARevivalCoin()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// two revival coins in their place, the recovery tab's slot 1 (where the coin shop puts them)
+				Die(host, "Xia", hero =>
+				{
+					Zenvavan.Common.Item.CItem coins = host.m_server.GiveItem(hero, REVIVAL_COIN, 2);
+					coins.m_tab = (byte)Zenvavan.Common.INVEN_TAB.INVEN_RECOVER;
+					coins.m_slot = 1;
+				});
+				host.Type("click " + DIE + "Coin");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + OK);
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Xia");
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				Assert.Equal(1, hero.m_items.Find(i => i.m_code == REVIVAL_COIN).m_count);
+				Assert.Equal(hero.ComputeStat().m_finalStat.m_hp, StageJobTests.HeroHP(host));
+			}
+		}
 	}
 }
