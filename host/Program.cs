@@ -4,9 +4,8 @@
 //   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it
 //   type <object path> <text>    typing into the UIInput on that object
 //   drag <object path> <x> <y> <frames>   a finger on that object's joystick, held at (x, y) (-1..1) for that many frames
-//   show                         prints each active label's text (and floating HUD texts) and each active button, by object path, and what OnGUI draws
 //   key <KeyCode>                a key pressed for one frame (Menu: the device's menu key)
-//   show                         prints each active label's text (and floating HUD texts, FSM text and number variables) and each active button, by object path
+//   show                         prints each active label's text (and floating HUD texts, FSM text and number variables) and each active button, by object path, and what OnGUI draws
 using System;
 using System.Collections.Concurrent;
 using System.IO;

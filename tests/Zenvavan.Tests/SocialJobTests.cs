@@ -245,12 +245,12 @@ namespace Zenvavan.Tests
 				ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
 				ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
 				ana.Type("click " + POPUP + "UserInfo(Clone)/Pvp");
-				ana.WaitFor("= Coming soon.");
+				ana.WaitFor("Coming soon.");
 				// the message goes after its time; the HUD's PvP button shows it again
-				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains("= Coming soon.") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains("Coming soon.") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
 				ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
 				ana.Type("click " + HUD + "Pvp");
-				Assert.DoesNotContain("PvpRanking(Clone)", ana.WaitFor("= Coming soon."));
+				Assert.DoesNotContain("PvpRanking(Clone)", ana.WaitFor("Coming soon."));
 				Assert.DoesNotContain("PvpWaiting(Clone)", ana.Printed);
 			}
 		}
