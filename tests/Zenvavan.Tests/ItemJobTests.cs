@@ -24,7 +24,7 @@ namespace Zenvavan.Tests
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 		}
 
-		const int SMALL_POTION = 381000001, IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, BRONZE_SWORD = 300110130;
+		const int SMALL_POTION = 381000001, IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, BRONZE_SWORD = 300110130, RED_GEM = 330000110;
 
 		/// <summary>The server's dice for enchants, fixed to one roll (0..1).</summary>
 		class FixedRandom : System.Random
@@ -242,6 +242,56 @@ namespace Zenvavan.Tests
 				Assert.Equal(BRONZE_SWORD, hero.FindItem(1, 0).m_code);
 				Assert.Null(hero.FindItem(1, 1));
 				Assert.Equal(3, hero.m_items.Find(i => i.m_code == LEATHER_SCRAP).m_count);
+			}
+		}
+	
+		[Fact]
+		public void ASocketIsMadeAndAGemSetTakenOutAndBroken()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = PlayHero(host, "Jory", BRONZE_SWORD, RED_GEM, RED_GEM);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				host.WaitFor(BAG + "/Level = LvL.1");
+				host.Type("click " + BAG);
+				host.WaitFor(COMPARE + "Select/Name = Bronze Sword");
+				// a socket for 30 diamonds
+				host.Type("click " + COMPARE + "Select/Gem/None/MakeSocket");
+				host.WaitFor(MESSAGE + "Info/Cash/Value = 30");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				host.WaitFor(COMPARE + "Select/GemName = Empty socket");
+				Assert.Equal(1, hero.FindItem(1, 0).m_socketexist);
+				// the gem chosen from the gem tab goes in
+				const string GEMS = POPUP + "GemIn(Clone)/Storage/Storage(Clone)/Bag/Bag(Clone)/Table/Item(Clone)";
+				host.Type("click " + COMPARE + "Select/Gem/Empty/GemIn");
+				host.WaitFor(GEMS + "/Count = 2");
+				ClickUntil(host, GEMS, MESSAGE + "Buttons/OkCancel/OK");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				// the item popup shows the gem that was touched: the sword's own shows it set
+				host.Type("click " + COMPARE + "Close");
+				ClickUntil(host, BAG, COMPARE + "Select/Gem/Have/TakeOut");
+				Assert.Equal(RED_GEM, hero.FindItem(1, 0).m_socketcode);
+				Assert.Equal(1, hero.FindItem(3, 0).m_count);
+				// taken out, it is back in the gem tab
+				host.Type("click " + COMPARE + "Select/Gem/Have/TakeOut");
+				host.WaitFor(MESSAGE + "Info/Cash/Value = 0");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				host.WaitFor(COMPARE + "Select/Gem/Empty/GemIn");
+				Assert.Equal(0, hero.FindItem(1, 0).m_socketcode);
+				Assert.Equal(2, hero.FindItem(3, 0).m_count);
+				// set again and broken for 10 gold
+				host.Type("click " + COMPARE + "Select/Gem/Empty/GemIn");
+				host.WaitFor(GEMS + "/Count = 2");
+				ClickUntil(host, GEMS, MESSAGE + "Buttons/OkCancel/OK");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				host.Type("click " + COMPARE + "Close");
+				ClickUntil(host, BAG, COMPARE + "Select/Gem/Have/Delete");
+				host.Type("click " + COMPARE + "Select/Gem/Have/Delete");
+				host.WaitFor(MESSAGE + "Info/Gold/Value = 10");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				host.WaitFor(INVENTORY + "Gold = 90");
+				Assert.Equal(0, hero.FindItem(1, 0).m_socketcode);
+				Assert.Equal(1, hero.FindItem(3, 0).m_count);
 			}
 		}
 	}

@@ -44,6 +44,11 @@ namespace Zenvavan.Game.UI
             set
             {
                 SelectEvent = value;
+
+                if (null != m_cBag)
+                {
+                    m_cBag.pItemSelectEvent = SelectEvent;
+                }
             }
         }
 
@@ -254,8 +259,8 @@ namespace Zenvavan.Game.UI
                 m_cBagInstanser.excute();
                 m_cBagInstanser.gameObject.SetActive(false);
                 m_cBag = m_cBagInstanser.getComponent<UIBag>();
-                // Copies the handler held at this moment; a pItemSelectEvent set after Awake does
-                // not reach the bag.
+                // Copies the handler held at this moment; a pItemSelectEvent set later is handed on
+                // by its setter.
                 m_cBag.pItemSelectEvent = SelectEvent;                
                 pItemComparePopupKind = ITEM_COMPARE_POPUP_KIND.ITEM_COMPARE_POPUP_STORAGE;
             }

@@ -2,6 +2,7 @@ using UnityEngine;
 using Zenvavan.Framework;
 using Zenvavan.Core;
 using Zenvavan.Common;
+using Zenvavan.Framework.Network.DataClass;
 
 namespace Zenvavan.Game.UI
 {
@@ -19,6 +20,13 @@ namespace Zenvavan.Game.UI
 
         void onSelectGem(INVEN_TAB i_tab, int i_slot)
         {
+            // An empty slot reports tab -1; only a gem of the gem tab can be set.
+            if (INVEN_TAB.INVEN_GEM != i_tab)
+            {
+                return;
+            }
+
+            BaseSingleton<GemInfo>.instance.confirmGemIn(i_tab, i_slot);
         }
         
         private void Awake()

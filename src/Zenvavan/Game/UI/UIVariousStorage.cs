@@ -20,10 +20,10 @@ namespace Zenvavan.Game.UI
 
         private event UIInvenItem.SelectDelegate SelectEvent;
         /// <summary>
-        /// Only the handler set before Awake reaches the storage, because Awake copies it once and
-        /// later assignments are not passed on.
+        /// A handler set before Awake is handed to the storage by Awake, one set later by this
+        /// setter.
         /// </summary>
-        public  UIInvenItem.SelectDelegate pItemSelectEvent { set { SelectEvent = value; } }
+        public  UIInvenItem.SelectDelegate pItemSelectEvent { set { SelectEvent = value; if( null != m_uiStorage ) m_uiStorage.pItemSelectEvent = SelectEvent; } }
 
         private Storage m_uiStorage = null;
 
