@@ -294,5 +294,23 @@ namespace Zenvavan.Tests
 				Assert.Equal(1, hero.FindItem(3, 0).m_count);
 			}
 		}
+	
+		[Fact]
+		public void TheMenuTabsSwitchBetweenTheBagAndTheSkills()
+		{
+			using (HostSession host = new HostSession())
+			{
+				PlayHero(host, "Kael");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				host.WaitFor(INVENTORY + "Gold = 100");
+				const string MENU = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/";
+				host.Type("click " + MENU + "Tabs/Skill");
+				string screen = host.WaitFor(MENU + "SkillMenu(Clone)/SP = ");
+				Assert.DoesNotContain(INVENTORY, screen);
+				host.Type("click " + MENU + "Tabs/Inventory");
+				screen = host.WaitFor(INVENTORY + "Gold = 100");
+				Assert.DoesNotContain(MENU + "SkillMenu(Clone)", screen);
+			}
+		}
 	}
 }
