@@ -158,6 +158,39 @@ namespace Zenvavan.Game.UI
             ItemReinforceInfo.instance.sendItemEnchantCostReq((INVEN_TAB)m_data.pTab, m_data.pSlot);
         }
 
+        /// <summary>
+        /// ITEM_COMPARE_POPUP_STORAGE: moves the item between its bag tab and the matching
+        /// warehouse tab, into the first free slot there.
+        /// </summary>
+        public void onMove()
+        {
+            if (null == m_data)
+                return;
+
+            int toTab = -1;
+            switch ((INVEN_TAB)m_data.pTab)
+            {
+                case INVEN_TAB.INVEN_EQUIP:             toTab = (int)INVEN_TAB.INVEN_WAREHOUSE_EQUIP;   break;
+                case INVEN_TAB.INVEN_GEM:               toTab = (int)INVEN_TAB.INVEN_WAREHOUSE_GEM;     break;
+                case INVEN_TAB.INVEN_NORMAL:            toTab = (int)INVEN_TAB.INVEN_WAREHOUSE_NORMAL;  break;
+                case INVEN_TAB.INVEN_WAREHOUSE_EQUIP:   toTab = (int)INVEN_TAB.INVEN_EQUIP;             break;
+                case INVEN_TAB.INVEN_WAREHOUSE_GEM:     toTab = (int)INVEN_TAB.INVEN_GEM;               break;
+                case INVEN_TAB.INVEN_WAREHOUSE_NORMAL:  toTab = (int)INVEN_TAB.INVEN_NORMAL;            break;
+            }
+            if (-1 == toTab)
+                return;
+
+            int emptySlot = NetworkManager.instance.pItemInfoMng.findEmptySlot(toTab);
+            if (-1 == emptySlot)
+            {
+                PopupMessage.messageInvenFull();
+                return;
+            }
+
+            NetworkManager.instance.DoItemMove(m_data.pTab, m_data.pSlot, toTab, emptySlot);
+            onClose();
+        }
+
         public void onClose()
         {
             if (BaseMonoSingleton<UIWorld>.IsInstance())
