@@ -158,6 +158,16 @@ namespace Zenvavan.Game.UI
             ItemReinforceInfo.instance.sendItemEnchantCostReq((INVEN_TAB)m_data.pTab, m_data.pSlot);
         }
 
+        /// <summary>ITEM_COMPARE_POPUP_MATERIAL_LVUP: raises the item to its table's next level item.</summary>
+        public void onLevelup()
+        {
+            if (null == m_data)
+                return;
+
+            BaseSingleton<ItemCraftInfo>.instance.sendItemLevelupReq(m_data);
+            onClose();
+        }
+
         /// <summary>
         /// ITEM_COMPARE_POPUP_STORAGE: moves the item between its bag tab and the matching
         /// warehouse tab, into the first free slot there.
