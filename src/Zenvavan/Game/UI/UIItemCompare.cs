@@ -158,6 +158,26 @@ namespace Zenvavan.Game.UI
             ItemReinforceInfo.instance.sendItemEnchantCostReq((INVEN_TAB)m_data.pTab, m_data.pSlot);
         }
 
+        /// <summary>ITEM_COMPARE_POPUP_PRODUCTION: makes the item of the touched recipe.</summary>
+        public void onCraft()
+        {
+            if (null == m_data)
+                return;
+
+            BaseSingleton<ItemCraftInfo>.instance.sendItemCraftReq(m_data.pTableID);
+            onClose();
+        }
+
+        /// <summary>ITEM_COMPARE_POPUP_NOWCOMPLETION: asks the diamonds to finish the item being made now.</summary>
+        public void onNowComplete()
+        {
+            if (null == m_data)
+                return;
+
+            BaseSingleton<ItemCraftInfo>.instance.sendNowCompleteCost(m_data.pSlot);
+            onClose();
+        }
+
         /// <summary>ITEM_COMPARE_POPUP_MATERIAL_LVUP: raises the item to its table's next level item.</summary>
         public void onLevelup()
         {
