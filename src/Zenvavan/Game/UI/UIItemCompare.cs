@@ -158,6 +158,69 @@ namespace Zenvavan.Game.UI
             ItemReinforceInfo.instance.sendItemEnchantCostReq((INVEN_TAB)m_data.pTab, m_data.pSlot);
         }
 
+        /// <summary>ITEM_COMPARE_POPUP_PRODUCTION: makes the item of the touched recipe.</summary>
+        public void onCraft()
+        {
+            if (null == m_data)
+                return;
+
+            BaseSingleton<ItemCraftInfo>.instance.sendItemCraftReq(m_data.pTableID);
+            onClose();
+        }
+
+        /// <summary>ITEM_COMPARE_POPUP_NOWCOMPLETION: asks the diamonds to finish the item being made now.</summary>
+        public void onNowComplete()
+        {
+            if (null == m_data)
+                return;
+
+            BaseSingleton<ItemCraftInfo>.instance.sendNowCompleteCost(m_data.pSlot);
+            onClose();
+        }
+
+        /// <summary>ITEM_COMPARE_POPUP_MATERIAL_LVUP: raises the item to its table's next level item.</summary>
+        public void onLevelup()
+        {
+            if (null == m_data)
+                return;
+
+            BaseSingleton<ItemCraftInfo>.instance.sendItemLevelupReq(m_data);
+            onClose();
+        }
+
+        /// <summary>
+        /// ITEM_COMPARE_POPUP_STORAGE: moves the item between its bag tab and the matching
+        /// warehouse tab, into the first free slot there.
+        /// </summary>
+        public void onMove()
+        {
+            if (null == m_data)
+                return;
+
+            int toTab = -1;
+            switch ((INVEN_TAB)m_data.pTab)
+            {
+                case INVEN_TAB.INVEN_EQUIP:             toTab = (int)INVEN_TAB.INVEN_WAREHOUSE_EQUIP;   break;
+                case INVEN_TAB.INVEN_GEM:               toTab = (int)INVEN_TAB.INVEN_WAREHOUSE_GEM;     break;
+                case INVEN_TAB.INVEN_NORMAL:            toTab = (int)INVEN_TAB.INVEN_WAREHOUSE_NORMAL;  break;
+                case INVEN_TAB.INVEN_WAREHOUSE_EQUIP:   toTab = (int)INVEN_TAB.INVEN_EQUIP;             break;
+                case INVEN_TAB.INVEN_WAREHOUSE_GEM:     toTab = (int)INVEN_TAB.INVEN_GEM;               break;
+                case INVEN_TAB.INVEN_WAREHOUSE_NORMAL:  toTab = (int)INVEN_TAB.INVEN_NORMAL;            break;
+            }
+            if (-1 == toTab)
+                return;
+
+            int emptySlot = NetworkManager.instance.pItemInfoMng.findEmptySlot(toTab);
+            if (-1 == emptySlot)
+            {
+                PopupMessage.messageInvenFull();
+                return;
+            }
+
+            NetworkManager.instance.DoItemMove(m_data.pTab, m_data.pSlot, toTab, emptySlot);
+            onClose();
+        }
+
         public void onClose()
         {
             if (BaseMonoSingleton<UIWorld>.IsInstance())
