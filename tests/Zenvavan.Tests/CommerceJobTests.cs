@@ -226,6 +226,72 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		/// <summary>
+		/// A copy of data/ whose login bonus runs the fortnight the client shows (days 8 to 14 after the shipped 7; the lobby gives
+		/// none with fewer), for the host and, for the session's length, for the server's tables.
+		/// </summary>
+		static string FortnightOfLoginBonus()
+		{
+			string data = Path.Combine(Path.GetTempPath(), "zenvavan-data-" + Guid.NewGuid().ToString("N"));
+			foreach (string file in Directory.GetFiles(Path.Combine(HostSession.Root, "data"), "*", SearchOption.AllDirectories))
+			{
+				string copy = Path.Combine(data, Path.GetRelativePath(Path.Combine(HostSession.Root, "data"), file));
+				Directory.CreateDirectory(Path.GetDirectoryName(copy));
+				File.Copy(file, copy);
+			}
+			for (int day = 8; day <= 14; ++day)
+			{
+				File.AppendAllText(Path.Combine(data, "tables", "LoginBonus.txt"), (397000000 + day) + "\tday " + day + "\t" + day + "\t1\t1\t" + day * 100 + "\t0\t0\t0\t0\r\n");
+			}
+			ServerLoginBonus(data);
+			return data;
+		}
+
+		/// <summary>The server's login bonus table read again from the data folder (null: the repository's).</summary>
+		static void ServerLoginBonus(string data)
+		{
+			System.Collections.IDictionary tables = (System.Collections.IDictionary)typeof(GameServer.Tables).GetField("s_tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			GameServer.Tables.Codes<Zenvavan.External.CLoginBonusTableRow>();
+			tables.Remove(typeof(Zenvavan.External.CLoginBonusTableRow));
+			GameServer.Tables.Load(data);
+		}
+
+		[Fact]
+		public void EnteringTownOnTheThirdDayInARowShowsThatDaysLoginBonus()
+		{
+			string data = FortnightOfLoginBonus();
+			try
+			{
+				using (HostSession host = new HostSession(data))
+				{
+					const string ATTENDANCE = POPUP + "Attendance(Clone)/";
+					// the hero came yesterday, its second day in a row
+					GameServer.Hero hero = PlayHero(host, "Tess", h =>
+					{
+						h.m_trade.m_attendanceDate = DateTime.Today.AddDays(-1);
+						h.m_trade.m_continueDay = 2;
+					});
+					string screen = host.WaitFor(ATTENDANCE + "Day3/ItemName = Small Health Potion");
+					Assert.Contains(ATTENDANCE + "Day3/Count = 3", screen);
+					Assert.Contains(ATTENDANCE + "Day2/Received/Label = Received", screen);
+					Assert.DoesNotContain(ATTENDANCE + "Day3/Received", screen);
+					Assert.DoesNotContain(ATTENDANCE + "Day3/Ahead", screen);
+					Assert.Contains(ATTENDANCE + "Day4/Ahead/Label = Ahead", screen);
+					Assert.Contains(ATTENDANCE + "Day7/Count = 20", screen);
+					// the lobby gave it: three potions into the bag
+					Assert.Equal(3, hero.m_trade.m_continueDay);
+					Assert.Contains(hero.m_items, i => i.m_code == 381000001 && i.m_count == 3);
+					host.Type("click " + ATTENDANCE + "Close");
+					Until(() => !host.WaitFor(HUD + "Hero/Name = Tess").Contains("Attendance(Clone)"));
+				}
+			}
+			finally
+			{
+				ServerLoginBonus(null);
+				Directory.Delete(data, true);
+			}
+		}
+
 		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
