@@ -293,6 +293,45 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void ACouponCodeFromTheShopGoesToTheLobbyWhichGivesItsReward()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string COUPON = POPUP + "EventInput(Clone)/";
+				GameServer.Hero hero = PlayHero(host, "Ugo", h => h.m_info.m_money = 0);
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Coupon");
+				host.Type("click " + SHOP + "Coupon");
+				host.WaitFor(COUPON + "Message = Enter your coupon code.");
+				host.Type("type " + COUPON + "Input welcome");
+				host.Type("click " + COUPON + "OK");
+				// the lobby's coupon WELCOME: 1000 gold, and the box closes
+				Until(() => hero.m_info.m_money == 1000);
+				Until(() => !host.WaitFor(SHOP + "Coupon").Contains("EventInput(Clone)"));
+			}
+		}
+
+		[Fact]
+		public void AnUnknownCouponCodeIsRefused()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string COUPON = POPUP + "EventInput(Clone)/";
+				GameServer.Hero hero = PlayHero(host, "Vera", h => h.m_info.m_money = 0);
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Coupon");
+				host.Type("click " + SHOP + "Coupon");
+				host.WaitFor(COUPON + "Message = Enter your coupon code.");
+				host.Type("type " + COUPON + "Input NOSUCHCODE");
+				host.Type("click " + COUPON + "OK");
+				// ERROR_NOT_EXIST_COUPON; the box stays for another code
+				string screen = host.WaitFor("ErrorMessage(Clone)/Box/Text = Not exist coupon.");
+				Assert.Contains(COUPON + "Input/Label = NOSUCHCODE", screen);
+				Assert.Equal(0, hero.m_info.m_money);
+			}
+		}
+
+		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
 			using (HostSession host = new HostSession())
