@@ -332,6 +332,26 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void WhileAGameEventRunsTheHudOpensTheEventBannersFromTheCdnAndTheRecommendRewards()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string BANNER = POPUP + "EventBanner(Clone)/Banner1/";
+				host.m_server.m_world.m_events.Add(new Zenvavan.Common.Event.CEventBonus { m_uniqueIndex = 1, m_eventType = 1, m_percent = 10 });
+				PlayHero(host, "Wynn");
+				host.WaitFor("button " + HUD + "Event");
+				host.Type("click " + HUD + "Event");
+				// the banner of the event XML (its image loaded from the CDN) with its link, and the recommend rewards by count
+				string screen = host.WaitFor(BANNER + "Link/URL = http://cdn.example/Event/Harvest.html");
+				Assert.Contains(POPUP + "EventRewardList(Clone)/Rewards/Reward3/Diamonds = 30", screen);
+				Assert.Contains(POPUP + "EventRewardList(Clone)/Recommended = Friends recommended: 0", host.WaitFor(POPUP + "EventRewardList(Clone)/Recommended = "));
+				// "not today" is kept for the banner
+				host.Type("click " + BANNER + "OneDay");
+				host.WaitFor(BANNER + "OneDay/Check/Label = Hidden today");
+			}
+		}
+
+		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
 			using (HostSession host = new HostSession())
