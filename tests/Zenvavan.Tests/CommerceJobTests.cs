@@ -352,6 +352,25 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void ABoosterSlotIsBoughtForItsDiamonds()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// a new account holds 100 diamonds; a hero starts with one booster slot
+				GameServer.Hero hero = PlayHero(host, "Xan");
+				host.Type("click " + HUD + "RandomBoxShop");
+				string screen = host.WaitFor(SHOP + "Boosters/Slot2/State/Buy/Label = Buy slot");
+				Assert.Contains(SHOP + "Boosters/Slot1/State/Empty/Label = Empty", screen);
+				host.Type("click " + SHOP + "Boosters/Slot2");
+				host.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.WaitFor(SHOP + "Boosters/Slot2/State/Empty/Label = Empty");
+				Assert.Equal(2, hero.m_trade.m_iBoostSlots);
+				Assert.Equal(40, hero.m_info.m_diamond);
+			}
+		}
+
+		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
 			using (HostSession host = new HostSession())
