@@ -117,6 +117,8 @@ namespace GameServer
 		/// <summary>Decides enchant results, random chest draws and decomposition; a test may put a seeded Random here.</summary>
 		public Random m_tradeRandom = new Random();
 		public readonly Dictionary<long, TradeOrder> m_tradeOrders = new Dictionary<long, TradeOrder>();
+		/// <summary>The extra diamonds (percent of the good's amount) offered on a hero's first real-money purchase; none by default.</summary>
+		public byte m_firstBuyExtraPercent;
 		long m_lTradeBuySeq;
 
 		public long NextBuySeq()
@@ -551,6 +553,7 @@ namespace GameServer
 			bonus.m_diaType = 1;
 			bonus.m_goldType = 1;
 			bonus.m_isFirst = (byte)(trade.m_iInAppCount == 0 ? 1 : 0);
+			bonus.m_firstBuyExtraPercent = m_world.m_firstBuyExtraPercent;
 			m_lobbyProxy.InAppInfoNotify(remote, RmiContext.ReliableSend, bonus);
 			// Nothing in the client asks for the main shop's goods: they come with the log-on, one list per category.
 			foreach (MENU_CATEGORY category in new[] { MENU_CATEGORY.CATEGORY_RANDOM_CHEST, MENU_CATEGORY.CATEGORY_AVATAR, MENU_CATEGORY.CATEGORY_PREMIUM,
@@ -2358,8 +2361,9 @@ namespace GameServer
 				}
 				CShopTableRow row = TradeRules.Shop(order.m_iShopIndex);
 				order.m_bDone = true;
+				int first = hero.m_trade.m_iInAppCount == 0 ? row.getAmount() * m_world.m_firstBuyExtraPercent / 100 : 0;
 				hero.m_trade.m_iInAppCount++;
-				TradeAddMoney(remote, hero, 0, row.getAmount() + row.getBonus());
+				TradeAddMoney(remote, hero, 0, row.getAmount() + row.getBonus() + first);
 				m_lobbyProxy.InAppPurchaseResultAck(remote, RmiContext.ReliableSend, buySeq, hero.m_info.m_diamond);
 			});
 		}

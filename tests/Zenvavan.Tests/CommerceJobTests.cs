@@ -416,7 +416,7 @@ namespace Zenvavan.Tests
 	public class InAppPurchasePaidTests
 	{
 		[Fact]
-		public void DiamondsForRealMoneyAreGrantedForAPaidReceipt()
+		public void DiamondsForRealMoneyAreGrantedForAPaidReceiptWithTheFirstPurchaseBonus()
 		{
 			using (InProcessClient client = new InProcessClient())
 			{
@@ -439,6 +439,7 @@ namespace Zenvavan.Tests
 				client.Type("type EntryScene/Customize/Name Pax");
 				client.Type("click EntryScene/Customize/Create");
 				client.WaitFor("EntryScene/Select/Slot1/Name = Pax");
+				client.m_server.m_world.m_firstBuyExtraPercent = 50;
 				GameServer.Hero hero = client.m_server.m_world.FindHero("Pax");
 				hero.m_bPrologueDone = true;
 				client.Type("click EntryScene/Select/Slot1");
@@ -447,12 +448,15 @@ namespace Zenvavan.Tests
 				client.Type("click " + HUD + "RandomBoxShop");
 				client.WaitFor("button UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
 				client.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
-				client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100");
+				// the first purchase's bonus the lobby offers
+				Assert.Contains(CHARGE + "FirstBuy = First purchase bonus: +50% diamonds", client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100"));
+				client.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				Assert.Contains("ChargeBuy(Clone)/Info/FirstBuy/Bonus = 50", client.WaitFor("ChargeBuy(Clone)/Info/FirstBuy/Diamonds = 100"));
 				// the player pays in the store
 				C2SModule.Inapp.TestSetPaid(true);
-				client.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
-				// the receipt went to the lobby with the order number; it granted the good's 100 diamonds and closed the order
-				CommerceJobTests.Until(() => hero.m_info.m_diamond == 200);
+				client.Type("click UIWorld(Clone)/Popup/Popup(Clone)/ChargeBuy(Clone)/OK");
+				// the receipt went to the lobby with the order number; it granted the good's 100 diamonds and the first purchase's 50, and closed the order
+				CommerceJobTests.Until(() => hero.m_info.m_diamond == 250);
 				Assert.Contains(client.m_server.m_world.m_tradeOrders.Values, o => o.m_hero == hero && o.m_bDone);
 				Assert.DoesNotContain(CHARGE + "Wait", client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100"));
 			}
