@@ -345,6 +345,11 @@ namespace Zenvavan.Tests
 				string screen = host.WaitFor(BANNER + "Link/URL = http://cdn.example/Event/Harvest.html");
 				Assert.Contains(POPUP + "EventRewardList(Clone)/Rewards/Reward3/Diamonds = 30", screen);
 				Assert.Contains(POPUP + "EventRewardList(Clone)/Recommended = Friends recommended: 0", host.WaitFor(POPUP + "EventRewardList(Clone)/Recommended = "));
+				// the running event, its description on a touch
+				Assert.DoesNotContain("GameEvents/Event1/Desc", screen);
+				Assert.Contains(POPUP + "EventBanner(Clone)/GameEvents/Event1/Value = 10%", screen);
+				host.Type("click " + POPUP + "EventBanner(Clone)/GameEvents/Event1");
+				host.WaitFor(POPUP + "EventBanner(Clone)/GameEvents/Event1/Desc/Text = ");
 				// "not today" is kept for the banner
 				host.Type("click " + BANNER + "OneDay");
 				host.WaitFor(BANNER + "OneDay/Check/Label = Hidden today");
