@@ -520,6 +520,8 @@ namespace Zenvavan.Tests
 		/// <summary>The host's Main, its frame loop: the typed lines, a frame, then the touches of that frame let go and clicked.</summary>
 		void Loop(string data, string persistent, string http)
 		{
+			TextWriter log = Headless.log;
+			string dataPath = Headless.dataPath, persistentPath = Headless.persistentDataPath, httpRoot = Headless.httpRoot;
 			Headless.log = TextWriter.Null;
 			Headless.dataPath = data;
 			s_tables.GetMethod("Make").Invoke(null, new object[] { data });
@@ -547,6 +549,10 @@ namespace Zenvavan.Tests
 			{
 				UnityEngine.Object.DestroyImmediate(root);
 			}
+			Headless.log = log;
+			Headless.dataPath = dataPath;
+			Headless.persistentDataPath = persistentPath;
+			Headless.httpRoot = httpRoot;
 		}
 
 		public void Type(string line)
