@@ -226,6 +226,155 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		/// <summary>
+		/// A copy of data/ whose login bonus runs the fortnight the client shows (days 8 to 14 after the shipped 7; the lobby gives
+		/// none with fewer), for the host and, for the session's length, for the server's tables.
+		/// </summary>
+		static string FortnightOfLoginBonus()
+		{
+			string data = Path.Combine(Path.GetTempPath(), "zenvavan-data-" + Guid.NewGuid().ToString("N"));
+			foreach (string file in Directory.GetFiles(Path.Combine(HostSession.Root, "data"), "*", SearchOption.AllDirectories))
+			{
+				string copy = Path.Combine(data, Path.GetRelativePath(Path.Combine(HostSession.Root, "data"), file));
+				Directory.CreateDirectory(Path.GetDirectoryName(copy));
+				File.Copy(file, copy);
+			}
+			for (int day = 8; day <= 14; ++day)
+			{
+				File.AppendAllText(Path.Combine(data, "tables", "LoginBonus.txt"), (397000000 + day) + "\tday " + day + "\t" + day + "\t1\t1\t" + day * 100 + "\t0\t0\t0\t0\r\n");
+			}
+			ServerLoginBonus(data);
+			return data;
+		}
+
+		/// <summary>The server's login bonus table read again from the data folder (null: the repository's).</summary>
+		static void ServerLoginBonus(string data)
+		{
+			System.Collections.IDictionary tables = (System.Collections.IDictionary)typeof(GameServer.Tables).GetField("s_tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			GameServer.Tables.Codes<Zenvavan.External.CLoginBonusTableRow>();
+			tables.Remove(typeof(Zenvavan.External.CLoginBonusTableRow));
+			GameServer.Tables.Load(data);
+		}
+
+		[Fact]
+		public void EnteringTownOnTheThirdDayInARowShowsThatDaysLoginBonus()
+		{
+			string data = FortnightOfLoginBonus();
+			try
+			{
+				using (HostSession host = new HostSession(data))
+				{
+					const string ATTENDANCE = POPUP + "Attendance(Clone)/";
+					// the hero came yesterday, its second day in a row
+					GameServer.Hero hero = PlayHero(host, "Tess", h =>
+					{
+						h.m_trade.m_attendanceDate = DateTime.Today.AddDays(-1);
+						h.m_trade.m_continueDay = 2;
+					});
+					string screen = host.WaitFor(ATTENDANCE + "Day3/ItemName = Small Health Potion");
+					Assert.Contains(ATTENDANCE + "Day3/Count = 3", screen);
+					Assert.Contains(ATTENDANCE + "Day2/Received/Label = Received", screen);
+					Assert.DoesNotContain(ATTENDANCE + "Day3/Received", screen);
+					Assert.DoesNotContain(ATTENDANCE + "Day3/Ahead", screen);
+					Assert.Contains(ATTENDANCE + "Day4/Ahead/Label = Ahead", screen);
+					Assert.Contains(ATTENDANCE + "Day7/Count = 20", screen);
+					// the lobby gave it: three potions into the bag
+					Assert.Equal(3, hero.m_trade.m_continueDay);
+					Assert.Contains(hero.m_items, i => i.m_code == 381000001 && i.m_count == 3);
+					host.Type("click " + ATTENDANCE + "Close");
+					Until(() => !host.WaitFor(HUD + "Hero/Name = Tess").Contains("Attendance(Clone)"));
+				}
+			}
+			finally
+			{
+				ServerLoginBonus(null);
+				Directory.Delete(data, true);
+			}
+		}
+
+		[Fact]
+		public void ACouponCodeFromTheShopGoesToTheLobbyWhichGivesItsReward()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string COUPON = POPUP + "EventInput(Clone)/";
+				GameServer.Hero hero = PlayHero(host, "Ugo", h => h.m_info.m_money = 0);
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Coupon");
+				host.Type("click " + SHOP + "Coupon");
+				host.WaitFor(COUPON + "Message = Enter your coupon code.");
+				host.Type("type " + COUPON + "Input welcome");
+				host.Type("click " + COUPON + "OK");
+				// the lobby's coupon WELCOME: 1000 gold, and the box closes
+				Until(() => hero.m_info.m_money == 1000);
+				Until(() => !host.WaitFor(SHOP + "Coupon").Contains("EventInput(Clone)"));
+			}
+		}
+
+		[Fact]
+		public void AnUnknownCouponCodeIsRefused()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string COUPON = POPUP + "EventInput(Clone)/";
+				GameServer.Hero hero = PlayHero(host, "Vera", h => h.m_info.m_money = 0);
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Coupon");
+				host.Type("click " + SHOP + "Coupon");
+				host.WaitFor(COUPON + "Message = Enter your coupon code.");
+				host.Type("type " + COUPON + "Input NOSUCHCODE");
+				host.Type("click " + COUPON + "OK");
+				// ERROR_NOT_EXIST_COUPON; the box stays for another code
+				string screen = host.WaitFor("ErrorMessage(Clone)/Box/Text = Not exist coupon.");
+				Assert.Contains(COUPON + "Input/Label = NOSUCHCODE", screen);
+				Assert.Equal(0, hero.m_info.m_money);
+			}
+		}
+
+		[Fact]
+		public void WhileAGameEventRunsTheHudOpensTheEventBannersFromTheCdnAndTheRecommendRewards()
+		{
+			using (HostSession host = new HostSession())
+			{
+				const string BANNER = POPUP + "EventBanner(Clone)/Banner1/";
+				host.m_server.m_world.m_events.Add(new Zenvavan.Common.Event.CEventBonus { m_uniqueIndex = 1, m_eventType = 1, m_percent = 10 });
+				PlayHero(host, "Wynn");
+				host.WaitFor("button " + HUD + "Event");
+				host.Type("click " + HUD + "Event");
+				// the banner of the event XML (its image loaded from the CDN) with its link, and the recommend rewards by count
+				string screen = host.WaitFor(BANNER + "Link/URL = http://cdn.example/Event/Harvest.html");
+				Assert.Contains(POPUP + "EventRewardList(Clone)/Rewards/Reward3/Diamonds = 30", screen);
+				Assert.Contains(POPUP + "EventRewardList(Clone)/Recommended = Friends recommended: 0", host.WaitFor(POPUP + "EventRewardList(Clone)/Recommended = "));
+				// the running event, its description on a touch
+				Assert.DoesNotContain("GameEvents/Event1/Desc", screen);
+				Assert.Contains(POPUP + "EventBanner(Clone)/GameEvents/Event1/Value = 10%", screen);
+				host.Type("click " + POPUP + "EventBanner(Clone)/GameEvents/Event1");
+				host.WaitFor(POPUP + "EventBanner(Clone)/GameEvents/Event1/Desc/Text = ");
+				// "not today" is kept for the banner
+				host.Type("click " + BANNER + "OneDay");
+				host.WaitFor(BANNER + "OneDay/Check/Label = Hidden today");
+			}
+		}
+
+		[Fact]
+		public void ABoosterSlotIsBoughtForItsDiamonds()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// a new account holds 100 diamonds; a hero starts with one booster slot
+				GameServer.Hero hero = PlayHero(host, "Xan");
+				host.Type("click " + HUD + "RandomBoxShop");
+				string screen = host.WaitFor(SHOP + "Boosters/Slot2/State/Buy/Label = Buy slot");
+				Assert.Contains(SHOP + "Boosters/Slot1/State/Empty/Label = Empty", screen);
+				host.Type("click " + SHOP + "Boosters/Slot2");
+				host.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.WaitFor(SHOP + "Boosters/Slot2/State/Empty/Label = Empty");
+				Assert.Equal(2, hero.m_trade.m_iBoostSlots);
+				Assert.Equal(40, hero.m_info.m_diamond);
+			}
+		}
+
 		[Fact]
 		public void GoldBoughtWithDiamondsFromTheChargeScreen()
 		{
@@ -272,7 +421,7 @@ namespace Zenvavan.Tests
 	public class InAppPurchasePaidTests
 	{
 		[Fact]
-		public void DiamondsForRealMoneyAreGrantedForAPaidReceipt()
+		public void DiamondsForRealMoneyAreGrantedForAPaidReceiptWithTheFirstPurchaseBonus()
 		{
 			using (InProcessClient client = new InProcessClient())
 			{
@@ -295,6 +444,7 @@ namespace Zenvavan.Tests
 				client.Type("type EntryScene/Customize/Name Pax");
 				client.Type("click EntryScene/Customize/Create");
 				client.WaitFor("EntryScene/Select/Slot1/Name = Pax");
+				client.m_server.m_world.m_firstBuyExtraPercent = 50;
 				GameServer.Hero hero = client.m_server.m_world.FindHero("Pax");
 				hero.m_bPrologueDone = true;
 				client.Type("click EntryScene/Select/Slot1");
@@ -303,12 +453,15 @@ namespace Zenvavan.Tests
 				client.Type("click " + HUD + "RandomBoxShop");
 				client.WaitFor("button UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
 				client.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
-				client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100");
+				// the first purchase's bonus the lobby offers
+				Assert.Contains(CHARGE + "FirstBuy = First purchase bonus: +50% diamonds", client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100"));
+				client.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				Assert.Contains("ChargeBuy(Clone)/Info/FirstBuy/Bonus = 50", client.WaitFor("ChargeBuy(Clone)/Info/FirstBuy/Diamonds = 100"));
 				// the player pays in the store
 				C2SModule.Inapp.TestSetPaid(true);
-				client.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
-				// the receipt went to the lobby with the order number; it granted the good's 100 diamonds and closed the order
-				CommerceJobTests.Until(() => hero.m_info.m_diamond == 200);
+				client.Type("click UIWorld(Clone)/Popup/Popup(Clone)/ChargeBuy(Clone)/OK");
+				// the receipt went to the lobby with the order number; it granted the good's 100 diamonds and the first purchase's 50, and closed the order
+				CommerceJobTests.Until(() => hero.m_info.m_diamond == 250);
 				Assert.Contains(client.m_server.m_world.m_tradeOrders.Values, o => o.m_hero == hero && o.m_bDone);
 				Assert.DoesNotContain(CHARGE + "Wait", client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100"));
 			}
@@ -367,6 +520,8 @@ namespace Zenvavan.Tests
 		/// <summary>The host's Main, its frame loop: the typed lines, a frame, then the touches of that frame let go and clicked.</summary>
 		void Loop(string data, string persistent, string http)
 		{
+			TextWriter log = Headless.log;
+			string dataPath = Headless.dataPath, persistentPath = Headless.persistentDataPath, httpRoot = Headless.httpRoot;
 			Headless.log = TextWriter.Null;
 			Headless.dataPath = data;
 			s_tables.GetMethod("Make").Invoke(null, new object[] { data });
@@ -394,6 +549,10 @@ namespace Zenvavan.Tests
 			{
 				UnityEngine.Object.DestroyImmediate(root);
 			}
+			Headless.log = log;
+			Headless.dataPath = dataPath;
+			Headless.persistentDataPath = persistentPath;
+			Headless.httpRoot = httpRoot;
 		}
 
 		public void Type(string line)
