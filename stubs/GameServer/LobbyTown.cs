@@ -110,6 +110,8 @@ namespace GameServer
 		/// <summary>Gold for each tutorial step's reward (once per step) and diamonds for the market review (once).</summary>
 		public int m_tutorialRewardGold = 500;
 		public int m_reviewRewardDiamond = 10;
+		/// <summary>Whether the first log-on of a day gives the login bonus (attendance); the tests of other jobs turn it off.</summary>
+		public bool m_bAttendance = true;
 		public readonly List<CNotice> m_notices = new List<CNotice> { WelcomeNotice() };
 		public readonly List<CNoticeShout> m_shouts = new List<CNoticeShout>();
 		/// <summary>Running game events, sent on the log-on (GameEventStartNotify) when there are any.</summary>

@@ -581,7 +581,7 @@ namespace GameServer
 		{
 			HeroTrade trade = hero.m_trade;
 			List<int> codes = Tables.Codes<CLoginBonusTableRow>();
-			if (trade.m_attendanceDate == now.Date || codes.Count < 14)
+			if (!m_world.m_bAttendance || trade.m_attendanceDate == now.Date || codes.Count < 14)
 			{
 				return;
 			}

@@ -34,6 +34,8 @@ namespace Zenvavan.Tests
 		{
 			data = data ?? Path.Combine(Root, "data");
 			m_server = new GameServer.Server();
+			// no login bonus (attendance) popup or gift on entering town, but in the tests of that job
+			m_server.m_world.m_bAttendance = false;
 			// the login server on a free port, and the CDN files that name it copied with that port, so sessions don't share a port
 			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			free.Start();
