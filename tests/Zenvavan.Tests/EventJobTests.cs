@@ -10,6 +10,19 @@ namespace Zenvavan.Tests
 		const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";
 		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
 		const string ATTENDANCE = POPUP + "Attendance(Clone)/";
+		const string SHOP = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/";
+		const string COUPON = POPUP + "EventInputBox(Clone)/";
+
+		/// <summary>The coupon box from the shop (HUD's box button), with the code typed in and OK.</summary>
+		static void UseCoupon(HostSession host, string code)
+		{
+			host.Type("click " + HUD + "RandomBoxShop");
+			host.WaitFor("button " + SHOP + "Coupon");
+			host.Type("click " + SHOP + "Coupon");
+			host.WaitFor(COUPON + "Message = Enter your coupon code.");
+			host.Type("type " + COUPON + "Input " + code);
+			host.Type("click " + COUPON + "OK");
+		}
 
 		[Fact]
 		public void EnteringTownOnTheSecondDayInARowShowsTheAttendanceAndGivesThatDaysGold()
@@ -28,6 +41,31 @@ namespace Zenvavan.Tests
 				Assert.Equal(200, hero.m_info.m_money);
 				host.Type("click " + ATTENDANCE + "Close");
 				host.WaitFor("button " + HUD + "Inventory");
+			}
+		}
+	
+		[Fact]
+		public void ACouponCodeGoesToTheServerAndItsGoldArrives()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = CommerceJobTests.PlayHero(host, "Cora", h => h.m_info.m_money = 0);
+				UseCoupon(host, "welcome");
+				CommerceJobTests.Until(() => hero.m_info.m_money == 1000);
+				// the box closes on the server's answer
+				Assert.DoesNotContain(COUPON, host.WaitFor("button " + SHOP + "Coupon"));
+			}
+		}
+
+		[Fact]
+		public void AWrongCouponCodeIsRefused()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = CommerceJobTests.PlayHero(host, "Cade", h => h.m_info.m_money = 0);
+				UseCoupon(host, "NOSUCHCODE");
+				host.WaitFor("ErrorMessage(Clone)/Box/Text = Not exist coupon.");
+				Assert.Equal(0, hero.m_info.m_money);
 			}
 		}
 	}
