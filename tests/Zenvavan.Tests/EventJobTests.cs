@@ -68,5 +68,24 @@ namespace Zenvavan.Tests
 				Assert.Equal(0, hero.m_info.m_money);
 			}
 		}
+	
+		[Fact]
+		public void TheEventButtonShowsTheBannersOfTheEventXmlAndTheRecommendRewards()
+		{
+			using (HostSession host = new HostSession())
+			{
+				CommerceJobTests.PlayHero(host, "Evin");
+				host.Type("click " + HUD + "Event");
+				string screen = host.WaitFor(POPUP + "EventRewardList(Clone)/Recommended = Friends recommended: 0");
+				Assert.Contains(POPUP + "EventBanner(Clone)/Banner1/Link = http://cdn.example/Event/Welcome.html", screen);
+				Assert.Contains(POPUP + "EventBanner(Clone)/Banner2/Link = http://cdn.example/Event/Coupon.html", screen);
+				Assert.DoesNotContain(POPUP + "EventBanner(Clone)/Banner3", screen);
+				Assert.Contains(POPUP + "EventRewardList(Clone)/Reward3/Count = 3", screen);
+				Assert.Contains(POPUP + "EventRewardList(Clone)/Reward3/Diamond = 30", screen);
+				// a banner closed goes, the other stays
+				host.Type("click " + POPUP + "EventBanner(Clone)/Banner1/Close");
+				CommerceJobTests.Until(() => !host.WaitFor("button " + POPUP + "EventBanner(Clone)/Banner2/Close").Contains("Banner1"));
+			}
+		}
 	}
 }
