@@ -87,5 +87,21 @@ namespace Zenvavan.Tests
 				CommerceJobTests.Until(() => !host.WaitFor("button " + POPUP + "EventBanner(Clone)/Banner2/Close").Contains("Banner1"));
 			}
 		}
+	
+		[Fact]
+		public void ARunningGameEventShowsOnTheHudWithItsBonus()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the server runs a gold event of 50 % in the first town
+				host.m_server.m_world.m_events.Add(new Zenvavan.Common.Event.CEventBonus { m_uniqueIndex = 7, m_eventType = (byte)Zenvavan.Common.EVENT_BONUS_TYPE.EVENT_BONUS_TYPE_GOLD,
+					m_applyType = (byte)Zenvavan.Common.EVENT_BONUS_APPLY_TYPE.EVENT_BONUS_APPLY_TYPE_TOWN, m_applyValue = 400000100, m_percent = 50 });
+				CommerceJobTests.PlayHero(host, "Gale");
+				string screen = host.WaitFor(HUD + "GameEvent/Event1/Value = 50%");
+				Assert.DoesNotContain(HUD + "GameEvent/Event2", screen);
+				host.Type("click " + HUD + "GameEvent/Event1");
+				host.WaitFor(HUD + "GameEvent/Event1/Desc = Gold (Greenvale) +50%");
+			}
+		}
 	}
 }
