@@ -112,6 +112,8 @@ namespace GameServer
 		public int m_reviewRewardDiamond = 10;
 		/// <summary>Whether the first log-on of a day gives the login bonus (attendance); the tests of other jobs turn it off.</summary>
 		public bool m_bAttendance = true;
+		/// <summary>Extra diamonds, in percent of the good's amount, on a hero's first in-app purchase (0: no first-buy bonus).</summary>
+		public byte m_firstBuyExtraPercent;
 		public readonly List<CNotice> m_notices = new List<CNotice> { WelcomeNotice() };
 		public readonly List<CNoticeShout> m_shouts = new List<CNoticeShout>();
 		/// <summary>Running game events, sent on the log-on (GameEventStartNotify) when there are any.</summary>

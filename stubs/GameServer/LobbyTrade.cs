@@ -551,6 +551,7 @@ namespace GameServer
 			bonus.m_diaType = 1;
 			bonus.m_goldType = 1;
 			bonus.m_isFirst = (byte)(trade.m_iInAppCount == 0 ? 1 : 0);
+			bonus.m_firstBuyExtraPercent = m_world.m_firstBuyExtraPercent;
 			m_lobbyProxy.InAppInfoNotify(remote, RmiContext.ReliableSend, bonus);
 			// Nothing in the client asks for the main shop's goods: they come with the log-on, one list per category.
 			foreach (MENU_CATEGORY category in new[] { MENU_CATEGORY.CATEGORY_RANDOM_CHEST, MENU_CATEGORY.CATEGORY_AVATAR, MENU_CATEGORY.CATEGORY_PREMIUM,
@@ -2330,7 +2331,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The store's answer for an order. Diamonds (the good's amount and bonus) come only for a paid receipt that belongs to
+		/// The store's answer for an order. Diamonds (the good's amount and bonus, on the hero's first purchase with the world's first-buy percent of them on top) come only for a paid receipt that belongs to
 		/// this open order of this hero: a result code of success, a signature, and a Google Play receipt whose orderId is the
 		/// order number, whose productId is the product the client names (one of the good's in-app products when the table
 		/// lists them) and whose purchaseState is 0 (purchased). A failed purchase closes the order; a receipt not accepted is
@@ -2358,8 +2359,9 @@ namespace GameServer
 				}
 				CShopTableRow row = TradeRules.Shop(order.m_iShopIndex);
 				order.m_bDone = true;
+				int first = hero.m_trade.m_iInAppCount == 0 ? (row.getAmount() + row.getBonus()) * m_world.m_firstBuyExtraPercent / 100 : 0;
 				hero.m_trade.m_iInAppCount++;
-				TradeAddMoney(remote, hero, 0, row.getAmount() + row.getBonus());
+				TradeAddMoney(remote, hero, 0, row.getAmount() + row.getBonus() + first);
 				m_lobbyProxy.InAppPurchaseResultAck(remote, RmiContext.ReliableSend, buySeq, hero.m_info.m_diamond);
 			});
 		}

@@ -103,5 +103,23 @@ namespace Zenvavan.Tests
 				host.WaitFor(HUD + "GameEvent/Event1/Desc = Gold (Greenvale) +50%");
 			}
 		}
+	
+		[Fact]
+		public void TheFirstDiamondPurchaseOffersTheFirstBuyBonus()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the server gives 50 % more diamonds on a first purchase
+				host.m_server.m_world.m_firstBuyExtraPercent = 50;
+				CommerceJobTests.PlayHero(host, "Fenn");
+				host.Type("click " + HUD + "RandomBoxShop");
+				host.WaitFor("button " + SHOP + "Charge/Diamond");
+				host.Type("click " + SHOP + "Charge/Diamond");
+				host.WaitFor(POPUP + "ShopCharge(Clone)/Bag/Table/Item(Clone)/Name = Diamonds x100");
+				host.Type("click " + POPUP + "ShopCharge(Clone)/Bag/Table/Item(Clone)");
+				string screen = host.WaitFor(POPUP + "ChargeBuy(Clone)/Info/FirstBuy/Bonus = 50");
+				Assert.Contains(POPUP + "ChargeBuy(Clone)/Info/FirstBuy/Diamonds = 100", screen);
+			}
+		}
 	}
 }
