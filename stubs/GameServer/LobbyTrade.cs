@@ -117,8 +117,6 @@ namespace GameServer
 		/// <summary>Decides enchant results, random chest draws and decomposition; a test may put a seeded Random here.</summary>
 		public Random m_tradeRandom = new Random();
 		public readonly Dictionary<long, TradeOrder> m_tradeOrders = new Dictionary<long, TradeOrder>();
-		/// <summary>The extra diamonds (percent of the good's amount) offered on a hero's first real-money purchase; none by default.</summary>
-		public byte m_firstBuyExtraPercent;
 		long m_lTradeBuySeq;
 
 		public long NextBuySeq()
@@ -584,7 +582,7 @@ namespace GameServer
 		{
 			HeroTrade trade = hero.m_trade;
 			List<int> codes = Tables.Codes<CLoginBonusTableRow>();
-			if (trade.m_attendanceDate == now.Date || codes.Count < 14)
+			if (!m_world.m_bAttendance || trade.m_attendanceDate == now.Date || codes.Count < 14)
 			{
 				return;
 			}
@@ -2333,7 +2331,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The store's answer for an order. Diamonds (the good's amount and bonus) come only for a paid receipt that belongs to
+		/// The store's answer for an order. Diamonds (the good's amount and bonus, on the hero's first purchase with the world's first-buy percent of them on top) come only for a paid receipt that belongs to
 		/// this open order of this hero: a result code of success, a signature, and a Google Play receipt whose orderId is the
 		/// order number, whose productId is the product the client names (one of the good's in-app products when the table
 		/// lists them) and whose purchaseState is 0 (purchased). A failed purchase closes the order; a receipt not accepted is
@@ -2361,7 +2359,7 @@ namespace GameServer
 				}
 				CShopTableRow row = TradeRules.Shop(order.m_iShopIndex);
 				order.m_bDone = true;
-				int first = hero.m_trade.m_iInAppCount == 0 ? row.getAmount() * m_world.m_firstBuyExtraPercent / 100 : 0;
+				int first = hero.m_trade.m_iInAppCount == 0 ? (row.getAmount() + row.getBonus()) * m_world.m_firstBuyExtraPercent / 100 : 0;
 				hero.m_trade.m_iInAppCount++;
 				TradeAddMoney(remote, hero, 0, row.getAmount() + row.getBonus() + first);
 				m_lobbyProxy.InAppPurchaseResultAck(remote, RmiContext.ReliableSend, buySeq, hero.m_info.m_diamond);
