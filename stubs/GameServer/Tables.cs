@@ -15,25 +15,29 @@ namespace GameServer
 		/// <summary>Loads every table whose row class has a text file (CItemTableRow: Item.txt); dataPath null: the nearest "data" folder above the program.</summary>
 		public static void Load(string dataPath = null)
 		{
-			for (DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory); dataPath == null && dir != null; dir = dir.Parent)
+			// servers started at once (tests side by side) load them one after the other
+			lock (s_tables)
 			{
-				dataPath = Directory.Exists(Path.Combine(dir.FullName, "data", "tables")) ? Path.Combine(dir.FullName, "data") : null;
-			}
-			foreach (Type rowType in typeof(IRow).Assembly.GetTypes())
-			{
-				if (!rowType.IsSubclassOf(typeof(IRow)) || rowType.IsAbstract || s_tables.ContainsKey(rowType))
+				for (DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory); dataPath == null && dir != null; dir = dir.Parent)
 				{
-					continue;
+					dataPath = Directory.Exists(Path.Combine(dir.FullName, "data", "tables")) ? Path.Combine(dir.FullName, "data") : null;
 				}
-				string name = rowType.Name.Substring(1);
-				string file = Path.Combine(dataPath, "tables", name.EndsWith("TableRow") ? name.Substring(0, name.Length - 8) : name.Substring(0, name.Length - 3));
-				if (!File.Exists(file + ".txt"))
+				foreach (Type rowType in typeof(IRow).Assembly.GetTypes())
 				{
-					continue;
+					if (!rowType.IsSubclassOf(typeof(IRow)) || rowType.IsAbstract || s_tables.ContainsKey(rowType))
+					{
+						continue;
+					}
+					string name = rowType.Name.Substring(1);
+					string file = Path.Combine(dataPath, "tables", name.EndsWith("TableRow") ? name.Substring(0, name.Length - 8) : name.Substring(0, name.Length - 3));
+					if (!File.Exists(file + ".txt"))
+					{
+						continue;
+					}
+					CargoBase table = (CargoBase)Activator.CreateInstance(typeof(ContainerBase<>).MakeGenericType(rowType));
+					table.load(file);
+					s_tables[rowType] = table;
 				}
-				CargoBase table = (CargoBase)Activator.CreateInstance(typeof(ContainerBase<>).MakeGenericType(rowType));
-				table.load(file);
-				s_tables[rowType] = table;
 			}
 		}
 

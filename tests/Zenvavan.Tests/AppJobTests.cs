@@ -8,7 +8,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The app's own jobs before town: maintenance, forced update, region, disconnect; typed into the host against the stand-in server.</summary>
-	[Collection("Host")]
 	public class AppJobTests
 	{
 		/// <summary>The repository's data/ with the test's own copy of the CDN files (http/), changed by the test; the rest linked.</summary>

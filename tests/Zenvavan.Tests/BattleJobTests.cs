@@ -8,7 +8,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>In a stage: the mini-shop at its start, loot, death and revival, typed into the host as a player types them.</summary>
-	[Collection("Host")]
 	public class BattleJobTests
 	{
 		const string MINI_SHOP = "UIWorld(Clone)/Popup/Popup(Clone)/MiniShop(Clone)/";

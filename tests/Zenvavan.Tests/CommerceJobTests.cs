@@ -12,7 +12,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The shop, the currency charge and in-app purchase, premium, attendance and events, typed into the host as a player types them.</summary>
-	[Collection("Host")]
 	public class CommerceJobTests
 	{
 		const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";

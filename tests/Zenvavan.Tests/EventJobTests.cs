@@ -4,7 +4,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>Attendance, events, banners and coupons, typed into the host as a player types them.</summary>
-	[Collection("Host")]
 	public class EventJobTests
 	{
 		const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";

@@ -8,12 +8,6 @@ using Xunit;
 
 namespace Zenvavan.Tests
 {
-	/// <summary>The tests that start the stand-in server and the host run one at a time.</summary>
-	[CollectionDefinition("Host")]
-	public class HostCollection
-	{
-	}
-
 	/// <summary>
 	/// The stand-in server, in this process, and the host program, run as a player runs it: its lines typed on standard input,
 	/// the screen read through its `show` command.

@@ -3,7 +3,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The town's inventory screen, typed into the host as a player types it.</summary>
-	[Collection("Host")]
 	public class ItemJobTests
 	{
 		const int LONG_SWORD = 300110120, LEATHER_CAP = 311100110;

@@ -5,7 +5,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The prologue a new hero plays before the town, typed into the host as a player types it, against the stand-in server.</summary>
-	[Collection("Host")]
 	public class PrologueJobTests
 	{
 		[Fact]

@@ -6,7 +6,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>Quests from a town NPC, typed into the host as a player types them.</summary>
-	[Collection("Host")]
 	public class QuestJobTests
 	{
 		internal const int GOBLIN_TROUBLE = 600000001;

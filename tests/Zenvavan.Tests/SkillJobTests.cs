@@ -3,7 +3,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The skill screen of the town's main menu, clicked through as a player does, with the lobby answering.</summary>
-	[Collection("Host")]
 	public class SkillJobTests
 	{
 		const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";

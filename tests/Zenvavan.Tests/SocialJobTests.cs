@@ -5,7 +5,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>Mail, chat, friends, parties and PvP between two players in town, typed into two hosts against one stand-in server.</summary>
-	[Collection("Host")]
 	public class SocialJobTests
 	{
 		const int LONG_SWORD = 300110120;

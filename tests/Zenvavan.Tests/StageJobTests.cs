@@ -6,7 +6,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The hero's movement, the stage from the town's portal, combat and the stage clear, typed into the host as a player types them.</summary>
-	[Collection("Host")]
 	public class StageJobTests
 	{
 		/// <summary>From launch into town on a new hero that has played the prologue, standing where the server keeps it.</summary>

@@ -3,7 +3,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The way from launch to town, typed into the host as a new player types it, against the stand-in server.</summary>
-	[Collection("Host")]
 	public class StartJobTests
 	{
 		/// <summary>Launch, take the data update, the start and intro screens, and log in as a guest.</summary>

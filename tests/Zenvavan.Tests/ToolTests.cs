@@ -17,7 +17,6 @@ using Zenvavan.Framework;
 
 namespace Zenvavan.Tests
 {
-	[Collection("Host")]
 	public sealed class ToolTests : IDisposable
 	{
 		// Lower case: AssetsInfo.Save lower-cases Application.dataPath before it cuts "/assets".

@@ -5,7 +5,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>From hero select into the first town, and the town's own requests to the lobby, typed into the host as a player types them.</summary>
-	[Collection("Host")]
 	public class TownJobTests
 	{
 		const string ChannelSelect = "UIWorld(Clone)/Popup/Popup(Clone)/ChannelSelect(Clone)";

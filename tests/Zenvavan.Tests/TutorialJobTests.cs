@@ -4,7 +4,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The guided tutorial in town (the PlayMaker graph data/fsm/tutorial.json with the Tutorial/FSMAction actions), played through the host.</summary>
-	[Collection("Host")]
 	public class TutorialJobTests
 	{
 		const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
