@@ -371,6 +371,7 @@ namespace Zenvavan.Tests
 			free.Start();
 			ushort port = (ushort)((System.Net.IPEndPoint)free.LocalEndpoint).Port;
 			free.Stop();
+			m_server.m_world.m_bAttendance = false;
 			m_server.Start(port);
 			m_server.RunInBackground();
 			string http = Path.Combine(m_root, "http");

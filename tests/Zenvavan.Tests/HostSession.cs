@@ -94,7 +94,7 @@ namespace Zenvavan.Tests
 				lock (m_output) from = m_output.Count;
 				Type("show");
 				Thread.Sleep(300);
-				lock (m_output) screen = string.Join("\n", m_output.Skip(from).Where(l => l.StartsWith("label ") || l.StartsWith("button ")));
+				lock (m_output) screen = Screen(m_output.Skip(from));
 				if (screen.Contains(text))
 				{
 					return screen;
@@ -102,6 +102,19 @@ namespace Zenvavan.Tests
 			}
 			Assert.Fail("not shown within " + seconds + " s: " + text + "\nlast screen:\n" + screen + "\nlast output:\n" + string.Join("\n", m_output.Skip(Math.Max(0, m_output.Count - 40))));
 			return null;
+		}
+
+		/// <summary>The screen lines among the printed ones: each label (with the further lines of a text of several) and button.</summary>
+		static string Screen(IEnumerable<string> printed)
+		{
+			List<string> screen = new List<string>();
+			bool label = false;
+			foreach (string line in printed)
+			{
+				label = line.StartsWith("label ") || (label && !line.StartsWith("button ") && !line.StartsWith("["));
+				if (label || line.StartsWith("button ")) screen.Add(line);
+			}
+			return string.Join("\n", screen);
 		}
 
 		/// <summary>Waits until the host has printed a line (its log included) that contains the text.</summary>
