@@ -10,7 +10,7 @@ namespace Zenvavan.Tests
 	public class QuestJobTests
 	{
 		internal const int GOBLIN_TROUBLE = 600000001;
-		internal const string NPC_QUEST = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/NpcQuest(Clone)/Detail/";
+		internal const string NPC_QUEST = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/Quest(Clone)/Detail/";
 		const string QUEST = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Quest(Clone)/Detail/";
 
 		/// <summary>Plays a new hero past the prologue that logged out facing Captain Hale (Town01 NPC at 0,0,9; beside the stage portal) and talks to him from the HUD.</summary>
