@@ -194,5 +194,17 @@ namespace Zenvavan.Tests
 				Assert.Equal(hero.ComputeStat().m_finalStat.m_hp, StageJobTests.HeroHP(host));
 			}
 		}
+
+		[Fact]
+		public void LeftAloneTheRevivalPopupCountsDownAndRevivesForFree()
+		{
+			using (HostSession host = new HostSession())
+			{
+				Die(host, "Zeno");
+				host.WaitFor(DIE + "Time = 14");
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived", 30);
+				Assert.Equal(host.m_server.m_world.FindHero("Zeno").ComputeStat().m_finalStat.m_hp / 2, StageJobTests.HeroHP(host));
+			}
+		}
 	}
 }

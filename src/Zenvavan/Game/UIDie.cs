@@ -175,11 +175,14 @@ namespace Zenvavan.Game
         }
 
         /// <summary>
-        /// Moves the second chat panel to layer 19 so the chat stays visible over the death screen.
+        /// Starts the free-revival countdown (stopped again in OnDisable) and moves the second chat
+        /// panel to layer 19 so the chat stays visible over the death screen.
         /// </summary>
         void OnEnable()
         {
             ms_isActive = true;
+
+            StartCoroutine(onCrtTimer());
 
             UIWorldUtilily.allChildLayerSetting(BaseMonoSingleton<UIChat>.instance.gameObject.GetComponentsInChildren<UIPanel>()[1].transform, 19);
             BaseMonoSingleton<UIChat>.instance.pDieChat = true;
