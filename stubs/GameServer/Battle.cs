@@ -1490,8 +1490,8 @@ namespace GameServer
 			return cost;
 		}
 
-		/// <summary>Clear: each hero gets the result (deltas against its best clear of the stage), the clear exp bonus, and
-		/// the golden chest's items (the random chest row the stage row names as StageClearTableIndex).</summary>
+		/// <summary>Clear: each hero gets the result (deltas against its best clear of the stage) and the clear exp bonus; the
+		/// golden chest's items (the random chest row the stage row names as StageClearTableIndex) are kept for its draws.</summary>
 		void StageCleared(BattleStage stage)
 		{
 			stage.m_cleared = true;
@@ -1547,7 +1547,6 @@ namespace GameServer
 				}
 				SendQuests(player, OnStageCleared(player.m_hero, index));
 				player.m_chestDraws = 0;
-				m_battleProxy.GoldenChestOpenNotify(player.m_host, RmiContext.ReliableSend, stage.m_chest);
 			}
 		}
 
@@ -1610,6 +1609,9 @@ namespace GameServer
 			}
 			else
 			{
+				// The chest's items go with the first draw: the client's result screen (UIStageClear) listens from when it
+				// first shows, a second after the clear, and keeps the list for the draw's answer.
+				m_battleProxy.GoldenChestOpenNotify(remote, RmiContext.ReliableSend, player.m_stage.m_chest);
 				m_battleProxy.GoldenChestExtractAck(remote, RmiContext.ReliableSend, 0, item);
 			}
 		}
