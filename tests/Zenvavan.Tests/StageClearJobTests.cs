@@ -66,5 +66,41 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("RandomBoxPluck(Clone)", host.WaitFor("StageClear(Clone)/GotoTown"));
 			}
 		}
+
+		[Fact]
+		public void RepairingFromTheResultScreenMendsTheWornItemsForTheGoldItShows()
+		{
+			using (HostSession host = new HostSession())
+			{
+				ClearStage(host, "Aria", hero => hero.m_items.FindAll(i => i.m_tab == (byte)Zenvavan.Common.INVEN_TAB.INVEN_WEAR).ForEach(i => i.m_durability = 40));
+				GameServer.Hero record = host.m_server.m_world.FindHero("Aria");
+				record.m_info.m_money = 100000;
+				host.Type(c_clear + "Repair");
+				string screen = host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); record.m_info.m_money == 100000 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.InRange(record.m_info.m_money, 0, 99999);
+				Assert.Contains("MessageBox(Clone)/Info/Gold/Value = " + (100000 - record.m_info.m_money), screen);
+				Assert.All(record.m_items.FindAll(i => i.m_tab == (byte)Zenvavan.Common.INVEN_TAB.INVEN_WEAR), i => Assert.Equal(100, i.m_durability));
+			}
+		}
+		[Fact]
+		public void NextStageGoesBackThroughTheTownPortalWithTheUnlockedStageAndEntersIt()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the goblins' exp takes the hero to level 2, which Goblin Camp asks besides the clear of Goblin Woods
+				ClearStage(host, "Aria", hero => hero.m_info.m_exp = 90);
+				host.Type(c_clear + "NextStage");
+				string screen = host.WaitFor("SelectStage(Clone)/StageName = Goblin Camp");
+				Assert.Contains("SelectStage(Clone)/Stage2/Label = Goblin Camp", screen);
+				Assert.DoesNotContain("StageClear(Clone)", screen);
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+				// the server's map of the second stage (data/Stage0102.txt) spawns the goblin chief
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); StageJobTests.Monsters(host).Count < 1 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(new[] { 400 }, StageJobTests.Monsters(host).Values);
+			}
+		}
 	}
 }
