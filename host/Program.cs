@@ -1,7 +1,9 @@
 // The host: does Unity's part for the client and no more. It points the Unity stand-in at the data folder, loads the first
 // scene, "Framework" (whose FrameworkCreator starts the game), and runs the frame loop until the input ends or the game quits.
 // The player's input comes as lines on standard input:
-//   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it
+//   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it; on an object
+//                                of the 3D world (a collider, no script taking NGUI's OnPress/OnClick), a finger on the screen where
+//                                a camera shows it (Input's touches)
 //   type <object path> <text>    typing into the UIInput on that object
 //   drag <object path> <x> <y> <frames>   a finger on that object's joystick, held at (x, y) (-1..1) for that many frames
 //   key <KeyCode>                a key pressed for one frame (Menu: the device's menu key)
@@ -20,6 +22,9 @@ namespace Host
 		static readonly System.Collections.Generic.List<GameObject> s_liTouched = new System.Collections.Generic.List<GameObject>();
 		static readonly System.Collections.Generic.List<KeyCode> s_liKeys = new System.Collections.Generic.List<KeyCode>();
 		static readonly System.Collections.Generic.Dictionary<EasyJoystick, int> s_dicHeld = new System.Collections.Generic.Dictionary<EasyJoystick, int>();
+		// a finger on the screen (click on a 3D object): down for a frame, then lifted for a frame
+		static Vector2? s_touchAt;
+		static bool s_touchLifted;
 
 		public static int Main(string[] args)
 		{
@@ -54,6 +59,12 @@ namespace Host
 					UICamera.Notify(touched, "OnClick", null);
 				}
 				s_liTouched.Clear();
+				if (s_touchAt.HasValue)
+				{
+					if (!s_touchLifted) Headless.SetTouches(new Touch { position = s_touchAt.Value, phase = TouchPhase.Ended });
+					else { Headless.SetTouches(); s_touchAt = null; }
+					s_touchLifted = true;
+				}
 				foreach (KeyCode key in s_liKeys) Headless.SetKey(key, false);
 				s_liKeys.Clear();
 				foreach (EasyJoystick stick in new System.Collections.Generic.List<EasyJoystick>(s_dicHeld.Keys))
@@ -85,7 +96,8 @@ namespace Host
 			switch (parts[0])
 			{
 				case "click":
-					if (go == null || !UICamera.Press(go, true)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
+					if (go != null && !TakesClicks(go) && TouchScreen(go)) { }
+					else if (go == null || !UICamera.Press(go, true)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
 					else s_liTouched.Add(go);
 					break;
 				case "type":
@@ -112,6 +124,35 @@ namespace Host
 					System.Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <x> <y> <frames> | show | key <KeyCode>");
 					break;
 			}
+		}
+
+		/// <summary>Whether a script on the object takes NGUI's touch messages (OnPress, OnClick).</summary>
+		static bool TakesClicks(GameObject go)
+		{
+			const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+			foreach (Component c in go.GetComponents<Component>())
+			{
+				if (c != null && (c.GetType().GetMethod("OnClick", flags) != null || c.GetType().GetMethod("OnPress", flags) != null)) return true;
+			}
+			return false;
+		}
+
+		/// <summary>A finger put down on the screen where a camera (not NGUI's) shows the object's collider.</summary>
+		static bool TouchScreen(GameObject go)
+		{
+			Collider collider = go.GetComponent<Collider>();
+			if (collider == null || !go.activeInHierarchy) return false;
+			foreach (Camera camera in UnityEngine.Object.FindObjectsOfType<Camera>())
+			{
+				if (!camera.enabled || camera.GetComponent<UICamera>() != null || (camera.cullingMask & (1 << go.layer)) == 0) continue;
+				Vector3 view = camera.WorldToViewportPoint(collider.bounds.center);
+				if (view.z <= 0f || view.x < 0f || view.x > 1f || view.y < 0f || view.y > 1f) continue;
+				s_touchAt = new Vector2(view.x * Screen.width, view.y * Screen.height);
+				s_touchLifted = false;
+				Headless.SetTouches(new Touch { position = s_touchAt.Value, phase = TouchPhase.Began });
+				return true;
+			}
+			return false;
 		}
 
 		/// <summary>Each active label's text and each active button, by object path; then each text OnGUI draws.</summary>
