@@ -51,13 +51,15 @@ namespace Zenvavan.Tests
 			m_host = StartHost(data);
 		}
 
-		/// <summary>Another player: another host, on its own device, against the first session's server and CDN copy (which stay the first's).</summary>
+		/// <summary>
+		/// Another player: another host, on its own device, against the server and CDN copy of the session given (which stay the
+		/// first's); it starts once that session's host has printed (a host copies a table file into the data folder as it starts).
+		/// </summary>
 		public HostSession(HostSession first, string device)
 		{
 			m_server = first.m_server;
 			m_http = first.m_http;
 			m_owner = false;
-			// the first host writes the tables' binaries into the data folder as it starts: the next one starts after it printed
 			for (DateTime end = DateTime.UtcNow.AddSeconds(60); first.Printed.Length == 0 && DateTime.UtcNow < end; Thread.Sleep(100)) { }
 			m_host = StartHost(Path.Combine(Root, "data"), device);
 		}

@@ -51,7 +51,7 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
-			using (HostSession cy = new HostSession(ana, "headless-device-0003"))
+			using (HostSession cy = new HostSession(bo, "headless-device-0003"))
 			{
 				InTown(ana, "Ana");
 				InTown(bo, "Bo");
