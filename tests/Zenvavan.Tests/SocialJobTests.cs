@@ -63,6 +63,7 @@ namespace Zenvavan.Tests
 				cy.Type("click " + CHAT + "Full/Settings");
 				cy.WaitFor("button " + CHAT + "Setting/Area");
 				cy.Type("click " + CHAT + "Setting/Area");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); cy.WaitFor("button " + CHAT + "Setting/Area").Contains(CHAT + "Setting/Area/Check/Label = On") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
 				cy.Type("click " + CHAT + "Setting/Close");
 				ana.Type("type " + CHAT + "Full/Input hello town");
 				ana.Type("click " + CHAT + "Full/Send");
