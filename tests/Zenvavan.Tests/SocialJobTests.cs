@@ -257,7 +257,7 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
-		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
+		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemOneByOneOrAllAndDeletesIt()
 		{
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
@@ -311,6 +311,24 @@ namespace Zenvavan.Tests
 				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_trade.m_mails.Count > 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
 				Assert.Empty(boHero.m_trade.m_mails);
 				Assert.DoesNotContain("Mail(Clone)/Title = Hello", bo.WaitFor(COMMUNITY + "MailBox/Write"));
+				// a second mail, with gold only: Bo takes everything in his box at once
+				ana.Type("click " + COMMUNITY + "MailBox/Write");
+				ana.WaitFor("button " + POPUP + "MailWriter(Clone)/Send");
+				ana.Type("type " + POPUP + "MailWriter(Clone)/To Bo");
+				ana.Type("type " + POPUP + "MailWriter(Clone)/Title Again");
+				ana.Type("click " + POPUP + "MailWriter(Clone)/AttachGold");
+				ana.WaitFor("button " + POPUP + "AttachGold(Clone)/Attach");
+				ana.Type("type " + POPUP + "AttachGold(Clone)/Input 1");
+				ana.Type("click " + POPUP + "AttachGold(Clone)/Attach");
+				ana.WaitFor(POPUP + "MailWriter(Clone)/Gold = 100");
+				ana.Type("click " + POPUP + "MailWriter(Clone)/Send");
+				ana.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				ana.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.WaitFor(COMMUNITY + "MailBox/Grid/Mail(Clone)/Title = Again");
+				before = boHero.m_info.m_money;
+				bo.Type("click " + COMMUNITY + "MailBox/OpenAll");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_info.m_money == before && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(before + 100, boHero.m_info.m_money);
 			}
 		}
 	}
