@@ -68,10 +68,15 @@ namespace Zenvavan.Tests
 				ana.Type("type " + CHAT + "Full/Input hello town");
 				ana.Type("click " + CHAT + "Full/Send");
 				Shows(bo, "Ana[/url] :[FFFFFF]hello town");
-				// a whisper to Bo
-				ana.Type("click " + CHAT + "Full/Tabs/Whisper");
-				ana.WaitFor(CHAT + "Full/To");
-				ana.Type("type " + CHAT + "Full/To Bo");
+				// a whisper to Bo, from his card
+				OpenFriends(ana);
+				ana.Type("click " + COMMUNITY + "Friend/Search");
+				ana.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+				ana.Type("type " + POPUP + "UserSearch(Clone)/Name Bo");
+				ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
+				ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Whisper");
+				ana.WaitFor(CHAT + "Full/To = Bo");
 				ana.Type("type " + CHAT + "Full/Input psst");
 				ana.Type("click " + CHAT + "Full/Send");
 				Shows(bo, "Ana[/url] :[FFFFFF]psst");
