@@ -208,7 +208,7 @@ namespace Zenvavan.Tests
 		const string ROOM = POPUP + "AutoParty(Clone)/Rooms/Room(Clone)/";
 
 		[Fact]
-		public void AnAutoPartyRoomMadeByOneIsListedAndJoinedByTheOther()
+		public void AnAutoPartyRoomMadeByOneIsListedJoinedByTheOtherAndStartedForBoth()
 		{
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
@@ -232,6 +232,13 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("button " + ROOM + "Start/Go", screen);
 				Assert.Contains(ROOM + "Member2/PartyMember(Clone)/Me/Label = Me", bo.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level"));
 				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
+				// the leader starts: Bo accepts the ready box, and the server makes the stage for both (the stage itself is played on the battle server)
+				ana.Type("click " + ROOM + "Start/Go");
+				bo.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				Func<bool> made = () => ana.m_server.m_world.m_stages.Values.Any(r => r.m_heroes.Any(h => h.m_info.m_name == "Ana") && r.m_heroes.Any(h => h.m_info.m_name == "Bo"));
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); !made() && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.True(made());
 			}
 		}
 
