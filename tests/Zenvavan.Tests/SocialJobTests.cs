@@ -50,7 +50,7 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
-			using (HostSession cy = new HostSession(ana, "headless-device-0003"))
+			using (HostSession cy = new HostSession(bo, "headless-device-0003"))
 			{
 				InTown(ana, "Ana");
 				InTown(bo, "Bo");
@@ -62,14 +62,20 @@ namespace Zenvavan.Tests
 				cy.Type("click " + CHAT + "Full/Settings");
 				cy.WaitFor("button " + CHAT + "Setting/Area");
 				cy.Type("click " + CHAT + "Setting/Area");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); cy.WaitFor("button " + CHAT + "Setting/Area").Contains(CHAT + "Setting/Area/Check/Label = On") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
 				cy.Type("click " + CHAT + "Setting/Close");
 				ana.Type("type " + CHAT + "Full/Input hello town");
 				ana.Type("click " + CHAT + "Full/Send");
 				Shows(bo, "Ana[/url] :[FFFFFF]hello town");
-				// a whisper to Bo
-				ana.Type("click " + CHAT + "Full/Tabs/Whisper");
-				ana.WaitFor(CHAT + "Full/To");
-				ana.Type("type " + CHAT + "Full/To Bo");
+				// a whisper to Bo, from his card
+				OpenFriends(ana);
+				ana.Type("click " + COMMUNITY + "Friend/Search");
+				ana.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+				ana.Type("type " + POPUP + "UserSearch(Clone)/Name Bo");
+				ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
+				ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
+				ana.Type("click " + POPUP + "UserInfo(Clone)/Whisper");
+				ana.WaitFor(CHAT + "Full/To = Bo");
 				ana.Type("type " + CHAT + "Full/Input psst");
 				ana.Type("click " + CHAT + "Full/Send");
 				Shows(bo, "Ana[/url] :[FFFFFF]psst");
@@ -201,7 +207,7 @@ namespace Zenvavan.Tests
 		const string ROOM = POPUP + "AutoParty(Clone)/Rooms/Room(Clone)/";
 
 		[Fact]
-		public void AnAutoPartyRoomMadeByOneIsListedAndJoinedByTheOther()
+		public void AnAutoPartyRoomMadeByOneIsListedJoinedByTheOtherAndStartedForBoth()
 		{
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
@@ -225,6 +231,13 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("button " + ROOM + "Start/Go", screen);
 				Assert.Contains(ROOM + "Member2/PartyMember(Clone)/Me/Label = Me", bo.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level"));
 				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
+				// the leader starts: Bo accepts the ready box, and the server makes the stage for both (the stage itself is played on the battle server)
+				ana.Type("click " + ROOM + "Start/Go");
+				bo.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				Func<bool> made = () => ana.m_server.m_world.m_stages.Values.Any(r => r.m_heroes.Any(h => h.m_info.m_name == "Ana") && r.m_heroes.Any(h => h.m_info.m_name == "Bo"));
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); !made() && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.True(made());
 			}
 		}
 
@@ -255,7 +268,7 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
-		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemAndDeletesIt()
+		public void MailWithGoldAndAnItemReachesTheOtherHeroWhoTakesThemOneByOneOrAllAndDeletesIt()
 		{
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
@@ -309,6 +322,24 @@ namespace Zenvavan.Tests
 				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_trade.m_mails.Count > 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
 				Assert.Empty(boHero.m_trade.m_mails);
 				Assert.DoesNotContain("Mail(Clone)/Title = Hello", bo.WaitFor(COMMUNITY + "MailBox/Write"));
+				// a second mail, with gold only: Bo takes everything in his box at once
+				ana.Type("click " + COMMUNITY + "MailBox/Write");
+				ana.WaitFor("button " + POPUP + "MailWriter(Clone)/Send");
+				ana.Type("type " + POPUP + "MailWriter(Clone)/To Bo");
+				ana.Type("type " + POPUP + "MailWriter(Clone)/Title Again");
+				ana.Type("click " + POPUP + "MailWriter(Clone)/AttachGold");
+				ana.WaitFor("button " + POPUP + "AttachGold(Clone)/Attach");
+				ana.Type("type " + POPUP + "AttachGold(Clone)/Input 1");
+				ana.Type("click " + POPUP + "AttachGold(Clone)/Attach");
+				ana.WaitFor(POPUP + "MailWriter(Clone)/Gold = 100");
+				ana.Type("click " + POPUP + "MailWriter(Clone)/Send");
+				ana.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				ana.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				bo.WaitFor(COMMUNITY + "MailBox/Grid/Mail(Clone)/Title = Again");
+				before = boHero.m_info.m_money;
+				bo.Type("click " + COMMUNITY + "MailBox/OpenAll");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_info.m_money == before && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(before + 100, boHero.m_info.m_money);
 			}
 		}
 	}
