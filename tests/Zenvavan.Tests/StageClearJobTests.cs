@@ -5,7 +5,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>The stage clear screen's choices (UIStageClear), typed into the host as a player types them.</summary>
-	[Collection("Host")]
 	public class StageClearJobTests
 	{
 		const string c_clear = "click UIWorld(Clone)/Menu/Menu(Clone)/StageClear/StageClear(Clone)/";
