@@ -191,6 +191,8 @@ namespace GameServer
 		public int m_monsterExp;
 		public int m_chestDraws;
 		public readonly List<int> m_boosters = new List<int>();
+		/// <summary>Its stage is loaded (StartGameReq): the other heroes in it are shown to it from then on.</summary>
+		public bool m_started;
 	}
 
 	class BattleMonster
@@ -324,6 +326,10 @@ namespace GameServer
 				}
 				BattleStage stage = player.m_stage;
 				m_battleProxy.StartGameAck(remote, RmiContext.ReliableSend, PreciseCurrentTime.GetTimeMs());
+				if (!player.m_started)
+				{
+					BattleShowOthers(player);
+				}
 				foreach (BattleMonster monster in stage.m_monsters.Values)
 				{
 					SendMonster(new HostID[] { remote }, monster, true);
@@ -1096,12 +1102,21 @@ namespace GameServer
 			{
 				stage.m_room.m_heroes.Add(player.m_hero);
 			}
-			foreach (BattlePlayer other in stage.m_players)
-			{
-				m_battleProxy.OtherCharEnterVisualRangeNotify(other.m_host, RmiContext.ReliableSend, OtherInfo(player), player.m_pos, player.m_dir, player.m_action);
-				m_battleProxy.OtherCharEnterVisualRangeNotify(player.m_host, RmiContext.ReliableSend, OtherInfo(other), other.m_pos, other.m_dir, other.m_action);
-			}
 			stage.m_players.Add(player);
+		}
+
+		/// <summary>A hero whose stage has loaded and the others of its stage that have loaded theirs are shown to each other.</summary>
+		void BattleShowOthers(BattlePlayer player)
+		{
+			player.m_started = true;
+			foreach (BattlePlayer other in player.m_stage.m_players)
+			{
+				if (other != player && other.m_started)
+				{
+					m_battleProxy.OtherCharEnterVisualRangeNotify(other.m_host, RmiContext.ReliableSend, OtherInfo(player), player.m_pos, player.m_dir, player.m_action);
+					m_battleProxy.OtherCharEnterVisualRangeNotify(player.m_host, RmiContext.ReliableSend, OtherInfo(other), other.m_pos, other.m_dir, other.m_action);
+				}
+			}
 		}
 
 		static COtherCharacterInfo OtherInfo(BattlePlayer player)

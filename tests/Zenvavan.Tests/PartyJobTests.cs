@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>Two players in a party playing a stage together on the stand-in battle server, typed into two hosts.</summary>
+	[Collection("Host")]
+	public class PartyJobTests
+	{
+		const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";
+		const string COMMUNITY = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Community(Clone)/";
+		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
+		const string OK = POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK";
+		const string ATTACK = HUD + "Battle/Set1/Attack/Label = Attack";
+
+		/// <summary>Ana and Bo in town, Ana's invite (from Bo's card) accepted by Bo.</summary>
+		internal static void InParty(HostSession ana, HostSession bo)
+		{
+			SocialJobTests.InTown(ana, "Ana");
+			SocialJobTests.InTown(bo, "Bo");
+			ana.Type("click " + HUD + "Community");
+			ana.WaitFor(COMMUNITY + "Tabs/Friends/Label");
+			ana.Type("click " + COMMUNITY + "Tabs/Friends");
+			ana.WaitFor("button " + COMMUNITY + "Friend/Search");
+			ana.Type("click " + COMMUNITY + "Friend/Search");
+			ana.WaitFor("button " + POPUP + "UserSearch(Clone)/Search");
+			ana.Type("type " + POPUP + "UserSearch(Clone)/Name Bo");
+			ana.Type("click " + POPUP + "UserSearch(Clone)/Search");
+			ana.WaitFor(POPUP + "UserInfo(Clone)/Name = Bo");
+			ana.Type("click " + POPUP + "UserInfo(Clone)/Party");
+			bo.WaitFor("button " + OK);
+			bo.Type("click " + OK);
+			ana.WaitFor(HUD + "Party/Member1/Name = Bo");
+			ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
+			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+			for (DateTime end = DateTime.UtcNow.AddSeconds(10); ana.WaitFor(HUD + "Hero/Name").Contains("MainMenu(Clone)/Close") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+		}
+
+		/// <summary>Waits until the host plays a stage (its battle HUD shows) and shows the text there.</summary>
+		internal static void InStageShows(HostSession host, string text)
+		{
+			for (DateTime end = DateTime.UtcNow.AddSeconds(30); DateTime.UtcNow < end; System.Threading.Thread.Sleep(300))
+			{
+				if (host.WaitFor(ATTACK).Contains(text)) return;
+			}
+			Assert.Fail("not shown in the stage within 30 s: " + text);
+		}
+
+		[Fact]
+		public void TheLeaderStartsAStageForTheFriendPartyAndBothPlayItSeeingEachOther()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				InParty(ana, bo);
+				// Ana walks into the stage portal and enters: Bo is asked (PartyStartPopupNotify) and accepts
+				ana.Type("drag Warrior 0 1 60");
+				ana.WaitFor("SelectStage(Clone)/Enter");
+				ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				bo.WaitFor("button " + OK);
+				bo.Type("click " + OK);
+				// both play the one stage the server made for the party, each seeing the other's HP bar
+				InStageShows(ana, "HPBar(Clone)/Name = Bo");
+				InStageShows(bo, "HPBar(Clone)/Name = Ana");
+				Assert.Single(ana.m_server.m_world.m_stages.Values, s => s.m_heroes.Select(h => h.m_info.m_name).OrderBy(n => n).SequenceEqual(new[] { "Ana", "Bo" }));
+			}
+		}
+	}
+}
