@@ -97,5 +97,39 @@ namespace Zenvavan.Tests
 				Assert.Single(ana.m_server.m_world.m_stages.Values, s => s.m_heroes.Select(h => h.m_info.m_name).OrderBy(n => n).SequenceEqual(new[] { "Ana", "Bo" }));
 			}
 		}
+
+		const string CHAT = HUD + "Chat/UIChat(Clone)/";
+
+		/// <summary>The friend party's leader starts the first stage and the member accepts, until both play it and see each other.</summary>
+		static void PartyInStage(HostSession ana, HostSession bo)
+		{
+			InParty(ana, bo);
+			ana.Type("drag Warrior 0 1 60");
+			ana.WaitFor("SelectStage(Clone)/Enter");
+			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			bo.WaitFor("button " + OK);
+			bo.Type("click " + OK);
+			InStageShows(ana, "HPBar(Clone)/Name = Bo");
+			InStageShows(bo, "HPBar(Clone)/Name = Ana");
+			StageJobTests.CloseMiniShop(ana);
+			StageJobTests.CloseMiniShop(bo);
+		}
+
+		[Fact]
+		public void ChatInAStageReachesTheOtherPartyMemberThere()
+		{
+			using (HostSession ana = new HostSession())
+			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
+			{
+				PartyInStage(ana, bo);
+				ana.Type("click " + CHAT + "Mini/Open");
+				ana.WaitFor("button " + CHAT + "Full/Send");
+				ana.Type("type " + CHAT + "Full/Input hello goblins");
+				ana.Type("click " + CHAT + "Full/Send");
+				// the battle server hands it to the stage's players: Bo's mini chat shows it on the party channel
+				SocialJobTests.Shows(bo, "{Party}[url=Ana][FFFF00]Ana[/url] :[FFFFFF]hello goblins");
+				Assert.Contains(CHAT + "Mini/Open", bo.WaitFor(ATTACK));
+			}
+		}
 	}
 }
