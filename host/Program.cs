@@ -85,7 +85,8 @@ namespace Host
 			switch (parts[0])
 			{
 				case "click":
-					if (go == null || !UICamera.Press(go, true)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
+					if (go != null && parts.Length > 2 && !PointAt(go.GetComponent<UILabel>(), parts[2])) System.Console.WriteLine("cannot find " + parts[2] + " in " + parts[1]);
+					else if (go == null || !UICamera.Press(go, true)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
 					else s_liTouched.Add(go);
 					break;
 				case "type":
@@ -109,9 +110,27 @@ namespace Host
 				case "":
 					break;
 				default:
-					System.Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <x> <y> <frames> | show | key <KeyCode>");
+					System.Console.WriteLine("commands: click <path> [<text in its label>] | type <path> <text> | drag <path> <x> <y> <frames> | show | key <KeyCode>");
 					break;
 			}
+		}
+
+		/// <summary>The touch goes to where the label prints the text (its first line showing it), laid out as the NGUI stand-in lays it out.</summary>
+		static bool PointAt(UILabel label, string text)
+		{
+			string[] lines = label != null ? label.text.Split('\n') : new string[0];
+			for (int line = 0; line < lines.Length; line++)
+			{
+				int column = NGUIText.StripSymbols(lines[line]).IndexOf(text, StringComparison.Ordinal);
+				if (column >= 0)
+				{
+					RaycastHit hit = new RaycastHit();
+					hit.point = label.transform.position + new Vector3((column + 0.5f) * label.fontSize * 0.5f, -(line + 0.5f) * label.fontSize, 0f);
+					UICamera.lastHit = hit;
+					return true;
+				}
+			}
+			return false;
 		}
 
 		/// <summary>Each active label's text and each active button, by object path; then each text OnGUI draws.</summary>

@@ -1,4 +1,6 @@
-// Stand-in for NGUI (headless, written from src/'s calls): static helpers — NGUITools (AddChild, FindInParents, SetActive, SetLayer), NGUIText.EscapeSymbols, Localization.language.
+// Stand-in for NGUI (headless, written from src/'s calls): static helpers — NGUITools (AddChild, FindInParents, SetActive, SetLayer), NGUIText.EscapeSymbols/StripSymbols, Localization.language.
+using System.Collections.Generic;
+using System.Text;
 using UnityEngine;
 
 public static class NGUITools
@@ -84,6 +86,79 @@ public static class NGUIText
 			return text;
 		}
 		return text.Replace("[", "[[]");
+	}
+
+	/// <summary>What the markup prints (see the overload).</summary>
+	public static string StripSymbols(string text)
+	{
+		return StripSymbols(text, null);
+	}
+
+	/// <summary>
+	/// What the markup prints: colours ([RRGGBB], [RRGGBBAA], [-]), links ([url=..], [/url]) and styles ([b], [i], [u], [s] and their ends)
+	/// print nothing, an escaped bracket ([[]) prints "[", any other '[' prints itself. links, when given, gets for each printed
+	/// character the link it is under (null outside any).
+	/// </summary>
+	internal static string StripSymbols(string text, List<string> links)
+	{
+		if (string.IsNullOrEmpty(text))
+		{
+			return text;
+		}
+		StringBuilder printed = new StringBuilder();
+		string url = null;
+		for (int i = 0; i < text.Length; )
+		{
+			int end = text[i] == '[' ? text.IndexOf(']', i + 1) : -1;
+			string symbol = end > i ? text.Substring(i + 1, end - i - 1) : null;
+			if (symbol != null && symbol != "[")
+			{
+				if (symbol.StartsWith("url="))
+				{
+					url = symbol.Substring(4);
+				}
+				else if (symbol == "/url")
+				{
+					url = null;
+				}
+				else if (!IsStyle(symbol))
+				{
+					symbol = null;
+				}
+			}
+			if (symbol != null && symbol != "[")
+			{
+				i = end + 1;
+				continue;
+			}
+			printed.Append(text[i]);
+			if (links != null)
+			{
+				links.Add(url);
+			}
+			i = symbol == "[" ? end + 1 : i + 1;
+		}
+		return printed.ToString();
+	}
+
+	static bool IsStyle(string symbol)
+	{
+		if (symbol == "-" || System.Array.IndexOf(new[] { "b", "/b", "i", "/i", "u", "/u", "s", "/s" }, symbol) >= 0)
+		{
+			return true;
+		}
+		if (symbol.Length != 6 && symbol.Length != 8)
+		{
+			return false;
+		}
+		foreach (char c in symbol)
+		{
+			if (!System.Uri.IsHexDigit(c))
+			{
+				return false;
+			}
+		}
+		return true;
 	}
 }
 

@@ -85,12 +85,29 @@ public class UILabel : UIWidget
 		}
 	}
 
+	public int fontSize
+	{
+		get { return m_fontSize; }
+		set { m_fontSize = value; }
+	}
+
 	/// <summary>
-	/// No glyph layout headless, so no position maps to a link: always null.
+	/// Headless layout as printedSize measures it: from the label's position the lines go down a font size each, each printed
+	/// character half a font size wide. The link ([url=..]..[/url]) around the printed character under worldPos, or null.
 	/// </summary>
 	public string GetUrlAtPosition(Vector3 worldPos)
 	{
-		return null;
+		Vector3 local = worldPos - transform.position;
+		string[] lines = m_text.Split('\n');
+		int line = (int)System.Math.Floor(-local.y / m_fontSize);
+		int column = (int)System.Math.Floor(local.x / (m_fontSize * 0.5f));
+		if (line < 0 || line >= lines.Length || column < 0)
+		{
+			return null;
+		}
+		List<string> links = new List<string>();
+		NGUIText.StripSymbols(lines[line], links);
+		return column < links.Count ? links[column] : null;
 	}
 }
 

@@ -158,6 +158,16 @@ namespace Zenvavan.Game.UI
             ItemReinforceInfo.instance.sendItemEnchantCostReq((INVEN_TAB)m_data.pTab, m_data.pSlot);
         }
 
+        /// <summary>Puts the item into the chat's input as its item link (the chat's bag, ITEM_COMPARE_POPUP_ITEM_LINK).</summary>
+        public void onItemLink()
+        {
+            if (null == m_data)
+                return;
+
+            BaseMonoSingleton<Zenvavan.Game.UI.InGame.UIChat>.instance.ChatItemHyperLinkInput(m_data);
+            onClose();
+        }
+
         public void onClose()
         {
             if (BaseMonoSingleton<UIWorld>.IsInstance())
