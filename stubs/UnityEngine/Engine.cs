@@ -92,7 +92,7 @@ namespace UnityEngine
 			foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type req in new Type[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
 				{
-					if (req == null || req.IsAssignableFrom(type) || go.GetComponent(req) != null) continue;
+					if (req == null || req == type || go.GetComponent(req) != null) continue;
 					Type make = req;
 					if (make == typeof(Collider)) make = typeof(BoxCollider);
 					else if (make == typeof(Renderer)) make = typeof(MeshRenderer);

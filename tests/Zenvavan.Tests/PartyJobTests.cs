@@ -47,22 +47,30 @@ namespace Zenvavan.Tests
 			Assert.Fail("not shown in the stage within 30 s: " + text);
 		}
 
+		/// <summary>The friend party's leader starts the first stage and the member accepts, until both play it and see each other.</summary>
+		static void PartyInStage(HostSession ana, HostSession bo)
+		{
+			InParty(ana, bo);
+			// Ana walks into the stage portal and enters: Bo is asked (PartyStartPopupNotify) and accepts
+			ana.Type("drag Warrior 0 1 60");
+			ana.WaitFor("SelectStage(Clone)/Enter");
+			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			bo.WaitFor("button " + OK);
+			bo.Type("click " + OK);
+			// both play the one stage the server made for the party, each seeing the other's HP bar
+			InStageShows(ana, "HPBar(Clone)/Name = Bo");
+			InStageShows(bo, "HPBar(Clone)/Name = Ana");
+			StageJobTests.CloseMiniShop(ana);
+			StageJobTests.CloseMiniShop(bo);
+		}
+
 		[Fact]
 		public void TheLeaderStartsAStageForTheFriendPartyAndBothPlayItSeeingEachOther()
 		{
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
 			{
-				InParty(ana, bo);
-				// Ana walks into the stage portal and enters: Bo is asked (PartyStartPopupNotify) and accepts
-				ana.Type("drag Warrior 0 1 60");
-				ana.WaitFor("SelectStage(Clone)/Enter");
-				ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
-				bo.WaitFor("button " + OK);
-				bo.Type("click " + OK);
-				// both play the one stage the server made for the party, each seeing the other's HP bar
-				InStageShows(ana, "HPBar(Clone)/Name = Bo");
-				InStageShows(bo, "HPBar(Clone)/Name = Ana");
+				PartyInStage(ana, bo);
 				Assert.Single(ana.m_server.m_world.m_stages.Values, s => s.m_heroes.Select(h => h.m_info.m_name).OrderBy(n => n).SequenceEqual(new[] { "Ana", "Bo" }));
 			}
 		}
@@ -99,21 +107,6 @@ namespace Zenvavan.Tests
 		}
 
 		const string CHAT = HUD + "Chat/UIChat(Clone)/";
-
-		/// <summary>The friend party's leader starts the first stage and the member accepts, until both play it and see each other.</summary>
-		static void PartyInStage(HostSession ana, HostSession bo)
-		{
-			InParty(ana, bo);
-			ana.Type("drag Warrior 0 1 60");
-			ana.WaitFor("SelectStage(Clone)/Enter");
-			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
-			bo.WaitFor("button " + OK);
-			bo.Type("click " + OK);
-			InStageShows(ana, "HPBar(Clone)/Name = Bo");
-			InStageShows(bo, "HPBar(Clone)/Name = Ana");
-			StageJobTests.CloseMiniShop(ana);
-			StageJobTests.CloseMiniShop(bo);
-		}
 
 		[Fact]
 		public void ChatInAStageReachesTheOtherPartyMemberThere()
