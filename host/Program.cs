@@ -97,6 +97,7 @@ namespace Host
 			{
 				case "click":
 					if (go != null && !TakesClicks(go) && TouchScreen(go)) { }
+					if (go != null && parts.Length > 2 && !PointAt(go.GetComponent<UILabel>(), parts[2])) System.Console.WriteLine("cannot find " + parts[2] + " in " + parts[1]);
 					else if (go == null || !UICamera.Press(go, true)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
 					else s_liTouched.Add(go);
 					break;
@@ -121,7 +122,7 @@ namespace Host
 				case "":
 					break;
 				default:
-					System.Console.WriteLine("commands: click <path> | type <path> <text> | drag <path> <x> <y> <frames> | show | key <KeyCode>");
+					System.Console.WriteLine("commands: click <path> [<text in its label>] | type <path> <text> | drag <path> <x> <y> <frames> | show | key <KeyCode>");
 					break;
 			}
 		}
@@ -151,6 +152,20 @@ namespace Host
 				s_touchLifted = false;
 				Headless.SetTouches(new Touch { position = s_touchAt.Value, phase = TouchPhase.Began });
 				return true;
+		/// <summary>The touch goes to where the label prints the text (its first line showing it), laid out as the NGUI stand-in lays it out.</summary>
+		static bool PointAt(UILabel label, string text)
+		{
+			string[] lines = label != null ? label.text.Split('\n') : new string[0];
+			for (int line = 0; line < lines.Length; line++)
+			{
+				int column = NGUIText.StripSymbols(lines[line]).IndexOf(text, StringComparison.Ordinal);
+				if (column >= 0)
+				{
+					RaycastHit hit = new RaycastHit();
+					hit.point = label.transform.position + new Vector3((column + 0.5f) * label.fontSize * 0.5f, -(line + 0.5f) * label.fontSize, 0f);
+					UICamera.lastHit = hit;
+					return true;
+				}
 			}
 			return false;
 		}
