@@ -97,7 +97,7 @@ namespace Host
 			{
 				case "click":
 					if (go != null && !TakesClicks(go) && TouchScreen(go)) { }
-					if (go != null && parts.Length > 2 && !PointAt(go.GetComponent<UILabel>(), parts[2])) System.Console.WriteLine("cannot find " + parts[2] + " in " + parts[1]);
+					else if (go != null && parts.Length > 2 && !PointAt(go.GetComponent<UILabel>(), parts[2])) System.Console.WriteLine("cannot find " + parts[2] + " in " + parts[1]);
 					else if (go == null || !UICamera.Press(go, true)) System.Console.WriteLine("cannot click " + (parts.Length > 1 ? parts[1] : ""));
 					else s_liTouched.Add(go);
 					break;
@@ -152,6 +152,10 @@ namespace Host
 				s_touchLifted = false;
 				Headless.SetTouches(new Touch { position = s_touchAt.Value, phase = TouchPhase.Began });
 				return true;
+			}
+			return false;
+		}
+
 		/// <summary>The touch goes to where the label prints the text (its first line showing it), laid out as the NGUI stand-in lays it out.</summary>
 		static bool PointAt(UILabel label, string text)
 		{

@@ -5,7 +5,6 @@ using Xunit;
 namespace Zenvavan.Tests
 {
 	/// <summary>Two players in a party playing a stage together on the stand-in battle server, typed into two hosts.</summary>
-	[Collection("Host")]
 	public class PartyJobTests
 	{
 		const string HUD = "UIWorld(Clone)/InGame/Ingame(Clone)/";

@@ -160,8 +160,6 @@ namespace Zenvavan.Game.UI
 
         /// <summary>ITEM_COMPARE_POPUP_PRODUCTION: makes the item of the touched recipe.</summary>
         public void onCraft()
-        /// <summary>Puts the item into the chat's input as its item link (the chat's bag, ITEM_COMPARE_POPUP_ITEM_LINK).</summary>
-        public void onItemLink()
         {
             if (null == m_data)
                 return;
@@ -220,6 +218,15 @@ namespace Zenvavan.Game.UI
             }
 
             NetworkManager.instance.DoItemMove(m_data.pTab, m_data.pSlot, toTab, emptySlot);
+            onClose();
+        }
+
+        /// <summary>Puts the item into the chat's input as its item link (the chat's bag, ITEM_COMPARE_POPUP_ITEM_LINK).</summary>
+        public void onItemLink()
+        {
+            if (null == m_data)
+                return;
+
             BaseMonoSingleton<Zenvavan.Game.UI.InGame.UIChat>.instance.ChatItemHyperLinkInput(m_data);
             onClose();
         }
