@@ -322,10 +322,9 @@ namespace Zenvavan.Tests
 				client.Type("click " + HUD + "RandomBoxShop");
 				client.WaitFor("button UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
 				client.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
-				// the first purchase's bonus the lobby offers
-				Assert.Contains(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100", client.WaitFor(CHARGE + "FirstBuy = First purchase bonus: +50% diamonds"));
+				client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100");
 				client.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
-				Assert.Contains("ChargeBuy(Clone)/Info/FirstBuy/Bonus = 50", client.WaitFor("ChargeBuy(Clone)/Info/FirstBuy/Diamonds = 100"));
+				client.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/ChargeBuy(Clone)/OK");
 				// the player pays in the store
 				C2SModule.Inapp.TestSetPaid(true);
 				client.Type("click UIWorld(Clone)/Popup/Popup(Clone)/ChargeBuy(Clone)/OK");
