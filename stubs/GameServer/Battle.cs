@@ -191,6 +191,8 @@ namespace GameServer
 		public int m_monsterExp;
 		public int m_chestDraws;
 		public readonly List<int> m_boosters = new List<int>();
+		/// <summary>The skills the hero used in this battle, in the order of its SkillUseReqs.</summary>
+		public readonly List<int> m_skills = new List<int>();
 	}
 
 	class BattleMonster
@@ -544,6 +546,7 @@ namespace GameServer
 				{
 					return true;
 				}
+				player.m_skills.Add(skillIndex);
 				CPCSkillTableRow skill = SkillRow(skillIndex);
 				if (skill != null && skill.getSpecial())
 				{

@@ -11,17 +11,54 @@ namespace Zenvavan.Tests
 	{
 		const string Battle = "UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/";
 
-		/// <summary>The hero's user data as the skill screen leaves it (HeroInfo.Serialize): version, slot count, each slot's skill.</summary>
-		internal static Nettention.Proud.ByteArray Slots(params int[] skills)
+		/// <summary>
+		/// The hero's user data (HeroInfo.Serialize) of a hero past its tutorials: version, slot count, each slot's skill
+		/// (big-endian), then the finished tutorials.
+		/// </summary>
+		internal static Nettention.Proud.ByteArray UserData(params int[] skills)
 		{
-			byte[] data = new byte[4 + 1 + 8 * 4 + 1];
+			int tutorials = Enum.GetValues(typeof(Zenvavan.Game.Tutorial.TutorialManager.E_TUTORIAL)).Length - 1;
+			byte[] data = new byte[4 + 1 + 8 * 4 + 1 + tutorials];
 			System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(new Span<byte>(data, 0, 4), 2014040201);
 			data[4] = 8;
 			for (int i = 0; i < skills.Length; i++)
 			{
 				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new Span<byte>(data, 5 + 4 * i, 4), skills[i]);
 			}
+			data[37] = (byte)tutorials;
+			for (int i = 1; i <= tutorials; i++)
+			{
+				data[37 + i] = (byte)i;
+			}
 			return new Nettention.Proud.ByteArray(data);
+		}
+
+		/// <summary>The battle server's record of the (one) hero logged on to it: a field of its BattlePlayer.</summary>
+		internal static object Player(HostSession host, string field)
+		{
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
+			foreach (object player in players.Values)
+			{
+				return player.GetType().GetField(field, flags).GetValue(player);
+			}
+			return null;
+		}
+
+		internal static void SetPlayer(HostSession host, string field, object value)
+		{
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
+			foreach (object player in players.Values)
+			{
+				player.GetType().GetField(field, flags).SetValue(player, value);
+			}
+		}
+
+		/// <summary>The skills the battle server was told the hero used, in order.</summary>
+		internal static int[] SkillsUsed(HostSession host)
+		{
+			return ((List<int>)Player(host, "m_skills")).ToArray();
 		}
 
 		[Fact]
@@ -33,7 +70,7 @@ namespace Zenvavan.Tests
 				StageJobTests.EnterTown(host, "Aria", hero =>
 				{
 					hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
-					hero.m_info.m_tutorial = Slots(110110031);
+					hero.m_info.m_tutorial = UserData(110110031);
 				});
 				host.Type("drag Warrior 0 1 60");
 				host.WaitFor("SelectStage(Clone)/Enter");
@@ -56,6 +93,49 @@ namespace Zenvavan.Tests
 				host.Type("click " + Battle + "Skill1");
 				System.Threading.Thread.Sleep(2000);
 				Assert.Equal(hit, StageJobTests.Monsters(host));
+				Assert.Equal(new[] { 110110031 }, SkillsUsed(host));
+			}
+		}
+
+		[Fact]
+		public void AComboMacroMadeOnTheSkillScreenIsPlayedFromTheHudsMacroButtonSkillAfterSkill()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the warrior's combo (ComboSkill 114000001) is Slash then Whirlwind: a hero of level 3 who has both
+				StageJobTests.EnterTown(host, "Iris", hero =>
+				{
+					hero.m_info.m_level = 3;
+					hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110021 });
+					hero.m_info.m_tutorial = UserData();
+				});
+				const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor("button " + Skills + "/Combo");
+				host.Type("click " + Skills + "/Combo");
+				host.WaitFor(Skills + "/ComboList/Rows/ComboRow(Clone)/Button/Label = COMBO1");
+				host.Type("click " + Skills + "/ComboList/Rows/ComboRow(Clone)/Button");
+				host.Type("click " + Skills + "/ComboList/Macro1");
+				host.WaitFor(Skills + "/ComboList/Macro1/Combo = COMBO1");
+				host.Type("click " + Skills + "/ComboList/Close");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				// the town's controls come back as the menu goes
+				System.Threading.Thread.Sleep(2000);
+				host.Type("drag Warrior 0 1 60");
+				host.WaitFor("SelectStage(Clone)/Enter");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				// the HUD's first macro button holds the combo
+				host.WaitFor("Ingame(Clone)/Battle/Set1/Macro/Macro1/Combo = COMBO1");
+				StageJobTests.CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				// Whirlwind is the special: it wants the gauge full, which the server's next answer hands the client
+				SetPlayer(host, "m_gauge", (byte)100);
+				System.Threading.Thread.Sleep(3000);
+				host.Type("click " + Battle + "Macro/Macro1");
+				// Slash, then Whirlwind as Slash's swing may be cut: both told to the server in that order, and their blows land
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); SkillsUsed(host).Length < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(new[] { 110110011, 110110021 }, SkillsUsed(host));
+				Assert.Contains(StageJobTests.Monsters(host).Values, hp => hp < 60);
 			}
 		}
 	}
