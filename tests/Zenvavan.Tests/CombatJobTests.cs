@@ -66,12 +66,28 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				// as the skill screen left it: Guard Break learnt and on the first slot
 				StageJobTests.EnterTown(host, "Aria", hero =>
 				{
-					hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
-					hero.m_info.m_tutorial = UserData(110110031);
+					hero.m_info.m_sp = 1;
+					hero.m_info.m_tutorial = UserData();
 				});
+				// the skill screen: Guard Break (the first row) learnt for its point, then put on the first slot
+				const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
+				const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor(Skills + "/SP = 1");
+				host.Type("click " + Skills + "/Rows/SkillRow(Clone)/SkillButton");
+				host.WaitFor("button " + Setting + "/Learn");
+				host.Type("click " + Setting + "/Learn");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.WaitFor(Skills + "/SP = 0");
+				host.Type("click " + Setting + "/Slot1");
+				host.WaitFor(Skills + "/Rows/SkillRow(Clone)/Slot = 1");
+				host.Type("click " + Setting + "/Close");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				// the town's controls come back as the menu goes
+				System.Threading.Thread.Sleep(2000);
 				host.Type("drag Warrior 0 1 60");
 				host.WaitFor("SelectStage(Clone)/Enter");
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
