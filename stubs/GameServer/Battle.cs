@@ -193,6 +193,8 @@ namespace GameServer
 		public readonly List<int> m_boosters = new List<int>();
 		/// <summary>Its stage is loaded (StartGameReq): the other heroes in it are shown to it from then on.</summary>
 		public bool m_started;
+		/// <summary>The skills the hero used in this battle, in the order of its SkillUseReqs.</summary>
+		public readonly List<int> m_skills = new List<int>();
 	}
 
 	class BattleMonster
@@ -550,6 +552,7 @@ namespace GameServer
 				{
 					return true;
 				}
+				player.m_skills.Add(skillIndex);
 				CPCSkillTableRow skill = SkillRow(skillIndex);
 				if (skill != null && skill.getSpecial())
 				{

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Zenvavan.Tests
+{
+	/// <summary>Skills and combo macros used in the stage from the battle HUD, typed into the host as a player types them.</summary>
+	public class CombatJobTests
+	{
+		const string Battle = "UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/";
+
+		/// <summary>
+		/// The hero's user data (HeroInfo.Serialize) of a hero past its tutorials: version, slot count, each slot's skill
+		/// (big-endian), then the finished tutorials.
+		/// </summary>
+		internal static Nettention.Proud.ByteArray UserData(params int[] skills)
+		{
+			int tutorials = Enum.GetValues(typeof(Zenvavan.Game.Tutorial.TutorialManager.E_TUTORIAL)).Length - 1;
+			byte[] data = new byte[4 + 1 + 8 * 4 + 1 + tutorials];
+			System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(new Span<byte>(data, 0, 4), 2014040201);
+			data[4] = 8;
+			for (int i = 0; i < skills.Length; i++)
+			{
+				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new Span<byte>(data, 5 + 4 * i, 4), skills[i]);
+			}
+			data[37] = (byte)tutorials;
+			for (int i = 1; i <= tutorials; i++)
+			{
+				data[37 + i] = (byte)i;
+			}
+			return new Nettention.Proud.ByteArray(data);
+		}
+
+		/// <summary>The battle server's record of the (one) hero logged on to it: a field of its BattlePlayer.</summary>
+		internal static object Player(HostSession host, string field)
+		{
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
+			foreach (object player in players.Values)
+			{
+				return player.GetType().GetField(field, flags).GetValue(player);
+			}
+			return null;
+		}
+
+		internal static void SetPlayer(HostSession host, string field, object value)
+		{
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
+			foreach (object player in players.Values)
+			{
+				player.GetType().GetField(field, flags).SetValue(player, value);
+			}
+		}
+
+		/// <summary>The skills the battle server was told the hero used, in order.</summary>
+		internal static int[] SkillsUsed(HostSession host)
+		{
+			return ((List<int>)Player(host, "m_skills")).ToArray();
+		}
+
+		[Fact]
+		public void ASkillLearntAndEquippedOnASlotIsUsedFromItsHudButtonAndHitsAGoblin()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StageJobTests.EnterTown(host, "Aria", hero =>
+				{
+					hero.m_info.m_sp = 1;
+					hero.m_info.m_tutorial = UserData();
+				});
+				// the skill screen: Guard Break (the first row) learnt for its point, then put on the first slot
+				const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
+				const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor(Skills + "/SP = 1");
+				host.Type("click " + Skills + "/Rows/SkillRow(Clone)/SkillButton");
+				host.WaitFor("button " + Setting + "/Learn");
+				host.Type("click " + Setting + "/Learn");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.WaitFor(Skills + "/SP = 0");
+				host.Type("click " + Setting + "/Slot1");
+				host.WaitFor(Skills + "/Rows/SkillRow(Clone)/Slot = 1");
+				host.Type("click " + Setting + "/Close");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				// the town's controls come back as the menu goes
+				System.Threading.Thread.Sleep(2000);
+				host.Type("drag Warrior 0 1 60");
+				host.WaitFor("SelectStage(Clone)/Enter");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+				StageJobTests.CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				// Guard Break's swing (its action, its hit) reaches the server, which takes its damage off the goblins
+				host.Type("click " + Battle + "Skill1");
+				host.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
+				Dictionary<ushort, int> hit = StageJobTests.Monsters(host);
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); hit.Values.All(hp => hp == 60) && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200))
+				{
+					hit = StageJobTests.Monsters(host);
+				}
+				Assert.Contains(hit.Values, hp => hp < 60);
+				System.Threading.Thread.Sleep(1000);
+				hit = StageJobTests.Monsters(host);
+				// its cool-down (PCSkill CoolTime 6 s) refuses a second use at once: the goblins keep their hit points
+				host.Type("click " + Battle + "Skill1");
+				System.Threading.Thread.Sleep(2000);
+				Assert.Equal(hit, StageJobTests.Monsters(host));
+				Assert.Equal(new[] { 110110031 }, SkillsUsed(host));
+			}
+		}
+
+		[Fact]
+		public void AComboMacroMadeOnTheSkillScreenIsPlayedFromTheHudsMacroButtonSkillAfterSkill()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the warrior's combo (ComboSkill 114000001) is Slash then Whirlwind: a hero of level 3 who has both
+				StageJobTests.EnterTown(host, "Iris", hero =>
+				{
+					hero.m_info.m_level = 3;
+					hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110021 });
+					hero.m_info.m_tutorial = UserData();
+				});
+				const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				host.WaitFor("button " + Skills + "/Combo");
+				host.Type("click " + Skills + "/Combo");
+				host.WaitFor(Skills + "/ComboList/Rows/ComboRow(Clone)/Button/Label = COMBO1");
+				host.Type("click " + Skills + "/ComboList/Rows/ComboRow(Clone)/Button");
+				host.Type("click " + Skills + "/ComboList/Macro1");
+				host.WaitFor(Skills + "/ComboList/Macro1/Combo = COMBO1");
+				host.Type("click " + Skills + "/ComboList/Close");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				// the town's controls come back as the menu goes
+				System.Threading.Thread.Sleep(2000);
+				host.Type("drag Warrior 0 1 60");
+				host.WaitFor("SelectStage(Clone)/Enter");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				// the HUD's first macro button holds the combo
+				host.WaitFor("Ingame(Clone)/Battle/Set1/Macro/Macro1/Combo = COMBO1");
+				StageJobTests.CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				// Whirlwind is the special: it wants the gauge full, which the server's next answer hands the client
+				SetPlayer(host, "m_gauge", (byte)100);
+				System.Threading.Thread.Sleep(3000);
+				host.Type("click " + Battle + "Macro/Macro1");
+				// Slash, then Whirlwind as Slash's swing may be cut: both told to the server in that order, and their blows land
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); SkillsUsed(host).Length < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(new[] { 110110011, 110110021 }, SkillsUsed(host));
+				Assert.Contains(StageJobTests.Monsters(host).Values, hp => hp < 60);
+			}
+		}
+
+		const string Disconnect = "UIWorld(Clone)/Popup/Popup(Clone)/ServerDisconnect(Clone)/";
+
+		[Fact]
+		public void DroppedFromTheBattleServerInAStageTheReconnectPopupJoinsTheStageAgain()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StageJobTests.EnterStage(host, "Aria");
+				StageJobTests.CloseMiniShop(host);
+				Nettention.Proud.HostID dropped = host.m_server.m_battle.GetClientHostIDs().Single();
+				host.m_server.m_battle.CloseConnection(dropped);
+				Assert.Contains(Disconnect + "Text = The connection to the battle server was lost.", host.WaitFor("button " + Disconnect + "Reconnect"));
+				host.Type("click " + Disconnect + "Reconnect");
+				// logged on again with an empty stage guid, the client asks for its stage once more: the stage loads with its offer
+				Assert.DoesNotContain("ServerDisconnect(Clone)", host.WaitFor("MiniShop(Clone)/Close"));
+				Assert.NotEqual(dropped, host.m_server.m_battle.GetClientHostIDs().Single());
+				Assert.NotNull(Player(host, "m_stage"));
+			}
+		}
+
+		[Fact]
+		public void DroppedFromTheBattleServerInAStageGoingToTownReturnsToTheLobby()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StageJobTests.EnterStage(host, "Aria");
+				StageJobTests.CloseMiniShop(host);
+				host.m_server.m_battle.CloseConnection(host.m_server.m_battle.GetClientHostIDs().Single());
+				host.WaitFor("button " + Disconnect + "GotoTown");
+				host.Type("click " + Disconnect + "GotoTown");
+				string screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+				Assert.DoesNotContain("ServerDisconnect(Clone)", screen);
+				Assert.Empty(host.m_server.m_battle.GetClientHostIDs());
+			}
+		}
+
+		[Fact]
+		public void TheStageSceneLoadedWithNoServerPlaysOfflineWithTheFakeHeroWhoAttacks()
+		{
+			// the stage scene played directly, in this process: no Framework scene made a NetworkManager
+			string persistent = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zenvavan-offline-" + Guid.NewGuid().ToString("N"));
+			string savedData = UnityEngine.Headless.dataPath, savedPersistent = UnityEngine.Headless.persistentDataPath;
+			UnityEngine.Headless.dataPath = System.IO.Path.Combine(HostSession.Root, "data");
+			UnityEngine.Headless.persistentDataPath = persistent;
+			System.IO.Directory.CreateDirectory(System.IO.Path.Combine(persistent, "assetbundles"));
+			System.IO.File.Copy(System.IO.Path.Combine(HostSession.Root, "data", "http", "bundle", "android", "Patch_1", "assetbundles", "assetsinfo.xml"), System.IO.Path.Combine(persistent, "assetbundles", "assetsinfo.xml"));
+			// a NetworkManager destroyed before (another in-process test) forbids its re-creation: as in a fresh editor play, allow it
+			System.Reflection.FieldInfo recreate = typeof(Zenvavan.Core.BaseMonoSingleton<Zenvavan.Framework.NetworkManager>).GetField("m_bEnableRecreate", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+			recreate.SetValue(null, true);
+			try
+			{
+				UnityEngine.Headless.LoadScene("Stage0101");
+				for (int i = 0; i < 60; i++) UnityEngine.Headless.Step(0.05f);
+				// offline, with the fake manager's warrior (fakeprefab/fakenetworkmanager.json) as the hero of the scene
+				Assert.True(Zenvavan.Framework.NetworkManager.instance.IsOffLineMode());
+				Zenvavan.Game.Actor.Player.Actor me = (Zenvavan.Game.Actor.Player.Actor)Zenvavan.Core.BaseSingleton<Zenvavan.Framework.ActorManager>.instance.GetMyPlayer();
+				Assert.Equal("Warrior", me.name);
+				Zenvavan.Game.Actor.Player.Manager.Mine mine = (Zenvavan.Game.Actor.Player.Manager.Mine)me.pManager;
+				// the sword's swing, as the attack button holds it
+				mine.DoNormalAttack();
+				UnityEngine.Headless.Step(0.05f);
+				Assert.Equal("Attack01", mine.GetCurrentAction().m_cStock.m_ActionID);
+				for (int i = 0; i < 40; i++) UnityEngine.Headless.Step(0.05f);
+				// the skill of the fake hero's first slot, as its button clicks it: Slash, on its cool-down
+				int slash = Zenvavan.Game.Actor.Player.Manager.SkillSet.instance.GetSkillList()[0];
+				Assert.Equal(110110011, slash);
+				Zenvavan.Game.Actor.Player.Manager.SkillSet.instance.OnClick(Zenvavan.Framework.NetworkManager.instance.pSkillInfo.GetFlyweight(slash).m_nActionID, slash);
+				UnityEngine.Headless.Step(0.05f);
+				Assert.Equal("Slash", mine.GetCurrentAction().m_cStock.m_ActionID);
+				Assert.False(Zenvavan.Framework.NetworkManager.instance.pSkillInfo.IsUsable(slash));
+			}
+			finally
+			{
+				if (Zenvavan.Framework.NetworkManager.IsInstance()) UnityEngine.Object.DestroyImmediate(Zenvavan.Framework.NetworkManager.instance.gameObject);
+				recreate.SetValue(null, true);
+				UnityEngine.Headless.dataPath = savedData;
+				UnityEngine.Headless.persistentDataPath = savedPersistent;
+				System.IO.Directory.Delete(persistent, true);
+			}
+		}
+	}
+}
