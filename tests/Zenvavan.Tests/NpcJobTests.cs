@@ -8,21 +8,25 @@ namespace Zenvavan.Tests
 	public class NpcJobTests
 	{
 		const string NPC_MENU = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/";
+		const string MESSAGE = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/";
 		const string COMPARE = "UIWorld(Clone)/Popup/Popup(Clone)/ItemCompare(Clone)/";
-		const int IRON_ORE = 382000001;
+		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120;
 
-		/// <summary>Plays a new hero past the prologue at level 5 with 100 gold, that the server gave these items, standing in front of Orla (Town01_NPC: -4 0 6), and opens her menu.</summary>
-		internal static GameServer.Hero TalkToOrla(HostSession host, string name, params int[] codes)
+		/// <summary>
+		/// Plays a new hero past the prologue at level 5 with 1000 gold (100 diamonds), that the server gave these items (code, count,
+		/// code, count...), standing in front of Orla (Town01_NPC: -4 0 6), and opens her menu.
+		/// </summary>
+		internal static GameServer.Hero TalkToOrla(HostSession host, string name, params int[] items)
 		{
 			StartJobTests.CreateHero(host, name);
 			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
 			hero.m_bPrologueDone = true;
-			hero.m_info.m_money = 100;
+			hero.m_info.m_money = 1000;
 			hero.m_info.m_level = 5;
 			hero.m_info.m_vPos = new Vector3(-4, 0, 4.5f);
-			foreach (int code in codes)
+			for (int i = 0; i < items.Length; i += 2)
 			{
-				host.m_server.GiveItem(hero, code, 1);
+				host.m_server.GiveItem(hero, items[i], (byte)items[i + 1]);
 			}
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
@@ -46,7 +50,7 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				GameServer.Hero hero = TalkToOrla(host, "Sela", IRON_ORE);
+				GameServer.Hero hero = TalkToOrla(host, "Sela", IRON_ORE, 1);
 				host.Type("click " + NPC_MENU + "Buttons/Storage");
 				// both sides open on their items tab: the ore is in the bag, the storage is empty
 				string screen = host.WaitFor(STORAGE + "Inventory/Bag(Clone)/Table/Item(Clone)/Level = LvL.1");
@@ -63,6 +67,41 @@ namespace Zenvavan.Tests
 				screen = host.WaitFor(STORAGE + "Inventory/Bag(Clone)/Table/Item(Clone)/Level = LvL.1");
 				Assert.DoesNotContain(STORAGE + "Storage/Bag(Clone)/Table/Item(Clone)/Level", screen);
 				WaitForTab(hero, IRON_ORE, 4);
+			}
+		}
+
+		const string CRAFT = NPC_MENU + "ItemCraft(Clone)/";
+
+		[Fact]
+		public void CraftFromTheNpcMenuTakesTheMaterialsAndFinishesAtOnceForDiamonds()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// Orla's recipe: a long sword from 5 iron ore and 2 leather scraps for 200 gold, in a minute or at once for 5 diamonds
+				GameServer.Hero hero = TalkToOrla(host, "Cora", IRON_ORE, 5, LEATHER_SCRAP, 2);
+				host.Type("click " + NPC_MENU + "Buttons/Craft");
+				host.WaitFor(CRAFT + "Tabs/Craft/On/Label = [Craft]");
+				host.Type("click " + CRAFT + "Bag/Bag(Clone)/Table/Item(Clone)");
+				host.WaitFor(COMPARE + "Select/Name = Long Sword");
+				host.Type("click " + COMPARE + "Buttons/Production/Craft");
+				for (int i = 0; i < 100 && !hero.m_items.Exists(item => item.m_code == LONG_SWORD); ++i) System.Threading.Thread.Sleep(100);
+				Assert.Equal(9, (int)hero.m_items.Find(item => item.m_code == LONG_SWORD).m_tab);
+				Assert.False(hero.m_items.Exists(item => item.m_code == IRON_ORE || item.m_code == LEATHER_SCRAP));
+				Assert.Equal(800, hero.m_info.m_money);
+				host.WaitFor("ErrorMessage(Clone)/Box/Text = Req craft item.");
+				host.Type("click " + CRAFT + "Tabs/InProgress");
+				host.WaitFor(CRAFT + "Tabs/InProgress/On/Label = [In progress]");
+				host.Type("click " + CRAFT + "Bag/Bag(Clone)/Table/Item(Clone)");
+				host.WaitFor("button " + COMPARE + "Buttons/NowCompletion/NowComplete");
+				host.Type("click " + COMPARE + "Buttons/NowCompletion/NowComplete");
+				host.WaitFor(MESSAGE + "Info/Cash/Value = 5");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				// the notice of the finished item shows once the server has answered
+				System.Threading.Thread.Sleep(1000);
+				string screen = host.WaitFor("ErrorMessage(Clone)/Box/Text = Ack craft item.");
+				Assert.DoesNotContain(CRAFT + "Bag/Bag(Clone)/Table/Item(Clone)/Level", screen);
+				Assert.Equal(1, (int)hero.m_items.Find(item => item.m_code == LONG_SWORD).m_tab);
+				Assert.Equal(95, hero.m_info.m_diamond);
 			}
 		}
 	}
