@@ -10,7 +10,7 @@ namespace Zenvavan.Tests
 		const string NPC_MENU = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/";
 		const string MESSAGE = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/";
 		const string COMPARE = "UIWorld(Clone)/Popup/Popup(Clone)/ItemCompare(Clone)/";
-		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120;
+		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120, BRONZE_SWORD = 300110130;
 
 		/// <summary>
 		/// Plays a new hero past the prologue at level 5 with 1000 gold (100 diamonds), that the server gave these items (code, count,
@@ -71,6 +71,7 @@ namespace Zenvavan.Tests
 		}
 
 		const string CRAFT = NPC_MENU + "ItemCraft(Clone)/";
+		const string LEVELUP = "UIWorld(Clone)/Popup/Popup(Clone)/NpcMenu/ItemLevelup(Clone)/Storage/Storage(Clone)/";
 
 		[Fact]
 		public void CraftFromTheNpcMenuTakesTheMaterialsAndFinishesAtOnceForDiamonds()
@@ -102,6 +103,30 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain(CRAFT + "Bag/Bag(Clone)/Table/Item(Clone)/Level", screen);
 				Assert.Equal(1, (int)hero.m_items.Find(item => item.m_code == LONG_SWORD).m_tab);
 				Assert.Equal(95, hero.m_info.m_diamond);
+			}
+		}
+
+		[Fact]
+		public void LevelUpFromTheCraftMenuTurnsTheItemIntoItsNextForItsMaterials()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// a bronze sword levels up to a long sword for 2 iron ore and 20 gold
+				GameServer.Hero hero = TalkToOrla(host, "Lev", BRONZE_SWORD, 1, IRON_ORE, 2);
+				host.Type("click " + NPC_MENU + "Buttons/Craft");
+				host.WaitFor(CRAFT + "Tabs/Craft/On/Label = [Craft]");
+				host.Type("click " + CRAFT + "Tabs/Synthesize");
+				host.WaitFor("button " + CRAFT + "Synthesize/Levelup");
+				host.Type("click " + CRAFT + "Synthesize/Levelup");
+				host.WaitFor(LEVELUP + "Bag/Bag(Clone)/Table/Item(Clone)/Level = LvL.1");
+				host.Type("click " + LEVELUP + "Bag/Bag(Clone)/Table/Item(Clone)");
+				host.WaitFor("button " + COMPARE + "Buttons/MaterialLevelup/Levelup");
+				host.Type("click " + COMPARE + "Buttons/MaterialLevelup/Levelup");
+				string screen = host.WaitFor("ErrorMessage(Clone)/Box/Text = Ack levelup item.");
+				Assert.Contains(LEVELUP + "Bag/Bag(Clone)/Table/Item(Clone)/Level = LvL.5", screen);
+				Assert.Equal(LONG_SWORD, hero.m_items.Find(item => item.m_tab == 1).m_code);
+				Assert.False(hero.m_items.Exists(item => item.m_code == IRON_ORE || item.m_code == BRONZE_SWORD));
+				Assert.Equal(980, hero.m_info.m_money);
 			}
 		}
 	}
