@@ -9,8 +9,9 @@ namespace Zenvavan.Tests
 	{
 		const string NPC_MENU = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/";
 		const string MESSAGE = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/";
+		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
 		const string COMPARE = "UIWorld(Clone)/Popup/Popup(Clone)/ItemCompare(Clone)/";
-		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120, BRONZE_SWORD = 300110130;
+		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120, BRONZE_SWORD = 300110130, SHORT_SWORD = 300110110;
 
 		/// <summary>
 		/// Plays a new hero past the prologue at level 5 with 1000 gold (100 diamonds), that the server gave these items (code, count,
@@ -127,6 +128,29 @@ namespace Zenvavan.Tests
 				Assert.Equal(LONG_SWORD, hero.m_items.Find(item => item.m_tab == 1).m_code);
 				Assert.False(hero.m_items.Exists(item => item.m_code == IRON_ORE || item.m_code == BRONZE_SWORD));
 				Assert.Equal(980, hero.m_info.m_money);
+			}
+		}
+
+		const string SHOP = NPC_MENU + "Shop(Clone)/";
+
+		[Fact]
+		public void NpcShopSellsItsGoodsForGold()
+		{
+			using (HostSession host = new HostSession())
+			{
+				GameServer.Hero hero = TalkToOrla(host, "Shep");
+				host.Type("click " + NPC_MENU + "Buttons/Shop");
+				host.WaitFor("button " + SHOP + "Buy");
+				// Orla's weapons: a short sword for 80 gold
+				host.Type("click " + SHOP + "MenuTabs/Equip");
+				host.WaitFor(SHOP + "ItemCompare/Select/Name = Short Sword");
+				host.Type("click " + SHOP + "Buy");
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+				for (int i = 0; i < 100 && hero.m_info.m_money == 1000; ++i) System.Threading.Thread.Sleep(100);
+				Assert.Equal(920, hero.m_info.m_money);
+				Assert.Equal(1, (int)hero.m_items.Find(item => item.m_code == SHORT_SWORD && item.m_tab != 0).m_tab);
+				host.WaitFor("Ingame(Clone)/Resources/Gold = 920");
 			}
 		}
 	}
