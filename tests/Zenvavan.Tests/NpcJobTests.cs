@@ -11,7 +11,7 @@ namespace Zenvavan.Tests
 		const string MESSAGE = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/";
 		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
 		const string COMPARE = "UIWorld(Clone)/Popup/Popup(Clone)/ItemCompare(Clone)/";
-		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120, BRONZE_SWORD = 300110130, SHORT_SWORD = 300110110;
+		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120, BRONZE_SWORD = 300110130, SHORT_SWORD = 300110110, SMALL_POTION = 381000001;
 
 		/// <summary>
 		/// Plays a new hero past the prologue at level 5 with 1000 gold (100 diamonds), that the server gave these items (code, count,
@@ -151,6 +151,36 @@ namespace Zenvavan.Tests
 				Assert.Equal(920, hero.m_info.m_money);
 				Assert.Equal(1, (int)hero.m_items.Find(item => item.m_code == SHORT_SWORD && item.m_tab != 0).m_tab);
 				host.WaitFor("Ingame(Clone)/Resources/Gold = 920");
+			}
+		}
+
+		[Fact]
+		public void PremiumNpcGivesTheMembershipsDailyItems()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Prim");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Prim");
+				hero.m_bPrologueDone = true;
+				hero.m_info.m_premiumCode = 392000001;
+				hero.m_info.m_premiumRemainTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
+				// just in front of Captain Hale, whose row has the premium service
+				hero.m_info.m_vPos = new Vector3(1.8f, 0, 7.5f);
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Prim");
+				// the membership began 24 days ago and its potions come every 24 days
+				hero.m_trade.m_premiumDailyFrom = DateTime.Today.AddDays(-23);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
+				host.WaitFor("button " + NPC_MENU + "Buttons/Premium");
+				host.Type("click " + NPC_MENU + "Buttons/Premium");
+				host.WaitFor("button " + NPC_MENU + "Premium(Clone)/Level01");
+				host.Type("click " + NPC_MENU + "Premium(Clone)/Level01");
+				host.WaitFor("button " + MESSAGE + "Buttons/OkCancel/OK");
+				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
+				for (int i = 0; i < 100 && !hero.m_items.Exists(item => item.m_code == SMALL_POTION); ++i) System.Threading.Thread.Sleep(100);
+				Assert.Equal(5, (int)hero.m_items.Find(item => item.m_code == SMALL_POTION).m_count);
+				host.WaitFor("button " + NPC_MENU + "Premium(Clone)/Level01");
 			}
 		}
 	}
