@@ -164,8 +164,9 @@ namespace Zenvavan.Tests
 				hero.m_bPrologueDone = true;
 				hero.m_info.m_premiumCode = 392000001;
 				hero.m_info.m_premiumRemainTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
-				// just in front of Captain Hale, whose row has the premium service
-				hero.m_info.m_vPos = new Vector3(1.8f, 0, 7.5f);
+				// just in front of Wren in Stonebridge (Town02_NPC: 0 0 6), whose row has the storage and premium services
+				hero.m_info.m_iTownIndex = 400000200;
+				hero.m_info.m_vPos = new Vector3(0, 0, 4.5f);
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				host.WaitFor("Ingame(Clone)/Hero/Name = Prim");
