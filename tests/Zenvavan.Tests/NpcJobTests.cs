@@ -11,7 +11,7 @@ namespace Zenvavan.Tests
 		const string MESSAGE = "UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/";
 		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
 		const string COMPARE = "UIWorld(Clone)/Popup/Popup(Clone)/ItemCompare(Clone)/";
-		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120, BRONZE_SWORD = 300110130, SHORT_SWORD = 300110110, SMALL_POTION = 381000001;
+		const int IRON_ORE = 382000001, LEATHER_SCRAP = 382000002, LONG_SWORD = 300110120, BRONZE_SWORD = 300110130, SHORT_SWORD = 300110110, SMALL_POTION = 381000001, EXP_BOOSTER = 381000301, EXP_BOOST = 395000001;
 
 		/// <summary>
 		/// Plays a new hero past the prologue at level 5 with 1000 gold (100 diamonds), that the server gave these items (code, count,
@@ -182,6 +182,34 @@ namespace Zenvavan.Tests
 				for (int i = 0; i < 100 && !hero.m_items.Exists(item => item.m_code == SMALL_POTION); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Equal(5, (int)hero.m_items.Find(item => item.m_code == SMALL_POTION).m_count);
 				host.WaitFor("button " + NPC_MENU + "Premium(Clone)/Level01");
+			}
+		}
+
+		const string INVENTORY = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Inventory(Clone)/";
+
+		[Fact]
+		public void ABoosterUsedFromTheBagsPopupTakesABoosterSlot()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StartJobTests.CreateHero(host, "Boo");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Boo");
+				hero.m_bPrologueDone = true;
+				host.m_server.GiveItem(hero, EXP_BOOSTER, 1);
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Boo");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				host.WaitFor("button " + INVENTORY + "Tabs/Normal");
+				host.Type("click " + INVENTORY + "Tabs/Normal");
+				// the exp booster (Item.txt Booster 395000001), a common item: its popup offers Use
+				host.WaitFor(INVENTORY + "Bag/Bag(Clone)/Table/Item(Clone)/Level");
+				host.Type("click " + INVENTORY + "Bag/Bag(Clone)/Table/Item(Clone)");
+				host.WaitFor("button " + COMPARE + "Buttons/Use/Use");
+				host.Type("click " + COMPARE + "Buttons/Use/Use");
+				for (int i = 0; i < 100 && Array.IndexOf(hero.m_trade.m_aBoostCode, EXP_BOOST) < 0; ++i) System.Threading.Thread.Sleep(100);
+				Assert.Contains(EXP_BOOST, hero.m_trade.m_aBoostCode);
+				Assert.False(hero.m_items.Exists(item => item.m_code == EXP_BOOSTER));
 			}
 		}
 	}
