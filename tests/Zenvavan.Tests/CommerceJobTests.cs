@@ -365,6 +365,18 @@ namespace Zenvavan.Tests
 
 		public InProcessClient()
 		{
+			// the game's singletons as a fresh process has them, not as an earlier test in this process left them
+			foreach (Type type in typeof(Zenvavan.Framework.NetworkManager).Assembly.GetTypes())
+			{
+				for (Type b = type.BaseType; b != null; b = b.BaseType)
+				{
+					if (!b.IsGenericType || b.ContainsGenericParameters || (b.GetGenericTypeDefinition() != typeof(Zenvavan.Core.BaseMonoSingleton<>) && b.GetGenericTypeDefinition() != typeof(Zenvavan.Core.BaseSingleton<>))) continue;
+					foreach (FieldInfo field in b.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+					{
+						field.SetValue(null, field.Name == "m_bEnableRecreate" ? (object)true : field.FieldType == typeof(bool) ? (object)false : null);
+					}
+				}
+			}
 			string data = Path.Combine(HostSession.Root, "data");
 			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			free.Start();
