@@ -24,6 +24,8 @@ namespace Zenvavan.Tests
 			recreate.SetValue(null, true);
 			try
 			{
+				// the binary tables, as the host makes them at its start
+				Host.Tables.Make(UnityEngine.Headless.dataPath);
 				UnityEngine.Headless.LoadScene("Stage0101");
 				for (int i = 0; i < 60; i++) UnityEngine.Headless.Step(0.05f);
 				// offline, with the fake manager's warrior (fakeprefab/fakenetworkmanager.json) as the hero of the scene
