@@ -24,14 +24,7 @@ namespace Zenvavan.Tests
 		/// <summary>Plays a new hero past the prologue into town, after any change of the server's record of it.</summary>
 		internal static GameServer.Hero PlayHero(HostSession host, string name, Action<GameServer.Hero> record = null)
 		{
-			StartJobTests.CreateHero(host, name);
-			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
-			hero.m_bPrologueDone = true;
-			record?.Invoke(hero);
-			host.Type("click EntryScene/Select/Slot1");
-			host.Type("click EntryScene/Select/Play");
-			host.WaitFor(HUD + "Hero/Name = " + name);
-			return hero;
+			return StartJobTests.PlayInTown(host, name, record);
 		}
 
 		/// <summary>The shop from the HUD's box button, on its general tab with its first good chosen.</summary>
@@ -378,21 +371,8 @@ namespace Zenvavan.Tests
 				}
 			}
 			string data = Path.Combine(HostSession.Root, "data");
-			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			free.Start();
-			ushort port = (ushort)((System.Net.IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
-			m_server.m_world.m_bAttendance = false;
-			m_server.Start(port);
-			m_server.RunInBackground();
 			string http = Path.Combine(m_root, "http");
-			foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
-			{
-				string copy = Path.Combine(http, Path.GetRelativePath(Path.Combine(data, "http"), file));
-				Directory.CreateDirectory(Path.GetDirectoryName(copy));
-				if (file.EndsWith(".xml")) File.WriteAllText(copy, File.ReadAllText(file).Replace(GameServer.Server.DefaultLoginPort.ToString(), port.ToString()));
-				else File.Copy(file, copy);
-			}
+			HostSession.StartServer(m_server, data, http);
 			Directory.CreateDirectory(Path.Combine(m_root, "persistent"));
 			m_loop = new Thread(() => Loop(data, Path.Combine(m_root, "persistent"), http));
 			m_loop.Start();

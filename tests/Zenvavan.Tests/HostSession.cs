@@ -28,23 +28,30 @@ namespace Zenvavan.Tests
 		{
 			data = data ?? Path.Combine(Root, "data");
 			m_server = new GameServer.Server();
-			// no login bonus (attendance) popup or gift on entering town, but in the tests of that job
-			m_server.m_world.m_bAttendance = false;
-			// the login server on a free port, and the CDN files that name it copied with that port, so sessions don't share a port
+			StartServer(m_server, data, m_http);
+			m_host = StartHost(data);
+		}
+
+		/// <summary>
+		/// Starts the server, without the login bonus (attendance) popup or gift on entering town but in the tests of that job, its
+		/// login server on a free port, and copies the CDN files that name it into http with that port, so sessions don't share a port.
+		/// </summary>
+		internal static void StartServer(GameServer.Server server, string data, string http)
+		{
+			server.m_world.m_bAttendance = false;
 			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			free.Start();
 			ushort port = (ushort)((System.Net.IPEndPoint)free.LocalEndpoint).Port;
 			free.Stop();
-			m_server.Start(port);
-			m_server.RunInBackground();
+			server.Start(port);
+			server.RunInBackground();
 			foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
 			{
-				string copy = Path.Combine(m_http, Path.GetRelativePath(Path.Combine(data, "http"), file));
+				string copy = Path.Combine(http, Path.GetRelativePath(Path.Combine(data, "http"), file));
 				Directory.CreateDirectory(Path.GetDirectoryName(copy));
 				if (file.EndsWith(".xml")) File.WriteAllText(copy, File.ReadAllText(file).Replace(GameServer.Server.DefaultLoginPort.ToString(), port.ToString()));
 				else File.Copy(file, copy);
 			}
-			m_host = StartHost(data);
 		}
 
 		/// <summary>

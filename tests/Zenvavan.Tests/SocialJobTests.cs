@@ -15,13 +15,7 @@ namespace Zenvavan.Tests
 		/// <summary>A new hero past the prologue, after any change of the server's record of it, played into town.</summary>
 		internal static void InTown(HostSession host, string name, Action<GameServer.Hero> record = null)
 		{
-			StartJobTests.CreateHero(host, name);
-			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
-			hero.m_bPrologueDone = true;
-			record?.Invoke(hero);
-			host.Type("click EntryScene/Select/Slot1");
-			host.Type("click EntryScene/Select/Play");
-			host.WaitFor(HUD + "Hero/Name = " + name);
+			StartJobTests.PlayInTown(host, name, record);
 		}
 
 		const string CHAT = HUD + "Chat/UIChat(Clone)/";

@@ -11,13 +11,7 @@ namespace Zenvavan.Tests
 		/// <summary>From launch into town on a new hero that has played the prologue, standing where the server keeps it.</summary>
 		internal static void EnterTown(HostSession host, string name, Action<GameServer.Hero> record = null)
 		{
-			StartJobTests.CreateHero(host, name);
-			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
-			hero.m_bPrologueDone = true;
-			record?.Invoke(hero);
-			host.Type("click EntryScene/Select/Slot1");
-			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			StartJobTests.PlayInTown(host, name, record);
 		}
 
 		[Fact]

@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace Zenvavan.Tests
@@ -31,6 +32,19 @@ namespace Zenvavan.Tests
 			host.Type("type EntryScene/Customize/Name " + name);
 			host.Type("click EntryScene/Customize/Create");
 			host.WaitFor("EntryScene/Select/Slot1/Name = " + name);
+		}
+
+		/// <summary>A new hero past the prologue, after any change of the server's record of it, played into town.</summary>
+		internal static GameServer.Hero PlayInTown(HostSession host, string name, Action<GameServer.Hero> record = null)
+		{
+			StartJobTests.CreateHero(host, name);
+			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
+			hero.m_bPrologueDone = true;
+			record?.Invoke(hero);
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor("UIWorld(Clone)/InGame/Ingame(Clone)/Hero/Name = " + name);
+			return hero;
 		}
 
 		[Fact]
