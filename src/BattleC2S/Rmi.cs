@@ -1,6 +1,9 @@
-// RMI ids of BattleC2S as an enum (same numbers as BattleC2S.Common), named by the case labels of the stub dispatch.
 namespace BattleC2S
 {
+	/// <summary>
+	/// RMI ids of BattleC2S as an enum (same numbers as BattleC2S.Common), named by the case labels
+	/// of the stub dispatch.
+	/// </summary>
 	internal enum Rmi : ushort
 	{
 		RequestNextLogon = 5001,

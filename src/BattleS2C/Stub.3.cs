@@ -1,6 +1,9 @@
-// BattleS2C stub dispatch: reads each message the battle server sends (ids 6001 to 6125) and calls its handler field, generated from the BattleS2C proxy.
 namespace BattleS2C
 {
+	/// <summary>
+	/// BattleS2C stub dispatch: reads each message the battle server sends (ids 6001 to 6125) and
+	/// calls its handler field, generated from the BattleS2C proxy.
+	/// </summary>
 	internal partial class Stub : Nettention.Proud.RmiStub
 	{
 		public override bool ProcessReceivedMessage(Nettention.Proud.ReceivedMessage pa, object hostTag)

@@ -1,6 +1,9 @@
-// RMI ids of the requests the client sends to the lobby server (3001 to 3112, as written by LobbyC2S.Proxy).
 namespace LobbyC2S
 {
+	/// <summary>
+	/// RMI ids of the requests the client sends to the lobby server (3001 to 3112, as written by
+	/// LobbyC2S.Proxy).
+	/// </summary>
 	internal class Common
 	{
 		#region rpc index

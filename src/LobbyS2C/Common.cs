@@ -1,6 +1,9 @@
-// RMI ids of the messages the lobby server sends to the client (4001 to 4162; 4146 to 4162 follow the declaration order of the names).
 namespace LobbyS2C
 {
+	/// <summary>
+	/// RMI ids of the messages the lobby server sends to the client (4001 to 4162; 4146 to 4162
+	/// follow the declaration order of the names).
+	/// </summary>
 	internal class Common
 	{
 		#region rpc index

@@ -1,6 +1,9 @@
-// LobbyS2C stub, receiving side: handler delegate types, handler fields and dispatch for ids 4001 to 4162, generated from the LobbyS2C proxy.
 namespace LobbyS2C
 {
+	/// <summary>
+	/// LobbyS2C stub, receiving side: handler delegate types, handler fields and dispatch for ids
+	/// 4001 to 4162, generated from the LobbyS2C proxy.
+	/// </summary>
 	internal partial class Stub : Nettention.Proud.RmiStub
 	{
 		// Every handler returns bool; the default returns false, which the dispatch reports as not implemented.

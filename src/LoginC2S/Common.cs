@@ -1,6 +1,9 @@
-// RMI ids of the requests the client sends to the login server (1001 to 1008, in the order of LoginC2S.Stub).
 namespace LoginC2S
 {
+	/// <summary>
+	/// RMI ids of the requests the client sends to the login server (1001 to 1008, in the order of
+	/// LoginC2S.Stub).
+	/// </summary>
 	internal class Common
 	{
 		#region rpc index

@@ -1,8 +1,11 @@
-// Sends the client's requests to the login server (ids 1001 to 1008 from LoginC2S.Common); each request writes its arguments in the order LoginC2S.Stub reads them.
 namespace LoginC2S
 {
     using Nettention.Proud;
 
+    /// <summary>
+    /// Sends the client's requests to the login server (ids 1001 to 1008 from LoginC2S.Common);
+    /// each request writes its arguments in the order LoginC2S.Stub reads them.
+    /// </summary>
     internal class Proxy : RmiProxy
     {
         private const string RmiName_RequestWorldList = "RequestWorldList";

@@ -1,6 +1,9 @@
-// RMI ids of the messages the login server sends to the client (1101 to 1115, in the order of LoginS2C.Stub).
 namespace LoginS2C
 {
+	/// <summary>
+	/// RMI ids of the messages the login server sends to the client (1101 to 1115, in the order of
+	/// LoginS2C.Stub).
+	/// </summary>
 	internal class Common
 	{
 		#region rpc index

@@ -1,8 +1,11 @@
-// Sends the login server's messages to the client (ids 1101 to 1115 from LoginS2C.Common); each message writes its arguments in the order LoginS2C.Stub reads them.
 namespace LoginS2C
 {
     using Nettention.Proud;
 
+    /// <summary>
+    /// Sends the login server's messages to the client (ids 1101 to 1115 from LoginS2C.Common);
+    /// each message writes its arguments in the order LoginS2C.Stub reads them.
+    /// </summary>
     internal class Proxy : RmiProxy
     {
         private const string RmiName_ErrorNotify = "ErrorNotify";

@@ -1,6 +1,8 @@
-// RMI ids of PvPS2C as an enum (same numbers as PvPS2C.Common), named by the proxy.
 namespace PvPS2C
 {
+	/// <summary>
+	/// RMI ids of PvPS2C as an enum (same numbers as PvPS2C.Common), named by the proxy.
+	/// </summary>
 	internal enum RmiID : ushort
 	{
 		ErrorNotify = 9001,

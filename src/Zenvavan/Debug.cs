@@ -1,4 +1,3 @@
-// Debug: the project's log wrapper; it shadows UnityEngine.Debug and prints only while pShowLog is on.
 using UnityEngine;
 
 /// <summary>

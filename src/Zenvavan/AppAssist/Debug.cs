@@ -1,4 +1,3 @@
-// AppAssist.Debug: the name PvpClient.cs uses for the project's log wrapper (global ::Debug).
 namespace AppAssist
 {
 	/// <summary>

@@ -1,6 +1,8 @@
-// Define: constant ids named in code (Localizer string ids, portal ids).
 namespace Zenvavan.Common
 {
+	/// <summary>
+	/// Constant ids named in code (Localizer string ids, portal ids).
+	/// </summary>
 	public static class Define
 	{
 		/// <summary>

@@ -1,9 +1,11 @@
-// CDateTime: the clock synchronised with the server (ServerTimeNotify of the entry server).
 using System;
 using Zenvavan.Core;
 
 namespace Zenvavan.Framework
 {
+	/// <summary>
+	/// The clock synchronised with the server (ServerTimeNotify of the entry server).
+	/// </summary>
 	public class CDateTime : BaseSingleton<CDateTime>
 	{
 		/// <summary>

@@ -872,7 +872,7 @@ namespace Zenvavan.Game
                 createAI.pMaxHP = m_MaxHP;
                 createAI.pCurrentHP = m_MaxHP;
 
-                // Champion grade and above switches the stage music to the boss track.
+                // Boss grade and above switches the stage music to the boss track.
                 if ((int)createAI.pGrade >= (int)eAIGrade.Boss)
                 {
                     AIWorld.instance.pBGM.bossAppear();

@@ -1,4 +1,3 @@
-// OutGameSelectCharacter: the character select screen in the lobby: the heroes in their slots, the slot choice, and the play and delete buttons.
 using UnityEngine;
 using Zenvavan.Framework;
 using Zenvavan.Framework.Network.DataClass;
@@ -6,6 +5,10 @@ using Zenvavan.Game.UI;
 
 namespace Zenvavan.Game
 {
+    /// <summary>
+    /// The character select screen in the lobby: the heroes in their slots, the slot choice, and
+    /// the play and delete buttons.
+    /// </summary>
     public class OutGameSelectCharacter : MonoBehaviour
     {
         /// <summary>One per hero slot: shows the hero in it, hidden while the slot is empty.</summary>

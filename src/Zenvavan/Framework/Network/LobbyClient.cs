@@ -1,4 +1,3 @@
-// LobbyClient: the client of the lobby (town) server; request wrappers over LobbyC2S.Proxy and LobbyS2C handlers that reach the listeners.
 using System;
 using System.Collections.Generic;
 using Nettention.Proud;

@@ -1,4 +1,3 @@
-// TutorialManager: the tutorial driver that the tutorial PlayMaker FSM and the UI ask for the current step.
 using UnityEngine;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,12 @@
-// HUDHP: the floating HP bar and name plate of an actor on the HUD; UIHP fills it.
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Framework;
 
 namespace Zenvavan.Game.UI
 {
+    /// <summary>
+    /// The floating HP bar and name plate of an actor on the HUD; UIHP fills it.
+    /// </summary>
     public class HUDHP : MonoBehaviour
     {
         [SerializeField]

@@ -1,4 +1,3 @@
-// IconLibrary: maps the icon code of the data tables to an NGUI atlas and sprite (iconlibrary.prefab).
 using System;
 using UnityEngine;
 using Zenvavan.Core;

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Zenvavan.Game.UI
 {
 	/// <summary>
-	/// Login-choice popup; the guest handler starts the guest login, the platform handler only writes a log.
+	/// Login-choice popup; the guest and platform handlers each log in with their account type.
 	/// </summary>
 	public class UIAccountSelectPopup : MonoBehaviour
     {

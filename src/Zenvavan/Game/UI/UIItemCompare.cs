@@ -1,4 +1,3 @@
-// UIItemCompare: the item popup (ePopupType.E_ITEM_COMPARE) with the item, the equipped one to compare and the buttons of its kind.
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Common;

@@ -1,8 +1,10 @@
-// UIItemCraftMenu: the crafting menu; it redraws its item list when told that the list changed.
 using UnityEngine;
 
 namespace Zenvavan.Game.UI
 {
+    /// <summary>
+    /// The crafting menu; it redraws its item list when told that the list changed.
+    /// </summary>
     public class UIItemCraftMenu : MonoBehaviour
     {
         /// <summary>

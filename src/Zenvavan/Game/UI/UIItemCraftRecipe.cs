@@ -1,10 +1,12 @@
-// UIItemCraftRecipe: the crafting recipe panel of the NPC shop (the material slots of a recipe).
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Game.UI.OutPlay;
 
 namespace Zenvavan.Game.UI
 {
+    /// <summary>
+    /// The crafting recipe panel of the NPC shop (the material slots of a recipe).
+    /// </summary>
     public class UIItemCraftRecipe : MonoBehaviour
     {
         /// <summary>

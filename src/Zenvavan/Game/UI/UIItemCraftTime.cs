@@ -1,10 +1,12 @@
-// UIItemCraftTime: the time label of the item synthesis (how long crafting the attached items takes).
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Framework.Network.DataClass;
 
 namespace Zenvavan.Game.UI
 {
+    /// <summary>
+    /// The time label of the item synthesis (how long crafting the attached items takes).
+    /// </summary>
     public class UIItemCraftTime : MonoBehaviour
     {
         [SerializeField]

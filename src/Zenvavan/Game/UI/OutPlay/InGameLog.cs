@@ -1,4 +1,3 @@
-// InGameLog: on-screen log viewer that the developer console adds with the "c:log" cheat.
 using UnityEngine;
 using System.Collections.Generic;
 using System.Text;
