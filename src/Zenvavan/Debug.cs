@@ -35,12 +35,6 @@ public class Debug
 			UnityEngine.Debug.LogWarning(i_message);
 	}
 
-	public static void LogWarning(object i_message, Object i_context)
-	{
-		if (ms_bShowLog)
-			UnityEngine.Debug.LogWarning(i_message, i_context);
-	}
-
 	public static void LogError(object i_message)
 	{
 		UnityEngine.Debug.LogError(i_message);
@@ -54,21 +48,6 @@ public class Debug
 	public static void LogException(System.Exception i_exception)
 	{
 		UnityEngine.Debug.LogException(i_exception);
-	}
-
-	public static void LogException(System.Exception i_exception, Object i_context)
-	{
-		UnityEngine.Debug.LogException(i_exception, i_context);
-	}
-
-	public static void DrawLine(Vector3 i_v3Start, Vector3 i_v3End)
-	{
-		UnityEngine.Debug.DrawLine(i_v3Start, i_v3End);
-	}
-
-	public static void DrawLine(Vector3 i_v3Start, Vector3 i_v3End, Color i_color)
-	{
-		UnityEngine.Debug.DrawLine(i_v3Start, i_v3End, i_color);
 	}
 
 	public static void DrawLine(Vector3 i_v3Start, Vector3 i_v3End, Color i_color, float i_fDuration)

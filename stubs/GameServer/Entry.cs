@@ -12,9 +12,9 @@ using Zenvavan.Common.Notice;
 
 namespace GameServer
 {
-	// Credential contract (for the lobby, battle and PvP parts): the entry server's NotifyNextLogonSuccess hands out the
+	// Credential contract (for the lobby and battle parts): the entry server's NotifyNextLogonSuccess hands out the
 	// account's session credential (Account.m_sessionCredential, kept in World.m_credentials). The client stores it as
-	// NetworkManager.pCredential (NetworkManager.OnLogin) and sends that same Guid in the lobby's, the battle's and the PvP
+	// NetworkManager.pCredential (NetworkManager.OnLogin) and sends that same Guid in the lobby's and the battle
 	// server's RequestNextLogon and in the entry's RequestReturnToEntry; nothing else changes pCredential. So a lobby
 	// log-on looks up m_world.m_credentials[credential] -> Account, and plays account.m_selected, which the entry server sets
 	// right before NotifySelectHeroSuccess. The session credential stays valid (do not remove it) until the account logs on to

@@ -1,5 +1,5 @@
 // Stand-in game server (not the game's real servers): the lobby server's connection state. Its requests are answered in
-// LobbyTown.cs (log-on, town, stages, party, PvP, quests, chat, notices, events) and LobbyTrade.cs (items, shop, mail,
+// LobbyTown.cs (log-on, town, stages, party, quests, chat, notices, events) and LobbyTrade.cs (items, shop, mail,
 // friends, skills, premium).
 using System.Collections.Generic;
 using Nettention.Proud;

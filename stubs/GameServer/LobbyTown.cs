@@ -1,4 +1,4 @@
-// Stand-in game server (not the game's real servers): the lobby's town side — log-on, towns and channels, other players in the town, portals and stages, friend and auto-match parties, the PvP lobby, quests, chat, notices, coupons and events.
+// Stand-in game server (not the game's real servers): the lobby's town side — log-on, towns and channels, other players in the town, portals and stages, friend and auto-match parties, quests, chat, notices, coupons and events.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,9 +38,6 @@ namespace GameServer
 		public readonly HashSet<int> m_rewardedTutorials = new HashSet<int>();
 		public readonly HashSet<string> m_usedCoupons = new HashSet<string>();
 		public bool m_reviewRewarded;
-		/// <summary>PvP record (the PvP server updates it at the result); the lobby ranks the world's heroes by it.</summary>
-		public int m_pvpScore, m_pvpWin, m_pvpDraw, m_pvpLose;
-		public int m_pvpWeekScore, m_pvpWeekWin, m_pvpWeekDraw, m_pvpWeekLose;
 		/// <summary>When the next PvP ticket started charging (a ticket every World.c_secTicketCharge while below the maximum).</summary>
 		public DateTime m_ticketChargeFrom = DateTime.UtcNow;
 
@@ -48,7 +45,7 @@ namespace GameServer
 		/// The hero's stats: its job's PC stat row (102000000 + type: power, toughness, vitality, precision, base HP at level 1)
 		/// grown by the level (+2 power, toughness and vitality, +1 precision a level; without the row a formula of level and job),
 		/// plus the worn items' (tab 0) average attack and defence from the item table. The lobby sends it in StatNotify; the
-		/// battle and PvP servers use the same.
+		/// battle server uses the same.
 		/// </summary>
 		public CStatInfo ComputeStat()
 		{
@@ -130,17 +127,6 @@ namespace GameServer
 			notice.m_regDate = DateTime.Now.ToString("yyyy-MM-dd");
 			return notice;
 		}
-
-		public IEnumerable<Hero> AllHeroes()
-		{
-			foreach (Account account in m_accounts)
-			{
-				foreach (Hero hero in account.m_heroes)
-				{
-					yield return hero;
-				}
-			}
-		}
 	}
 
 	public partial class Server
@@ -172,11 +158,8 @@ namespace GameServer
 		readonly List<AutoMatchRoom> m_autoRooms = new List<AutoMatchRoom>();
 		/// <summary>Lobby clients that asked for the auto-match room list's updates.</summary>
 		readonly HashSet<HostID> m_autoRoomListeners = new HashSet<HostID>();
-		/// <summary>Invited hero -> who invited it (party and PvP).</summary>
+		/// <summary>Invited hero -> who invited it (party).</summary>
 		readonly Dictionary<Hero, Hero> m_partyInvites = new Dictionary<Hero, Hero>();
-		readonly Dictionary<Hero, Hero> m_pvpInvites = new Dictionary<Hero, Hero>();
-		/// <summary>PvP rooms made by CreatePvPReq that wait for a second player.</summary>
-		readonly List<StageRoom> m_openPvpRooms = new List<StageRoom>();
 		ushort m_nextTownGuid;
 
 		/// <summary>Items a quest gives (GiveItem*, Reward*): into the bag by LobbyTrade's GiveItem, the client told of the new item or the grown stack.</summary>
@@ -271,13 +254,6 @@ namespace GameServer
 				m_lobbyProxy.PartyAutoMatchPartyListBroadcastUnregistAck(remote, RmiContext.ReliableSend);
 			});
 
-			s.CreatePvPReq = (remote, ctx) => Town(remote, hero => CreatePvP(remote, hero));
-			s.PvpRankingMyInfoReq = (remote, ctx) => Town(remote, hero => m_lobbyProxy.PvpRankingMyInfoAck(remote, RmiContext.ReliableSend, MyRank(hero)));
-			s.PvpRankingInfoReq = (remote, ctx, type, listType, start, count) => Town(remote, hero => m_lobbyProxy.PvpRankingInfoNotify(remote, RmiContext.ReliableSend, type, listType, Ranking(type == (byte)RANKING_TYPE.RANKING_WEEK, start, count)));
-			s.PvpRankingInfoDetailReq = (remote, ctx, guid) => Town(remote, hero => RankerDetail(remote, guid));
-			s.PvpMatchInviteReq = (remote, ctx, target) => Town(remote, hero => PvpMatchInvite(remote, hero, target));
-			s.PvpMatchInviteDecideReq = (remote, ctx, target, decide) => Town(remote, hero => PvpMatchInviteDecide(remote, hero, target, decide));
-
 			s.QuestAcceptReq = (remote, ctx, quest) => Town(remote, hero => QuestAccept(remote, hero, quest));
 			s.QuestGiveUpReq = (remote, ctx, quest) => Town(remote, hero => QuestGiveUp(remote, hero, quest));
 			s.QuestCompleteReq = (remote, ctx, quest, select) => Town(remote, hero => QuestComplete(remote, hero, quest, select));
@@ -301,7 +277,7 @@ namespace GameServer
 			return PreciseCurrentTime.GetTimeMs();
 		}
 
-		/// <summary>The codes of a table in order (the first town, the first PvP stage).</summary>
+		/// <summary>The codes of a table in order (the first town).</summary>
 		static List<int> SortedCodes<T>() where T : IRow, new()
 		{
 			List<int> codes = Tables.Codes<T>();
@@ -511,7 +487,7 @@ namespace GameServer
 			hero.m_inTown = false;
 		}
 
-		/// <summary>A lobby client went away (to a stage, the PvP server, another channel, the entry server, or for good).</summary>
+		/// <summary>A lobby client went away (to a stage, another channel, the entry server, or for good).</summary>
 		void OnLobbyLeave(HostID host)
 		{
 			Hero hero;
@@ -522,7 +498,6 @@ namespace GameServer
 			}
 			LeaveTown(hero);
 			m_partyInvites.Remove(hero);
-			m_pvpInvites.Remove(hero);
 			AutoLeave(hero, false);
 			// A friend party outlives the connection (its member is offline until it logs on again), but a stage start it was
 			// asked about goes on without it.
@@ -785,10 +760,7 @@ namespace GameServer
 			room.m_info.m_kServerAddr = AddrOf(m_battle);
 			room.m_info.m_iTownIndex = hero.m_info.m_iTownIndex;
 			room.m_heroes.AddRange(heroes);
-			lock (m_pvpLock)
-			{
-				m_world.m_stages[room.m_info.m_kStageGuid] = room;
-			}
+			m_world.m_stages[room.m_info.m_kStageGuid] = room;
 			return room;
 		}
 
@@ -1371,10 +1343,7 @@ namespace GameServer
 				ToParty(party, (host, member) => m_lobbyProxy.PartyDestroyNotify(host, RmiContext.ReliableSend));
 				if (party.m_start != null)
 				{
-					lock (m_pvpLock)
-					{
-						m_world.m_stages.Remove(party.m_start.m_info.m_kStageGuid);
-					}
+					m_world.m_stages.Remove(party.m_start.m_info.m_kStageGuid);
 				}
 				m_friendParties.Remove(party);
 				return;
@@ -1698,79 +1667,6 @@ namespace GameServer
 			}
 		}
 
-		// ---------------------------------------------------------------- PvP lobby side
-
-		/// <summary>
-		/// A PvP match on the PvP server (each costs a ticket): CreatePvPReq joins the room another hero opened while its match
-		/// has not started (the PvP server waits for the second hero the room names), else opens one.
-		/// </summary>
-		void CreatePvP(HostID remote, Hero hero)
-		{
-			int remain;
-			if (hero.ChargedPvpTickets(out remain) <= 0)
-			{
-				Error(remote, ERROR_CODE.ERROR_NOT_ENOUGH_TICKET);
-				return;
-			}
-			StageRoom room;
-			lock (m_pvpLock)
-			{
-				PvpMatch match;
-				m_openPvpRooms.RemoveAll(r => !m_world.m_stages.ContainsKey(r.m_info.m_kStageGuid) || r.m_heroes.Count != 1
-					|| (m_pvpMatches.TryGetValue(r.m_info.m_kStageGuid, out match) && (match.m_started || match.m_fighters.Count > 1)));
-				room = m_openPvpRooms.Find(r => !r.m_heroes.Contains(hero));
-				if (room != null)
-				{
-					room.m_heroes.Add(hero);
-					m_openPvpRooms.Remove(room);
-				}
-				else
-				{
-					room = NewPvpRoom(hero);
-					if (room != null)
-					{
-						m_openPvpRooms.Add(room);
-					}
-				}
-			}
-			if (room == null)
-			{
-				Error(remote, ERROR_CODE.ERROR_PVPMATCH_FAIL);
-				return;
-			}
-			SendPvpStart(remote, hero, room);
-		}
-
-		/// <summary>A PvP room on the PvP server, for the first PvP stage of the table (take m_pvpLock around it).</summary>
-		StageRoom NewPvpRoom(Hero hero)
-		{
-			List<int> stages = SortedCodes<CPvPStageTableRow>();
-			if (stages.Count == 0)
-			{
-				return null;
-			}
-			CPvPStageTableRow row = Tables.Row<CPvPStageTableRow>(stages[0]);
-			StageRoom room = new StageRoom();
-			room.m_info.m_kStageGuid = Guid.NewGuid();
-			room.m_info.m_iStageIndex = stages[0];
-			room.m_info.m_strStageName = row.getStageName() ?? string.Empty;
-			room.m_info.m_eDifficulty = Difficulty.eNormal;
-			room.m_info.m_kServerAddr = AddrOf(m_pvp);
-			room.m_info.m_iTownIndex = hero.m_info.m_iTownIndex;
-			room.m_heroes.Add(hero);
-			m_world.m_stages[room.m_info.m_kStageGuid] = room;
-			return room;
-		}
-
-		void SendPvpStart(HostID remote, Hero hero, StageRoom room)
-		{
-			int remain;
-			hero.m_info.m_pvpTicket--;
-			hero.ChargedPvpTickets(out remain);
-			m_lobbyProxy.PvpTicketNotify(remote, RmiContext.ReliableSend, hero.m_info.m_pvpTicket, remain);
-			m_lobbyProxy.CreatePvPAck(remote, RmiContext.ReliableSend, ReturnType.eSuccess, room.m_info);
-		}
-
 		/// <summary>What the hero wears (tab 0), as the client shows another hero's equipment.</summary>
 		static CChunkItem WornItems(Hero hero)
 		{
@@ -1778,147 +1674,6 @@ namespace GameServer
 			chunk.m_itemList.AddRange(hero.m_items.FindAll(i => i.m_tab == (byte)INVEN_TAB.INVEN_WEAR));
 			chunk.m_count = (byte)chunk.m_itemList.Count;
 			return chunk;
-		}
-
-		void PvpMatchInvite(HostID remote, Hero hero, string name)
-		{
-			Hero target = OnlineHero(name);
-			int remain;
-			if (target == null || target == hero)
-			{
-				Error(remote, ERROR_CODE.ERROR_SEARCH_NOT_FOUND_USER);
-				return;
-			}
-			if (hero.ChargedPvpTickets(out remain) <= 0)
-			{
-				Error(remote, ERROR_CODE.ERROR_NOT_ENOUGH_TICKET);
-				return;
-			}
-			m_pvpInvites[target] = hero;
-			m_lobbyProxy.PvpMatchInviteAck(remote, RmiContext.ReliableSend);
-			CHeroInfo info = hero.m_info;
-			m_lobbyProxy.PvpMatchInviteNotify(HostOf(target), RmiContext.ReliableSend, info.m_name, (byte)info.m_type, info.m_level, WornItems(hero), hero.ComputeStat().m_finalStat,
-				info.m_avatar, info.m_hairShape, info.m_hairColor, info.m_cFaceShape);
-		}
-
-		/// <summary>The invited hero's answer goes to the inviter; when accepted both go to one PvP match.</summary>
-		void PvpMatchInviteDecide(HostID remote, Hero hero, string name, byte decide)
-		{
-			Hero inviter;
-			m_lobbyProxy.PvpMatchInviteDecideAck(remote, RmiContext.ReliableSend);
-			if (!m_pvpInvites.TryGetValue(hero, out inviter) || !string.Equals(inviter.m_info.m_name, name, StringComparison.OrdinalIgnoreCase))
-			{
-				return;
-			}
-			m_pvpInvites.Remove(hero);
-			HostID inviterHost = HostOf(inviter);
-			if (inviterHost == HostID.HostID_None)
-			{
-				Error(remote, ERROR_CODE.ERROR_PVPMATCH_FAIL);
-				return;
-			}
-			m_lobbyProxy.PvpMatchInviteDecideNotify(inviterHost, RmiContext.ReliableSend, hero.m_info.m_name, decide);
-			int remain;
-			if (decide != 1)
-			{
-				return;
-			}
-			if (hero.ChargedPvpTickets(out remain) <= 0 || inviter.ChargedPvpTickets(out remain) <= 0)
-			{
-				Error(remote, ERROR_CODE.ERROR_NOT_ENOUGH_TICKET);
-				return;
-			}
-			StageRoom room;
-			lock (m_pvpLock)
-			{
-				room = NewPvpRoom(inviter);
-				if (room != null)
-				{
-					room.m_heroes.Add(hero);
-				}
-			}
-			if (room == null)
-			{
-				Error(remote, ERROR_CODE.ERROR_PVPMATCH_FAIL);
-				return;
-			}
-			SendPvpStart(inviterHost, inviter, room);
-			SendPvpStart(remote, hero, room);
-		}
-
-		/// <summary>The world's heroes by PvP score (then level, then name): rank 1 first.</summary>
-		List<Hero> Ranked(bool week)
-		{
-			List<Hero> heroes = new List<Hero>(m_world.AllHeroes());
-			heroes.Sort((a, b) =>
-			{
-				int c = (week ? b.m_pvpWeekScore : b.m_pvpScore).CompareTo(week ? a.m_pvpWeekScore : a.m_pvpScore);
-				c = c != 0 ? c : b.m_info.m_level.CompareTo(a.m_info.m_level);
-				return c != 0 ? c : string.CompareOrdinal(a.m_info.m_name, b.m_info.m_name);
-			});
-			return heroes;
-		}
-
-		List<CRankerInfo> Ranking(bool week, int start, int count)
-		{
-			List<Hero> heroes = Ranked(week);
-			List<CRankerInfo> list = new List<CRankerInfo>();
-			for (int rank = Math.Max(1, start); rank < Math.Max(1, start) + count && rank <= heroes.Count; ++rank)
-			{
-				Hero hero = heroes[rank - 1];
-				CRankerInfo info = new CRankerInfo();
-				info.m_uuid = hero.m_info.m_guid;
-				info.m_rank = rank;
-				info.m_level = hero.m_info.m_level;
-				info.m_job = hero.m_info.m_type;
-				info.m_name = hero.m_info.m_name;
-				info.m_score = week ? hero.m_pvpWeekScore : hero.m_pvpScore;
-				list.Add(info);
-			}
-			return list;
-		}
-
-		CMyRankInfo MyRank(Hero hero)
-		{
-			CMyRankInfo info = new CMyRankInfo();
-			List<Hero> all = Ranked(false);
-			List<Hero> week = Ranked(true);
-			info.rank = all.IndexOf(hero) + 1;
-			info.percent = 100f * info.rank / all.Count;
-			info.score = hero.m_pvpScore;
-			info.win = hero.m_pvpWin;
-			info.draw = hero.m_pvpDraw;
-			info.lose = hero.m_pvpLose;
-			info.weekRank = week.IndexOf(hero) + 1;
-			info.weekPercent = 100f * info.weekRank / week.Count;
-			info.weekScore = hero.m_pvpWeekScore;
-			info.weekWin = hero.m_pvpWeekWin;
-			info.weekDraw = hero.m_pvpWeekDraw;
-			info.weekLose = hero.m_pvpWeekLose;
-			return info;
-		}
-
-		void RankerDetail(HostID remote, Guid guid)
-		{
-			Hero hero = m_world.FindHero(guid);
-			if (hero == null)
-			{
-				Error(remote, ERROR_CODE.ERROR_RANKING_FAIL);
-				return;
-			}
-			CRankerDetail detail = new CRankerDetail();
-			detail.m_name = hero.m_info.m_name;
-			detail.m_job = (byte)hero.m_info.m_type;
-			detail.m_level = hero.m_info.m_level;
-			detail.m_avatar = hero.m_info.m_avatar;
-			detail.m_hairShape = hero.m_info.m_hairShape;
-			detail.m_hairColor = hero.m_info.m_hairColor;
-			detail.m_faceShape = hero.m_info.m_cFaceShape;
-			detail.m_premium = hero.m_info.m_premiumCode;
-			detail.m_weaponCode = hero.m_info.m_weapon;
-			detail.m_stat = hero.ComputeStat().m_finalStat;
-			detail.m_equipIems = WornItems(hero);
-			m_lobbyProxy.PvpRankingInfoDetailAck(remote, RmiContext.ReliableSend, detail);
 		}
 	}
 }

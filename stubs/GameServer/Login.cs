@@ -128,11 +128,11 @@ namespace GameServer
 			return type == (byte)AccountManager.E_TYPE.E_CHANGE_TO_PLATFORM ? (byte)AccountManager.E_TYPE.E_HIVE : type;
 		}
 
-		/// <summary>Players connected to any of the five servers now (the world list's gamer count).</summary>
+		/// <summary>Players connected to any of the four servers now (the world list's gamer count).</summary>
 		int GamerCount()
 		{
 			return m_login.GetClientHostIDs().Length + m_entry.GetClientHostIDs().Length + m_lobby.GetClientHostIDs().Length
-				+ m_battle.GetClientHostIDs().Length + m_pvp.GetClientHostIDs().Length;
+				+ m_battle.GetClientHostIDs().Length;
 		}
 	}
 

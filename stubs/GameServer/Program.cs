@@ -1,4 +1,4 @@
-// Stand-in game server (not the game's real servers): a console program that runs the login, entry, lobby, battle and PvP
+// Stand-in game server (not the game's real servers): a console program that runs the login, entry, lobby and battle
 // servers on 127.0.0.1 until it is stopped. Usage: GameServer [login port, default 43556]
 using System;
 using System.Threading;
@@ -13,8 +13,8 @@ namespace GameServer
 			using (Server server = new Server())
 			{
 				server.Start(port);
-				Console.WriteLine("GameServer: login {0}:{1}, entry {2}, lobby {3}, battle {4}, pvp {5}", Server.Address, server.m_login.Port,
-					server.m_entry.Port, server.m_lobby.Port, server.m_battle.Port, server.m_pvp.Port);
+				Console.WriteLine("GameServer: login {0}:{1}, entry {2}, lobby {3}, battle {4}", Server.Address, server.m_login.Port,
+					server.m_entry.Port, server.m_lobby.Port, server.m_battle.Port);
 				while (true)
 				{
 					server.FrameMove();

@@ -1,5 +1,5 @@
-// Stand-in game server (not the game's real servers): the five servers on the ProudNet replacement's server side, each on its
-// own port of 127.0.0.1. Each part (Login.cs, Entry.cs, Lobby*.cs, Battle.cs, Pvp.cs) receives through the project's own C2S
+// Stand-in game server (not the game's real servers): the four servers on the ProudNet replacement's server side, each on its
+// own port of 127.0.0.1. Each part (Login.cs, Entry.cs, Lobby*.cs, Battle.cs) receives through the project's own C2S
 // stub and answers through its own S2C proxy; the state they share is in World.cs.
 using System;
 using System.Threading;
@@ -16,7 +16,6 @@ namespace GameServer
 		public readonly NetServer m_entry = new NetServer();
 		public readonly NetServer m_lobby = new NetServer();
 		public readonly NetServer m_battle = new NetServer();
-		public readonly NetServer m_pvp = new NetServer();
 		public readonly World m_world = new World();
 
 		Thread m_thread;
@@ -26,7 +25,6 @@ namespace GameServer
 		partial void StartEntry();
 		partial void StartLobby();
 		partial void StartBattle();
-		partial void StartPvp();
 
 		/// <summary>The login server listens on the given port (0: any free one); the others on free ports that the servers hand out.</summary>
 		public void Start(ushort loginPort)
@@ -37,12 +35,10 @@ namespace GameServer
 			m_entry.Start(0, version);
 			m_lobby.Start(0, version);
 			m_battle.Start(0, version);
-			m_pvp.Start(0, version);
 			StartLogin();
 			StartEntry();
 			StartLobby();
 			StartBattle();
-			StartPvp();
 		}
 
 		public static NamedAddrPort AddrOf(NetServer server)
@@ -60,7 +56,6 @@ namespace GameServer
 			m_entry.FrameMove();
 			m_lobby.FrameMove();
 			m_battle.FrameMove();
-			m_pvp.FrameMove();
 		}
 
 		/// <summary>Pumps FrameMove on a thread of its own, for a program that runs the client on its main thread.</summary>
@@ -83,7 +78,6 @@ namespace GameServer
 			m_entry.Dispose();
 			m_lobby.Dispose();
 			m_battle.Dispose();
-			m_pvp.Dispose();
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace GameServer
 		public readonly List<Account> m_accounts = new List<Account>();
 		/// <summary>Credential handed to a client for its next server -> the account it stands for.</summary>
 		public readonly Dictionary<Guid, Account> m_credentials = new Dictionary<Guid, Account>();
-		/// <summary>Stages made in the lobby (CreateStageReq / CreatePvPReq) and played on the battle or PvP server, by stage guid.</summary>
+		/// <summary>Stages made in the lobby (CreateStageReq) and played on the battle server, by stage guid.</summary>
 		public readonly Dictionary<Guid, StageRoom> m_stages = new Dictionary<Guid, StageRoom>();
 		long m_lSerial;
 
@@ -87,7 +87,7 @@ namespace GameServer
 		}
 	}
 
-	/// <summary>A stage (or PvP match) between its creation in the lobby and its end on the battle or PvP server.</summary>
+	/// <summary>A stage between its creation in the lobby and its end on the battle server.</summary>
 	public partial class StageRoom
 	{
 		public StageInfo m_info = new StageInfo();

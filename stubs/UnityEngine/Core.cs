@@ -131,7 +131,6 @@ namespace UnityEngine
 		internal static string s_persistentDataPath = Path.Combine(Directory.GetCurrentDirectory(), "Persistent");
 		internal static string s_loadedLevelName = "";
 		internal static int s_loadedLevel = -1;
-		internal static string s_lastURL;
 		internal static bool s_quitRequested;
 		internal static NetworkReachability s_reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		internal static SystemLanguage s_language = SystemLanguage.Korean;
@@ -158,7 +157,7 @@ namespace UnityEngine
 		internal static LogCallback s_logCallback;
 		public static void RegisterLogCallback(LogCallback handler) { s_logCallback = handler; }
 
-		public static void OpenURL(string url) { s_lastURL = url; Debug.Log("Application.OpenURL: " + url); }
+		public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
 		public static void Quit() { s_quitRequested = true; }
 	}
 
@@ -172,15 +171,10 @@ namespace UnityEngine
 		public static void Log(object message) { Write(LogType.Log, message); }
 		public static void Log(object message, Object context) { Write(LogType.Log, message); }
 		public static void LogWarning(object message) { Write(LogType.Warning, message); }
-		public static void LogWarning(object message, Object context) { Write(LogType.Warning, message); }
 		public static void LogError(object message) { Write(LogType.Error, message); }
 		public static void LogError(object message, Object context) { Write(LogType.Error, message); }
 		public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
-		public static void LogException(Exception exception, Object context) { Write(LogType.Exception, exception); }
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration, bool depthTest) { }
 		public static void DrawRay(Vector3 start, Vector3 dir) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
@@ -220,7 +214,7 @@ namespace UnityEngine
 	{
 		internal static HashSet<KeyCode> s_held = new HashSet<KeyCode>(), s_down = new HashSet<KeyCode>(), s_up = new HashSet<KeyCode>();
 		internal static List<Touch> s_touches = new List<Touch>();
-		internal static bool[] s_mouseHeld = new bool[3], s_mouseDown = new bool[3];
+		internal static bool[] s_mouseDown = new bool[3];
 
 		public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }

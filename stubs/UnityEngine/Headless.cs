@@ -38,7 +38,6 @@ namespace UnityEngine
 		public static string deviceId = "headless-device-0001";
 
 		// ---- observations ----
-		public static string lastOpenedURL { get { return Application.s_lastURL; } }
 		public static bool quitRequested { get { return Application.s_quitRequested; } }
 		public static TextWriter log = Console.Out;
 		public static event Action<LogType, string> onLog;
@@ -137,13 +136,6 @@ namespace UnityEngine
 		{
 			if (held && Input.s_held.Add(key)) Input.s_down.Add(key);
 			if (!held && Input.s_held.Remove(key)) Input.s_up.Add(key);
-		}
-		public static void SetMouse(Vector3 position, int button, bool held)
-		{
-			Input.mousePosition = position;
-			if (button < 0 || button > 2) return;
-			if (held && !Input.s_mouseHeld[button]) Input.s_mouseDown[button] = true;
-			Input.s_mouseHeld[button] = held;
 		}
 		public static void SetTouches(params Touch[] touches)
 		{

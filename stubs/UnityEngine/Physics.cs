@@ -40,8 +40,6 @@ namespace UnityEngine
 	// Only marks a collider as a moving body for trigger messages.
 	public class Rigidbody : Component
 	{
-		public bool isKinematic { get; set; }
-		public bool useGravity { get; set; } = true;
 	}
 
 	public class Collider : Component

@@ -18,7 +18,7 @@ namespace Zenvavan.Tests
 		static readonly Assembly Game = typeof(Zenvavan.Marshaler).Assembly;
 
 		[Theory]
-		[InlineData("C2S", new[] { "LoginC2S", "EntryC2S", "LobbyC2S", "BattleC2S", "PvPC2S", "BattleC2C" })]
+		[InlineData("C2S", new[] { "LoginC2S", "EntryC2S", "LobbyC2S", "BattleC2S", "BattleC2C" })]
 		[InlineData("S2C", new[] { "LoginS2C", "EntryS2C", "LobbyS2C", "BattleS2C", "PvPS2C" })]
 		public void EveryRmiArrivesWithTheValuesSent(string direction, string[] protocols)
 		{
