@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Zenvavan.Tests
 {
-	/// <summary>The app's own jobs before town: maintenance, forced update, region, disconnect; typed into the host against the stand-in server.</summary>
+	/// <summary>The app's own jobs: maintenance, forced update, region, disconnect (also from a stage's battle server), settings; typed into the host against the stand-in server.</summary>
 	public class AppJobTests
 	{
 		/// <summary>The repository's data/ with the test's own copy of the CDN files (http/), changed by the test; the rest linked.</summary>
@@ -131,6 +131,42 @@ namespace Zenvavan.Tests
 				host.WaitFor("Message = The connection to the server was lost.");
 				host.Type("click " + c_ok);
 				host.WaitFor("button StartScene/Start");
+			}
+		}
+
+		const string Disconnect = "UIWorld(Clone)/Popup/Popup(Clone)/ServerDisconnect(Clone)/";
+
+		[Fact]
+		public void DroppedFromTheBattleServerInAStageTheReconnectPopupJoinsTheStageAgain()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StageJobTests.EnterStage(host, "Aria");
+				StageJobTests.CloseMiniShop(host);
+				Nettention.Proud.HostID dropped = host.m_server.m_battle.GetClientHostIDs().Single();
+				host.m_server.m_battle.CloseConnection(dropped);
+				Assert.Contains(Disconnect + "Text = The connection to the battle server was lost.", host.WaitFor("button " + Disconnect + "Reconnect"));
+				host.Type("click " + Disconnect + "Reconnect");
+				// logged on again with an empty stage guid, the client asks for its stage once more: the stage loads with its offer
+				Assert.DoesNotContain("ServerDisconnect(Clone)", host.WaitFor("MiniShop(Clone)/Close"));
+				Assert.NotEqual(dropped, host.m_server.m_battle.GetClientHostIDs().Single());
+				Assert.NotNull(CombatJobTests.Player(host, "m_stage"));
+			}
+		}
+
+		[Fact]
+		public void DroppedFromTheBattleServerInAStageGoingToTownReturnsToTheLobby()
+		{
+			using (HostSession host = new HostSession())
+			{
+				StageJobTests.EnterStage(host, "Aria");
+				StageJobTests.CloseMiniShop(host);
+				host.m_server.m_battle.CloseConnection(host.m_server.m_battle.GetClientHostIDs().Single());
+				host.WaitFor("button " + Disconnect + "GotoTown");
+				host.Type("click " + Disconnect + "GotoTown");
+				string screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+				Assert.DoesNotContain("ServerDisconnect(Clone)", screen);
+				Assert.Empty(host.m_server.m_battle.GetClientHostIDs());
 			}
 		}
 

@@ -153,41 +153,5 @@ namespace Zenvavan.Tests
 				Assert.Contains(StageJobTests.Monsters(host).Values, hp => hp < 60);
 			}
 		}
-
-		const string Disconnect = "UIWorld(Clone)/Popup/Popup(Clone)/ServerDisconnect(Clone)/";
-
-		[Fact]
-		public void DroppedFromTheBattleServerInAStageTheReconnectPopupJoinsTheStageAgain()
-		{
-			using (HostSession host = new HostSession())
-			{
-				StageJobTests.EnterStage(host, "Aria");
-				StageJobTests.CloseMiniShop(host);
-				Nettention.Proud.HostID dropped = host.m_server.m_battle.GetClientHostIDs().Single();
-				host.m_server.m_battle.CloseConnection(dropped);
-				Assert.Contains(Disconnect + "Text = The connection to the battle server was lost.", host.WaitFor("button " + Disconnect + "Reconnect"));
-				host.Type("click " + Disconnect + "Reconnect");
-				// logged on again with an empty stage guid, the client asks for its stage once more: the stage loads with its offer
-				Assert.DoesNotContain("ServerDisconnect(Clone)", host.WaitFor("MiniShop(Clone)/Close"));
-				Assert.NotEqual(dropped, host.m_server.m_battle.GetClientHostIDs().Single());
-				Assert.NotNull(Player(host, "m_stage"));
-			}
-		}
-
-		[Fact]
-		public void DroppedFromTheBattleServerInAStageGoingToTownReturnsToTheLobby()
-		{
-			using (HostSession host = new HostSession())
-			{
-				StageJobTests.EnterStage(host, "Aria");
-				StageJobTests.CloseMiniShop(host);
-				host.m_server.m_battle.CloseConnection(host.m_server.m_battle.GetClientHostIDs().Single());
-				host.WaitFor("button " + Disconnect + "GotoTown");
-				host.Type("click " + Disconnect + "GotoTown");
-				string screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
-				Assert.DoesNotContain("ServerDisconnect(Clone)", screen);
-				Assert.Empty(host.m_server.m_battle.GetClientHostIDs());
-			}
-		}
 	}
 }

@@ -74,37 +74,6 @@ namespace Zenvavan.Tests
 			}
 		}
 
-		const string ROOM = POPUP + "AutoParty(Clone)/Rooms/Room(Clone)/";
-
-		[Fact]
-		public void WhenTheAutoPartyRoomStartsBothMembersPlayItsStageTogether()
-		{
-			using (HostSession ana = new HostSession())
-			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
-			{
-				SocialJobTests.InTown(ana, "Ana");
-				SocialJobTests.InTown(bo, "Bo");
-				ana.Type("click " + HUD + "AutoParty");
-				ana.WaitFor("button " + POPUP + "AutoParty(Clone)/Create");
-				ana.Type("click " + POPUP + "AutoParty(Clone)/Create");
-				ana.WaitFor("button " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
-				ana.Type("click " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
-				ana.WaitFor("button " + ROOM + "Start/Go");
-				bo.Type("click " + HUD + "AutoParty");
-				bo.WaitFor("button " + ROOM + "Enter/Join");
-				bo.Type("click " + ROOM + "Enter/Join");
-				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
-				// Ana starts the room: Bo is asked (PartyAutoMatchStartStagePopUpNotify) and accepts
-				ana.Type("click " + ROOM + "Start/Go");
-				bo.WaitFor("button " + OK);
-				bo.Type("click " + OK);
-				// both connect to the battle server and load the room's stage, each seeing the other there
-				InStageShows(ana, "HPBar(Clone)/Name = Bo");
-				InStageShows(bo, "HPBar(Clone)/Name = Ana");
-				Assert.Single(ana.m_server.m_world.m_stages.Values, s => s.m_heroes.Select(h => h.m_info.m_name).OrderBy(n => n).SequenceEqual(new[] { "Ana", "Bo" }));
-			}
-		}
-
 		const string CHAT = HUD + "Chat/UIChat(Clone)/";
 
 		[Fact]

@@ -225,13 +225,13 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("button " + ROOM + "Start/Go", screen);
 				Assert.Contains(ROOM + "Member2/PartyMember(Clone)/Me/Label = Me", bo.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level"));
 				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
-				// the leader starts: Bo accepts the ready box, and the server makes the stage for both (the stage itself is played on the battle server)
+				// the leader starts: Bo accepts the ready box, and both connect to the battle server and load the room's stage, each seeing the other there
 				ana.Type("click " + ROOM + "Start/Go");
 				bo.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
 				bo.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
-				Func<bool> made = () => ana.m_server.m_world.m_stages.Values.Any(r => r.m_heroes.Any(h => h.m_info.m_name == "Ana") && r.m_heroes.Any(h => h.m_info.m_name == "Bo"));
-				for (DateTime end = DateTime.UtcNow.AddSeconds(20); !made() && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
-				Assert.True(made());
+				PartyJobTests.InStageShows(ana, "HPBar(Clone)/Name = Bo");
+				PartyJobTests.InStageShows(bo, "HPBar(Clone)/Name = Ana");
+				Assert.Single(ana.m_server.m_world.m_stages.Values, s => s.m_heroes.Select(h => h.m_info.m_name).OrderBy(n => n).SequenceEqual(new[] { "Ana", "Bo" }));
 			}
 		}
 

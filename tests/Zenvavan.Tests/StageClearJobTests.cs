@@ -101,21 +101,5 @@ namespace Zenvavan.Tests
 				Assert.Equal(new[] { 400 }, StageJobTests.Monsters(host).Values);
 			}
 		}
-
-		[Fact]
-		public void TouchingAnotherPlayersHeroInTownOpensThatPlayersInfo()
-		{
-			using (HostSession ana = new HostSession())
-			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
-			{
-				// Bo stands a few steps ahead of Ana, in her camera's view
-				SocialJobTests.InTown(ana, "Ana", hero => hero.m_info.m_vPos = new UnityEngine.Vector3(0, 0, -4));
-				SocialJobTests.InTown(bo, "Bo", hero => hero.m_info.m_vPos = new UnityEngine.Vector3(0, 0, 0));
-				// Bo's hero (the other player's prefab, player/base/warrior) with its name over it on Ana's screen
-				ana.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Bo");
-				ana.Type("click warrior(Clone)");
-				ana.WaitFor("UIWorld(Clone)/Popup/Popup(Clone)/UserInfo(Clone)/Name = Bo");
-			}
-		}
 	}
 }

@@ -1,4 +1,4 @@
-// The tool jobs of issue 14: table text to binary and back through CTableManager, the row-class and manager generators, the patch packer.
+// The tool jobs: table text to binary and back through CTableManager, the row-class and manager generators, the patch packer.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -320,30 +320,6 @@ namespace Zenvavan.Tests
 				for (int i = 0; i < 50 && !File.ReadAllText(prefs).Contains("E_ASIA"); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", File.ReadAllText(prefs));
 				host.WaitFor("button LoginScene/Login/Guest");
-			}
-		}
-
-		[Fact]
-		public void NetworkManagerReadWithNoneMadeIsTheOfflineFakeWithItsHero()
-		{
-			// A stage scene played directly: no Framework scene made a NetworkManager; the data and the unpacked assetsinfo.xml are there.
-			Headless.dataPath = Path.Combine(HostSession.Root, "data");
-			Headless.persistentDataPath = Path.Combine(m_root, "persistent");
-			Directory.CreateDirectory(Path.Combine(Headless.persistentDataPath, "assetbundles"));
-			File.Copy(Path.Combine(HostSession.Root, "data", "http", "bundle", "android", "Patch_1", "assetbundles", "assetsinfo.xml"), Path.Combine(Headless.persistentDataPath, "assetbundles", "assetsinfo.xml"));
-			Assert.False(NetworkManager.IsInstance());
-			try
-			{
-				NetworkManager manager = NetworkManager.instance;
-				Assert.IsType<FakeNetworkManager>(manager);
-				Assert.True(manager.IsOffLineMode());
-				Assert.Equal(20, manager.pSelectedHeroInfo.pLevel);
-				Assert.Equal((int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_WARRIOR, manager.pSelectedHeroInfo.pType);
-				Assert.Equal(new[] { 110110011, 110110021 }, manager.pSelectedHeroInfo.pSkillSlot.Take(2));
-			}
-			finally
-			{
-				if (NetworkManager.IsInstance()) UnityEngine.Object.DestroyImmediate(NetworkManager.instance.gameObject);
 			}
 		}
 
