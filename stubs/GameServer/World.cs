@@ -28,19 +28,6 @@ namespace GameServer
 			return m_accounts.Find(a => a.m_vid == vid);
 		}
 
-		public Hero FindHero(Guid guid)
-		{
-			foreach (Account account in m_accounts)
-			{
-				Hero hero = account.m_heroes.Find(h => h.m_info.m_guid == guid);
-				if (hero != null)
-				{
-					return hero;
-				}
-			}
-			return null;
-		}
-
 		public Hero FindHero(string name)
 		{
 			foreach (Account account in m_accounts)
