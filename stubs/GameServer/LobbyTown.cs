@@ -881,12 +881,16 @@ namespace GameServer
 					to.AddRange(m_lobbyHeroes.Keys);
 					break;
 				case CHATTING_TYPE.CHATTING_TYPE_CHEAT:
-					// the console's item cheat (CTableManager.excuteCheatItem): "item <code> <count>"
+					// the console's item cheat (CTableManager.excuteCheatItem): "item <code> <count>"; its exp cheat (LobbyClient.ExpUp): "exp <amount>"
 					string[] cheat = message.m_message.Split(' ');
 					int code, count;
 					if (cheat.Length == 3 && cheat[0] == "item" && int.TryParse(cheat[1], out code) && int.TryParse(cheat[2], out count) && Tables.Row<CItemTableRow>(code) != null)
 					{
 						GiveItems(remote, hero, code, count);
+					}
+					else if (cheat.Length == 2 && cheat[0] == "exp" && int.TryParse(cheat[1], out count))
+					{
+						GrantExp(remote, hero, count);
 					}
 					return;
 				default:

@@ -123,10 +123,11 @@ namespace Zenvavan.Tests
 		[Fact]
 		public void AnAvatarIsBoughtAndWorn()
 		{
-			using (HostSession host = new HostSession())
+			using (HostSession host = ToolTests.DeveloperHost())
 			{
-				// a hero of a later job (the base jobs may not buy avatars), a new account with 100 diamonds
-				GameServer.Hero hero = PlayHero(host, "Ansel", h => h.m_info.m_type = (int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_PALADIN);
+				// a hero changed to a later job (the base jobs may not buy avatars), a new account with 100 diamonds
+				GameServer.Hero hero = SkillJobTests.ChangeJob(host, "Ansel");
+				Until(() => hero.m_info.m_type == (int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_PALADIN);
 				host.Type("click " + HUD + "RandomBoxShop");
 				host.WaitFor("button " + SHOP + "Buttons/Pluck");
 				host.Type("click " + SHOP + "Tabs/Avatar");

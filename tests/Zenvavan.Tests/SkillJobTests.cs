@@ -137,27 +137,40 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		/// <summary>
+		/// A new hero in town on a developer's device, brought to level 15 (where the paladin's skills, PCSkill job 12, begin) by the
+		/// console's "lv up", then changed to its second job on the skill screen.
+		/// </summary>
+		internal static GameServer.Hero ChangeJob(HostSession host, string name)
+		{
+			GameServer.Hero hero = StartJobTests.PlayInTown(host, name);
+			host.Type("key Menu");
+			host.WaitFor("button Framework(Clone)/Console/Input/Send");
+			for (int level = 1; level < 15; level = hero.m_info.m_level)
+			{
+				ToolTests.Cheat(host, "lv up");
+				CommerceJobTests.Until(() => hero.m_info.m_level > level);
+				host.WaitFor("Ingame(Clone)/Player/Level = " + hero.m_info.m_level);
+			}
+			host.Type("key Menu");
+			// at that level the hero is asked to change job; OK leads to the skill screen
+			host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
+			host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
+			host.WaitFor(Skills + "/Job1/Name = Paladin");
+			host.Type("click " + Skills + "/Job1/Button");
+			Assert.Contains(Skills + "/ChangeJob/Info = A warrior who guards the party.", host.WaitFor("button " + Skills + "/ChangeJob/Change"));
+			host.Type("click " + Skills + "/ChangeJob/Change");
+			return hero;
+		}
+
 		[Fact]
 		public void AtTheLevelOfItsSkillsTheHeroChangesToASecondJobAndGetsItsSkills()
 		{
-			using (HostSession host = new HostSession())
+			using (HostSession host = ToolTests.DeveloperHost())
 			{
-				StartJobTests.CreateHero(host, "Hana");
-				GameServer.Hero hero = host.m_server.m_world.FindHero("Hana");
-				hero.m_bPrologueDone = true;
-				// the paladin's skills (PCSkill job 12) begin at level 15
-				hero.m_info.m_level = 15;
-				hero.m_info.m_exp = 10500;
-				host.Type("click EntryScene/Select/Slot1");
-				host.Type("click EntryScene/Select/Play");
-				// in town the hero of that level is asked to change job; OK leads to the skill screen
-				host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
-				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
-				host.WaitFor(Skills + "/Job1/Name = Paladin");
-				host.Type("click " + Skills + "/Job1/Button");
-				Assert.Contains(Skills + "/ChangeJob/Info = A warrior who guards the party.", host.WaitFor("button " + Skills + "/ChangeJob/Change"));
-				host.Type("click " + Skills + "/ChangeJob/Change");
+				GameServer.Hero hero = ChangeJob(host, "Hana");
 				string screen = host.WaitFor(JobRow + "/Upgrade = +1");
+				Assert.Equal(15, hero.m_info.m_level);
 				Assert.Equal(12, hero.m_info.m_type);
 				Assert.Contains(hero.m_trade.m_skills, s => s.m_skillCode == 110120011);
 				Assert.Contains(JobRow + "/SkillButton/Label = Holy Strike", screen);

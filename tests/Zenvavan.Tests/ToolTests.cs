@@ -271,7 +271,7 @@ namespace Zenvavan.Tests
 
 		const string c_console = "Framework(Clone)/Console/";
 
-		static void Cheat(HostSession host, string line)
+		internal static void Cheat(HostSession host, string line)
 		{
 			host.Type("type " + c_console + "Input " + line);
 			host.Type("click " + c_console + "Input/Send");

@@ -405,13 +405,12 @@ namespace Zenvavan.Framework.Network.Lobby
 		}
 
 		/// <summary>
-		/// Console cheat ("exp up", "lv up"). The lobby protocol has no RMI for it, so nothing is
-		/// sent and false is returned.
+		/// Console cheat ("exp up", "lv up"). The lobby protocol has no RMI for it: it goes as a cheat
+		/// chat ("exp <amount>"), as the console's other server cheats do.
 		/// </summary>
 		public bool ExpUp(int i_nExp)
 		{
-			Console.AddMessage("ExpUp(" + i_nExp + "): the lobby server has no RMI for it");
-			return false;
+			return Chat((int)CHATTING_TYPE.CHATTING_TYPE_CHEAT, NetworkManager.instance.pSelectedHeroInfo.pName, string.Empty, "exp " + i_nExp);
 		}
 
 		// 마을, 포탈, 스테이지
