@@ -114,21 +114,42 @@ namespace GameServer
 		public bool m_bAttendance = true;
 		/// <summary>Extra diamonds, in percent of the good's amount, on a hero's first in-app purchase (0: no first-buy bonus).</summary>
 		public byte m_firstBuyExtraPercent;
-		public readonly List<CNotice> m_notices = new List<CNotice> { WelcomeNotice() };
+		public readonly List<CNotice> m_notices = new List<CNotice>();
 		public readonly List<CNoticeShout> m_shouts = new List<CNoticeShout>();
 		/// <summary>Running game events, sent on the log-on (GameEventStartNotify) when there are any.</summary>
 		public readonly List<CEventBonus> m_events = new List<CEventBonus>();
 		/// <summary>Lobby channels: all on the one lobby server; a channel is its 1-based place in this list.</summary>
 		public readonly string[] m_channels = { Server.LobbyName, "Lobby 2" };
 
-		static CNotice WelcomeNotice()
+		/// <summary>
+		/// What an operator sends, read at the server's start from Operator.txt of the data folder: a row a line, its fields
+		/// tab-separated, its kind first ('#' starts a comment). "event": unique index, EVENT_BONUS_TYPE, EVENT_BONUS_APPLY_TYPE, apply
+		/// value, percent. "shout": start and end date (yyyy-MM-dd HH:mm:ss), repeat minutes (0: once), NOTICE_POSION, daily window
+		/// (1) or not (0), who registered it, text. "notice": the notice board's title and text, dated today. "firstbuy": m_firstBuyExtraPercent.
+		/// </summary>
+		public void ReadOperatorFile(string dataPath)
 		{
-			CNotice notice = new CNotice();
-			notice.m_index = 1;
-			notice.m_title = "Welcome";
-			notice.m_subStance = "Welcome to Zenvavan.";
-			notice.m_regDate = DateTime.Now.ToString("yyyy-MM-dd");
-			return notice;
+			foreach (string line in File.ReadAllLines(Path.Combine(dataPath, "Operator.txt")))
+			{
+				string[] f = line.Split('\t');
+				switch (f[0])
+				{
+					case "event":
+						m_events.Add(new CEventBonus { m_uniqueIndex = int.Parse(f[1]), m_eventType = (byte)Enum.Parse<EVENT_BONUS_TYPE>(f[2]),
+							m_applyType = (byte)Enum.Parse<EVENT_BONUS_APPLY_TYPE>(f[3]), m_applyValue = int.Parse(f[4]), m_percent = byte.Parse(f[5]) });
+						break;
+					case "shout":
+						m_shouts.Add(new CNoticeShout { m_startDate = f[1], m_endDate = f[2], m_repeatMinute = short.Parse(f[3]), m_position = (byte)Enum.Parse<NOTICE_POSION>(f[4]),
+							m_dailyRepeat = byte.Parse(f[5]), m_registerName = f[6], m_subStance_kor = f[7], m_subStance_eng = f[7], m_subStance_jpn = f[7], m_subStance_gan = f[7], m_subStance_bun = f[7] });
+						break;
+					case "notice":
+						m_notices.Add(new CNotice { m_index = m_notices.Count + 1, m_title = f[1], m_subStance = f[2], m_regDate = DateTime.Now.ToString("yyyy-MM-dd") });
+						break;
+					case "firstbuy":
+						m_firstBuyExtraPercent = byte.Parse(f[1]);
+						break;
+				}
+			}
 		}
 
 		public IEnumerable<Hero> AllHeroes()

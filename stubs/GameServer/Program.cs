@@ -1,5 +1,5 @@
 // Stand-in game server (not the game's real servers): a console program that runs the login, entry, lobby, battle and PvP
-// servers on 127.0.0.1 until it is stopped. Usage: GameServer [login port, default 43556]
+// servers on 127.0.0.1 until it is stopped. Usage: GameServer [login port, default 43556] [data folder, default: the nearest "data" above the program]
 using System;
 using System.Threading;
 
@@ -12,7 +12,7 @@ namespace GameServer
 			ushort port = args.Length > 0 ? ushort.Parse(args[0]) : Server.DefaultLoginPort;
 			using (Server server = new Server())
 			{
-				server.Start(port);
+				server.Start(port, args.Length > 1 ? args[1] : null);
 				Console.WriteLine("GameServer: login {0}:{1}, entry {2}, lobby {3}, battle {4}, pvp {5}", Server.Address, server.m_login.Port,
 					server.m_entry.Port, server.m_lobby.Port, server.m_battle.Port, server.m_pvp.Port);
 				while (true)

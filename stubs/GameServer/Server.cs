@@ -28,10 +28,13 @@ namespace GameServer
 		partial void StartBattle();
 		partial void StartPvp();
 
-		/// <summary>The login server listens on the given port (0: any free one); the others on free ports that the servers hand out.</summary>
-		public void Start(ushort loginPort)
+		/// <summary>
+		/// The login server listens on the given port (0: any free one); the others on free ports that the servers hand out. The
+		/// tables and what an operator sends (World.ReadOperatorFile) come from the data folder (null: the nearest "data" folder above the program).
+		/// </summary>
+		public void Start(ushort loginPort, string dataPath = null)
 		{
-			Tables.Load();
+			m_world.ReadOperatorFile(Tables.Load(dataPath));
 			Guid version = Zenvavan.Common.Version.ProtocolVersion;
 			m_login.Start(loginPort, version);
 			m_entry.Start(0, version);

@@ -12,8 +12,8 @@ namespace GameServer
 	{
 		static readonly Dictionary<Type, CargoBase> s_tables = new Dictionary<Type, CargoBase>();
 
-		/// <summary>Loads every table whose row class has a text file (CItemTableRow: Item.txt); dataPath null: the nearest "data" folder above the program.</summary>
-		public static void Load(string dataPath = null)
+		/// <summary>Loads every table whose row class has a text file (CItemTableRow: Item.txt); dataPath null: the nearest "data" folder above the program. Returns the data folder.</summary>
+		public static string Load(string dataPath = null)
 		{
 			// servers started at once (tests side by side) load them one after the other
 			lock (s_tables)
@@ -39,6 +39,7 @@ namespace GameServer
 					s_tables[rowType] = table;
 				}
 			}
+			return dataPath;
 		}
 
 		public static T Row<T>(int code) where T : IRow, new()

@@ -23,6 +23,10 @@ namespace Zenvavan.Tests
 				{
 					Directory.CreateSymbolicLink(Path.Combine(m_path, Path.GetFileName(dir)), dir);
 				}
+				foreach (string file in Directory.GetFiles(data))
+				{
+					File.CreateSymbolicLink(Path.Combine(m_path, Path.GetFileName(file)), file);
+				}
 				foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
 				{
 					string to = Path.Combine(m_path, Path.GetRelativePath(data, file));

@@ -307,7 +307,6 @@ namespace Zenvavan.Tests
 				client.Type("type EntryScene/Customize/Name Pax");
 				client.Type("click EntryScene/Customize/Create");
 				client.WaitFor("EntryScene/Select/Slot1/Name = Pax");
-				client.m_server.m_world.m_firstBuyExtraPercent = 50;
 				GameServer.Hero hero = client.m_server.m_world.FindHero("Pax");
 				hero.m_bPrologueDone = true;
 				client.Type("click EntryScene/Select/Slot1");

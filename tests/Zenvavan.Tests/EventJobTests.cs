@@ -92,11 +92,11 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				// the server runs a gold event of 50 % in the first town
-				host.m_server.m_world.m_events.Add(new Zenvavan.Common.Event.CEventBonus { m_uniqueIndex = 7, m_eventType = (byte)Zenvavan.Common.EVENT_BONUS_TYPE.EVENT_BONUS_TYPE_GOLD,
-					m_applyType = (byte)Zenvavan.Common.EVENT_BONUS_APPLY_TYPE.EVENT_BONUS_APPLY_TYPE_TOWN, m_applyValue = 400000100, m_percent = 50 });
+				// the server's operator file runs a gold event of 50 % in the first town, and shouts of it on the screen and in the chat
 				CommerceJobTests.PlayHero(host, "Gale");
-				string screen = host.WaitFor(HUD + "GameEvent/Event1/Value = 50%");
+				string screen = host.WaitFor("UIWorld(Clone)/Message/Notice/NoticeShout(Clone)/Box/Text = Gold +50% in Greenvale this week!");
+				Assert.Matches(@"Chat/UIChat\(Clone\)/Mini/Text = .*Gold \+50% in Greenvale this week!", screen);
+				screen = host.WaitFor(HUD + "GameEvent/Event1/Value = 50%");
 				Assert.DoesNotContain(HUD + "GameEvent/Event2", screen);
 				host.Type("click " + HUD + "GameEvent/Event1");
 				host.WaitFor(HUD + "GameEvent/Event1/Desc = Gold (Greenvale) +50%");
@@ -104,12 +104,26 @@ namespace Zenvavan.Tests
 		}
 	
 		[Fact]
+		public void TheNoticeBoardFromTheMenuShowsTheServersNotice()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the notice of the server's operator file
+				CommerceJobTests.PlayHero(host, "Hale");
+				host.Type("click " + HUD + "Menu");
+				host.WaitFor("button " + POPUP + "PopupMenu(Clone)/Notice");
+				host.Type("click " + POPUP + "PopupMenu(Clone)/Notice");
+				string screen = host.WaitFor(POPUP + "Notice(Clone)/Rows/Row1/Title = Welcome");
+				Assert.Contains(POPUP + "Notice(Clone)/Text = Welcome to Zenvavan.", screen);
+			}
+		}
+
+		[Fact]
 		public void TheFirstDiamondPurchaseOffersTheFirstBuyBonus()
 		{
 			using (HostSession host = new HostSession())
 			{
-				// the server gives 50 % more diamonds on a first purchase
-				host.m_server.m_world.m_firstBuyExtraPercent = 50;
+				// the server's operator file gives 50 % more diamonds on a first purchase
 				CommerceJobTests.PlayHero(host, "Fenn");
 				host.Type("click " + HUD + "RandomBoxShop");
 				host.WaitFor("button " + SHOP + "Charge/Diamond");

@@ -43,7 +43,7 @@ namespace Zenvavan.Tests
 			free.Start();
 			ushort port = (ushort)((System.Net.IPEndPoint)free.LocalEndpoint).Port;
 			free.Stop();
-			server.Start(port);
+			server.Start(port, data);
 			server.RunInBackground();
 			foreach (string file in Directory.GetFiles(Path.Combine(data, "http"), "*", SearchOption.AllDirectories))
 			{
