@@ -270,6 +270,9 @@ namespace Zenvavan.Tests
 				host.Type("click " + SHOP + "Charge/Diamond");
 				host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = ");
 				host.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				// the first purchase's bonus (the server's operator file) is offered first
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
 				// the lobby gave an order number, the store answered unpaid, the client reported the failure: the order is closed
 				Until(() => host.m_server.m_world.m_tradeOrders.Values.Any(o => o.m_hero == hero && o.m_bDone));
 				string screen = host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100");
