@@ -123,10 +123,11 @@ namespace Zenvavan.Tests
 		[Fact]
 		public void AnAvatarIsBoughtAndWorn()
 		{
-			using (HostSession host = new HostSession())
+			using (HostSession host = ToolTests.DeveloperHost())
 			{
-				// a hero of a later job (the base jobs may not buy avatars), a new account with 100 diamonds
-				GameServer.Hero hero = PlayHero(host, "Ansel", h => h.m_info.m_type = (int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_PALADIN);
+				// a hero changed to a later job (the base jobs may not buy avatars), a new account with 100 diamonds
+				GameServer.Hero hero = SkillJobTests.ChangeJob(host, "Ansel");
+				Until(() => hero.m_info.m_type == (int)Zenvavan.Common.CHARACTER_TYPE.CHARACTER_TYPE_PALADIN);
 				host.Type("click " + HUD + "RandomBoxShop");
 				host.WaitFor("button " + SHOP + "Buttons/Pluck");
 				host.Type("click " + SHOP + "Tabs/Avatar");
@@ -269,6 +270,9 @@ namespace Zenvavan.Tests
 				host.Type("click " + SHOP + "Charge/Diamond");
 				host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = ");
 				host.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				// the first purchase's bonus (the server's operator file) is offered first
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
 				// the lobby gave an order number, the store answered unpaid, the client reported the failure: the order is closed
 				Until(() => host.m_server.m_world.m_tradeOrders.Values.Any(o => o.m_hero == hero && o.m_bDone));
 				string screen = host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100");
@@ -306,7 +310,6 @@ namespace Zenvavan.Tests
 				client.Type("type EntryScene/Customize/Name Pax");
 				client.Type("click EntryScene/Customize/Create");
 				client.WaitFor("EntryScene/Select/Slot1/Name = Pax");
-				client.m_server.m_world.m_firstBuyExtraPercent = 50;
 				GameServer.Hero hero = client.m_server.m_world.FindHero("Pax");
 				hero.m_bPrologueDone = true;
 				client.Type("click EntryScene/Select/Slot1");
