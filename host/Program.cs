@@ -1,5 +1,6 @@
 // The host: does Unity's part for the client and no more. It points the Unity stand-in at the data folder, loads the first
 // scene, "Framework" (whose FrameworkCreator starts the game), and runs the frame loop until the input ends or the game quits.
+// With "--scene <name>" it plays that scene as the editor does (its EditorOnly objects kept), e.g. a stage offline.
 // The player's input comes as lines on standard input:
 //   click <object path>          a touch on that object (pressed for one frame), delivered as NGUI delivers it; on an object
 //                                of the 3D world (a collider, no script taking NGUI's OnPress/OnClick), a finger on the screen where
@@ -11,6 +12,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using UnityEngine;
 
@@ -28,6 +30,16 @@ namespace Host
 
 		public static int Main(string[] args)
 		{
+			// "--scene <name>" (anywhere among the arguments) plays that scene as the editor plays a scene opened in it, instead of
+			// starting the game at "Framework" as a device does; the other arguments keep their places
+			string scene = "Framework";
+			int option = Array.IndexOf(args, "--scene");
+			if (option >= 0 && option + 1 < args.Length)
+			{
+				scene = args[option + 1];
+				Headless.editor = true;
+				args = args.Where((a, i) => i != option && i != option + 1).ToArray();
+			}
 			string data = args.Length > 0 ? args[0] : FindData();
 			Headless.dataPath = data;
 			Tables.Make(data);
@@ -42,7 +54,7 @@ namespace Host
 			reader.IsBackground = true;
 			reader.Start();
 
-			Headless.LoadScene("Framework");
+			Headless.LoadScene(scene);
 			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 			for (long frame = 1; !Headless.quitRequested && !input.IsCompleted; ++frame)
 			{

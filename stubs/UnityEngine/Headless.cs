@@ -36,6 +36,8 @@ namespace UnityEngine
 		public static SystemLanguage systemLanguage { get { return Application.s_language; } set { Application.s_language = value; } }
 		public static string clipboard;
 		public static string deviceId = "headless-device-0001";
+		// Whether the engine plays as the editor does (a scene played directly): scenes keep their roots tagged EditorOnly, which a build strips.
+		public static bool editor;
 
 		// ---- observations ----
 		public static string lastOpenedURL { get { return Application.s_lastURL; } }

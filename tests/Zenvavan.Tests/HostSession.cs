@@ -67,7 +67,25 @@ namespace Zenvavan.Tests
 			m_host = StartHost(Path.Combine(Root, "data"), device);
 		}
 
-		Process StartHost(string data, string device = null)
+		/// <summary>
+		/// A developer's play of one scene in the editor: the host plays that scene (--scene), with no server, so that the game reads
+		/// no NetworkManager made and plays offline. The persistent folder holds the unpacked patch's assetsinfo.xml, as after a
+		/// run of the game on that machine.
+		/// </summary>
+		public static HostSession InEditor(string scene)
+		{
+			return new HostSession(scene, true);
+		}
+
+		HostSession(string scene, bool editor)
+		{
+			m_owner = false;
+			Directory.CreateDirectory(Path.Combine(m_persistent, "assetbundles"));
+			File.Copy(Path.Combine(Root, "data", "http", "bundle", "android", "Patch_1", "assetbundles", "assetsinfo.xml"), Path.Combine(m_persistent, "assetbundles", "assetsinfo.xml"));
+			m_host = StartHost(Path.Combine(Root, "data"), null, scene);
+		}
+
+		Process StartHost(string data, string device = null, string scene = null)
 		{
 			Directory.CreateDirectory(m_persistent);
 			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
@@ -77,6 +95,7 @@ namespace Zenvavan.Tests
 			start.ArgumentList.Add(m_persistent);
 			start.ArgumentList.Add(m_http);
 			if (device != null) start.ArgumentList.Add(device);
+			if (scene != null) { start.ArgumentList.Add("--scene"); start.ArgumentList.Add(scene); }
 			start.RedirectStandardInput = true;
 			start.RedirectStandardOutput = true;
 			start.UseShellExecute = false;
