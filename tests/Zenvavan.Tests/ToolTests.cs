@@ -136,66 +136,46 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
-		public void RowClassGeneratorWritesACsRowThatCompilesBesideTheProjectAndACppHeader()
+		public void EditorToolsExampleWritesRowsThatCompileBesideTheProjectHeadersAndManagersAndPacksItsBundles()
 		{
-			Headless.dataPath = Path.Combine(m_root, "project", "Assets");
-			Directory.CreateDirectory(TableHelper.rootTableCSPath);
-			Directory.CreateDirectory(TableHelper.rootTableCPPPath);
-			TableDefine cTable = Define("Probe");
+			// The example as its README runs it, on its sample: the editor's TableGenerator with Reward and Notice, two bundles.
+			string output = Path.Combine(m_root, "out");
+			string config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
+			System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("dotnet");
+			start.ArgumentList.Add(Path.Combine(HostSession.Root, "examples", "EditorTools", "bin", config, "net10.0", "EditorTools.dll"));
+			start.ArgumentList.Add(Path.Combine(HostSession.Root, "examples", "EditorTools", "sample"));
+			start.ArgumentList.Add(output);
+			start.RedirectStandardOutput = true;
+			using (System.Diagnostics.Process example = System.Diagnostics.Process.Start(start))
+			{
+				string printed = example.StandardOutput.ReadToEnd();
+				example.WaitForExit();
+				Assert.Equal(0, example.ExitCode);
+				Assert.Contains("packed: " + Path.Combine(output, "patch.zip"), printed);
+			}
 
-			Assert.True(new TableRowBuilder().build(cTable));
-			Assert.True(new TableRowBuilderCPP().build(cTable));
-
-			string cs = File.ReadAllText(Path.Combine(TableHelper.rootTableCSPath, "CProbeRow.cs"));
+			string rows = Path.Combine(output, "client", "Assets", "Work", "Script", "External", "Table");
+			string headers = Path.Combine(output, "Common", "src", "ServerCommon", "ServerCommon", "Table");
 			IEnumerable<MetadataReference> references = ((string)AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES")).Split(Path.PathSeparator)
 				.Concat(new[] { typeof(IRow).Assembly.Location, typeof(Debug).Assembly.Location })
 				.Select(p => MetadataReference.CreateFromFile(p));
-			CSharpCompilation compilation = CSharpCompilation.Create("Probe",
-				new[] { CSharpSyntaxTree.ParseText(cs, new CSharpParseOptions(LanguageVersion.CSharp13, preprocessorSymbols: new[] { "UNITY_ANDROID" })) },
+			CSharpParseOptions options = new CSharpParseOptions(LanguageVersion.CSharp13, preprocessorSymbols: new[] { "UNITY_ANDROID" });
+			CSharpCompilation compilation = CSharpCompilation.Create("Rows",
+				new[] { "CRewardRow.cs", "CNoticeRow.cs" }.Select(f => CSharpSyntaxTree.ParseText(File.ReadAllText(Path.Combine(rows, f)), options)),
 				references, new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary));
 			Assert.Empty(compilation.GetDiagnostics().Where(d => d.Severity == DiagnosticSeverity.Error));
-			Assert.Contains("class CProbeRow : public CTableRow", File.ReadAllText(Path.Combine(TableHelper.rootTableCPPPath, "CProbeRow.h")));
-		}
-
-		[Fact]
-		public void ManagerGeneratorWritesCTableManagerCsAndH()
-		{
-			Headless.dataPath = Path.Combine(m_root, "project", "Assets");
-			Directory.CreateDirectory(TableHelper.rootTableCSPath);
-			Directory.CreateDirectory(TableHelper.rootTableCPPPath);
-			GameObject go = new GameObject("TableGenerator");
-			try
+			Assert.Contains("class CRewardRow : public CTableRow", File.ReadAllText(Path.Combine(headers, "CRewardRow.h")));
+			string manager = File.ReadAllText(Path.Combine(rows, "CTableManager.cs"));
+			Assert.Contains("private ContainerBase<CRewardRow> m_Reward", manager);
+			Assert.Contains("m_Notice.load(\"Table/Notice\");", manager);
+			string h = File.ReadAllText(Path.Combine(headers, "CTableManager.h"));
+			Assert.Contains("#include \"CNoticeRow.h\"", h);
+			Assert.Contains("m_Reward.load(L\"Reward.txt\");", h);
+			using (ZipFile zip = new ZipFile(Path.Combine(output, "patch.zip")))
 			{
-				// The editor's scene holds one TableGenerator with the table definitions.
-				go.AddComponent<TableGenerator>().items.Add(Define("Probe"));
-
-				Assert.True(new TableManagerBuilder().buildManager());
-				Assert.True(new TableManagerBuilderCPP().buildManager());
-
-				string cs = File.ReadAllText(Path.Combine(TableHelper.rootTableCSPath, "CTableManager.cs"));
-				Assert.Contains("private ContainerBase<CProbeRow> m_Probe", cs);
-				Assert.Contains("m_Probe.load(\"Table/Probe\");", cs);
-				string h = File.ReadAllText(Path.Combine(TableHelper.rootTableCPPPath, "CTableManager.h"));
-				Assert.Contains("#include \"CProbeRow.h\"", h);
-				Assert.Contains("m_Probe.load(L\"Probe.txt\");", h);
+				Assert.Equal(new[] { "assetbundles/assetsinfo.xml", "assetbundles/scenes/town01.unity3d", "assetbundles/work/resource/hero.prefab" },
+					zip.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n, StringComparer.Ordinal));
 			}
-			finally
-			{
-				UnityEngine.Object.DestroyImmediate(go);
-			}
-		}
-
-		static TableDefine Define(string name)
-		{
-			TableDefine cTable = new TableDefine();
-			cTable.name = name;
-			foreach (TableColumn.eType type in Enum.GetValues(typeof(TableColumn.eType)))
-			{
-				TableColumn cColumn = cTable.addColumn();
-				cColumn.type = type;
-				cColumn.name = "Col" + type;
-			}
-			return cTable;
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
-// CRC: the CRC-32 of a built asset-bundle file, as the VersionCRC text that AssetPacker.OutputZipFile / AddCRCState compare and keep.
+// CRC (editor tools' example): the CRC-32 of a built asset-bundle file, as the VersionCRC text that AssetPacker.OutputZipFile / AddCRCState
+// compare and keep; the editor's build computes it for each bundle it made.
 using System.IO;
 using ICSharpCode.SharpZipLib.Checksum;
 
