@@ -12,24 +12,29 @@ namespace Zenvavan.Tests
 		[Fact]
 		public void TheStageScenePlayedInTheEditorPlaysOfflineWithTheFakeHeroItsHudAndGoblinsThatComeToFight()
 		{
-			using (HostSession host = HostSession.InEditor("Stage0101"))
+			using (HostSession host = new HostSession(System.IO.Path.Combine(HostSession.Root, "data"), "Stage0101"))
 			{
 				// the fake manager's warrior (fakeprefab/fakenetworkmanager.json) gets the HUD of the scene's UIWorld
 				const string Battle = "UIWorld/InGame/Ingame(Clone)/Battle/Set1/";
 				host.WaitFor("Ingame(Clone)/Hero/Job = Warrior");
 				host.WaitFor(Battle + "Skill1/Label = Skill");
 				// the goblins of the scene's spawner come at the hero, who stands where he started; his swing strikes them
-				const string Goblin = "UIWorld/Hud/Hud(Clone)/HP/HPBar(Clone)/Name = Goblin";
-				for (DateTime end = DateTime.UtcNow.AddSeconds(30); !host.Printed.Contains(Goblin) && DateTime.UtcNow < end; System.Threading.Thread.Sleep(500))
-				{
-					host.Type("click " + Battle + "Attack");
-					host.Type("show");
-				}
-				Assert.Contains(Goblin, host.Printed);
-				// the skill of the fake hero's first slot, Slash, from its button: its cool-down counts on the button
-				host.Type("click " + Battle + "Skill1");
-				host.WaitFor(Battle + "Skill1/Cool/Time = ");
+				TapUntilShown(host, Battle + "Attack", "UIWorld/Hud/Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
+				// the skill of the fake hero's first slot, Slash, from its button (once the swing has ended): its cool-down counts on the button
+				TapUntilShown(host, Battle + "Skill1", Battle + "Skill1/Cool/Time = ");
 			}
+		}
+
+		/// <summary>Taps the button, as a player taps again while the hero's action still runs, until the screen shows the text.</summary>
+		static void TapUntilShown(HostSession host, string button, string text)
+		{
+			int from = host.Printed.Length;
+			for (DateTime end = DateTime.UtcNow.AddSeconds(30); !host.Printed.Substring(from).Contains(text) && DateTime.UtcNow < end; System.Threading.Thread.Sleep(500))
+			{
+				host.Type("click " + button);
+				host.Type("show");
+			}
+			Assert.Contains(text, host.Printed.Substring(from));
 		}
 	}
 }

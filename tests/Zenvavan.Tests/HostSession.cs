@@ -72,17 +72,12 @@ namespace Zenvavan.Tests
 		/// no NetworkManager made and plays offline. The persistent folder holds the unpacked patch's assetsinfo.xml, as after a
 		/// run of the game on that machine.
 		/// </summary>
-		public static HostSession InEditor(string scene)
-		{
-			return new HostSession(scene, true);
-		}
-
-		HostSession(string scene, bool editor)
+		public HostSession(string data, string scene)
 		{
 			m_owner = false;
 			Directory.CreateDirectory(Path.Combine(m_persistent, "assetbundles"));
-			File.Copy(Path.Combine(Root, "data", "http", "bundle", "android", "Patch_1", "assetbundles", "assetsinfo.xml"), Path.Combine(m_persistent, "assetbundles", "assetsinfo.xml"));
-			m_host = StartHost(Path.Combine(Root, "data"), null, scene);
+			File.Copy(Path.Combine(data, "http", "bundle", "android", "Patch_1", "assetbundles", "assetsinfo.xml"), Path.Combine(m_persistent, "assetbundles", "assetsinfo.xml"));
+			m_host = StartHost(data, null, scene);
 		}
 
 		Process StartHost(string data, string device = null, string scene = null)
