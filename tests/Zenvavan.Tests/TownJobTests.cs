@@ -66,6 +66,9 @@ namespace Zenvavan.Tests
 				string screen = host.WaitFor("NamePlate(Clone)/Name = Wren");
 				Assert.DoesNotContain("Name = Bram", screen);
 				Assert.Equal(400000200, host.m_server.m_world.FindHero("Cato").m_info.m_iTownIndex);
+				// the way back: Stonebridge's town portal, walked to as in the first town
+				host.Type("drag Warrior 0 -1 60");
+				host.WaitFor("SelectTown(Clone)/Town1/Label = Greenvale");
 			}
 		}
 
