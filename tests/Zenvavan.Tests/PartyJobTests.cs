@@ -71,6 +71,8 @@ namespace Zenvavan.Tests
 			{
 				PartyInStage(ana, bo);
 				Assert.Single(ana.m_server.m_world.m_stages.Values, s => s.m_heroes.Select(h => h.m_info.m_name).OrderBy(n => n).SequenceEqual(new[] { "Ana", "Bo" }));
+				// Bo's host played Ana's walk to the stage portal with her hero's actions
+				Assert.DoesNotContain("Can not find Action", bo.Printed);
 			}
 		}
 
