@@ -137,6 +137,8 @@ namespace Zenvavan.Tests
 				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
 				Assert.Equal(full / 2, StageJobTests.HeroHP(host));
 				Assert.DoesNotContain(DIE, host.WaitFor("Battle/Set1/Attack/Label = Attack"));
+				// the goblins strike the revived hero again
+				QuestJobTests.Until(() => StageJobTests.HeroHP(host) < full / 2, "a goblin's blow on the revived hero");
 			}
 		}
 
