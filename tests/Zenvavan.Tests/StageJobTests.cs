@@ -163,6 +163,8 @@ namespace Zenvavan.Tests
 				// at the stage row's return position (the town's start), not in the stage portal again
 				Assert.DoesNotContain("SelectStage(Clone)", screen);
 				Assert.DoesNotContain("StageClear(Clone)", screen);
+				// the goblins' HP bars went with them
+				Assert.DoesNotContain("HPBar(Clone)/Name = Goblin", screen);
 			}
 		}
 	}
