@@ -39,6 +39,8 @@ namespace Zenvavan.Tests
 					screen = host.WaitFor("label  ");
 				}
 				Assert.DoesNotContain("Prologue/", screen);
+				// in town, the dummy's HP bar went with it
+				Assert.DoesNotContain("HPBar(Clone)/Name = Training Dummy", host.WaitFor("NamePlate(Clone)/Name = Captain Hale"));
 			}
 		}
 	}
