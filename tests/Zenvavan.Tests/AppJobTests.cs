@@ -144,7 +144,7 @@ namespace Zenvavan.Tests
 			host.m_server.m_world.FindHero(name).m_bPrologueDone = true;
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			host.WaitFor("Ingame(Clone)/Player/Level = ");
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
 			host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Setting");
 		}
@@ -229,7 +229,7 @@ namespace Zenvavan.Tests
 				host.WaitFor("EntryScene/Select/Slot1/Name = Aria");
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
 				Assert.DoesNotContain(c_popup + "PopupMenu(Clone)/Login", host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Logout"));
 				host.Type("click " + c_popup + "PopupMenu(Clone)/Logout");

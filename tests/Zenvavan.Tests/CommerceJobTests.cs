@@ -311,7 +311,7 @@ namespace Zenvavan.Tests
 				hero.m_bPrologueDone = true;
 				client.Type("click EntryScene/Select/Slot1");
 				client.Type("click EntryScene/Select/Play");
-				client.WaitFor(HUD + "Hero/Name = Pax");
+				client.WaitFor(HUD + "Player/Level = ");
 				client.Type("click " + HUD + "RandomBoxShop");
 				client.WaitFor("button UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");
 				client.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Shop(Clone)/Charge/Diamond");

@@ -19,7 +19,7 @@ namespace Zenvavan.Tests
 			host.m_server.GiveItem(hero, LEATHER_CAP, 1);
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			host.WaitFor("Ingame(Clone)/Player/Level = ");
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 		}
 
@@ -55,7 +55,7 @@ namespace Zenvavan.Tests
 			}
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			host.WaitFor("Ingame(Clone)/Player/Level = ");
 			return hero;
 		}
 

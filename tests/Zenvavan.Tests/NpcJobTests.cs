@@ -31,7 +31,7 @@ namespace Zenvavan.Tests
 			}
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			host.WaitFor("Ingame(Clone)/Player/Level = ");
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
 			host.WaitFor(NPC_MENU + "Name = Orla");
 			return hero;
@@ -169,7 +169,7 @@ namespace Zenvavan.Tests
 				hero.m_info.m_vPos = new Vector3(0, 0, 4.5f);
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Prim");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				// the membership began 24 days ago and its potions come every 24 days
 				hero.m_trade.m_premiumDailyFrom = DateTime.Today.AddDays(-23);
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
@@ -198,7 +198,7 @@ namespace Zenvavan.Tests
 				host.m_server.GiveItem(hero, EXP_BOOSTER, 1);
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Boo");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 				host.WaitFor("button " + INVENTORY + "Tabs/Normal");
 				host.Type("click " + INVENTORY + "Tabs/Normal");

@@ -33,7 +33,7 @@ namespace Zenvavan.Tests
 			ana.WaitFor(HUD + "Party/Member1/Name = Bo");
 			ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
 			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
-			for (DateTime end = DateTime.UtcNow.AddSeconds(10); ana.WaitFor(HUD + "Hero/Name").Contains("MainMenu(Clone)/Close") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+			for (DateTime end = DateTime.UtcNow.AddSeconds(10); ana.WaitFor(HUD + "Player/Level").Contains("MainMenu(Clone)/Close") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
 		}
 
 		/// <summary>Waits until the host plays a stage (its battle HUD shows) and shows the text there.</summary>

@@ -76,6 +76,10 @@ namespace Zenvavan.Tests
 				host.Type("click " + NPC_QUEST + "Complete");
 				// the reward's 100 exp make level 2
 				host.WaitFor("Ingame(Clone)/Player/Level = 2");
+				// the hero screen, opened from the HUD, shows the new level
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/Buttons/Close");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Character");
+				host.WaitFor(TownJobTests.Character + "/Level = LV. 2");
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Rhea");
 				Assert.Equal(50, hero.m_info.m_money);
 				Assert.Contains(GOBLIN_TROUBLE, hero.m_completedQuests);

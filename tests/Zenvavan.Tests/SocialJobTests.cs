@@ -192,9 +192,9 @@ namespace Zenvavan.Tests
 				Assert.Contains(PARTY + "Leader/Label = Leader", screen);
 				// Bo leaves: the party of one ends
 				bo.Type("click " + PARTY + "Leave");
-				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains(HUD + "Party/Member1") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
-				Assert.DoesNotContain(HUD + "Party/Member1", ana.WaitFor(HUD + "Hero/Name"));
-				Assert.DoesNotContain(PARTY + "Name = Ana", bo.WaitFor(HUD + "Hero/Name"));
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Player/Level").Contains(HUD + "Party/Member1") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+				Assert.DoesNotContain(HUD + "Party/Member1", ana.WaitFor(HUD + "Player/Level"));
+				Assert.DoesNotContain(PARTY + "Name = Ana", bo.WaitFor(HUD + "Player/Level"));
 			}
 		}
 
@@ -253,7 +253,7 @@ namespace Zenvavan.Tests
 				ana.Type("click " + POPUP + "UserInfo(Clone)/Pvp");
 				ana.WaitFor("Coming soon.");
 				// the message goes after its time; the HUD's PvP button shows it again
-				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Hero/Name").Contains("Coming soon.") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+				for (DateTime end = DateTime.UtcNow.AddSeconds(20); ana.WaitFor(HUD + "Player/Level").Contains("Coming soon.") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
 				ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
 				ana.Type("click " + HUD + "Pvp");
 				Assert.DoesNotContain("PvpRanking(Clone)", ana.WaitFor("Coming soon."));

@@ -19,7 +19,7 @@ namespace Zenvavan.Tests
 			record?.Invoke(hero);
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("Ingame(Clone)/Hero/Name = " + name);
+			host.WaitFor("Ingame(Clone)/Player/Level = ");
 			host.Type("drag Warrior 0 1 60");
 			host.WaitFor("SelectStage(Clone)/Enter");
 			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");

@@ -43,7 +43,7 @@ namespace Zenvavan.Tests
 			record?.Invoke(hero);
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("UIWorld(Clone)/InGame/Ingame(Clone)/Hero/Name = " + name);
+			host.WaitFor("UIWorld(Clone)/InGame/Ingame(Clone)/Player/Level = ");
 			return hero;
 		}
 

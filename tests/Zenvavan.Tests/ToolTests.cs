@@ -292,7 +292,7 @@ namespace Zenvavan.Tests
 				host.WaitFor("button " + c_console + "Input/Send");
 				// the prologue passed by the cheat: the server records it played, the hero comes to town
 				Cheat(host, "c:pstage pass");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				Assert.True(host.m_server.m_world.FindHero("Aria").m_bPrologueDone);
 				Cheat(host, "reset intro");
 				host.WaitForPrint("reset intro complete!!!!");
@@ -301,10 +301,10 @@ namespace Zenvavan.Tests
 				host.WaitFor(c_console + "Version = FPS : ");
 				Cheat(host, "uiworld");
 				string screen = "";
-				for (int i = 0; i < 20 && (screen = host.WaitFor(c_console + "Input/Send")).Contains("Hero/Name = Aria"); ++i) { }
-				Assert.DoesNotContain("Hero/Name = Aria", screen);
+				for (int i = 0; i < 20 && (screen = host.WaitFor(c_console + "Input/Send")).Contains("Player/Level = "); ++i) { }
+				Assert.DoesNotContain("Player/Level = ", screen);
 				Cheat(host, "uiworld");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				Cheat(host, "starter");
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Aria");
 				for (int i = 0; i < 50 && !hero.m_items.Any(item => item.m_code == 381000001 && item.m_count == 10); ++i) System.Threading.Thread.Sleep(100);
@@ -356,7 +356,7 @@ namespace Zenvavan.Tests
 				host.m_server.m_world.FindHero("Aria").m_bPrologueDone = true;
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				host.Type("key Menu");
 				host.WaitFor("button " + c_console + "Input/Debug/MainMenu");
 				Cheat(host, "c:log");

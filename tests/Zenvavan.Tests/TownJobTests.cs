@@ -12,6 +12,7 @@ namespace Zenvavan.Tests
 		const string NpcMenu = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)";
 		const string RemoteNpc = "UIWorld(Clone)/Popup/Popup(Clone)/RemoteNpc(Clone)";
 		const string SelectTown = "UIWorld(Clone)/Menu/Menu(Clone)/SelectTown/SelectTown(Clone)";
+		internal const string Character = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Character(Clone)";
 
 		/// <summary>
 		/// From launch to Play on a new hero that the server records as having played the prologue (its own Hero.m_bPrologueDone),
@@ -33,9 +34,11 @@ namespace Zenvavan.Tests
 			using (HostSession host = new HostSession())
 			{
 				PlayHero(host, "Aria");
-				string screen = host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
-				Assert.Contains("Ingame(Clone)/Hero/Level = LV. 1", screen);
-				Assert.Contains("Ingame(Clone)/Player/Level = 1", screen);
+				string screen = host.WaitFor("Ingame(Clone)/Player/Level = 1");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Character");
+				screen = host.WaitFor(Character + "/Name = Aria");
+				Assert.Contains(Character + "/Level = LV. 1", screen);
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
 				screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
 				Assert.Contains("NamePlate(Clone)/Name = Bram", screen);
 				Assert.Contains("NamePlate(Clone)/Name = Orla", screen);
@@ -79,7 +82,7 @@ namespace Zenvavan.Tests
 			{
 				// the hero logged out on the second channel; the list's first row is the first channel
 				PlayHero(host, "Dara", hero => hero.m_channel = 2);
-				host.WaitFor("Ingame(Clone)/Hero/Name = Dara");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				GameServer.Hero record = host.m_server.m_world.FindHero("Dara");
 				Assert.Equal(2, record.m_channel);
 				ushort guid = record.m_twGuid;
@@ -90,7 +93,7 @@ namespace Zenvavan.Tests
 				for (int i = 0; i < 100 && record.m_twGuid == guid; ++i) System.Threading.Thread.Sleep(200);
 				Assert.NotEqual(guid, record.m_twGuid);
 				Assert.Equal(1, record.m_channel);
-				host.WaitFor("Ingame(Clone)/Hero/Name = Dara");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 			}
 		}
 
@@ -107,8 +110,12 @@ namespace Zenvavan.Tests
 				string screen = host.WaitFor("Ingame(Clone)/Resources/Gold = 1234");
 				Assert.Contains("Ingame(Clone)/Resources/Dia = 56", screen);
 				GameServer.Hero record = host.m_server.m_world.FindHero("Edda");
-				Assert.Contains("Ingame(Clone)/Hero/MaxHP = " + record.ComputeStat().m_finalStat.m_hp, screen);
-				Assert.Contains("Ingame(Clone)/Hero/Power = " + record.ComputeStat().m_basicStat.m_power, screen);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Character");
+				screen = host.WaitFor(Character + "/Name = Edda");
+				Assert.Contains(Character + "/MaxHP = " + record.ComputeStat().m_finalStat.m_hp, screen);
+				Assert.Contains(Character + "/Power = " + record.ComputeStat().m_basicStat.m_power, screen);
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/MapButton");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/MapButton");
 				screen = host.WaitFor("Ingame(Clone)/Map/Close/Label = Close");
 				Assert.DoesNotContain("Ingame(Clone)/MapButton", screen);
@@ -122,7 +129,7 @@ namespace Zenvavan.Tests
 			{
 				// the hero logged out just in front of Orla (Town01_NPC: -4 0 6, trigger radius 3)
 				PlayHero(host, "Fenn", hero => hero.m_info.m_vPos = new Vector3(-4, 0, 4.5f));
-				host.WaitFor("Ingame(Clone)/Hero/Name = Fenn");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
 				string screen = host.WaitFor(NpcMenu + "/Name = Orla");
 				Assert.Contains(NpcMenu + "/Talk = Bring me ore and I will forge you a blade.", screen);
@@ -144,7 +151,7 @@ namespace Zenvavan.Tests
 					hero.m_info.m_premiumCode = 392000001;
 					hero.m_info.m_premiumRemainTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
 				});
-				host.WaitFor("Ingame(Clone)/Hero/Name = Gale");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/RemoteNpc");
 				host.WaitFor(RemoteNpc + "/Npc1/Button/Label = Orla");
 				host.Type("click " + RemoteNpc + "/Npc1/Button");
@@ -159,7 +166,7 @@ namespace Zenvavan.Tests
 			using (HostSession host = new HostSession())
 			{
 				PlayHero(host, "Hale");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Hale");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/RemoteNpc");
 				host.WaitFor(RemoteNpc + "/Npc1/Button/Label = Orla");
 				host.Type("click " + RemoteNpc + "/Npc1/Button");

@@ -48,11 +48,11 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = OpenSkillsInTown(host, "Jory");
 				host.WaitFor(Tip);
 				// the step waits 20 s for the touch (TouchUI m_fTimeOut), then it is ignored
-				string screen = host.WaitFor("Ingame(Clone)/Hero/Name = Jory");
+				string screen = host.WaitFor("Ingame(Clone)/Player/Level = ");
 				for (int i = 0; i < 60 && screen.Contains("Tip_SkillSp"); ++i)
 				{
 					Thread.Sleep(500);
-					screen = host.WaitFor("Ingame(Clone)/Hero/Name = Jory");
+					screen = host.WaitFor("Ingame(Clone)/Player/Level = ");
 				}
 				Assert.DoesNotContain("Tip_SkillSp", screen);
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
