@@ -33,7 +33,7 @@ namespace Zenvavan.Tests
 			ana.WaitFor(HUD + "Party/Member1/Name = Bo");
 			ana.Type("click " + POPUP + "UserInfo(Clone)/Close");
 			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
-			for (DateTime end = DateTime.UtcNow.AddSeconds(10); ana.WaitFor(HUD + "Hero/Name").Contains("MainMenu(Clone)/Close") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
+			for (DateTime end = DateTime.UtcNow.AddSeconds(10); ana.WaitFor(HUD + "Player/Level").Contains("MainMenu(Clone)/Close") && DateTime.UtcNow < end; System.Threading.Thread.Sleep(300)) { }
 		}
 
 		/// <summary>Waits until the host plays a stage (its battle HUD shows) and shows the text there.</summary>
@@ -71,6 +71,8 @@ namespace Zenvavan.Tests
 			{
 				PartyInStage(ana, bo);
 				Assert.Single(ana.m_server.m_world.m_stages.Values, s => s.m_heroes.Select(h => h.m_info.m_name).OrderBy(n => n).SequenceEqual(new[] { "Ana", "Bo" }));
+				// Bo's host played Ana's walk to the stage portal with her hero's actions
+				Assert.DoesNotContain("Can not find Action", bo.Printed);
 			}
 		}
 
