@@ -93,6 +93,8 @@ namespace Zenvavan.Tests
 				BattleJobTests.KillTheGoblins(host, "Sami", hero => hero.m_quests.Add(new Zenvavan.Common.Quest.CQuest { m_questCode = GOBLIN_TROUBLE, m_questState = 1 }));
 				string screen = host.WaitFor(GOAL + "Target1 = Goblin 2/5");
 				Assert.Contains(GOAL + "Type1 = Defeat", screen);
+				// the quest's five minutes count down on the battle HUD
+				Assert.Matches(@"Ingame\(Clone\)/Battle/Timer/Time = 4:[0-5]\d", screen);
 				Assert.Equal(2, host.m_server.m_world.FindHero("Sami").m_quests[0].m_target1Count);
 			}
 		}
