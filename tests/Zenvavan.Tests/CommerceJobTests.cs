@@ -198,13 +198,19 @@ namespace Zenvavan.Tests
 				host.WaitFor(PREMIUM + "Price = 300");
 				host.Type("click " + PREMIUM + "Right");
 				host.WaitFor(PREMIUM + "Price = 500");
+				// the steps go on past two, each with its daily items
+				host.Type("click " + PREMIUM + "Right");
+				string screen = host.WaitFor(PREMIUM + "Price = 800");
+				Assert.Contains(PREMIUM + "Items/Item3/Name = [82b932]3.Revival Coin 1", screen);
+				host.Type("click " + PREMIUM + "Left");
+				host.WaitFor(PREMIUM + "Price = 500");
 				host.Type("click " + PREMIUM + "Buy");
 				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
 				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
 				host.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/Ok/OK");
 				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/Ok/OK");
 				// step 2 offers its settings: nothing is set yet
-				string screen = host.WaitFor(SETTING + "LootHigh/Label");
+				screen = host.WaitFor(SETTING + "LootHigh/Label");
 				Assert.DoesNotContain("Check", screen);
 				Assert.Equal(392000002, hero.m_info.m_premiumCode);
 				host.Type("click " + SETTING + "LootHigh");
@@ -228,6 +234,11 @@ namespace Zenvavan.Tests
 				host.Type("click " + HUD + "RandomBoxShop");
 				string screen = host.WaitFor(SHOP + "Boosters/Slot2/State/Buy/Label = Buy slot");
 				Assert.Contains(SHOP + "Boosters/Slot1/State/Empty/Label = Empty", screen);
+				// the premium tab sells a booster; the shop's goods fill its grid from the first opening
+				host.Type("click " + SHOP + "Tabs/Premium");
+				screen = host.WaitFor(SHOP + "Bag/Table/Item(Clone)/Name = EXP Booster");
+				Assert.Contains(SHOP + "Bag/Table/Item(Clone)/Price = 10", screen);
+				Assert.DoesNotContain("UIShopBag", host.Printed);
 				host.Type("click " + SHOP + "Boosters/Slot2");
 				host.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
 				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
