@@ -180,6 +180,18 @@ namespace Zenvavan.Tests
 				host.Type("click " + c_popup + "GameSetting(Clone)/License");
 				host.WaitForPrint("Application.OpenURL: http://zenvavan.example/licence");
 				host.Type("click " + c_popup + "GameSetting(Clone)/Close");
+				// the menu's notice board shows the server's notice, its help the game's help
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Notice");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Notice");
+				screen = host.WaitFor(c_popup + "Notice(Clone)/Text = Welcome to Zenvavan.");
+				Assert.Contains(c_popup + "Notice(Clone)/Rows/Row1/On/Title = Welcome", screen);
+				host.Type("click " + c_popup + "Notice(Clone)/Close");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Help");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Help");
+				host.WaitFor(c_popup + "GameHelp(Clone)/Title = Help");
+				host.Type("click " + c_popup + "GameHelp(Clone)/Close");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
 				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Exit");
 				host.Type("click " + c_popup + "PopupMenu(Clone)/Exit");
