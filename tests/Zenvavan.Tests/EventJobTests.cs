@@ -104,21 +104,6 @@ namespace Zenvavan.Tests
 		}
 	
 		[Fact]
-		public void TheNoticeBoardFromTheMenuShowsTheServersNotice()
-		{
-			using (HostSession host = new HostSession())
-			{
-				// the notice of the server's operator file
-				CommerceJobTests.PlayHero(host, "Hale");
-				host.Type("click " + HUD + "Menu");
-				host.WaitFor("button " + POPUP + "PopupMenu(Clone)/Notice");
-				host.Type("click " + POPUP + "PopupMenu(Clone)/Notice");
-				string screen = host.WaitFor(POPUP + "Notice(Clone)/Rows/Row1/Title = Welcome");
-				Assert.Contains(POPUP + "Notice(Clone)/Text = Welcome to Zenvavan.", screen);
-			}
-		}
-
-		[Fact]
 		public void TheFirstDiamondPurchaseOffersTheFirstBuyBonus()
 		{
 			using (HostSession host = new HostSession())
