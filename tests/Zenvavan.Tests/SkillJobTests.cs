@@ -32,7 +32,8 @@ namespace Zenvavan.Tests
 			host.Type("click " + FirstRow + "/SkillButton");
 			host.WaitFor("button " + Setting + "/Learn");
 			host.Type("click " + Setting + "/Learn");
-			host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+			// the box asks for the skill point it costs
+			Assert.Contains("MessageBox(Clone)/Title = Learn Skill", host.WaitFor("MessageBox(Clone)/Info/SkillPoint/Value = 1"));
 			host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
 		}
 
@@ -58,7 +59,7 @@ namespace Zenvavan.Tests
 				host.Type("click " + FirstRow + "/SkillButton");
 				host.WaitFor("button " + Setting + "/UpgradeSkill");
 				host.Type("click " + Setting + "/UpgradeSkill");
-				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				Assert.Contains("MessageBox(Clone)/Title = Upgrade Skill", host.WaitFor("MessageBox(Clone)/Info/SkillPoint/Value = 1"));
 				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
 				Assert.Contains(Setting + "/SP = 0", host.WaitFor(Setting + "/Upgrade = +2"));
 				host.Type("click " + Setting + "/Close");
