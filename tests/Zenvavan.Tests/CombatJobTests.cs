@@ -44,16 +44,6 @@ namespace Zenvavan.Tests
 			return null;
 		}
 
-		internal static void SetPlayer(HostSession host, string field, object value)
-		{
-			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
-			System.Collections.IDictionary players = (System.Collections.IDictionary)typeof(GameServer.Server).GetField("m_battlePlayers", flags).GetValue(host.m_server);
-			foreach (object player in players.Values)
-			{
-				player.GetType().GetField(field, flags).SetValue(player, value);
-			}
-		}
-
 		/// <summary>The skills the battle server was told the hero used, in order.</summary>
 		internal static int[] SkillsUsed(HostSession host)
 		{
@@ -143,14 +133,19 @@ namespace Zenvavan.Tests
 				host.WaitFor("Ingame(Clone)/Battle/Set1/Macro/Macro1/Combo = COMBO1");
 				StageJobTests.CloseMiniShop(host);
 				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
-				// Whirlwind is the special: it wants the gauge full, which the server's next answer hands the client
-				SetPlayer(host, "m_gauge", (byte)100);
-				System.Threading.Thread.Sleep(3000);
+				// Whirlwind is the special: it wants the gauge full, which the sword's blows fill (each its hit's GagePercent)
+				for (DateTime end = DateTime.UtcNow.AddSeconds(30); (byte)Player(host, "m_gauge") < 100 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(700))
+				{
+					host.Type("click " + Battle + "Attack");
+				}
+				Assert.Equal((byte)100, Player(host, "m_gauge"));
+				System.Threading.Thread.Sleep(1000);
+				Dictionary<ushort, int> before = StageJobTests.Monsters(host);
 				host.Type("click " + Battle + "Macro/Macro1");
 				// Slash, then Whirlwind as Slash's swing may be cut: both told to the server in that order, and their blows land
 				for (DateTime end = DateTime.UtcNow.AddSeconds(10); SkillsUsed(host).Length < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
 				Assert.Equal(new[] { 110110011, 110110021 }, SkillsUsed(host));
-				Assert.Contains(StageJobTests.Monsters(host).Values, hp => hp < 60);
+				Assert.NotEqual(before, StageJobTests.Monsters(host));
 			}
 		}
 

@@ -54,13 +54,23 @@ namespace Zenvavan.Tests
 			ana.Type("drag Warrior 0 1 60");
 			ana.WaitFor("SelectStage(Clone)/Enter");
 			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
-			bo.WaitFor("button " + OK);
+			// the box names the stage and counts down
+			ReadyBoxShowsTheStage(bo);
 			bo.Type("click " + OK);
 			// both play the one stage the server made for the party, each seeing the other's HP bar
 			InStageShows(ana, "HPBar(Clone)/Name = Bo");
 			InStageShows(bo, "HPBar(Clone)/Name = Ana");
 			StageJobTests.CloseMiniShop(ana);
 			StageJobTests.CloseMiniShop(bo);
+		}
+
+		/// <summary>The party's ready box shows the stage's name, its difficulty and the seconds left, with OK.</summary>
+		static void ReadyBoxShowsTheStage(HostSession host)
+		{
+			string screen = host.WaitFor(POPUP + "MessageBox(Clone)/Info/Party/Stage = Goblin Woods");
+			Assert.Contains(POPUP + "MessageBox(Clone)/Info/Party/Difficulty/Easy = Easy", screen);
+			Assert.Matches(@"MessageBox\(Clone\)/Info/Party/Seconds = \d+", screen);
+			Assert.Contains("button " + OK, screen);
 		}
 
 		[Fact]
@@ -89,14 +99,14 @@ namespace Zenvavan.Tests
 				ana.Type("click " + POPUP + "AutoParty(Clone)/Create");
 				ana.WaitFor("button " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
 				ana.Type("click " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
-				ana.WaitFor("button " + ROOM + "Start/Go");
+				Assert.Contains(ROOM + "Difficulty/Easy = Easy", ana.WaitFor("button " + ROOM + "Start/Go"));
 				bo.Type("click " + HUD + "AutoParty");
 				bo.WaitFor("button " + ROOM + "Enter/Join");
 				bo.Type("click " + ROOM + "Enter/Join");
 				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
 				// Ana starts the room: Bo is asked (PartyAutoMatchStartStagePopUpNotify) and accepts
 				ana.Type("click " + ROOM + "Start/Go");
-				bo.WaitFor("button " + OK);
+				ReadyBoxShowsTheStage(bo);
 				bo.Type("click " + OK);
 				// both connect to the battle server and load the room's stage, each seeing the other there
 				InStageShows(ana, "HPBar(Clone)/Name = Bo");
