@@ -202,7 +202,7 @@ namespace Zenvavan.Tests
 				host.WaitFor(c_popup + "ServerSelect(Clone)/Servers/Row(Clone)/Name = Asia");
 				host.Type("click " + c_popup + "ServerSelect(Clone)/Servers/Row(Clone)");
 				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
-				host.WaitFor("button " + c_okCancel);
+				Assert.Contains(c_popup + "MessageBox(Clone)/Title = Change Region", host.WaitFor("button " + c_okCancel));
 				host.Type("click " + c_okCancel);
 				host.WaitFor("button LoginScene/Login/Guest");
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", Prefs(host));

@@ -51,7 +51,7 @@ namespace Zenvavan.Tests
 		static void Buy(HostSession host)
 		{
 			host.Type("click " + SHOP + "Buttons/Buy");
-			host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+			Assert.Contains(POPUP + "ChargeBuy(Clone)/Message = Buy this for the price below?", host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK"));
 			host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
 		}
 
@@ -63,6 +63,7 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = PlayHero(host, "Sela", h => h.m_info.m_money = 300);
 				string screen = OpenGeneralGood(host);
 				Assert.Contains(SHOP + "Bag/Table/Item(Clone)/Name = Long Sword", screen);
+				Assert.Contains(SHOP + "Bag/Table/Item(Clone)/Name = Starter Pack", screen);
 				Assert.Contains(SHOP + "Detail/Name = Long Sword", screen);
 				Assert.Contains(SHOP + "Detail/Price = 200", screen);
 				Buy(host);

@@ -160,7 +160,7 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain(BAG + "/Count", screen);
 				// repair all: the cost (50 points at 1 gold) is asked first
 				host.Type("click " + INVENTORY + "Repair");
-				host.WaitFor(MESSAGE + "Info/Gold/Value = 50");
+				Assert.Contains(MESSAGE + "Message = Repair your worn items for the gold below?", host.WaitFor(MESSAGE + "Info/Gold/Value = 50"));
 				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
 				host.WaitFor(INVENTORY + "Gold = 65");
 				Assert.Equal(100, hero.FindItem(0, 0).m_durability);

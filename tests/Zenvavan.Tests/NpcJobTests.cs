@@ -177,7 +177,8 @@ namespace Zenvavan.Tests
 				host.Type("click " + NPC_MENU + "Buttons/Premium");
 				host.WaitFor("button " + NPC_MENU + "Premium(Clone)/Level01");
 				host.Type("click " + NPC_MENU + "Premium(Clone)/Level01");
-				host.WaitFor("button " + MESSAGE + "Buttons/OkCancel/OK");
+				// the box tells what the day's items are
+				Assert.Contains(MESSAGE + "Title = Premium", host.WaitFor(MESSAGE + "Message = Take your daily premium items? Potions: "));
 				host.Type("click " + MESSAGE + "Buttons/OkCancel/OK");
 				for (int i = 0; i < 100 && !hero.m_items.Exists(item => item.m_code == SMALL_POTION); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Equal(5, (int)hero.m_items.Find(item => item.m_code == SMALL_POTION).m_count);

@@ -72,13 +72,14 @@ namespace Zenvavan.Tests
 				ana.WaitFor(CHAT + "Full/To = Bo");
 				ana.Type("type " + CHAT + "Full/Input psst");
 				ana.Type("click " + CHAT + "Full/Send");
-				Shows(bo, "Ana[/url] :[FFFFFF]psst");
-				Shows(ana, "psst");
+				Shows(bo, "{Whisper}[url=Ana][FFFF00]Ana[/url] :[FFFFFF]psst");
+				// the sender's own line names whom it went to
+				Shows(ana, "{Whisper}[url=Bo][FFFF00]Bo[/url] (to):[FFFFFF]psst");
 				// the trade channel reaches everyone: Cy hears it, and neither of the others
 				ana.Type("click " + CHAT + "Full/Tabs/Trade");
 				ana.Type("type " + CHAT + "Full/Input selling swords");
 				ana.Type("click " + CHAT + "Full/Send");
-				Shows(cy, "Ana[/url] :[FFFFFF]selling swords");
+				Shows(cy, "{Trade}[url=Ana][FFFF00]Ana[/url] :[FFFFFF]selling swords");
 				Assert.DoesNotContain("hello town", cy.Printed);
 				Assert.DoesNotContain("psst", cy.Printed);
 			}
