@@ -54,13 +54,23 @@ namespace Zenvavan.Tests
 			ana.Type("drag Warrior 0 1 60");
 			ana.WaitFor("SelectStage(Clone)/Enter");
 			ana.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
-			bo.WaitFor("button " + OK);
+			// the box names the stage and counts down
+			ReadyBoxShowsTheStage(bo);
 			bo.Type("click " + OK);
 			// both play the one stage the server made for the party, each seeing the other's HP bar
 			InStageShows(ana, "HPBar(Clone)/Name = Bo");
 			InStageShows(bo, "HPBar(Clone)/Name = Ana");
 			StageJobTests.CloseMiniShop(ana);
 			StageJobTests.CloseMiniShop(bo);
+		}
+
+		/// <summary>The party's ready box shows the stage's name, its difficulty and the seconds left, with OK.</summary>
+		internal static void ReadyBoxShowsTheStage(HostSession host)
+		{
+			string screen = host.WaitFor(POPUP + "MessageBox(Clone)/Info/Party/Stage = Goblin Woods");
+			Assert.Contains(POPUP + "MessageBox(Clone)/Info/Party/Difficulty/Easy = Easy", screen);
+			Assert.Matches(@"MessageBox\(Clone\)/Info/Party/Seconds = \d+", screen);
+			Assert.Contains("button " + OK, screen);
 		}
 
 		[Fact]

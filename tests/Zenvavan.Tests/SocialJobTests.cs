@@ -72,13 +72,14 @@ namespace Zenvavan.Tests
 				ana.WaitFor(CHAT + "Full/To = Bo");
 				ana.Type("type " + CHAT + "Full/Input psst");
 				ana.Type("click " + CHAT + "Full/Send");
-				Shows(bo, "Ana[/url] :[FFFFFF]psst");
-				Shows(ana, "psst");
+				Shows(bo, "{Whisper}[url=Ana][FFFF00]Ana[/url] :[FFFFFF]psst");
+				// the sender's own line names whom it went to
+				Shows(ana, "{Whisper}[url=Bo][FFFF00]Bo[/url] (to):[FFFFFF]psst");
 				// the trade channel reaches everyone: Cy hears it, and neither of the others
 				ana.Type("click " + CHAT + "Full/Tabs/Trade");
 				ana.Type("type " + CHAT + "Full/Input selling swords");
 				ana.Type("click " + CHAT + "Full/Send");
-				Shows(cy, "Ana[/url] :[FFFFFF]selling swords");
+				Shows(cy, "{Trade}[url=Ana][FFFF00]Ana[/url] :[FFFFFF]selling swords");
 				Assert.DoesNotContain("hello town", cy.Printed);
 				Assert.DoesNotContain("psst", cy.Printed);
 			}
@@ -215,6 +216,7 @@ namespace Zenvavan.Tests
 				ana.WaitFor("button " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
 				ana.Type("click " + POPUP + "CreateRoom(Clone)/Stages/AbleStage(Clone)/Easy");
 				string screen = ana.WaitFor("button " + ROOM + "Start/Go");
+				Assert.Contains(ROOM + "Difficulty/Easy = Easy", screen);
 				Assert.Contains("button " + ROOM + "Enter/Leave", screen);
 				Assert.Contains(ROOM + "Member1/PartyMember(Clone)/Master/Yes/Label = Leader", screen);
 				// Bo's list shows it; he joins
@@ -227,7 +229,7 @@ namespace Zenvavan.Tests
 				ana.WaitFor(ROOM + "Member2/PartyMember(Clone)/Level");
 				// the leader starts: Bo accepts the ready box, and both connect to the battle server and load the room's stage, each seeing the other there
 				ana.Type("click " + ROOM + "Start/Go");
-				bo.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				PartyJobTests.ReadyBoxShowsTheStage(bo);
 				bo.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
 				PartyJobTests.InStageShows(ana, "HPBar(Clone)/Name = Bo");
 				PartyJobTests.InStageShows(bo, "HPBar(Clone)/Name = Ana");
