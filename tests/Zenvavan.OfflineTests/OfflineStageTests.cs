@@ -16,7 +16,7 @@ namespace Zenvavan.Tests
 			{
 				// the fake manager's warrior (fakeprefab/fakenetworkmanager.json) gets the HUD of the scene's UIWorld
 				const string Battle = "UIWorld/InGame/Ingame(Clone)/Battle/Set1/";
-				host.WaitFor("Ingame(Clone)/Hero/Job = Warrior");
+				host.WaitFor("Ingame(Clone)/Player/Level = 20");
 				host.WaitFor(Battle + "Skill1/Label = Skill");
 				// the goblins of the scene's spawner come at the hero, who stands where he started; his swing strikes them
 				TapUntilShown(host, Battle + "Attack", "UIWorld/Hud/Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
