@@ -133,6 +133,15 @@ namespace Zenvavan.Tests
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 				host.WaitFor(INVENTORY + "Hero/Attack = 57");
+				// the worn sword's popup offers Unequip in place of Equip: the sword goes back to the bag
+				host.Type("click " + INVENTORY + "Equip/Equip(Clone)/Weapon/Item(Clone)");
+				screen = host.WaitFor("button " + COMPARE + "Buttons/Default/Unequip");
+				Assert.DoesNotContain("button " + COMPARE + "Buttons/Default/Equip", screen);
+				host.Type("click " + COMPARE + "Buttons/Default/Unequip");
+				host.WaitFor(BAG + "/Level = LvL.5");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Dane");
+				for (int i = 0; i < 100 && hero.FindItem(0, 0) != null; ++i) System.Threading.Thread.Sleep(100);
+				Assert.Null(hero.FindItem(0, 0));
 			}
 		}
 	

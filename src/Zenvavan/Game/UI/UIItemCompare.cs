@@ -34,6 +34,12 @@ namespace Zenvavan.Game.UI
         [SerializeField]
         private UISwitchSprite m_uiButtons = null;
 
+        /// <summary>The default set's Equip and Unequip buttons: a worn item's popup shows Unequip in place of Equip.</summary>
+        [SerializeField]
+        private GameObject m_goEquip = null;
+        [SerializeField]
+        private GameObject m_goUnequip = null;
+
         private Item m_data = null;
         private ITEM_COMPARE_POPUP_KIND m_eKind = ITEM_COMPARE_POPUP_KIND.ITEM_COMPARE_POPUP_DEFAULT;
 
@@ -48,6 +54,16 @@ namespace Zenvavan.Game.UI
             if (null != m_uiButtons)
             {
                 m_uiButtons.pSwitch = (int)m_eKind;
+            }
+
+            bool bWorn = null != m_data && (int)INVEN_TAB.INVEN_WEAR == m_data.pTab;
+            if (null != m_goEquip)
+            {
+                m_goEquip.SetActive(!bWorn);
+            }
+            if (null != m_goUnequip)
+            {
+                m_goUnequip.SetActive(bWorn);
             }
 
             Item cEquip = null;
