@@ -51,7 +51,7 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				GameServer.Hero hero = TalkToOrla(host, "Sela", IRON_ORE, 1);
+				GameServer.Hero hero = TalkToOrla(host, "Sela", IRON_ORE, 1, LONG_SWORD, 1);
 				host.Type("click " + NPC_MENU + "Buttons/Storage");
 				// both sides open on their items tab: the ore is in the bag, the storage is empty
 				string screen = host.WaitFor(STORAGE + "Inventory/Bag(Clone)/Table/Item(Clone)/Level = LvL.1");
@@ -68,6 +68,19 @@ namespace Zenvavan.Tests
 				screen = host.WaitFor(STORAGE + "Inventory/Bag(Clone)/Table/Item(Clone)/Level = LvL.1");
 				Assert.DoesNotContain(STORAGE + "Storage/Bag(Clone)/Table/Item(Clone)/Level", screen);
 				WaitForTab(hero, IRON_ORE, 4);
+				// the equipment tab: the long sword in the bag goes into storage and back
+				host.Type("click " + STORAGE + "InvenTabs/Equip");
+				host.WaitFor(STORAGE + "Inventory/Bag(Clone)/Table/Item(Clone)/Level = LvL.5");
+				host.Type("click " + STORAGE + "Inventory/Bag(Clone)/Table/Item(Clone)");
+				host.WaitFor("button " + COMPARE + "Buttons/Storage/Move");
+				host.Type("click " + COMPARE + "Buttons/Storage/Move");
+				host.WaitFor(STORAGE + "Storage/Bag(Clone)/Table/Item(Clone)/Level = LvL.5");
+				WaitForTab(hero, LONG_SWORD, 6);
+				host.Type("click " + STORAGE + "Storage/Bag(Clone)/Table/Item(Clone)");
+				host.WaitFor("button " + COMPARE + "Buttons/Storage/Move");
+				host.Type("click " + COMPARE + "Buttons/Storage/Move");
+				host.WaitFor(STORAGE + "Inventory/Bag(Clone)/Table/Item(Clone)/Level = LvL.5");
+				WaitForTab(hero, LONG_SWORD, 1);
 			}
 		}
 

@@ -53,9 +53,9 @@ namespace Zenvavan.Game.UI
                 m_tabInventory = value;
                 onSelectInvenTabUI(m_tabInventory);
 
-                // The equip tab shows the equipped-item view instead of the bag, and the bag's tab
+                // The worn tab shows the equipped-item view instead of the bag, and the bag's tab
                 // is left unchanged.
-                if (INVEN_TAB.INVEN_EQUIP == m_tabInventory)
+                if (INVEN_TAB.INVEN_WEAR == m_tabInventory)
                 {
                     m_cEquipedInstanser.gameObject.SetActive(true);
                     m_cInventroyInstanser.gameObject.SetActive(false);
