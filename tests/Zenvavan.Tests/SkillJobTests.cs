@@ -88,6 +88,8 @@ namespace Zenvavan.Tests
 				StartJobTests.CreateHero(host, "Juno");
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Juno");
 				hero.m_bPrologueDone = true;
+				// of level 2, so that the point spent on Guard Break can be reset
+				hero.m_info.m_level = 2;
 				// as an earlier session left it: Guard Break learnt and on the first slot, Slash on the second
 				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
 				byte[] data = new byte[4 + 1 + 8 * 4 + 1];
@@ -101,6 +103,16 @@ namespace Zenvavan.Tests
 				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
 				host.WaitFor(FirstRow + "/Slot = 1");
+				// a reset unlearns Guard Break; Slash, which the warrior keeps, keeps its slot
+				hero.m_info.m_diamond = 60;
+				host.Type("click " + Skills + "/Reset");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.WaitFor(Skills + "/SP = 1");
+				System.Func<int, int> saved = slot => System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(hero.m_info.m_tutorial.data, 5 + 4 * slot, 4));
+				for (int i = 0; i < 100 && saved(0) != 0; ++i) System.Threading.Thread.Sleep(100);
+				Assert.Equal(0, saved(0));
+				Assert.Equal(110110011, saved(1));
 			}
 		}
 
@@ -134,6 +146,16 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Gale");
 				Assert.Equal(10, hero.m_info.m_diamond);
 				Assert.DoesNotContain(hero.m_trade.m_skills, s => s.m_skillCode == 110110031);
+				// learnt again, it goes on the slot picked, and the server keeps that slot for the next login
+				host.Type("click " + FirstRow + "/SkillButton");
+				host.WaitFor("button " + Setting + "/Learn");
+				host.Type("click " + Setting + "/Learn");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.WaitFor(Skills + "/SP = 1");
+				host.Type("click " + Setting + "/Slot3");
+				host.WaitFor(FirstRow + "/Slot = 3");
+				Assert.Equal(110110031, EquippedSlot(host, "Gale", 2));
 			}
 		}
 

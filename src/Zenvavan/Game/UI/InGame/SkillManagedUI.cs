@@ -214,6 +214,13 @@ namespace Zenvavan.Game.UI.InGame
                 {
                     int skillcord = 0;
 
+                    // A skill still owned as it is keeps its slot.
+                    if (NetworkManager.instance.pSkillInfo.HasSkill(NetworkManager.instance.pSelectedHeroInfo.pSkillSlot[j]))
+                    {
+                        skillslot[j] = NetworkManager.instance.pSelectedHeroInfo.pSkillSlot[j];
+                        continue;
+                    }
+
                     // 기본기일 때
                     skillcord = (NetworkManager.instance.pSelectedHeroInfo.pSkillSlot[j] - 110000000) / 10;
                     if (skillcord % 10 == 1)

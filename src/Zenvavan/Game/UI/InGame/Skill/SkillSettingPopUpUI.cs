@@ -91,6 +91,7 @@ namespace Zenvavan.Game.UI.InGame.Skill
 		{
 			m_scSkillRow = i_cSkillRow;
 			s_nSkillSelectIndex = i_SkillIndex;
+			m_LockCheck = false;
 			pSkillInfoSetting = i_SkillIndex;
 			m_cSkillSettingPopUp = this.GetComponent<SkillSettingPopUpUI>();
 		}
