@@ -27,8 +27,7 @@ namespace GameServer
 
 			m_loginStub.RequestExistAccount = (remote, ctx, type, vid) =>
 			{
-				Account account = m_world.FindAccount(vid);
-				bool exist = account != null && account.m_type == LoginType(type);
+				bool exist = LogOnAccount(type, vid) != null;
 				m_loginProxy.NotifyRequestExistAccount(remote, RmiContext.ReliableSend, exist ? 1 : 0);
 				return true;
 			};
@@ -47,8 +46,8 @@ namespace GameServer
 			};
 			m_loginStub.RequestAuthority = (remote, ctx, type, vid, sessionKey, info) =>
 			{
-				Account account = m_world.FindAccount(vid);
-				if (account == null || account.m_type != LoginType(type))
+				Account account = LogOnAccount(type, vid);
+				if (account == null)
 				{
 					m_loginProxy.NotifyRequestAuthorityFailed(remote, RmiContext.ReliableSend, (int)ERROR_CODE.ERROR_NOT_EXIST_USER);
 					return true;
@@ -120,6 +119,22 @@ namespace GameServer
 			};
 			m_loginStub.ClientAliveSync = (remote, ctx, serverTime) => true;
 			m_loginStub.ClientPauseSync = (remote, ctx, pause) => true;
+		}
+
+		/// <summary>The account a log-on of this type and vid goes to: the vid's own of that type, or for a guest the Hive account its vid
+		/// was linked into (RequestConversion), as after a logout the device's guest log-on is.</summary>
+		Account LogOnAccount(byte type, string vid)
+		{
+			Account account = m_world.FindAccount(vid);
+			if (account != null && account.m_type == LoginType(type))
+			{
+				return account;
+			}
+			if (type != (byte)AccountManager.E_TYPE.E_GUEST)
+			{
+				return null;
+			}
+			return m_world.m_accounts.Find(a => a.m_type == (byte)AccountManager.E_TYPE.E_HIVE && (a.m_vid == vid || a.m_linkedVids.Contains(vid)));
 		}
 
 		/// <summary>The account type the client means: E_CHANGE_TO_PLATFORM talks as a Hive account (AccountManager).</summary>

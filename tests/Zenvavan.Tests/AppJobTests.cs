@@ -237,6 +237,23 @@ namespace Zenvavan.Tests
 				host.Type("click LoginScene/Login/Platform");
 				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
 				Assert.Single(host.m_server.m_world.m_accounts);
+				// logged out again, the device's guest log-on comes to the account it was linked into
+				host.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
+				host.Type("click LoginScene/SelectServer/Connect");
+				host.WaitFor("EntryScene/Select/Slot1/Name = Aria");
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Logout");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Logout");
+				host.WaitFor("button LoginScene/Login/Guest");
+				host.Type("click LoginScene/Login/Guest");
+				Assert.DoesNotContain("Disconnected", host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)"));
+				host.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
+				host.Type("click LoginScene/SelectServer/Connect");
+				host.WaitFor("EntryScene/Select/Slot1/Name = Aria");
+				Assert.Single(host.m_server.m_world.m_accounts);
 			}
 		}
 	}
