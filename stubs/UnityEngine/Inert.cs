@@ -225,6 +225,7 @@ namespace UnityEngine
 		{
 			using (WWW www = new WWW(url))
 			{
+				www.m_frame = -1;
 				while (!www.isDone) System.Threading.Thread.Sleep(1);
 				s_bDownloadFailed = !string.IsNullOrEmpty(www.error);
 				if (File.Exists(path)) File.Delete(path);

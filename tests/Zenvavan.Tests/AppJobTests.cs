@@ -212,6 +212,28 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void MovingToAClosedRegionFromSettingsIsRefusedAndTheRegionKept()
+		{
+			using (DataCopy data = new DataCopy().Change("ServerCheck/android/ServerState_E_ASIA.xml", "<Android Open=\"true\"", "<Android Open=\"false\""))
+			using (HostSession host = new HostSession(data.m_path))
+			{
+				OpenMenuInTown(host, "Aria");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Setting");
+				host.WaitFor("button " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.Type("click " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.WaitFor(c_popup + "ServerSelect(Clone)/Servers/Row(Clone)/Name = Asia");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Servers/Row(Clone)");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
+				host.WaitFor("button " + c_okCancel);
+				host.Type("click " + c_okCancel);
+				Assert.Contains("The server of that region is under maintenance.", host.WaitFor("button " + c_ok));
+				host.Type("click " + c_ok);
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ETC\"", Prefs(host));
+			}
+		}
+
+		[Fact]
 		public void GuestLinkedFromTheMenuIsConvertedLogsOutAndLogsInAgain()
 		{
 			using (HostSession host = new HostSession())
