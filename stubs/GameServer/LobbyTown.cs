@@ -47,7 +47,8 @@ namespace GameServer
 		/// <summary>
 		/// The hero's stats: its job's PC stat row (102000000 + type: power, toughness, vitality, precision, base HP at level 1)
 		/// grown by the level (+2 power, toughness and vitality, +1 precision a level; without the row a formula of level and job),
-		/// plus the worn items' (tab 0) average attack and defence from the item table. The lobby sends it in StatNotify; the
+		/// plus the worn items' (tab 0) average attack and defence from the item table at their reinforce (EnchantRate) and their set
+		/// gems' stat bonuses. The lobby sends it in StatNotify; the
 		/// battle and PvP servers use the same.
 		/// </summary>
 		public CStatInfo ComputeStat()
@@ -60,6 +61,19 @@ namespace GameServer
 			stat.m_basicStat.m_toughness = (pc != null ? pc.getToughness() : 10 + (group == 1 ? level : 0)) + level * 2 - 2;
 			stat.m_basicStat.m_vitality = (pc != null ? pc.getVitality() : 10) + level * 2 - 2;
 			stat.m_basicStat.m_precision = (pc != null ? pc.getNeedPrecision() : 10 + (group == 2 || group == 4 ? level : 0)) + level - 1;
+			foreach (CItem item in m_items)
+			{
+				for (int i = 0; i < 3 && item.m_tab == (byte)INVEN_TAB.INVEN_WEAR && item.m_socketcode != 0; i++)
+				{
+					switch ((STAT_BONUS)item.m_socketBonusType[i])
+					{
+						case STAT_BONUS.STAT_BONUS_POWER: stat.m_basicStat.m_power += item.m_socketBonusCode[i]; break;
+						case STAT_BONUS.STAT_BONUS_TOUGHNESS: stat.m_basicStat.m_toughness += item.m_socketBonusCode[i]; break;
+						case STAT_BONUS.STAT_BONUS_VITALITY: stat.m_basicStat.m_vitality += item.m_socketBonusCode[i]; break;
+						case STAT_BONUS.STAT_BONUS_ACCURACY: stat.m_basicStat.m_precision += item.m_socketBonusCode[i]; break;
+					}
+				}
+			}
 			int attack = stat.m_basicStat.m_power * 2;
 			int defence = stat.m_basicStat.m_toughness;
 			foreach (CItem item in m_items)
@@ -67,8 +81,8 @@ namespace GameServer
 				CItemTableRow row = item.m_tab == (byte)INVEN_TAB.INVEN_WEAR ? Tables.Row<CItemTableRow>(item.m_code) : null;
 				if (row != null)
 				{
-					attack += (row.getMinATK() + row.getMaxATK()) / 2;
-					defence += row.getDEF();
+					attack += (Enchanted(700000100, row.getMinATK(), item.m_enchant) + Enchanted(700000100, row.getMaxATK(), item.m_enchant)) / 2;
+					defence += Enchanted(700000200, row.getDEF(), item.m_enchant);
 				}
 			}
 			stat.m_finalStat.m_attack = attack;
@@ -77,6 +91,14 @@ namespace GameServer
 			stat.m_finalStat.m_critical = (byte)Math.Min(50, stat.m_basicStat.m_precision / 10);
 			stat.m_curHP = stat.m_finalStat.m_hp;
 			return stat;
+		}
+
+		/// <summary>A stat of an item at its reinforce, as the item popup shows it: raised by the EnchantRate row's percent for that step, rounded.</summary>
+		static int Enchanted(int code, int baseStat, int reinforce)
+		{
+			CEnchantRateTableRow row = reinforce > 0 ? Tables.Row<CEnchantRateTableRow>(code) : null;
+			float rate;
+			return row != null && row.getDataByKey("Plus" + reinforce + "Success", out rate) ? (int)((1f + rate * 0.01f) * baseStat + 0.5f) : baseStat;
 		}
 
 		/// <summary>The PvP tickets after the charge time passed (at most World.c_maxPvpTicket).</summary>

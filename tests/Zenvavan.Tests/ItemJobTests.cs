@@ -219,6 +219,14 @@ namespace Zenvavan.Tests
 				Assert.Contains("Reinforce(Clone)/Compare/ItemCompareSimple(Clone)/Select/Name = Long Sword +1", screen);
 				Assert.Equal(1, hero.FindItem(1, 0).m_enchant);
 				Assert.Equal(93, hero.m_info.m_diamond);
+				// worn, the +1 sword gives the attack its popup shows: 14~20 raised by 5% (15~21), not the plain sword's (57)
+				host.Type("click " + POPUP + "Reinforce(Clone)/Close");
+				ClickUntil(host, BAG, COMPARE + "Select/Name = Long Sword +1");
+				host.Type("click " + COMPARE + "Buttons/Default/Equip");
+				host.WaitFor(INVENTORY + "Equip/Equip(Clone)/Weapon/Item(Clone)/Level = LvL.5");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				host.WaitFor(INVENTORY + "Hero/Attack = 58");
 			}
 		}
 	
