@@ -2431,7 +2431,7 @@ namespace GameServer
 			});
 		}
 
-		/// <summary>The premium's daily items for the days not yet received: each item's amount once per its interval (days).</summary>
+		/// <summary>The premium's daily items for the days not yet received: each item's amount once per its interval (hours, as the table's duration).</summary>
 		bool OnPremiumDaliyItemRecvReq(HostID remote, RmiContext ctx)
 		{
 			return TradeWith(remote, hero =>
@@ -2448,7 +2448,7 @@ namespace GameServer
 				{
 					int code = TradeRules.Field(premium, "Item" + i);
 					int interval = Math.Max(1, TradeRules.Field(premium, "Item" + i + "Interval"));
-					int count = TradeRules.Field(premium, "Item" + i + "Amount") * (days / interval);
+					int count = TradeRules.Field(premium, "Item" + i + "Amount") * (days * 24 / interval);
 					if (TradeRules.Item(code) != null && count > 0)
 					{
 						items.Add(new KeyValuePair<int, int>(code, count));

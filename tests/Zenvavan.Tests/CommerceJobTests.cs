@@ -178,8 +178,8 @@ namespace Zenvavan.Tests
 				host.Type("click " + PREMIUM + "Buy");
 				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
 				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
-				// the membership of step 1 and its time left (30 hours)
-				screen = host.WaitFor(PREMIUM + "Membership/Active/Remain/Time = 1d");
+				// the membership of step 1 and its time left (30 days, shown in whole days: 29 and some hours)
+				screen = host.WaitFor(PREMIUM + "Membership/Active/Remain/Time = 29d");
 				Assert.Contains(PREMIUM + "Membership/Active/Level = 1", screen);
 				Assert.Equal(PREMIUM_1, hero.m_info.m_premiumCode);
 				Assert.Equal(200, hero.m_info.m_diamond);

@@ -170,8 +170,7 @@ namespace Zenvavan.Tests
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				host.WaitFor("Ingame(Clone)/Hero/Name = Prim");
-				// the membership began 24 days ago and its potions come every 24 days
-				hero.m_trade.m_premiumDailyFrom = DateTime.Today.AddDays(-23);
+				// the membership's potions come every 24 hours: today's are there
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
 				host.WaitFor("button " + NPC_MENU + "Buttons/Premium");
 				host.Type("click " + NPC_MENU + "Buttons/Premium");
