@@ -863,7 +863,7 @@ namespace GameServer
 
 		// ---------------------------------------------------------------- chat, notices, events, rewards
 
-		/// <summary>Whisper to its target (and back to the sender); party chat to the party; shout and trade to every lobby hero; the rest to the town.</summary>
+		/// <summary>Whisper to its target (and back to the sender); party chat to the party; shout (for the loudspeaker's price) and trade to every lobby hero; the rest to the town.</summary>
 		void Chat(HostID remote, Hero hero, Chatting message)
 		{
 			message.m_sender = hero.m_info.m_name;
@@ -899,6 +899,14 @@ namespace GameServer
 					}
 					break;
 				case CHATTING_TYPE.CHATTING_TYPE_LOUD:
+					// the loudspeaker's price, the shop row the chat box asks (390000405)
+					int gold, dia;
+					TradeRules.Price(TradeRules.Shop(390000405), TradeRules.Shop(390000405).getPrice(), out gold, out dia);
+					if (!TradePay(remote, hero, gold, dia))
+					{
+						return;
+					}
+					goto case CHATTING_TYPE.CHATTING_TYPE_TRADE;
 				case CHATTING_TYPE.CHATTING_TYPE_TRADE:
 					to.AddRange(m_lobbyHeroes.Keys);
 					break;

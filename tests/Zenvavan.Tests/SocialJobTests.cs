@@ -81,6 +81,15 @@ namespace Zenvavan.Tests
 				Shows(cy, "Ana[/url] :[FFFFFF]selling swords");
 				Assert.DoesNotContain("hello town", cy.Printed);
 				Assert.DoesNotContain("psst", cy.Printed);
+				// a shout reaches everyone too, for the loudspeaker's 5 diamonds that the box asks
+				int diamonds = ana.m_server.m_world.FindHero("Ana").m_info.m_diamond;
+				ana.Type("click " + CHAT + "Full/Tabs/Loud");
+				ana.Type("type " + CHAT + "Full/Input hear me");
+				ana.Type("click " + CHAT + "Full/Send");
+				ana.WaitFor(POPUP + "MessageBox(Clone)/Info/Cash/Value = 5");
+				ana.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				Shows(cy, "Ana[/url] :[FFFFFF]hear me");
+				Assert.Equal(diamonds - 5, ana.m_server.m_world.FindHero("Ana").m_info.m_diamond);
 			}
 		}
 
