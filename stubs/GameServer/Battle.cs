@@ -907,7 +907,37 @@ namespace GameServer
 			m_battleStub.ShopGoodsListReq = (remote, ctx, category) => Refuse(remote);
 			m_battleStub.ChargeGoldReq = (remote, ctx, shopIndex) => Refuse(remote);
 			m_battleStub.ChargeStaminaReq = (remote, ctx, shopIndex) => Refuse(remote);
-			m_battleStub.ChargeCoinReq = (remote, ctx, shopIndex) => Refuse(remote);
+			m_battleStub.ChargeCoinReq = (remote, ctx, shopIndex) =>
+			{
+				// revival coins into the recovery tab's coin slot, for the good's price, as the lobby sells them (TradeCharge)
+				BattlePlayer player = Player(remote);
+				CShopTableRow row = TradeRules.Shop(shopIndex);
+				if (player == null || row == null || row.getCategory() != (int)MENU_CATEGORY.CATEGORY_REVIVAL || row.getPremium())
+				{
+					return Refuse(remote);
+				}
+				Hero hero = player.m_hero;
+				int gold, dia;
+				TradeRules.Price(row, row.getPrice(), out gold, out dia);
+				List<CItem> inserted = new List<CItem>(), updated = new List<CItem>();
+				if (gold > hero.m_info.m_money || dia > hero.m_info.m_diamond)
+				{
+					m_battleProxy.ErrorNotify(remote, RmiContext.ReliableSend, (int)(gold > hero.m_info.m_money ? ERROR_CODE.ERROR_MONEY_NOT_ENOUGH : ERROR_CODE.ERROR_DIA_NOT_ENOUGH));
+					return true;
+				}
+				if (!TradeAddItem(hero, row.getItem(), row.getAmount(), 1, inserted, updated))
+				{
+					m_battleProxy.ErrorNotify(remote, RmiContext.ReliableSend, (int)ERROR_CODE.ERROR_ALREADY_MAX);
+					return true;
+				}
+				hero.m_info.m_money -= gold;
+				hero.m_info.m_diamond -= dia;
+				m_battleProxy.GameMoneyAck(remote, RmiContext.ReliableSend, hero.m_info.m_money);
+				m_battleProxy.DiamondNotifyAck(remote, RmiContext.ReliableSend, hero.m_info.m_diamond);
+				inserted.ForEach(item => SendItem(remote, item, false));
+				updated.ForEach(item => SendItem(remote, item, true));
+				return m_battleProxy.ChargeCoinAck(remote, RmiContext.ReliableSend) || true;
+			};
 			m_battleStub.ChargePotionReq = (remote, ctx, shopIndex) => Refuse(remote);
 			m_battleStub.InAppPurchaseReq = (remote, ctx, shopIndex) => Refuse(remote);
 			m_battleStub.InAppPurchaseResultReq = (remote, ctx, buySeq, result, orderId, data, signature) => Refuse(remote);

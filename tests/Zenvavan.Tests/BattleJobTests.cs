@@ -172,24 +172,33 @@ namespace Zenvavan.Tests
 
 		const int REVIVAL_COIN = 381000203;
 
+		const string CHARGE = "UIWorld(Clone)/Popup/Popup(Clone)/ShopCharge(Clone)/";
+
 		[Fact]
-		public void TheCoinRevivalSpendsARevivalCoin()
+		public void WithoutACoinTheCoinRevivalOpensTheCoinShopAndABoughtCoinRevives()
 		{
 			using (HostSession host = new HostSession())
 			{
-				// two revival coins in their place, the recovery tab's slot 1 (where the coin shop puts them)
-				Die(host, "Xia", hero =>
-				{
-					Zenvavan.Common.Item.CItem coins = host.m_server.GiveItem(hero, REVIVAL_COIN, 2);
-					coins.m_tab = (byte)Zenvavan.Common.INVEN_TAB.INVEN_RECOVER;
-					coins.m_slot = 1;
-				});
+				Die(host, "Xia");
+				GameServer.Hero hero = host.m_server.m_world.FindHero("Xia");
+				int diamonds = hero.m_info.m_diamond;
 				host.Type("click " + DIE + "Coin");
 				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
 				host.Type("click " + OK);
-				GameServer.Hero hero = host.m_server.m_world.FindHero("Xia");
-				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				// no coin: "Revival coin not enough." opens the coin shop, which sells a coin for 5 diamonds in the stage too
+				host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Revival Coin");
+				host.Type("click " + CHARGE + "Bag/Table/Item(Clone)");
+				host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/ChargeBuy(Clone)/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/ChargeBuy(Clone)/OK");
+				host.WaitFor("Ingame(Clone)/Resources/Dia = " + (diamonds - 5));
 				Assert.Equal(1, hero.m_items.Find(i => i.m_code == REVIVAL_COIN).m_count);
+				Assert.Equal(diamonds - 5, hero.m_info.m_diamond);
+				host.Type("click " + CHARGE + "Close");
+				host.Type("click " + DIE + "Coin");
+				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + OK);
+				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
+				Assert.DoesNotContain(hero.m_items, i => i.m_code == REVIVAL_COIN);
 				Assert.Equal(hero.ComputeStat().m_finalStat.m_hp, StageJobTests.HeroHP(host));
 			}
 		}
