@@ -1,6 +1,8 @@
 // Stand-in game server (not the game's real servers): a console program that runs the login, entry, lobby, battle and PvP
-// servers on 127.0.0.1 until it is stopped. Usage: GameServer [login port, default 43556]
+// servers on 127.0.0.1 until it is stopped. Usage: GameServer [login port, default 43556]. A console line "drop" closes every
+// client's connection, as a network loss does, with the servers kept up.
 using System;
+using System.Collections.Concurrent;
 using System.Threading;
 
 namespace GameServer
@@ -15,8 +17,17 @@ namespace GameServer
 				server.Start(port);
 				Console.WriteLine("GameServer: login {0}:{1}, entry {2}, lobby {3}, battle {4}, pvp {5}", Server.Address, server.m_login.Port,
 					server.m_entry.Port, server.m_lobby.Port, server.m_battle.Port, server.m_pvp.Port);
+				BlockingCollection<string> lines = new BlockingCollection<string>();
+				Thread reader = new Thread(() => { string line; while ((line = Console.ReadLine()) != null) lines.Add(line.Trim()); });
+				reader.IsBackground = true;
+				reader.Start();
 				while (true)
 				{
+					string line;
+					if (lines.TryTake(out line) && line == "drop")
+					{
+						server.Drop();
+					}
 					server.FrameMove();
 					Thread.Sleep(2);
 				}

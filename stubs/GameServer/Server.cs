@@ -20,7 +20,7 @@ namespace GameServer
 		public readonly World m_world = new World();
 
 		Thread m_thread;
-		volatile bool m_bRun;
+		volatile bool m_bRun, m_bDrop;
 
 		partial void StartLogin();
 		partial void StartEntry();
@@ -53,9 +53,26 @@ namespace GameServer
 			return addr;
 		}
 
+		/// <summary>Closes every client's connection to every server at the next FrameMove, as a network loss does; the servers and their world stay up (the console's "drop").</summary>
+		public void Drop()
+		{
+			m_bDrop = true;
+		}
+
 		/// <summary>Delivers what the clients sent; every handler runs here.</summary>
 		public void FrameMove()
 		{
+			if (m_bDrop)
+			{
+				m_bDrop = false;
+				foreach (NetServer server in new NetServer[] { m_login, m_entry, m_lobby, m_battle, m_pvp })
+				{
+					foreach (HostID client in server.GetClientHostIDs())
+					{
+						server.CloseConnection(client);
+					}
+				}
+			}
 			m_login.FrameMove();
 			m_entry.FrameMove();
 			m_lobby.FrameMove();

@@ -98,7 +98,8 @@ namespace Zenvavan.Tests
 			{
 				StartJobTests.LogIn(host);
 				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
-				host.m_server.m_login.CloseConnection(host.m_server.m_login.GetClientHostIDs().Single());
+				// the network is lost (the server's console line "drop")
+				host.m_server.Drop();
 				Assert.Contains("The network is slow.", host.WaitFor("button " + c_ok));
 				host.Type("click " + c_ok);
 				host.WaitFor("button LoginScene/Login/Guest");
@@ -109,7 +110,7 @@ namespace Zenvavan.Tests
 				host.WaitFor("button EntryScene/Create/Next");
 
 				HostID dropped = host.m_server.m_entry.GetClientHostIDs().Single();
-				host.m_server.m_entry.CloseConnection(dropped);
+				host.m_server.Drop();
 				Assert.Contains("The network is slow.", host.WaitFor("button " + c_ok));
 				host.Type("click " + c_ok);
 				for (int i = 0; i < 100 && !host.m_server.m_entry.GetClientHostIDs().Any(id => id != dropped); ++i) Thread.Sleep(100);

@@ -163,8 +163,9 @@ namespace Zenvavan.Tests
 			{
 				StageJobTests.EnterStage(host, "Aria");
 				StageJobTests.CloseMiniShop(host);
+				// the network is lost (the server's console line "drop")
 				Nettention.Proud.HostID dropped = host.m_server.m_battle.GetClientHostIDs().Single();
-				host.m_server.m_battle.CloseConnection(dropped);
+				host.m_server.Drop();
 				Assert.Contains(Disconnect + "Text = The connection to the battle server was lost.", host.WaitFor("button " + Disconnect + "Reconnect"));
 				host.Type("click " + Disconnect + "Reconnect");
 				// logged on again with an empty stage guid, the client asks for its stage once more: the stage loads with its offer
