@@ -75,6 +75,23 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void UnreachableServerCheckShowsTheNetworkPopupWhoseOkTriesAgainAndTellsItAgain()
+		{
+			using (DataCopy data = new DataCopy())
+			{
+				File.Delete(Path.Combine(data.m_path, "http/ServerCheck/android/ServerState_E_ETC.xml"));
+				using (HostSession host = new HostSession(data.m_path))
+				{
+					host.WaitFor("Framework/Popup/Description = Cannot reach the network. Please try again.");
+					host.Type("click Framework/Popup/OK");
+					// the retry's check fails on a later frame: the popup is up again, not a blank screen
+					QuestJobTests.Until(() => host.Printed.Split("ServerCheck cWWW.error").Length == 3, "the check read again");
+					host.WaitFor("button Framework/Popup/OK", 10);
+				}
+			}
+		}
+
+		[Fact]
 		public void MccAnswerPicksTheRegionWhoseFilesLeadToTheLoginServer()
 		{
 			using (DataCopy data = new DataCopy().Change("mcc/mcc_check_v2.php", "<cloud_url>4</cloud_url>", "<cloud_url>3</cloud_url>"))
