@@ -79,6 +79,23 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void UnreachableServerCheckShowsTheNetworkPopupWhoseOkTriesAgainAndTellsItAgain()
+		{
+			using (DataCopy data = new DataCopy())
+			{
+				File.Delete(Path.Combine(data.m_path, "http/ServerCheck/android/ServerState_E_ETC.xml"));
+				using (HostSession host = new HostSession(data.m_path))
+				{
+					host.WaitFor("Framework/Popup/Description = Cannot reach the network. Please try again.");
+					host.Type("click Framework/Popup/OK");
+					// the retry's check fails on a later frame: the popup is up again, not a blank screen
+					QuestJobTests.Until(() => host.Printed.Split("ServerCheck cWWW.error").Length == 3, "the check read again");
+					host.WaitFor("button Framework/Popup/OK", 10);
+				}
+			}
+		}
+
+		[Fact]
 		public void MccAnswerPicksTheRegionWhoseFilesLeadToTheLoginServer()
 		{
 			using (DataCopy data = new DataCopy().Change("mcc/mcc_check_v2.php", "<cloud_url>4</cloud_url>", "<cloud_url>3</cloud_url>"))
@@ -102,7 +119,8 @@ namespace Zenvavan.Tests
 			{
 				StartJobTests.LogIn(host);
 				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
-				host.m_server.m_login.CloseConnection(host.m_server.m_login.GetClientHostIDs().Single());
+				// the network is lost (the server's console line "drop")
+				host.m_server.Drop();
 				Assert.Contains("The network is slow.", host.WaitFor("button " + c_ok));
 				host.Type("click " + c_ok);
 				host.WaitFor("button LoginScene/Login/Guest");
@@ -113,7 +131,7 @@ namespace Zenvavan.Tests
 				host.WaitFor("button EntryScene/Create/Next");
 
 				HostID dropped = host.m_server.m_entry.GetClientHostIDs().Single();
-				host.m_server.m_entry.CloseConnection(dropped);
+				host.m_server.Drop();
 				Assert.Contains("The network is slow.", host.WaitFor("button " + c_ok));
 				host.Type("click " + c_ok);
 				for (int i = 0; i < 100 && !host.m_server.m_entry.GetClientHostIDs().Any(id => id != dropped); ++i) Thread.Sleep(100);
@@ -147,8 +165,9 @@ namespace Zenvavan.Tests
 			{
 				StageJobTests.EnterStage(host, "Aria");
 				StageJobTests.CloseMiniShop(host);
+				// the network is lost (the server's console line "drop")
 				Nettention.Proud.HostID dropped = host.m_server.m_battle.GetClientHostIDs().Single();
-				host.m_server.m_battle.CloseConnection(dropped);
+				host.m_server.Drop();
 				Assert.Contains(Disconnect + "Text = The connection to the battle server was lost.", host.WaitFor("button " + Disconnect + "Reconnect"));
 				host.Type("click " + Disconnect + "Reconnect");
 				// logged on again with an empty stage guid, the client asks for its stage once more: the stage loads with its offer
@@ -260,6 +279,28 @@ namespace Zenvavan.Tests
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ASIA\"", Prefs(host));
 				host.Type("click LoginScene/Login/Guest");
 				host.WaitFor("LoginScene/SelectServer/Servers/Server(Clone)/Name = Greenvale");
+			}
+		}
+
+		[Fact]
+		public void MovingToAClosedRegionFromSettingsIsRefusedAndTheRegionKept()
+		{
+			using (DataCopy data = new DataCopy().Change("ServerCheck/android/ServerState_E_ASIA.xml", "<Android Open=\"true\"", "<Android Open=\"false\""))
+			using (HostSession host = new HostSession(data.m_path))
+			{
+				OpenMenuInTown(host, "Aria");
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Setting");
+				host.WaitFor("button " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.Type("click " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.WaitFor(c_popup + "ServerSelect(Clone)/Servers/Row(Clone)/Name = Asia");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Servers/Row(Clone)");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
+				host.WaitFor("button " + c_okCancel);
+				host.Type("click " + c_okCancel);
+				Assert.Contains("The server of that region is under maintenance.", host.WaitFor("button " + c_ok));
+				host.Type("click " + c_ok);
+				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ETC\"", Prefs(host));
 			}
 		}
 
