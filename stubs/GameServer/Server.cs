@@ -64,7 +64,7 @@ namespace GameServer
 			if (m_bDrop)
 			{
 				m_bDrop = false;
-				foreach (NetServer server in new NetServer[] { m_login, m_entry, m_lobby, m_battle, m_pvp })
+				foreach (NetServer server in new NetServer[] { m_login, m_entry, m_lobby, m_battle })
 				{
 					foreach (HostID client in server.GetClientHostIDs())
 					{
