@@ -297,9 +297,9 @@ namespace Zenvavan.Tests
 				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
 				host.WaitFor("button " + c_okCancel);
 				host.Type("click " + c_okCancel);
-				Assert.Contains("The server of that region is under maintenance.", host.WaitFor("button " + c_ok));
+				Assert.Contains("The region's server is under maintenance.", host.WaitFor("button " + c_ok));
 				host.Type("click " + c_ok);
-				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ETC\"", Prefs(host));
 			}
 		}
@@ -336,7 +336,7 @@ namespace Zenvavan.Tests
 				host.WaitFor("EntryScene/Select/Slot1/Name = Aria");
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("Ingame(Clone)/Hero/Name = Aria");
+				host.WaitFor("Ingame(Clone)/Player/Level = ");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
 				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Logout");
 				host.Type("click " + c_popup + "PopupMenu(Clone)/Logout");
