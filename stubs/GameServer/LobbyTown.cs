@@ -894,7 +894,8 @@ namespace GameServer
 				case CHATTING_TYPE.CHATTING_TYPE_LOUD:
 					// the loudspeaker's price, the shop row the chat box asks (390000405)
 					int gold, dia;
-					TradeRules.Price(TradeRules.Shop(390000405), TradeRules.Shop(390000405).getPrice(), out gold, out dia);
+					CShopTableRow loudspeaker = TradeRules.Shop(390000405);
+					TradeRules.Price(loudspeaker, loudspeaker.getPrice(), out gold, out dia);
 					if (!TradePay(remote, hero, gold, dia))
 					{
 						return;

@@ -260,6 +260,17 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		/// <summary>From the open menu, Settings' region choice: Asia, selected.</summary>
+		static void ChooseAsiaInSettings(HostSession host)
+		{
+				host.Type("click " + c_popup + "PopupMenu(Clone)/Setting");
+				host.WaitFor("button " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.Type("click " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
+				host.WaitFor(c_popup + "ServerSelect(Clone)/Servers/Row(Clone)/Name = Asia");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Servers/Row(Clone)");
+				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
+		}
+
 		[Fact]
 		public void RegionChangeFromSettingsReconnectsToTheLoginServerAndIsKept()
 		{
@@ -267,12 +278,7 @@ namespace Zenvavan.Tests
 			{
 				OpenMenuInTown(host, "Aria");
 				Assert.Contains("\"CONNECT_SERVER_ENUM\":\"E_ETC\"", Prefs(host));
-				host.Type("click " + c_popup + "PopupMenu(Clone)/Setting");
-				host.WaitFor("button " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
-				host.Type("click " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
-				host.WaitFor(c_popup + "ServerSelect(Clone)/Servers/Row(Clone)/Name = Asia");
-				host.Type("click " + c_popup + "ServerSelect(Clone)/Servers/Row(Clone)");
-				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
+				ChooseAsiaInSettings(host);
 				Assert.Contains(c_popup + "MessageBox(Clone)/Title = Change Region", host.WaitFor("button " + c_okCancel));
 				host.Type("click " + c_okCancel);
 				host.WaitFor("button LoginScene/Login/Guest");
@@ -289,12 +295,7 @@ namespace Zenvavan.Tests
 			using (HostSession host = new HostSession(data.m_path))
 			{
 				OpenMenuInTown(host, "Aria");
-				host.Type("click " + c_popup + "PopupMenu(Clone)/Setting");
-				host.WaitFor("button " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
-				host.Type("click " + c_popup + "GameSetting(Clone)/ServerSelect/Region");
-				host.WaitFor(c_popup + "ServerSelect(Clone)/Servers/Row(Clone)/Name = Asia");
-				host.Type("click " + c_popup + "ServerSelect(Clone)/Servers/Row(Clone)");
-				host.Type("click " + c_popup + "ServerSelect(Clone)/Select");
+				ChooseAsiaInSettings(host);
 				host.WaitFor("button " + c_okCancel);
 				host.Type("click " + c_okCancel);
 				Assert.Contains("The region's server is under maintenance.", host.WaitFor("button " + c_ok));

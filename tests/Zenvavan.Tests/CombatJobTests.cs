@@ -50,6 +50,23 @@ namespace Zenvavan.Tests
 			return ((List<int>)Player(host, "m_skills")).ToArray();
 		}
 
+		/// <summary>
+		/// The main menu closed, the hero walks into the stage portal and enters the stage, whose HUD shows the text; its offer
+		/// closed, until the goblins' first blow.
+		/// </summary>
+		static void EnterTheStageFromTheMenu(HostSession host, string hud)
+		{
+			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+			// the town's controls come back as the menu goes
+			System.Threading.Thread.Sleep(2000);
+			host.Type("drag Warrior 0 1 60");
+			host.WaitFor("SelectStage(Clone)/Enter");
+			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+			host.WaitFor(hud);
+			StageJobTests.CloseMiniShop(host);
+			host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+		}
+
 		[Fact]
 		public void ASkillLearntAndEquippedOnASlotIsUsedFromItsHudButtonAndHitsAGoblin()
 		{
@@ -74,15 +91,7 @@ namespace Zenvavan.Tests
 				host.Type("click " + Setting + "/Slot1");
 				host.WaitFor(Skills + "/Rows/SkillRow(Clone)/Slot = 1");
 				host.Type("click " + Setting + "/Close");
-				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
-				// the town's controls come back as the menu goes
-				System.Threading.Thread.Sleep(2000);
-				host.Type("drag Warrior 0 1 60");
-				host.WaitFor("SelectStage(Clone)/Enter");
-				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
-				host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
-				StageJobTests.CloseMiniShop(host);
-				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				EnterTheStageFromTheMenu(host, "Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
 				// Guard Break's swing (its action, its hit) reaches the server, which takes its damage off the goblins
 				host.Type("click " + Battle + "Skill1");
 				host.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
@@ -123,16 +132,8 @@ namespace Zenvavan.Tests
 				host.Type("click " + Skills + "/ComboList/Macro1");
 				host.WaitFor(Skills + "/ComboList/Macro1/Combo = COMBO1");
 				host.Type("click " + Skills + "/ComboList/Close");
-				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
-				// the town's controls come back as the menu goes
-				System.Threading.Thread.Sleep(2000);
-				host.Type("drag Warrior 0 1 60");
-				host.WaitFor("SelectStage(Clone)/Enter");
-				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
 				// the HUD's first macro button holds the combo
-				host.WaitFor("Ingame(Clone)/Battle/Set1/Macro/Macro1/Combo = COMBO1");
-				StageJobTests.CloseMiniShop(host);
-				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				EnterTheStageFromTheMenu(host, "Ingame(Clone)/Battle/Set1/Macro/Macro1/Combo = COMBO1");
 				// Whirlwind is the special: it wants the gauge full, which the sword's blows fill (each its hit's GagePercent)
 				for (DateTime end = DateTime.UtcNow.AddSeconds(30); (byte)Player(host, "m_gauge") < 100 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(700))
 				{

@@ -19,19 +19,16 @@ namespace Zenvavan.Tests
 		/// </summary>
 		internal static GameServer.Hero TalkToOrla(HostSession host, string name, params int[] items)
 		{
-			StartJobTests.CreateHero(host, name);
-			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
-			hero.m_bPrologueDone = true;
-			hero.m_info.m_money = 1000;
-			hero.m_info.m_level = 5;
-			hero.m_info.m_vPos = new Vector3(-4, 0, 4.5f);
-			for (int i = 0; i < items.Length; i += 2)
+			GameServer.Hero hero = StartJobTests.PlayInTown(host, name, record =>
 			{
-				host.m_server.GiveItem(hero, items[i], (byte)items[i + 1]);
-			}
-			host.Type("click EntryScene/Select/Slot1");
-			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("Ingame(Clone)/Player/Level = ");
+				record.m_info.m_money = 1000;
+				record.m_info.m_level = 5;
+				record.m_info.m_vPos = new Vector3(-4, 0, 4.5f);
+				for (int i = 0; i < items.Length; i += 2)
+				{
+					host.m_server.GiveItem(record, items[i], (byte)items[i + 1]);
+				}
+			});
 			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
 			host.WaitFor(NPC_MENU + "Name = Orla");
 			return hero;
@@ -172,17 +169,14 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				StartJobTests.CreateHero(host, "Prim");
-				GameServer.Hero hero = host.m_server.m_world.FindHero("Prim");
-				hero.m_bPrologueDone = true;
-				hero.m_info.m_premiumCode = 392000001;
-				hero.m_info.m_premiumRemainTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
-				// just in front of Wren in Stonebridge (Town02_NPC: 0 0 6), whose row has the storage and premium services
-				hero.m_info.m_iTownIndex = 400000200;
-				hero.m_info.m_vPos = new Vector3(0, 0, 4.5f);
-				host.Type("click EntryScene/Select/Slot1");
-				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("Ingame(Clone)/Player/Level = ");
+				GameServer.Hero hero = StartJobTests.PlayInTown(host, "Prim", record =>
+				{
+					record.m_info.m_premiumCode = 392000001;
+					record.m_info.m_premiumRemainTime = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
+					// just in front of Wren in Stonebridge (Town02_NPC: 0 0 6), whose row has the storage and premium services
+					record.m_info.m_iTownIndex = 400000200;
+					record.m_info.m_vPos = new Vector3(0, 0, 4.5f);
+				});
 				// the membership's potions come every 24 hours: today's are there
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
 				host.WaitFor("button " + NPC_MENU + "Buttons/Premium");
