@@ -90,6 +90,8 @@ namespace Zenvavan.Tests
 				// the server's map (data/Stage0101.txt) spawns its two goblins at the start
 				for (DateTime end = DateTime.UtcNow.AddSeconds(10); Monsters(host).Count < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
 				Assert.Equal(new[] { 60, 60 }, Monsters(host).Values);
+				// the portal's empty places (stage 0) are not looked up in the stage table
+				Assert.DoesNotContain("CStageTableRow!=0", host.Printed);
 			}
 		}
 

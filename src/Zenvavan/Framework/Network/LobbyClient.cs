@@ -1082,7 +1082,7 @@ namespace Zenvavan.Framework.Network.Lobby
 
 			foreach (StageBriefInfo kBrief in kPortalInfo.m_aStageInfo)
 			{
-				Zenvavan.External.CStageTableRow kRow = BaseSingleton<Zenvavan.External.CTableManager>.instance.getStageTableRow(kBrief.m_iStageIndex);
+				Zenvavan.External.CStageTableRow kRow = 0 == kBrief.m_iStageIndex ? null : BaseSingleton<Zenvavan.External.CTableManager>.instance.getStageTableRow(kBrief.m_iStageIndex);
 				if (null == kRow)
 				{
 					continue;
