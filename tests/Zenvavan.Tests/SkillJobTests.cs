@@ -59,11 +59,16 @@ namespace Zenvavan.Tests
 				host.Type("click " + FirstRow + "/SkillButton");
 				host.WaitFor("button " + Setting + "/UpgradeSkill");
 				host.Type("click " + Setting + "/UpgradeSkill");
-				Assert.Contains("MessageBox(Clone)/Title = Upgrade Skill", host.WaitFor("MessageBox(Clone)/Info/SkillPoint/Value = 1"));
+				string box = host.WaitFor("MessageBox(Clone)/Info/SkillPoint/Value = 1");
+				Assert.Contains("MessageBox(Clone)/Title = Upgrade Skill", box);
+				// Guard Break's level 1 and level 2 descriptions (PCSkill Desc_2, and Desc_2 + 2 for the next level)
+				Assert.Contains("SkillPoint/Before2 = Damage 120%", box);
+				Assert.Contains("SkillPoint/After2 = Damage 140%", box);
 				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
 				Assert.Contains(Setting + "/SP = 0", host.WaitFor(Setting + "/Upgrade = +2"));
 				host.Type("click " + Setting + "/Close");
 				Assert.Contains(FirstRow + "/Upgrade = +2", host.WaitFor(Skills + "/SP = 0"));
+				Assert.DoesNotContain("Invailed NameStringTable ID", host.Printed);
 			}
 		}
 
