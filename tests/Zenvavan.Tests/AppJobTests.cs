@@ -335,6 +335,13 @@ namespace Zenvavan.Tests
 				host.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
 				host.Type("click LoginScene/SelectServer/Connect");
 				host.WaitFor("EntryScene/Select/Slot1/Name = Aria");
+				host.Type("click EntryScene/Select/New");
+				host.WaitFor("button EntryScene/Create/Next");
+				host.Type("click EntryScene/Create/Next");
+				host.WaitFor("button EntryScene/Customize/Create");
+				host.Type("type EntryScene/Customize/Name Corwin");
+				host.Type("click EntryScene/Customize/Create");
+				host.WaitFor("EntryScene/Select/Slot2/Name = Corwin");
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				host.WaitFor("Ingame(Clone)/Player/Level = ");
@@ -346,7 +353,8 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("Disconnected", host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)"));
 				host.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
 				host.Type("click LoginScene/SelectServer/Connect");
-				host.WaitFor("EntryScene/Select/Slot1/Name = Aria");
+				// the hero played last (Aria, slot 1) is selected and the heroes after it are still listed
+				Assert.Contains("button EntryScene/Select/Slot2", host.WaitFor("EntryScene/Select/Slot1/Name = Aria"));
 				Assert.Single(host.m_server.m_world.m_accounts);
 			}
 		}

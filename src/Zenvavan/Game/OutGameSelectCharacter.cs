@@ -81,7 +81,6 @@ namespace Zenvavan.Game
                 if (cHero.pName == i_strName)
                 {
                     nSlot = i;
-                    break;
                 }
             }
 
