@@ -133,6 +133,10 @@ namespace GameServer
 		public const int ENCHANT_MAX = 10, BOOST_SLOT_MAX = 8, FRIEND_MAX = 25, FRIEND_WAIT_MAX = 20, MAIL_ITEMS = 2;
 		public const int COST_INVEN = 393000000, COST_BOOST = 393000200, COST_ENCHANT = 393000300, COST_STONE_CODE = 393000306;
 		public const int COST_REPAIR = 393000307, RATE_ENCHANT = 700000300, SHOP_SKILL_RESET = 390000406, CHANGE_JOB_LEVEL = 15;
+		/// <summary>Mail charges as the client shows them, which it has in its code, in no table: the postage of UIMailWriter.onSendMail
+		/// and the tax rate on attached gold of UIAttachGold.onChangeGold (tax = (int)(gold * rate)).</summary>
+		public const int MAIL_POSTAGE = 30;
+		public const float MAIL_TAX = 0.01f;
 		public const string NO_EXPIRY = "2000-01-01 00:00:00";
 		/// <summary>The premium code of a hero without membership (the client's PremiumInfo default, as Entry gives it).</summary>
 		public const int PREMIUM_NONE = 392000100;
@@ -2805,7 +2809,7 @@ namespace GameServer
 					TradeError(remote, ERROR_CODE.ERROR_MAIL_SEND_FAIL);
 					return;
 				}
-				if (!TradePay(remote, hero, attachMoney, 0))
+				if (!TradePay(remote, hero, attachMoney + (int)(attachMoney * TradeRules.MAIL_TAX) + TradeRules.MAIL_POSTAGE, 0))
 				{
 					return;
 				}

@@ -291,6 +291,7 @@ namespace Zenvavan.Tests
 				ana.Type("click " + POPUP + "MailWriter(Clone)/AttachGold");
 				ana.WaitFor("button " + POPUP + "AttachGold(Clone)/Attach");
 				ana.Type("type " + POPUP + "AttachGold(Clone)/Input 5");
+				Assert.Contains(POPUP + "AttachGold(Clone)/Tax = 5", ana.WaitFor(POPUP + "AttachGold(Clone)/Total = 505"));
 				ana.Type("click " + POPUP + "AttachGold(Clone)/Attach");
 				ana.WaitFor(POPUP + "MailWriter(Clone)/Gold = 500");
 				ana.Type("click " + POPUP + "MailWriter(Clone)/Item1/Item(Clone)");
@@ -301,12 +302,13 @@ namespace Zenvavan.Tests
 				ana.Type("click " + POPUP + "ItemCompare(Clone)/Buttons/MaterialIn/In");
 				ana.WaitFor(POPUP + "MailWriter(Clone)/Item1/Item(Clone)/Level = LvL.5");
 				ana.Type("click " + POPUP + "MailWriter(Clone)/Send");
-				ana.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				Assert.Contains(POPUP + "MessageBox(Clone)/Info/Gold/Value = 30", ana.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK"));
 				ana.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
 				GameServer.Hero anaHero = ana.m_server.m_world.FindHero("Ana");
 				GameServer.Hero boHero = ana.m_server.m_world.FindHero("Bo");
 				for (DateTime end = DateTime.UtcNow.AddSeconds(20); boHero.m_trade.m_mails.Count == 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
-				Assert.Equal(500, anaHero.m_info.m_money);
+				// she pays what the boxes showed: the gold with its tax (505) and the postage (30)
+				Assert.Equal(1000 - 505 - 30, anaHero.m_info.m_money);
 				Assert.DoesNotContain(anaHero.m_items, i => i.m_code == LONG_SWORD);
 				// Bo's list shows it (MailArriveNotify): he reads it and takes the sword, then the gold, and deletes it
 				bo.Type("click " + HUD + "Mail");
