@@ -205,26 +205,12 @@ namespace GameServer
 		readonly Dictionary<Hero, Hero> m_partyInvites = new Dictionary<Hero, Hero>();
 		ushort m_nextTownGuid;
 
-		/// <summary>Items a quest gives (GiveItem*, Reward*): into the bag by LobbyTrade's GiveItem, the client told of the new item or the grown stack.</summary>
+		/// <summary>Items a quest gives (GiveItem*, Reward*): into the bag by LobbyTrade's TradeGiveAndTell, the client told of each new item and grown stack.</summary>
 		void GiveItems(HostID remote, Hero hero, int itemCode, int count)
 		{
-			HashSet<long> serials = new HashSet<long>();
-			foreach (CItem item in hero.m_items)
-			{
-				serials.Add(item.m_serial);
-			}
-			CItem given = GiveItem(hero, itemCode, (byte)Math.Min(255, count));
-			if (given == null)
+			if (!TradeGiveAndTell(remote, hero, itemCode, Math.Min(255, count)))
 			{
 				Error(remote, ERROR_CODE.ERROR_ITEM_NOT_EMPTY_SLOT);
-			}
-			else if (serials.Contains(given.m_serial))
-			{
-				m_lobbyProxy.ItemUpdateNotify(remote, RmiContext.ReliableSend, given);
-			}
-			else
-			{
-				m_lobbyProxy.ItemInsertNotify(remote, RmiContext.ReliableSend, given);
 			}
 		}
 

@@ -289,6 +289,13 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Aria");
 				for (int i = 0; i < 50 && !hero.m_items.Any(item => item.m_code == 381000001 && item.m_count == 10); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Contains(hero.m_items, item => item.m_code == 381000001 && item.m_count == 10);
+				// three long swords (one a slot): the bag shows each
+				Cheat(host, "s:item 300110120 3");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				const string sword = "MainMenu(Clone)/Inventory(Clone)/Bag/Bag(Clone)/Table/Item(Clone)/Level = LvL.5";
+				string bag = "";
+				for (int i = 0; i < 20 && (bag = host.WaitFor(sword)).Split('\n').Count(l => l.EndsWith(sword)) < 3; ++i) { }
+				Assert.Equal(3, bag.Split('\n').Count(l => l.EndsWith(sword)));
 				Nettention.Proud.ByteArray saved = hero.m_info.m_tutorial;
 				Cheat(host, "tra");
 				host.WaitForPrint("Tutorial remove all");
