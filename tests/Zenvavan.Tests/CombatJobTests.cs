@@ -81,7 +81,8 @@ namespace Zenvavan.Tests
 				const string Skills = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/SkillMenu(Clone)";
 				const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
-				host.WaitFor(Skills + "/SP = 1");
+				// the new hero's Slash (PCSkill CreateSlot 1) is on the first slot, the HUD's Skill1
+				Assert.Contains(Skills + "/Rows/SkillRow(Clone)/Slot = 1", host.WaitFor(Skills + "/SP = 1"));
 				host.Type("click " + Skills + "/Rows/SkillRow(Clone)/SkillButton");
 				host.WaitFor("button " + Setting + "/Learn");
 				host.Type("click " + Setting + "/Learn");
@@ -94,6 +95,7 @@ namespace Zenvavan.Tests
 				EnterTheStageFromTheMenu(host, "Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
 				// Guard Break's swing (its action, its hit) reaches the server, which takes its damage off the goblins
 				host.Type("click " + Battle + "Skill1");
+				host.WaitFor(Battle + "Skill1/Cool/Time = ");
 				host.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
 				Dictionary<ushort, int> hit = StageJobTests.Monsters(host);
 				for (DateTime end = DateTime.UtcNow.AddSeconds(10); hit.Values.All(hp => hp == 60) && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200))
