@@ -190,7 +190,6 @@ namespace GameServer
 		public int m_kills;
 		public int m_monsterExp;
 		public int m_chestDraws;
-		public readonly List<int> m_boosters = new List<int>();
 		/// <summary>Its stage is loaded (StartGameReq): the other heroes in it are shown to it from then on.</summary>
 		public bool m_started;
 		/// <summary>The skills the hero used in this battle, in the order of its SkillUseReqs.</summary>
@@ -735,12 +734,26 @@ namespace GameServer
 					return true;
 				}
 				Hero hero = player.m_hero;
+				HeroTrade trade = hero.m_trade;
 				List<int> applied = new List<int>();
 				bool poor = false;
 				foreach (int code in codes)
 				{
 					CMiniShopTableRow good = Tables.Row<CMiniShopTableRow>(code);
-					if (good == null || applied.Contains(code) || player.m_boosters.Contains(good.getBooster()))
+					CBoosterTableRow boost = good != null ? TradeRules.Booster(good.getBooster()) : null;
+					// the hero's booster slots (kept past the stage, as the lobby keeps them): a free or run-out one, none running this booster
+					int free = -1;
+					for (int i = trade.m_iBoostSlots - 1; i >= 0 && boost != null; --i)
+					{
+						bool running = trade.m_aBoostCode[i] != 0 && trade.m_aBoostEnd[i] > DateTime.Now;
+						if (running && trade.m_aBoostCode[i] == good.getBooster())
+						{
+							free = -1;
+							break;
+						}
+						free = running ? free : i;
+					}
+					if (free < 0 || applied.Contains(code))
 					{
 						continue;
 					}
@@ -752,7 +765,9 @@ namespace GameServer
 						continue;
 					}
 					hero.m_info.m_money -= price;
-					player.m_boosters.Add(good.getBooster());
+					trade.m_aBoostCode[free] = good.getBooster();
+					trade.m_aBoostEnd[free] = DateTime.Now.AddMinutes(boost.getDuration());
+					m_battleProxy.BoostUseAck(remote, RmiContext.ReliableSend, TradeBoostInfo(hero, free));
 					applied.Add(code);
 				}
 				if (poor)
@@ -977,13 +992,13 @@ namespace GameServer
 			return Math.Max(1, (int)Math.Round(value));
 		}
 
-		/// <summary>Sum of a booster column (percent) over the boosters the hero bought at the mini-shop for this stage.</summary>
+		/// <summary>Sum of a booster column (percent) over the boosters running in the hero's booster slots (mini-shop or bag).</summary>
 		static int BoosterBonus(BattlePlayer player, Func<CBoosterTableRow, int> column)
 		{
 			int sum = 0;
-			foreach (int code in player.m_boosters)
+			for (int i = 0; i < player.m_hero.m_trade.m_iBoostSlots; ++i)
 			{
-				CBoosterTableRow row = Tables.Row<CBoosterTableRow>(code);
+				CBoosterTableRow row = player.m_hero.m_trade.m_aBoostEnd[i] > DateTime.Now ? Tables.Row<CBoosterTableRow>(player.m_hero.m_trade.m_aBoostCode[i]) : null;
 				if (row != null)
 				{
 					sum += column(row);
@@ -1086,11 +1101,11 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Takes count from a stack; an emptied slot is removed.</summary>
+		/// <summary>Takes count from a stack; an emptied slot is removed, but the revival coin's (recovery tab slot 1), which stays at 0.</summary>
 		void TakeItems(HostID remote, Hero hero, CItem item, int count)
 		{
 			item.m_count = (byte)Math.Max(0, item.m_count - count);
-			if (item.m_count == 0)
+			if (item.m_count == 0 && (item.m_tab != (byte)INVEN_TAB.INVEN_RECOVER || item.m_slot != 1))
 			{
 				hero.m_items.Remove(item);
 				m_battleProxy.ItemRemoveNotify(remote, RmiContext.ReliableSend, item.m_tab, item.m_slot);

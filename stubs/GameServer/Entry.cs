@@ -315,6 +315,8 @@ namespace GameServer
 		const int StartPvpTicket = 10;
 		const int StartTown = 400000100;
 		const int NoPremiumCode = 392000100;
+		/// <summary>The revival coin (Item 381000203), held from the start at count 0 in the recovery tab's slot 1, where the client reads it.</summary>
+		const int RevivalCoin = 381000203;
 
 		Account EntryAccount(HostID remote)
 		{
@@ -390,6 +392,7 @@ namespace GameServer
 			weapon.m_durability = 100;
 			weapon.m_remainTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 			hero.m_items.Add(weapon);
+			hero.m_items.Add(TradeNewItem(RevivalCoin, 0, (byte)INVEN_TAB.INVEN_RECOVER, 1));
 			return hero;
 		}
 	}

@@ -41,9 +41,23 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Mina");
 				int gold = hero.m_info.m_money;
 				host.Type("click " + MINI_SHOP + "Buy");
-				QuestJobTests.Until(() => ((List<int>)BattlePlayer(host, "m_boosters")).Contains(EXP_BOOSTER), "the booster applied");
+				QuestJobTests.Until(() => hero.m_trade.m_aBoostCode[0] == EXP_BOOSTER, "the booster applied");
 				Assert.Equal(gold - 100, hero.m_info.m_money);
+				// kept on the hero's booster slot for the table's Duration, 3600 minutes as the client reads it (UIBooster: * 60 s)
+				Assert.InRange((hero.m_trade.m_aBoostEnd[0] - DateTime.Now).TotalMinutes, 3599, 3600);
 				Assert.DoesNotContain(MINI_SHOP, host.WaitFor("Battle/Set1/Attack/Label = Attack"));
+				// past this stage's clear into the next stage: its offer shows the booster in use
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				for (int i = 0; i < 15 && StageJobTests.Monsters(host).Count > 0; i++)
+				{
+					host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+					Thread.Sleep(700);
+				}
+				host.WaitFor("StageClear(Clone)/NextStage");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/StageClear/StageClear(Clone)/NextStage");
+				host.WaitFor("SelectStage(Clone)/Enter");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				host.WaitFor(MINI_SHOP + "Good1/Using = Using");
 			}
 		}
 
@@ -185,7 +199,8 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Xia");
 				int diamonds = hero.m_info.m_diamond;
 				host.Type("click " + DIE + "Coin");
-				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
+				// the box tells the coins held: none (the coin's slot, which the client reads as always there, at 0)
+				Assert.Contains("MessageBox(Clone)/Info/Revival/Remain = 0", host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK"));
 				host.Type("click " + OK);
 				// no coin: "Revival coin not enough." opens the coin shop, which sells a coin for 5 diamonds in the stage too
 				host.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Revival Coin");
@@ -200,8 +215,9 @@ namespace Zenvavan.Tests
 				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
 				host.Type("click " + OK);
 				QuestJobTests.Until(() => !(bool)BattlePlayer(host, "m_dead"), "the hero revived");
-				Assert.DoesNotContain(hero.m_items, i => i.m_code == REVIVAL_COIN);
+				Assert.Equal(0, hero.m_items.Find(i => i.m_code == REVIVAL_COIN).m_count);
 				Assert.Equal(hero.ComputeStat().m_finalStat.m_hp, StageJobTests.HeroHP(host));
+				Assert.DoesNotContain("NullReferenceException", host.Printed);
 			}
 		}
 
