@@ -43,8 +43,8 @@ namespace Zenvavan.Tests
 				host.Type("click " + MINI_SHOP + "Buy");
 				QuestJobTests.Until(() => hero.m_trade.m_aBoostCode[0] == EXP_BOOSTER, "the booster applied");
 				Assert.Equal(gold - 100, hero.m_info.m_money);
-				// kept on the hero's booster slot for the table's Duration, 3600 minutes as the client reads it (UIBooster: * 60 s)
-				Assert.InRange((hero.m_trade.m_aBoostEnd[0] - DateTime.Now).TotalMinutes, 3599, 3600);
+				// kept on the hero's booster slot for the table's Duration, 60 minutes as the client reads it (UIBooster: * 60 s)
+				Assert.InRange((hero.m_trade.m_aBoostEnd[0] - DateTime.Now).TotalMinutes, 59, 60);
 				Assert.DoesNotContain(MINI_SHOP, host.WaitFor("Battle/Set1/Attack/Label = Attack"));
 				// past this stage's clear into the next stage: its offer shows the booster in use
 				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
