@@ -32,6 +32,11 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = OpenSkillsInTown(host, "Ines");
 				int gold = hero.m_info.m_money;
 				host.WaitFor(Tip);
+				// while the tip has the focus, a touch elsewhere does nothing: no reset box, the screen stays open
+				host.Type("click " + Skills + "/Reset");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				Thread.Sleep(1000);
+				Assert.DoesNotContain("MessageBox(Clone)", host.WaitFor(Tip, 5));
 				host.Type("click " + Skills + "/SP");
 				string screen = host.WaitFor("Ingame(Clone)/Resources/Gold = " + (gold + host.m_server.m_world.m_tutorialRewardGold));
 				Assert.DoesNotContain("Tip_SkillSp", screen);
