@@ -115,6 +115,14 @@ namespace Zenvavan.Tests
 				// the damage the server dealt, over the goblin (the goblins' own blows show as negative numbers over the hero)
 				Assert.Matches(@"Hud\(Clone\)/Damage/Text\(Clone\) = \d+", screen);
 				Assert.All(Monsters(host).Values, hp => Assert.InRange(hp, 1, 59));
+				// with no swing the goblin's bar fades out and goes; the next swing shows it again
+				for (DateTime end = DateTime.UtcNow.AddSeconds(5); screen.Contains("HPBar(Clone)/Name = Goblin") && DateTime.UtcNow < end; )
+				{
+					screen = host.WaitFor("Ingame(Clone)/Battle/Set1/Attack");
+				}
+				Assert.DoesNotContain("HPBar(Clone)/Name = Goblin", screen);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
+				host.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
 				for (int i = 0; i < 10 && Monsters(host).Count > 0; i++)
 				{
 					host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Attack");
@@ -163,7 +171,11 @@ namespace Zenvavan.Tests
 				// at the stage row's return position (the town's start), not in the stage portal again
 				Assert.DoesNotContain("SelectStage(Clone)", screen);
 				Assert.DoesNotContain("StageClear(Clone)", screen);
-				// the goblins' HP bars went with them
+				// the goblins' HP bars fade out after their last blow and go, not left over the town
+				for (DateTime end = DateTime.UtcNow.AddSeconds(5); screen.Contains("HPBar(Clone)/Name = Goblin") && DateTime.UtcNow < end; )
+				{
+					screen = host.WaitFor("NamePlate(Clone)/Name = Captain Hale");
+				}
 				Assert.DoesNotContain("HPBar(Clone)/Name = Goblin", screen);
 			}
 		}

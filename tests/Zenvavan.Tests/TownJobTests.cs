@@ -186,6 +186,9 @@ namespace Zenvavan.Tests
 				SocialJobTests.InTown(bo, "Bo", hero => hero.m_info.m_vPos = new UnityEngine.Vector3(0, 0, 0));
 				// Bo's hero (the other player's prefab, player/base/warrior) with its name over it on Ana's screen
 				ana.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Bo");
+				// a player's name stays over the hero (its bar keeps), unlike a monster's bar that fades out
+				System.Threading.Thread.Sleep(3500);
+				Assert.Contains("Hud(Clone)/HP/HPBar(Clone)/Name = Bo", ana.WaitFor("Ingame(Clone)/Player/Level = "));
 				ana.Type("click warrior(Clone)");
 				ana.WaitFor("UIWorld(Clone)/Popup/Popup(Clone)/UserInfo(Clone)/Name = Bo");
 			}

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Zenvavan.Core;
 using Zenvavan.Framework;
-using Zenvavan.Game.Actor.AI;
 
 namespace Zenvavan.Game.UI
 {
@@ -35,13 +34,6 @@ namespace Zenvavan.Game.UI
         public float alphaKeepTime = 2.0f;
 
         private float m_fAppearTime = 0.0f;
-
-        /// <summary>A monster's UIHP (AIActor.m_uiHP), the one of the HUD's pool that its bar shows.</summary>
-        private static readonly System.Reflection.FieldInfo ms_fieldMonsterHP = typeof(AIActor).GetField("m_uiHP", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-
-        /// <summary>The monster whose HP the bar shows, found when the bar appears; the bar goes when it goes.</summary>
-        private AIActor m_actor = null;
-        private bool m_bFindActor = false;
 
         /// <summary>Name string table code; a valid code shows its localized text.</summary>
         public int pIdName
@@ -119,7 +111,6 @@ namespace Zenvavan.Game.UI
         public void appear()
         {
             m_fAppearTime = Time.time;
-            m_bFindActor = true;
             gameObject.SetActive(true);
 
             if (null != m_uiFade)
@@ -128,44 +119,8 @@ namespace Zenvavan.Game.UI
             }
         }
 
-        /// <summary>
-        /// The monster holding the UIHP this bar follows. A player's or an NPC's bar follows a UIHP of its own
-        /// (a child of the actor), which takes the bar along when it goes.
-        /// </summary>
-        AIActor findActor()
-        {
-            UIFollowTarget follow = GetComponent<UIFollowTarget>();
-            if (null == follow || null == follow.target)
-            {
-                return null;
-            }
-
-            UIHP uiHP = follow.target.GetComponent<UIHP>();
-            foreach (AIActor actor in FindObjectsOfType<AIActor>())
-            {
-                if (null != uiHP && (object)uiHP == ms_fieldMonsterHP.GetValue(actor))
-                {
-                    return actor;
-                }
-            }
-            return null;
-        }
-
         void Update()
         {
-            if (m_bFindActor)
-            {
-                m_actor = findActor();
-                m_bFindActor = false;
-            }
-            else if (null != (object)m_actor && (null == m_actor || !m_actor.gameObject.activeInHierarchy))
-            {
-                // its monster is gone (destroyed with its stage, or back in the pool)
-                m_actor = null;
-                gameObject.SetActive(false);
-                return;
-            }
-
             if (null == m_uiFade || alphaKeepTime <= 0.0f)
             {
                 return;
@@ -178,6 +133,11 @@ namespace Zenvavan.Game.UI
             }
 
             m_uiFade.alpha = (m_fFadeTime > 0.0f) ? Mathf.Clamp01(1.0f - fPassed / m_fFadeTime) : 0.0f;
+            // faded out: the bar goes (its monster may have gone with its stage) until appear() shows it again
+            if (m_uiFade.alpha <= 0.0f)
+            {
+                gameObject.SetActive(false);
+            }
         }
     }
 }
