@@ -244,7 +244,10 @@ namespace Zenvavan.Tests
 				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Notice");
 				host.Type("click " + c_popup + "PopupMenu(Clone)/Notice");
 				screen = host.WaitFor(c_popup + "Notice(Clone)/Text = Welcome to Zenvavan.");
-				Assert.Contains(c_popup + "Notice(Clone)/Rows/Row1/Title = Welcome", screen);
+				Assert.Contains(c_popup + "Notice(Clone)/Rows/Row1/Selected = Welcome", screen);
+				Assert.Contains(c_popup + "Notice(Clone)/Rows/Row2/Title = Events", screen);
+				host.Type("click " + c_popup + "Notice(Clone)/Rows/Row2");
+				host.WaitFor(c_popup + "Notice(Clone)/Text = Gold +50% in Greenvale this week.");
 				host.Type("click " + c_popup + "Notice(Clone)/Close");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
 				host.WaitFor("button " + c_popup + "PopupMenu(Clone)/Help");
