@@ -92,14 +92,19 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				// the server's operator file runs a gold event of 50 % in the first town, and shouts of it on the screen and in the chat
+				// the server's operator file runs a gold event of 50 % in the first town, and shouts of it on the screen and in the chat;
+				// an operator adds an exp event of 30 % in the second town
+				host.m_server.m_world.m_events.Add(new Zenvavan.Common.Event.CEventBonus { m_uniqueIndex = 8, m_eventType = (byte)Zenvavan.Common.EVENT_BONUS_TYPE.EVENT_BONUS_TYPE_EXP,
+					m_applyType = (byte)Zenvavan.Common.EVENT_BONUS_APPLY_TYPE.EVENT_BONUS_APPLY_TYPE_TOWN, m_applyValue = 400000200, m_percent = 30 });
 				CommerceJobTests.PlayHero(host, "Gale");
 				string screen = host.WaitFor("UIWorld(Clone)/Message/Notice/NoticeShout(Clone)/Box/Text = Gold +50% in Greenvale this week!");
 				Assert.Matches(@"Chat/UIChat\(Clone\)/Mini/Text = .*Gold \+50% in Greenvale this week!", screen);
 				screen = host.WaitFor(HUD + "GameEvent/Event1/Value = 50%");
-				Assert.DoesNotContain(HUD + "GameEvent/Event2", screen);
+				Assert.Contains(HUD + "GameEvent/Event2/Value = 30%", screen);
 				host.Type("click " + HUD + "GameEvent/Event1");
 				host.WaitFor(HUD + "GameEvent/Event1/Desc = Gold (Greenvale) +50%");
+				host.Type("click " + HUD + "GameEvent/Event2");
+				host.WaitFor(HUD + "GameEvent/Event2/Desc = EXP (Stonebridge) +30%");
 			}
 		}
 	
