@@ -186,6 +186,7 @@ namespace Zenvavan.Tests
 		}
 	
 		const string POPUP = "UIWorld(Clone)/Popup/Popup(Clone)/";
+		const string NPC_MENU = "UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/";
 
 		[Fact]
 		public void ReinforcingSucceedsOrFailsByTheServersAnswerAndAFailedItemIsRestored()
@@ -266,7 +267,28 @@ namespace Zenvavan.Tests
 		{
 			using (HostSession host = new HostSession())
 			{
-				GameServer.Hero hero = PlayHero(host, "Jory", BRONZE_SWORD, RED_GEM, RED_GEM);
+				// two gems bought for 120 gold each from the gem tab of Bram's shop (Town01_NPC: 4 0 6)
+				GameServer.Hero hero = StartJobTests.PlayInTown(host, "Jory", record =>
+				{
+					record.m_info.m_money = 340;
+					record.m_info.m_level = 5;
+					record.m_info.m_vPos = new UnityEngine.Vector3(4, 0, 4.5f);
+					host.m_server.GiveItem(record, BRONZE_SWORD, 1);
+				});
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
+				host.WaitFor("button " + NPC_MENU + "Buttons/Shop");
+				host.Type("click " + NPC_MENU + "Buttons/Shop");
+				host.WaitFor("button " + NPC_MENU + "Shop(Clone)/Buy");
+				host.Type("click " + NPC_MENU + "Shop(Clone)/MenuTabs/Gem");
+				host.WaitFor(NPC_MENU + "Shop(Clone)/ItemCompare/Select/Name = Red Gem");
+				for (int i = 1; i <= 2; ++i)
+				{
+					host.Type("click " + NPC_MENU + "Shop(Clone)/Buy");
+					host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+					host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+					host.WaitFor("Ingame(Clone)/Resources/Gold = " + (340 - 120 * i));
+				}
+				host.Type("click " + NPC_MENU + "Shop(Clone)/Close");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 				host.WaitFor(BAG + "/Level = LvL.1");
 				host.Type("click " + BAG);

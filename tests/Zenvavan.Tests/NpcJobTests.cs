@@ -151,6 +151,8 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = TalkToOrla(host, "Shep");
 				host.Type("click " + NPC_MENU + "Buttons/Shop");
 				host.WaitFor("button " + SHOP + "Buy");
+				// it opens on her packages: the starter pack (10 small potions, a leather cap and 500 gold) for 100 gold
+				Assert.Contains(SHOP + "Package/Item2/Level = LvL.1", host.WaitFor(SHOP + "Package/Price = 100"));
 				// Orla's weapons: a short sword for 80 gold
 				host.Type("click " + SHOP + "MenuTabs/Equip");
 				host.WaitFor(SHOP + "ItemCompare/Select/Name = Short Sword");
@@ -161,6 +163,13 @@ namespace Zenvavan.Tests
 				Assert.Equal(920, hero.m_info.m_money);
 				Assert.Equal(1, (int)hero.m_items.Find(item => item.m_code == SHORT_SWORD && item.m_tab != 0).m_tab);
 				host.WaitFor("Ingame(Clone)/Resources/Gold = 920");
+				host.Type("click " + SHOP + "MenuTabs/Package");
+				host.WaitFor(SHOP + "Package/Price = 100");
+				host.Type("click " + SHOP + "Buy");
+				host.WaitFor("button " + POPUP + "ChargeBuy(Clone)/OK");
+				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
+				host.WaitFor("Ingame(Clone)/Resources/Gold = 1320");
+				Assert.Equal(10, (int)hero.m_items.Find(item => item.m_code == SMALL_POTION).m_count);
 			}
 		}
 

@@ -464,13 +464,14 @@ namespace Zenvavan.Game.UI
 
         /// <summary>
         /// pInvenTab here uses the synthesize tab (INVEN_EQUIP), and pCategoryTab then overrides it
-        /// with the equipment category.
+        /// with the equipment category; pMenuTab last leaves the bag on the menu tab's list, whose view
+        /// shows the first item picked.
         /// </summary>
         void Start()
         {
-            pMenuTab = m_selectedTabInMenu;
             pInvenTab = m_selectedTabInSynthesize;
             pCategoryTab = m_selectedTabInEquip;
+            pMenuTab = m_selectedTabInMenu;
 
             if (BaseMonoSingleton<Zenvavan.Framework.NetworkManager>.IsInstance())
             {
