@@ -343,10 +343,14 @@ namespace Zenvavan.Tests
 				host.WaitFor(INVENTORY + "Gold = 100");
 				const string MENU = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/";
 				host.Type("click " + MENU + "Tabs/Skill");
-				string screen = host.WaitFor(MENU + "SkillMenu(Clone)/SP = ");
+				string screen = host.WaitFor(MENU + "SkillMenu(Clone)/SP/Tip_SkillSp(Clone)");
 				Assert.DoesNotContain(INVENTORY, screen);
+				// a new hero's skill point tip holds the focus until it is touched
+				host.Type("click " + MENU + "SkillMenu(Clone)/SP");
+				int gold = 100 + host.m_server.m_world.m_tutorialRewardGold;
+				host.WaitFor("Ingame(Clone)/Resources/Gold = " + gold);
 				host.Type("click " + MENU + "Tabs/Inventory");
-				screen = host.WaitFor(INVENTORY + "Gold = 100");
+				screen = host.WaitFor(INVENTORY + "Gold = " + gold);
 				Assert.DoesNotContain(MENU + "SkillMenu(Clone)", screen);
 			}
 		}

@@ -132,7 +132,7 @@ namespace Zenvavan.Tests
 				SocialJobTests.Shows(bo, "Ana[/url] :[url={{ITEM_LINK}}=0,Long Sword,0,300110120,");
 				bo.Type("click " + CHAT + "Full/List [Long Sword]");
 				string screen = bo.WaitFor(POPUP + "ItemLinkInfo(Clone)/Select/Name = Long Sword");
-				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/Attack = 14~20", screen);
+				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/AttackRow/Attack = 14~20", screen);
 				// the sender's name in the same line is its own link: a touch there opens her card instead
 				bo.Type("click " + POPUP + "ItemLinkInfo(Clone)/Close");
 				bo.Type("click " + CHAT + "Full/List Ana");
