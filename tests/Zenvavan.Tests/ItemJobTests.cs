@@ -343,14 +343,12 @@ namespace Zenvavan.Tests
 				host.WaitFor(INVENTORY + "Gold = 100");
 				const string MENU = "UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/";
 				host.Type("click " + MENU + "Tabs/Skill");
-				string screen = host.WaitFor(MENU + "SkillMenu(Clone)/SP/Tip_SkillSp(Clone)");
+				string screen = host.WaitFor(MENU + "SkillMenu(Clone)/SP = ");
 				Assert.DoesNotContain(INVENTORY, screen);
-				// a new hero's skill point tip holds the focus until it is touched
-				host.Type("click " + MENU + "SkillMenu(Clone)/SP");
-				int gold = 100 + host.m_server.m_world.m_tutorialRewardGold;
-				host.WaitFor("Ingame(Clone)/Resources/Gold = " + gold);
+				TutorialJobTests.TouchTheSkillPointTip(host);
 				host.Type("click " + MENU + "Tabs/Inventory");
-				screen = host.WaitFor(INVENTORY + "Gold = " + gold);
+				// with the tip's reward
+				screen = host.WaitFor(INVENTORY + "Gold = " + (100 + host.m_server.m_world.m_tutorialRewardGold));
 				Assert.DoesNotContain(MENU + "SkillMenu(Clone)", screen);
 			}
 		}

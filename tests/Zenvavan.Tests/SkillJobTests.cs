@@ -15,7 +15,7 @@ namespace Zenvavan.Tests
 		const string Setting = "UIWorld(Clone)/Popup/Popup(Clone)/SkillSetting(Clone)";
 
 		/// <summary>
-		/// From launch into town on a new hero with the skill points the server keeps for it (as after level-ups), the HUD's
+		/// From launch into town on a new hero past its tutorials with the skill points the server keeps for it (as after level-ups), the HUD's
 		/// Skill button, then the first row's skill and Learn, confirmed.
 		/// </summary>
 		static void LearnFirstSkill(HostSession host, string name, short sp)
@@ -24,6 +24,7 @@ namespace Zenvavan.Tests
 			GameServer.Hero hero = host.m_server.m_world.FindHero(name);
 			hero.m_bPrologueDone = true;
 			hero.m_info.m_sp = sp;
+			hero.m_info.m_tutorial = CombatJobTests.UserData();
 			host.Type("click EntryScene/Select/Slot1");
 			host.Type("click EntryScene/Select/Play");
 			host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
@@ -98,12 +99,7 @@ namespace Zenvavan.Tests
 				hero.m_info.m_level = 2;
 				// as an earlier session left it: Guard Break learnt and on the first slot, Slash on the second
 				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
-				byte[] data = new byte[4 + 1 + 8 * 4 + 1];
-				System.Buffers.Binary.BinaryPrimitives.WriteUInt32BigEndian(new System.Span<byte>(data, 0, 4), 2014040201);
-				data[4] = 8;
-				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(data, 5, 4), 110110031);
-				System.Buffers.Binary.BinaryPrimitives.WriteInt32BigEndian(new System.Span<byte>(data, 9, 4), 110110011);
-				hero.m_info.m_tutorial = new Nettention.Proud.ByteArray(data);
+				hero.m_info.m_tutorial = CombatJobTests.UserData(110110031, 110110011);
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
@@ -185,6 +181,7 @@ namespace Zenvavan.Tests
 			host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
 			host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/Ok/OK");
 			host.WaitFor(Skills + "/Job1/Name = Paladin");
+			TutorialJobTests.TouchTheSkillPointTip(host);
 			host.Type("click " + Skills + "/Job1/Button");
 			Assert.Contains(Skills + "/ChangeJob/Info = A warrior who guards the party.", host.WaitFor("button " + Skills + "/ChangeJob/Change"));
 			host.Type("click " + Skills + "/ChangeJob/Change");
@@ -216,6 +213,7 @@ namespace Zenvavan.Tests
 				// the warrior's combo (ComboSkill 114000001) is Slash then Whirlwind: a hero of level 3 who has both can use it
 				hero.m_info.m_level = 3;
 				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110021 });
+				hero.m_info.m_tutorial = CombatJobTests.UserData();
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
@@ -241,6 +239,7 @@ namespace Zenvavan.Tests
 			{
 				StartJobTests.CreateHero(host, "Kira");
 				host.m_server.m_world.FindHero("Kira").m_bPrologueDone = true;
+				host.m_server.m_world.FindHero("Kira").m_info.m_tutorial = CombatJobTests.UserData();
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");

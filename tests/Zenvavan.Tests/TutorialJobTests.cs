@@ -24,6 +24,14 @@ namespace Zenvavan.Tests
 			return hero;
 		}
 
+		/// <summary>The skill point tip, which holds the focus, touched on the skill screen; returns once it has gone.</summary>
+		internal static void TouchTheSkillPointTip(HostSession host)
+		{
+			host.WaitFor(Tip);
+			host.Type("click " + Skills + "/SP");
+			for (int i = 0; i < 50 && host.WaitFor(Skills + "/SP = ").Contains("Tip_SkillSp"); ++i) Thread.Sleep(100);
+		}
+
 		[Fact]
 		public void NewHerosFirstStepShowsAndTouchingItKeepsAndRewardsIt()
 		{
