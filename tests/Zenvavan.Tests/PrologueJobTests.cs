@@ -41,6 +41,29 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("Prologue/", screen);
 				// in town, the dummy's HP bar went with it
 				Assert.DoesNotContain("HPBar(Clone)/Name = Training Dummy", host.WaitFor("NamePlate(Clone)/Name = Captain Hale"));
+				// in the first stage the battle HUD's Skill1 is the hero's Slash (its first slot): a tap shows its cool-down, a second is refused
+				Thread.Sleep(2000);
+				for (int i = 0; ; ++i)
+				{
+					host.Type("drag Warrior 0 1 60");
+					try
+					{
+						host.WaitFor("SelectStage(Clone)/Enter", 6);
+						break;
+					}
+					catch (Xunit.Sdk.FailException) when (i < 8)
+					{
+					}
+				}
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				host.WaitFor("Battle/Set1/Attack/Label = Attack");
+				StageJobTests.CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Skill1");
+				host.WaitFor("Battle/Set1/Skill1/Cool/Time = ");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Skill1");
+				Thread.Sleep(1000);
+				Assert.Equal(new[] { 110110011 }, (System.Collections.Generic.List<int>)CombatJobTests.Player(host, "m_skills"));
 			}
 		}
 	}

@@ -554,7 +554,7 @@ namespace Zenvavan.Game.UI
 		void OnDestroy()
 		{
 			// This removes by key even if another instance has since taken the slot, which
-			// unregisters that other button.
+			// unregisters that other button until it is enabled again.
 			ms_dictionary.Remove(m_ePos);
 		}
 		
@@ -563,6 +563,8 @@ namespace Zenvavan.Game.UI
 			// Pressed state is reset so a release that was missed while disabled does not leave
 			// the button held.
 			m_isPress = false;
+			// the button shown is the one its slot's cool-down reaches (another of its slot, the prologue's, may have taken it)
+			ms_dictionary[m_ePos] = this;
 			
 			// 스킬 정보를 요청하고, 스킬 초기화 함수를 추가해준다.
 			switch(m_ePos)
