@@ -43,18 +43,7 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain("HPBar(Clone)/Name = Training Dummy", host.WaitFor("NamePlate(Clone)/Name = Captain Hale"));
 				// in the first stage the battle HUD's Skill1 is the hero's Slash (its first slot): a tap shows its cool-down, a second is refused
 				Thread.Sleep(2000);
-				for (int i = 0; ; ++i)
-				{
-					host.Type("drag Warrior 0 1 60");
-					try
-					{
-						host.WaitFor("SelectStage(Clone)/Enter", 6);
-						break;
-					}
-					catch (Xunit.Sdk.FailException) when (i < 8)
-					{
-					}
-				}
+				StageJobTests.WalkUntil(host, 1, "SelectStage(Clone)/Enter");
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
 				host.WaitFor("Battle/Set1/Attack/Label = Attack");
 				StageJobTests.CloseMiniShop(host);

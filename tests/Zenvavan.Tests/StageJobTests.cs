@@ -65,6 +65,23 @@ namespace Zenvavan.Tests
 			return -1;
 		}
 
+		/// <summary>A walk (the joystick held at (0, y)) repeated until the text shows: a hero just come to town may not be under control yet.</summary>
+		internal static void WalkUntil(HostSession host, int y, string shown)
+		{
+			for (int i = 0; ; ++i)
+			{
+				host.Type("drag Warrior 0 " + y + " 60");
+				try
+				{
+					host.WaitFor(shown, 5);
+					return;
+				}
+				catch (Xunit.Sdk.FailException) when (i < 5)
+				{
+				}
+			}
+		}
+
 		/// <summary>From town through the stage portal (Town01/StagePortal) and its stage select into the first stage, until its battle HUD shows.</summary>
 		internal static string EnterStage(HostSession host, string name)
 		{

@@ -75,18 +75,7 @@ namespace Zenvavan.Tests
 				Assert.DoesNotContain(SkillSp, hero.m_rewardedTutorials);
 				// the step timed out while the skill screen was open: once it is closed, the hero walks into the town portal
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
-				for (int i = 0; ; ++i)
-				{
-					host.Type("drag Warrior 0 -1 60");
-					try
-					{
-						host.WaitFor("SelectTown(Clone)/Town1/Label = Greenvale", 5);
-						break;
-					}
-					catch (Xunit.Sdk.FailException) when (i < 5)
-					{
-					}
-				}
+				StageJobTests.WalkUntil(host, -1, "SelectTown(Clone)/Town1/Label = Greenvale");
 			}
 		}
 	}
