@@ -107,6 +107,27 @@ namespace Zenvavan.Tests
 				host.WaitFor(HUD + "GameEvent/Event2/Desc = EXP (Stonebridge) +30%");
 			}
 		}
+
+		[Fact]
+		public void AnEventForEveryStageOrForAMonsterGradeNamesWhereItApplies()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// in place of the operator file's town event: item drops +20 % everywhere, gold +10 % from bosses
+				host.m_server.m_world.m_events.Clear();
+				host.m_server.m_world.m_events.Add(new Zenvavan.Common.Event.CEventBonus { m_uniqueIndex = 8, m_eventType = (byte)Zenvavan.Common.EVENT_BONUS_TYPE.EVENT_BONUS_TYPE_ITEMDROP,
+					m_applyType = (byte)Zenvavan.Common.EVENT_BONUS_APPLY_TYPE.EVENT_BONUS_APPLY_TYPE_ENTIRE, m_percent = 20 });
+				host.m_server.m_world.m_events.Add(new Zenvavan.Common.Event.CEventBonus { m_uniqueIndex = 9, m_eventType = (byte)Zenvavan.Common.EVENT_BONUS_TYPE.EVENT_BONUS_TYPE_GOLD,
+					m_applyType = (byte)Zenvavan.Common.EVENT_BONUS_APPLY_TYPE.EVENT_BONUS_APPLY_TYPE_MONSTER_GRADE, m_applyValue = (int)Zenvavan.Game.Actor.AI.eAIGrade.Boss, m_percent = 10 });
+				CommerceJobTests.PlayHero(host, "Hana");
+				host.WaitFor(HUD + "GameEvent/Event2/Value = 10%");
+				host.Type("click " + HUD + "GameEvent/Event1");
+				host.WaitFor(HUD + "GameEvent/Event1/Desc = Item Drop (All) +20%");
+				host.Type("click " + HUD + "GameEvent/Event2");
+				host.WaitFor(HUD + "GameEvent/Event2/Desc = Gold (Boss) +10%");
+				Assert.DoesNotContain("Invailed NameStringTable ID", host.Printed);
+			}
+		}
 	
 		[Fact]
 		public void TheFirstDiamondPurchaseOffersTheFirstBuyBonus()
