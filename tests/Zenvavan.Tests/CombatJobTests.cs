@@ -147,7 +147,7 @@ namespace Zenvavan.Tests
 				host.Type("click " + Battle + "Macro/Macro1");
 				// Slash, then Whirlwind as Slash's swing may be cut: both told to the server in that order, and their blows land
 				for (DateTime end = DateTime.UtcNow.AddSeconds(10); SkillsUsed(host).Length < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
-				Assert.Equal(new[] { 110110011, 110110021 }, SkillsUsed(host));
+				Assert.Equal(new[] { 110110081, 110110021 }, SkillsUsed(host));
 				Assert.NotEqual(before, StageJobTests.Monsters(host));
 			}
 		}

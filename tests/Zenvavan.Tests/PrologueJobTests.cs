@@ -52,7 +52,7 @@ namespace Zenvavan.Tests
 				host.WaitFor("Battle/Set1/Skill1/Cool/Time = ");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Skill1");
 				Thread.Sleep(1000);
-				Assert.Equal(new[] { 110110011 }, (System.Collections.Generic.List<int>)CombatJobTests.Player(host, "m_skills"));
+				Assert.Equal(new[] { 110110081 }, (System.Collections.Generic.List<int>)CombatJobTests.Player(host, "m_skills"));
 			}
 		}
 	}

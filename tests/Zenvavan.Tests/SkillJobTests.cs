@@ -97,24 +97,25 @@ namespace Zenvavan.Tests
 				hero.m_bPrologueDone = true;
 				// of level 2, so that the point spent on Guard Break can be reset
 				hero.m_info.m_level = 2;
-				// as an earlier session left it: Guard Break learnt and on the first slot, Slash on the second
+				// as an earlier session left it: Guard Break learnt and on the first slot, Slash upgraded to +2 on the second
 				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
-				hero.m_info.m_tutorial = CombatJobTests.UserData(110110031, 110110011);
+				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110082 });
+				hero.m_info.m_tutorial = CombatJobTests.UserData(110110031, 110110082);
 				host.Type("click EntryScene/Select/Slot1");
 				host.Type("click EntryScene/Select/Play");
 				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
 				host.WaitFor(FirstRow + "/Slot = 1");
-				// a reset unlearns Guard Break; Slash, which the warrior keeps, keeps its slot
+				// a reset unlearns Guard Break; Slash, which the warrior keeps, is back at +1 on its slot
 				hero.m_info.m_diamond = 60;
 				host.Type("click " + Skills + "/Reset");
 				host.WaitFor("MessageBox(Clone)/Buttons/OkCancel/OK");
 				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
-				host.WaitFor(Skills + "/SP = 1");
+				host.WaitFor(Skills + "/SP = 2");
 				System.Func<int, int> saved = slot => System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(new System.ReadOnlySpan<byte>(hero.m_info.m_tutorial.data, 5 + 4 * slot, 4));
 				for (int i = 0; i < 100 && saved(0) != 0; ++i) System.Threading.Thread.Sleep(100);
 				Assert.Equal(0, saved(0));
-				Assert.Equal(110110011, saved(1));
+				Assert.Equal(110110081, saved(1));
 			}
 		}
 
