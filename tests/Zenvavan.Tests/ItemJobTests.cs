@@ -5,7 +5,7 @@ namespace Zenvavan.Tests
 	/// <summary>The town's inventory screen, typed into the host as a player types it.</summary>
 	public class ItemJobTests
 	{
-		const int LONG_SWORD = 300110120, LEATHER_CAP = 311100110;
+		const int LONG_SWORD = 300110120, LEATHER_CAP = 311100110, LEATHER_VEST = 312100110;
 
 		/// <summary>Plays a new hero past the prologue that the server gave a long sword and a leather cap (as a drop would) at level 5 and opens its bag from the HUD.</summary>
 		static void OpenBag(HostSession host, string name)
@@ -237,6 +237,43 @@ namespace Zenvavan.Tests
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
 				host.WaitFor(INVENTORY + "Hero/Attack = 58");
+			}
+		}
+	
+		[Fact]
+		public void ASetPiecesPopupShowsItsSetAndThePieceIsReinforcedLikeASword()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// the Leather Set (SetItem 800000001): cap, vest and boots
+				GameServer.Hero hero = PlayHero(host, "Iris", LEATHER_CAP, LEATHER_VEST, LEATHER_SCRAP);
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
+				host.WaitFor(BAG + "/Level = LvL.1");
+				host.Type("click " + BAG + "#1");
+				host.WaitFor(COMPARE + "Select/SetItem/Title = Leather Set");
+				host.Type("click " + COMPARE + "Buttons/Default/Equip");
+				host.WaitFor(INVENTORY + "Equip/Equip(Clone)/Top/Item(Clone)/Level = LvL.1");
+				// the cap's popup: its set's parts, the worn vest checked, and the set's bonus
+				ClickUntil(host, BAG, COMPARE + "Select/Name = Leather Cap");
+				string screen = host.WaitFor(COMPARE + "Select/SetItem/Grid/Top/Check/Label = Worn");
+				Assert.Contains(COMPARE + "Select/SetItem/Title = Leather Set", screen);
+				Assert.Contains(COMPARE + "Select/SetItem/Use/Incomplete = Set incomplete", screen);
+				Assert.Contains(COMPARE + "Select/SetItem/Grid/Helm = Helm", screen);
+				Assert.DoesNotContain("Grid/Helm/Check", screen);
+				Assert.DoesNotContain("Grid/Gloves", screen);
+				Assert.Contains(COMPARE + "Select/SetItem/MainBonus = Toughness : 5", screen);
+				// reinforced with a leather scrap, the armour's stone
+				host.Type("click " + COMPARE + "Buttons/Default/Reinforce");
+				screen = host.WaitFor(POPUP + "Reinforce(Clone)/Insurance = 100");
+				Assert.Contains(POPUP + "Reinforce(Clone)/Stone/Need = Need 1", screen);
+				Assert.Contains("ItemCompareSimple(Clone)/Upgrade/Name = Leather Cap +1", screen);
+				host.Type("click " + POPUP + "Reinforce(Clone)/Reinforce");
+				host.WaitFor("button " + POPUP + "ReinforceConfirm(Clone)/OK");
+				host.Type("click " + POPUP + "ReinforceConfirm(Clone)/OK");
+				screen = host.WaitFor(POPUP + "ReinforceResult(Clone)/Result/Success = Success");
+				Assert.DoesNotContain("ReinforceResult(Clone)/Result/Fail", screen);
+				Assert.Equal(1, hero.FindItem(1, 0).m_enchant);
+				Assert.DoesNotContain("NullReferenceException", host.Printed);
 			}
 		}
 	

@@ -111,7 +111,7 @@ namespace Zenvavan.Tests
 			using (HostSession ana = new HostSession())
 			using (HostSession bo = new HostSession(ana, "headless-device-0002"))
 			{
-				SocialJobTests.InTown(ana, "Ana", hero => ana.m_server.GiveItem(hero, 300110120, 1));
+				SocialJobTests.InTown(ana, "Ana", hero => ana.m_server.GiveItem(hero, 311100110, 1));
 				SocialJobTests.InTown(bo, "Bo");
 				foreach (HostSession host in new[] { ana, bo })
 				{
@@ -119,20 +119,21 @@ namespace Zenvavan.Tests
 					host.Type("click " + CHAT + "Mini/Open");
 					host.WaitFor("button " + CHAT + "Full/Send");
 				}
-				// Ana's chat bag: the sword, linked into her input, sent
+				// Ana's chat bag: the leather cap, a piece of the Leather Set, linked into her input, sent
 				ana.Type("click " + CHAT + "Full/ItemLink");
 				const string BAG = POPUP + "ChatStorage(Clone)/Storage/Storage(Clone)/Bag/Bag(Clone)/Table/Item(Clone)";
-				ana.WaitFor(BAG + "/Level = LvL.5");
+				ana.WaitFor(BAG + "/Level = LvL.1");
 				ana.Type("click " + BAG);
 				ana.WaitFor("button " + POPUP + "ItemCompare(Clone)/Buttons/ItemLink/Link");
 				ana.Type("click " + POPUP + "ItemCompare(Clone)/Buttons/ItemLink/Link");
-				ana.WaitFor(CHAT + "Full/Input = [Long Sword]");
+				ana.WaitFor(CHAT + "Full/Input = [Leather Cap]");
 				ana.Type("click " + CHAT + "Full/Send");
 				// Bo's list shows the link; a touch on its text opens the linked item
-				SocialJobTests.Shows(bo, "Ana[/url] :[url={{ITEM_LINK}}=0,Long Sword,0,300110120,");
-				bo.Type("click " + CHAT + "Full/List [Long Sword]");
-				string screen = bo.WaitFor(POPUP + "ItemLinkInfo(Clone)/Select/Name = Long Sword");
-				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/AttackRow/Attack = 14~20", screen);
+				SocialJobTests.Shows(bo, "Ana[/url] :[url={{ITEM_LINK}}=0,Leather Cap,0,311100110,");
+				bo.Type("click " + CHAT + "Full/List [Leather Cap]");
+				string screen = bo.WaitFor(POPUP + "ItemLinkInfo(Clone)/Select/Name = Leather Cap");
+				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/DefenceRow/Defence = 3", screen);
+				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/SetItem/Title = Leather Set", screen);
 				// the sender's name in the same line is its own link: a touch there opens her card instead
 				bo.Type("click " + POPUP + "ItemLinkInfo(Clone)/Close");
 				bo.Type("click " + CHAT + "Full/List Ana");
