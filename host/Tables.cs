@@ -33,7 +33,12 @@ namespace Host
 
 		static void Make(string source, string resources, string target, string header, string body)
 		{
-			File.Copy(Path.Combine(source, "InAppProduct.txt"), Path.Combine(target, "InAppProduct.txt"), true);
+			// copied when it changed only: another host may be reading the copy
+			string product = Path.Combine(target, "InAppProduct.txt");
+			if (!File.Exists(product) || File.GetLastWriteTimeUtc(product) < File.GetLastWriteTimeUtc(Path.Combine(source, "InAppProduct.txt")))
+			{
+				File.Copy(Path.Combine(source, "InAppProduct.txt"), product, true);
+			}
 
 			DateTime newest = DateTime.MinValue;
 			foreach (string text in Directory.GetFiles(source, "*.txt"))
