@@ -743,7 +743,7 @@ namespace GameServer
 					CBoosterTableRow boost = good != null ? TradeRules.Booster(good.getBooster()) : null;
 					// the hero's booster slots (kept past the stage, as the lobby keeps them): a free or run-out one, none running this booster
 					int free = -1;
-					for (int i = trade.m_iBoostSlots - 1; i >= 0 && boost != null; --i)
+					for (int i = 0; i < trade.m_iBoostSlots && boost != null; ++i)
 					{
 						bool running = trade.m_aBoostCode[i] != 0 && trade.m_aBoostEnd[i] > DateTime.Now;
 						if (running && trade.m_aBoostCode[i] == good.getBooster())
@@ -751,7 +751,10 @@ namespace GameServer
 							free = -1;
 							break;
 						}
-						free = running ? free : i;
+						if (!running && free < 0)
+						{
+							free = i;
+						}
 					}
 					if (free < 0 || applied.Contains(code))
 					{
