@@ -141,7 +141,7 @@ public class UIBasicSprite : UIWidget
 public class UISprite : UIBasicSprite
 {
 	[SerializeField] UIAtlas m_atlas;
-	[SerializeField] string m_spriteName;
+	[SerializeField] string m_spriteName = "";
 
 	public UIAtlas atlas
 	{

@@ -68,6 +68,19 @@ namespace Zenvavan.Tests
 		}
 
 		/// <summary>
+		/// The same player's game started again on its device once the first session's host has ended: the first's server, CDN copy
+		/// and persistent folder (its PlayerPrefs).
+		/// </summary>
+		public HostSession(HostSession first)
+		{
+			m_server = first.m_server;
+			m_http = first.m_http;
+			m_persistent = first.m_persistent;
+			m_owner = false;
+			m_host = StartHost(Path.Combine(Root, "data"));
+		}
+
+		/// <summary>
 		/// A developer's play of one scene in the editor: the host plays that scene (--scene), with no server, so that the game reads
 		/// no NetworkManager made and plays offline. The persistent folder holds the unpacked patch's assetsinfo.xml, as after a
 		/// run of the game on that machine.
@@ -166,7 +179,7 @@ namespace Zenvavan.Tests
 		{
 			try { m_host.Kill(); } catch (InvalidOperationException) { }
 			m_host.WaitForExit();
-			Directory.Delete(m_persistent, true);
+			if (Directory.Exists(m_persistent)) Directory.Delete(m_persistent, true);
 			if (m_owner)
 			{
 				m_server.Dispose();

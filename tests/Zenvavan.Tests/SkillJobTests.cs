@@ -230,6 +230,36 @@ namespace Zenvavan.Tests
 				host.WaitFor("button " + Skills + "/Combo");
 				host.Type("click " + Skills + "/Combo");
 				Assert.DoesNotContain(Combos + "/Macro1/Add", host.WaitFor(Combos + "/Macro1/Combo = COMBO1"));
+				// the game quit and started again on the device: the list opens with the combo still on its first macro
+				host.Type("click " + Combos + "/Close");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/MainMenu/MainMenu(Clone)/Close");
+				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Menu");
+				host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/PopupMenu(Clone)/Exit");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/PopupMenu(Clone)/Exit");
+				host.WaitFor("button UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+				Assert.True(host.Exits());
+				using (HostSession again = new HostSession(host))
+				{
+					// the data is up to date: no update asked
+					again.WaitFor("button StartScene/Start");
+					again.Type("click StartScene/Start");
+					again.WaitFor("button LoginScene/Login/Guest");
+					again.Type("click LoginScene/Login/Guest");
+					again.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
+					again.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
+					again.Type("click LoginScene/SelectServer/Connect");
+					again.WaitFor("EntryScene/Select/Slot1/Name = Iris");
+					again.Type("click EntryScene/Select/Slot1");
+					again.Type("click EntryScene/Select/Play");
+					again.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+					again.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+					again.WaitFor("button " + Skills + "/Combo");
+					again.Type("click " + Skills + "/Combo");
+					again.WaitFor(Combos + "/Macro1/Combo = COMBO1");
+					Assert.DoesNotContain("NullReferenceException", again.Printed);
+				}
 			}
 		}
 
