@@ -134,6 +134,9 @@ namespace Zenvavan.Tests
 				string screen = bo.WaitFor(POPUP + "ItemLinkInfo(Clone)/Select/Name = Leather Cap");
 				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/DefenceRow/Defence = 3", screen);
 				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/SetItem/Title = Leather Set", screen);
+				// a link tells nothing of what the reader wears: no part checked, the set neither complete nor incomplete
+				Assert.DoesNotContain("/Check/Label = Worn", screen);
+				Assert.DoesNotContain("/SetItem/Use/", screen);
 				// the sender's name in the same line is its own link: a touch there opens her card instead
 				bo.Type("click " + POPUP + "ItemLinkInfo(Clone)/Close");
 				bo.Type("click " + CHAT + "Full/List Ana");
