@@ -186,7 +186,7 @@ namespace Host
 			return false;
 		}
 
-		/// <summary>Each active label's text and each active button, by object path; then each text OnGUI draws.</summary>
+		/// <summary>Each active label's text, each partly filled sprite's fill and each active button, by object path; then each text OnGUI draws.</summary>
 		public static string Show()
 		{
 			System.Text.StringBuilder text = new System.Text.StringBuilder();
@@ -211,6 +211,11 @@ namespace Host
 			if (label != null && label.enabled && !string.IsNullOrEmpty(label.text))
 			{
 				text.AppendLine("label  " + Headless.PathOf(t.gameObject) + " = " + label.text);
+			}
+			UIBasicSprite sprite = t.GetComponent<UIBasicSprite>();
+			if (sprite != null && sprite.enabled && sprite.fillAmount < 1f)
+			{
+				text.AppendLine("fill   " + Headless.PathOf(t.gameObject) + " = " + sprite.fillAmount.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
 			}
 			HUDText hud = t.GetComponent<HUDText>();
 			if (hud != null && hud.enabled)

@@ -114,6 +114,44 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
+		public void TheSkillOnAnySlotTheDodgeAndTheFullSpecialAreUsedFromTheBattleHudsButtons()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// Slash on the first slot, Guard Break on the second; Whirlwind, the warrior's special, learnt at level 3
+				StageJobTests.EnterStage(host, "Iris", hero =>
+				{
+					hero.m_info.m_level = 3;
+					hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
+					hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110021 });
+					hero.m_info.m_tutorial = UserData(110110081, 110110031);
+				});
+				StageJobTests.CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				// the special's gauge is empty: its button casts nothing
+				host.Type("click " + Battle + "Special");
+				host.Type("click " + Battle + "Skill2");
+				host.WaitFor(Battle + "Skill2/Cool/Time = ");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(30); (byte)Player(host, "m_gauge") < 100 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(700))
+				{
+					host.Type("click " + Battle + "Attack");
+				}
+				// the full gauge no longer covers the special's button; a tap casts Whirlwind
+				host.WaitFor("fill   " + Battle + "Special/Gage = 0");
+				System.Threading.Thread.Sleep(1000);
+				host.Type("click " + Battle + "Special");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); SkillsUsed(host).Length < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(new[] { 110110031, 110110021 }, SkillsUsed(host));
+				Assert.DoesNotContain(Battle + "Special/Gage", host.WaitFor(Battle + "Special/Label = Special"));
+				// the dodge is the warrior's Evasion (action index 7) at the level of no membership (Premium 392000100: 0)
+				System.Threading.Thread.Sleep(1500);
+				host.Type("click " + Battle + "Dodge");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); (int)Player(host, "m_action") != 112110700 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(100)) { }
+				Assert.Equal(112110700, Player(host, "m_action"));
+			}
+		}
+
+		[Fact]
 		public void AComboMacroMadeOnTheSkillScreenIsPlayedFromTheHudsMacroButtonSkillAfterSkill()
 		{
 			using (HostSession host = new HostSession())

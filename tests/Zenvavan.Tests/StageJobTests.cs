@@ -83,9 +83,9 @@ namespace Zenvavan.Tests
 		}
 
 		/// <summary>From town through the stage portal (Town01/StagePortal) and its stage select into the first stage, until its battle HUD shows.</summary>
-		internal static string EnterStage(HostSession host, string name)
+		internal static string EnterStage(HostSession host, string name, Action<GameServer.Hero> record = null)
 		{
-			EnterTown(host, name);
+			EnterTown(host, name, record);
 			host.Type("drag Warrior 0 1 60");
 			host.WaitFor("SelectStage(Clone)/Enter");
 			host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
@@ -103,7 +103,8 @@ namespace Zenvavan.Tests
 				Assert.Contains("SelectStage(Clone)/StageName = Goblin Woods", screen);
 				Assert.Contains("button UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter", screen);
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
-				host.WaitFor("Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
+				// a new hero has no special skill: the battle HUD hides its button
+				Assert.DoesNotContain("Battle/Set1/Special/", host.WaitFor("Ingame(Clone)/Battle/Set1/Dodge/Label = Dodge"));
 				// the server's map (data/Stage0101.txt) spawns its two goblins at the start
 				for (DateTime end = DateTime.UtcNow.AddSeconds(10); Monsters(host).Count < 2 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
 				Assert.Equal(new[] { 60, 60 }, Monsters(host).Values);
