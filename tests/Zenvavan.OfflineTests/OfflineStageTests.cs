@@ -21,7 +21,7 @@ namespace Zenvavan.Tests
 				// the goblins of the scene's spawner come at the hero, who stands where he started; his swing strikes them
 				TapUntilShown(host, Battle + "Attack", "UIWorld/Hud/Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
 				// the skill of the fake hero's first slot, Slash, from its button (once the swing has ended): its cool-down counts on the button
-				TapUntilShown(host, Battle + "Skill1", Battle + "Skill1/Cool/Time = ");
+				TapUntilShown(host, Battle + "Skill1", Battle + "Skill1/Icon/Cool/Time = ");
 			}
 		}
 

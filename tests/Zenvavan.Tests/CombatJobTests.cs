@@ -95,7 +95,7 @@ namespace Zenvavan.Tests
 				EnterTheStageFromTheMenu(host, "Ingame(Clone)/Battle/Set1/Attack/Label = Attack");
 				// Guard Break's swing (its action, its hit) reaches the server, which takes its damage off the goblins
 				host.Type("click " + Battle + "Skill1");
-				host.WaitFor(Battle + "Skill1/Cool/Time = ");
+				host.WaitFor(Battle + "Skill1/Icon/Cool/Time = ");
 				host.WaitFor("Hud(Clone)/HP/HPBar(Clone)/Name = Goblin");
 				Dictionary<ushort, int> hit = StageJobTests.Monsters(host);
 				for (DateTime end = DateTime.UtcNow.AddSeconds(10); hit.Values.All(hp => hp == 60) && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200))
@@ -131,7 +131,7 @@ namespace Zenvavan.Tests
 				// the special's gauge is empty: its button casts nothing
 				host.Type("click " + Battle + "Special");
 				host.Type("click " + Battle + "Skill2");
-				host.WaitFor(Battle + "Skill2/Cool/Time = ");
+				host.WaitFor(Battle + "Skill2/Icon/Cool/Time = ");
 				for (DateTime end = DateTime.UtcNow.AddSeconds(30); (byte)Player(host, "m_gauge") < 100 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(700))
 				{
 					host.Type("click " + Battle + "Attack");

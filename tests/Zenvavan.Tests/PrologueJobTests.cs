@@ -49,7 +49,8 @@ namespace Zenvavan.Tests
 				StageJobTests.CloseMiniShop(host);
 				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Skill1");
-				host.WaitFor("Battle/Set1/Skill1/Cool/Time = ");
+				// the slots the prologue's Rush and Finisher held are empty: no cool-down on them
+				Assert.Single(host.WaitFor("Battle/Set1/Skill1/Icon/Cool/Time = ").Split('\n'), line => line.Contains("/Cool/Time"));
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Skill1");
 				Thread.Sleep(1000);
 				Assert.Equal(new[] { 110110081 }, (System.Collections.Generic.List<int>)CombatJobTests.Player(host, "m_skills"));
