@@ -44,6 +44,16 @@ namespace Zenvavan.Tests
 			return null;
 		}
 
+		/// <summary>The sword swung until the battle server's gauge of the hero is full (each blow adds its hit's GagePercent).</summary>
+		static void FillTheGaugeWithBlows(HostSession host)
+		{
+			for (DateTime end = DateTime.UtcNow.AddSeconds(30); (byte)Player(host, "m_gauge") < 100 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(700))
+			{
+				host.Type("click " + Battle + "Attack");
+			}
+			Assert.Equal((byte)100, Player(host, "m_gauge"));
+		}
+
 		/// <summary>The skills the battle server was told the hero used, in order.</summary>
 		internal static int[] SkillsUsed(HostSession host)
 		{
@@ -132,10 +142,7 @@ namespace Zenvavan.Tests
 				host.Type("click " + Battle + "Special");
 				host.Type("click " + Battle + "Skill2");
 				host.WaitFor(Battle + "Skill2/Icon/Cool/Time = ");
-				for (DateTime end = DateTime.UtcNow.AddSeconds(30); (byte)Player(host, "m_gauge") < 100 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(700))
-				{
-					host.Type("click " + Battle + "Attack");
-				}
+				FillTheGaugeWithBlows(host);
 				// the full gauge no longer covers the special's button; a tap casts Whirlwind
 				host.WaitFor("fill   " + Battle + "Special/Gage = 0");
 				System.Threading.Thread.Sleep(1000);
@@ -175,11 +182,7 @@ namespace Zenvavan.Tests
 				// the HUD's first macro button holds the combo
 				EnterTheStageFromTheMenu(host, "Ingame(Clone)/Battle/Set1/Macro/Macro1/Combo = COMBO1");
 				// Whirlwind is the special: it wants the gauge full, which the sword's blows fill (each its hit's GagePercent)
-				for (DateTime end = DateTime.UtcNow.AddSeconds(30); (byte)Player(host, "m_gauge") < 100 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(700))
-				{
-					host.Type("click " + Battle + "Attack");
-				}
-				Assert.Equal((byte)100, Player(host, "m_gauge"));
+				FillTheGaugeWithBlows(host);
 				System.Threading.Thread.Sleep(1000);
 				Dictionary<ushort, int> before = StageJobTests.Monsters(host);
 				host.Type("click " + Battle + "Macro/Macro1");

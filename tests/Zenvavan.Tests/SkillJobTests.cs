@@ -25,10 +25,7 @@ namespace Zenvavan.Tests
 			hero.m_bPrologueDone = true;
 			hero.m_info.m_sp = sp;
 			hero.m_info.m_tutorial = CombatJobTests.UserData();
-			host.Type("click EntryScene/Select/Slot1");
-			host.Type("click EntryScene/Select/Play");
-			host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
-			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+			PlayToTheSkillScreen(host);
 			Assert.Contains(FirstRow + "/Lv = Lv 0", host.WaitFor(Skills + "/SP = " + sp));
 			host.Type("click " + FirstRow + "/SkillButton");
 			host.WaitFor("button " + Setting + "/Learn");
@@ -36,6 +33,15 @@ namespace Zenvavan.Tests
 			// the box asks for the skill point it costs
 			Assert.Contains("MessageBox(Clone)/Title = Learn Skill", host.WaitFor("MessageBox(Clone)/Info/SkillPoint/Value = 1"));
 			host.Type("click UIWorld(Clone)/Popup/Popup(Clone)/MessageBox(Clone)/Buttons/OkCancel/OK");
+		}
+
+		/// <summary>From the hero select, the first hero played into town, then the HUD's Skill button.</summary>
+		static void PlayToTheSkillScreen(HostSession host)
+		{
+			host.Type("click EntryScene/Select/Slot1");
+			host.Type("click EntryScene/Select/Play");
+			host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+			host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
 		}
 
 		[Fact]
@@ -101,10 +107,7 @@ namespace Zenvavan.Tests
 				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110031 });
 				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110082 });
 				hero.m_info.m_tutorial = CombatJobTests.UserData(110110031, 110110082);
-				host.Type("click EntryScene/Select/Slot1");
-				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
-				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				PlayToTheSkillScreen(host);
 				host.WaitFor(FirstRow + "/Slot = 1");
 				// a reset unlearns Guard Break; Slash, which the warrior keeps, is back at +1 on its slot
 				hero.m_info.m_diamond = 60;
@@ -215,10 +218,7 @@ namespace Zenvavan.Tests
 				hero.m_info.m_level = 3;
 				hero.m_trade.m_skills.Add(new Zenvavan.Common.Skill.CSkill { m_skillCode = 110110021 });
 				hero.m_info.m_tutorial = CombatJobTests.UserData();
-				host.Type("click EntryScene/Select/Slot1");
-				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
-				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				PlayToTheSkillScreen(host);
 				host.WaitFor("button " + Skills + "/Combo");
 				host.Type("click " + Skills + "/Combo");
 				Assert.Contains(Combos + "/Macro1/Add = Add", host.WaitFor(ComboRow + "/Button/Label = COMBO1"));
@@ -251,10 +251,7 @@ namespace Zenvavan.Tests
 					again.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
 					again.Type("click LoginScene/SelectServer/Connect");
 					again.WaitFor("EntryScene/Select/Slot1/Name = Iris");
-					again.Type("click EntryScene/Select/Slot1");
-					again.Type("click EntryScene/Select/Play");
-					again.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
-					again.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+					PlayToTheSkillScreen(again);
 					again.WaitFor("button " + Skills + "/Combo");
 					again.Type("click " + Skills + "/Combo");
 					again.WaitFor(Combos + "/Macro1/Combo = COMBO1");
@@ -271,10 +268,7 @@ namespace Zenvavan.Tests
 				StartJobTests.CreateHero(host, "Kira");
 				host.m_server.m_world.FindHero("Kira").m_bPrologueDone = true;
 				host.m_server.m_world.FindHero("Kira").m_info.m_tutorial = CombatJobTests.UserData();
-				host.Type("click EntryScene/Select/Slot1");
-				host.Type("click EntryScene/Select/Play");
-				host.WaitFor("button UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
-				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Skill");
+				PlayToTheSkillScreen(host);
 				host.WaitFor(Skills + "/SP = 0");
 				host.Type("click " + Skills + "/Reset");
 				// level 1 with no points spent: nothing to give back (ALIM_SKILL_POINT_INIT_NOT), the server is not asked
