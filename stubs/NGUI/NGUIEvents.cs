@@ -12,19 +12,25 @@ using UnityEngine;
 public class EventDelegate
 {
 	/// <summary>
-	/// An argument: the object, or its field or property named by field (read when the call runs; on a GameObject, from the
-	/// first component of it or its children that has that member).
+	/// An argument: a value set on it (an enum by its name), or the object, or its field or property named by field (read when the
+	/// call runs; on a GameObject, from the first component of it or its children that has that member).
 	/// </summary>
 	[Serializable]
 	public class Parameter
 	{
 		public UnityEngine.Object obj;
 		public string field;
+		object m_value;
 
 		public object value
 		{
+			set { m_value = value; }
 			get
 			{
+				if (m_value != null)
+				{
+					return m_value;
+				}
 				if (obj == null || string.IsNullOrEmpty(field))
 				{
 					return obj;
@@ -113,6 +119,10 @@ public class EventDelegate
 			{
 				Type t = pars[i].ParameterType;
 				args[i] = m_parameters != null && i < m_parameters.Length ? m_parameters[i].value : pars[i].HasDefaultValue ? pars[i].DefaultValue : (t.IsValueType ? Activator.CreateInstance(t) : null);
+				if (t.IsEnum && args[i] is string)
+				{
+					args[i] = Enum.Parse(t, (string)args[i]);
+				}
 			}
 		}
 		try

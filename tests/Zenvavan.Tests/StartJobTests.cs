@@ -83,7 +83,7 @@ namespace Zenvavan.Tests
 		}
 
 		[Fact]
-		public void HeroCreateRefusesAnEmptyNameAndMakesANamedHero()
+		public void HeroCreateRefusesAnEmptyNameAndMakesANamedSorceressWhoCastsFireBoltInAStage()
 		{
 			using (HostSession host = new HostSession())
 			{
@@ -91,9 +91,10 @@ namespace Zenvavan.Tests
 				host.WaitFor("button LoginScene/SelectServer/Servers/Server(Clone)");
 				host.Type("click LoginScene/SelectServer/Servers/Server(Clone)");
 				host.Type("click LoginScene/SelectServer/Connect");
-				host.WaitFor("button EntryScene/Create/Next");
+				host.WaitFor("button EntryScene/Create/Sorceress");
+				host.Type("click EntryScene/Create/Sorceress");
 				host.Type("click EntryScene/Create/Next");
-				host.WaitFor("button EntryScene/Customize/Create");
+				Assert.Contains("EntryScene/Customize/Job = Sorceress", host.WaitFor("button EntryScene/Customize/Create"));
 				host.Type("click EntryScene/Customize/Create");
 				host.WaitFor("Char name length error.");
 				Assert.Empty(host.m_server.m_world.m_accounts[0].m_heroes);
@@ -101,7 +102,26 @@ namespace Zenvavan.Tests
 				host.Type("type EntryScene/Customize/Name Aria");
 				host.Type("click EntryScene/Customize/Create");
 				Assert.Contains("EntryScene/Select/Slot1/Level = LV.1", host.WaitFor("EntryScene/Select/Slot1/Name = Aria"));
-				Assert.Equal("Aria", host.m_server.m_world.m_accounts[0].m_heroes[0].m_info.m_name);
+				GameServer.Hero hero = host.m_server.m_world.m_accounts[0].m_heroes[0];
+				Assert.Equal("Aria", hero.m_info.m_name);
+				// her own face and hair (the customize screen's first parts), so that her model is built
+				Assert.Equal((21, 150210101, 150210201), (hero.m_info.m_type, hero.m_info.m_cFaceShape, hero.m_info.m_hairShape));
+
+				// past her prologue, through the town's stage portal: her Fire Bolt (on Skill1 from her creation) is cast at the goblins
+				hero.m_bPrologueDone = true;
+				host.Type("click EntryScene/Select/Slot1");
+				host.Type("click EntryScene/Select/Play");
+				host.WaitFor("UIWorld(Clone)/InGame/Ingame(Clone)/Player/Level = ");
+				host.Type("drag Sorceress 0 1 60");
+				host.WaitFor("SelectStage(Clone)/Enter");
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/SelectStage/SelectStage(Clone)/Enter");
+				host.WaitFor("Battle/Set1/Attack/Label = Attack");
+				StageJobTests.CloseMiniShop(host);
+				host.WaitFor("Hud(Clone)/Damage/Text(Clone) = -");
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Battle/Set1/Skill1");
+				host.WaitFor("Battle/Set1/Skill1/Icon/Cool/Time = ");
+				for (DateTime end = DateTime.UtcNow.AddSeconds(10); CombatJobTests.SkillsUsed(host).Length == 0 && DateTime.UtcNow < end; System.Threading.Thread.Sleep(200)) { }
+				Assert.Equal(new[] { 110210081 }, CombatJobTests.SkillsUsed(host));
 			}
 		}
 
