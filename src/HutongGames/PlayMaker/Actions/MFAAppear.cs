@@ -74,8 +74,8 @@ namespace HutongGames.PlayMaker.Actions
 				}
 				else
 				{
+					m_alpha = Mathf.Min(m_alpha + Time.deltaTime*m_speed, 1.0f);
 					onSetAlpha(m_alpha);
-					m_alpha += Time.deltaTime*m_speed;
 				}
 			}
 			else
@@ -86,8 +86,8 @@ namespace HutongGames.PlayMaker.Actions
 				}
 				else
 				{
+					m_alpha = Mathf.Max(m_alpha - Time.deltaTime*m_speed, 0.0f);
 					onSetAlpha(m_alpha);
-					m_alpha -= Time.deltaTime*m_speed;
 				}
 			}
 		}
