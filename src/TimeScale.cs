@@ -30,6 +30,11 @@ public class TimeScale : MonoBehaviour {
         Time.timeScale = 1.0f;
     }
 
+    void OnDisable()
+    {
+        Time.timeScale = 1.0f;
+    }
+
     void Update()
     {
     }
