@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using Zenvavan.External;
 
 namespace Zenvavan.External
@@ -184,6 +185,8 @@ namespace Zenvavan.External
 				return ;
 			}
 			int j = 0 ;
+			if( i_end - i_start > ms_aStringBytes.Length )
+				ms_aStringBytes = new byte[i_end - i_start] ;
 			for( int i = i_start ; i < i_end ; ++i )
 				ms_aStringBytes[j++] = i_contianer[i] ;
 			i_string = deserializeString(ms_aStringBytes) ;
@@ -365,13 +368,13 @@ namespace Zenvavan.External
 				return ;
 			}
 			
-			if( false == float.TryParse( i_cell, out o_value ) ) 
+			if( false == float.TryParse( i_cell, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out o_value ) ) 
 			{
 				throw new Exception( string.Format( "can not parsing float cell: {0} / {1} / {2}", i_cell, CargoBase.pCurrentCode, CargoBase.pCurrentKey ) ) ;
 			}
 			else
 			{
-				o_value = float.Parse(i_cell) ;
+				o_value = float.Parse(i_cell, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture) ;
 			}
 		}
 		/// <summary>
