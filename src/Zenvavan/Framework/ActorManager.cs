@@ -747,9 +747,15 @@ namespace Zenvavan.Framework
 					if(m_dicPlayer.ContainsKey(i_cActor.pTWGuid) && m_dicPlayer[i_cActor.pTWGuid] == i_cActor)
 					{
 						m_dicPlayer.Remove(i_cActor.pTWGuid);
-						// If the local player is removed, List.Remove shifts the next player into
-						// slot 0 rather than leaving a null placeholder.
-						m_liPlayer.Remove(i_cActor);
+						// If the local player is removed, slot 0 goes back to the null placeholder.
+						if(m_liPlayer[0] == i_cActor)
+						{
+							m_liPlayer[0] = null;
+						}
+						else
+						{
+							m_liPlayer.Remove(i_cActor);
+						}
 						m_arPlayer = m_liPlayer.ToArray();
 					}
 				break;
