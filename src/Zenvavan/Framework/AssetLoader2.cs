@@ -723,8 +723,10 @@ namespace Zenvavan.Framework
                         {
                             Debug.LogError(cWWW.error);
                             m_bLoading = false;
-                            // Any bundle error clears the lock but never sets pIsLoaded, so a
-                            // caller polling pIsLoaded will wait without end.
+                            // Any bundle error clears the lock and reports the asset as loaded
+                            // with a null object.
+                            i_cAsyncAsset.pIsLoaded = true;
+                            i_cAsyncAsset.OnLoadCompleted();
                             yield break;
                         }
 
@@ -749,6 +751,8 @@ namespace Zenvavan.Framework
                     {
                         Debug.LogError(cWWW.error);
                         m_bLoading = false;
+                        i_cAsyncAsset.pIsLoaded = true;
+                        i_cAsyncAsset.OnLoadCompleted();
                         yield break;
                     }
 
@@ -904,7 +908,7 @@ namespace Zenvavan.Framework
             string strlayer = string.Empty;
             // Splits on '\n' and skips '\r', so LF and CRLF files give the same entries; blank
             // lines become empty entries.
-            foreach (char eachOneChar in cAsset.text.ToCharArray())
+            foreach (char eachOneChar in (null != cAsset ? cAsset.text : string.Empty).ToCharArray())
             {
                 if (eachOneChar == '\n')
                 {
