@@ -66,10 +66,10 @@ namespace Zenvavan.Framework
             // The asset info XML goes into every update. It is added after the diff, so it never
             // counts as a change itself.
             liResult.Add(i_strAssetInfoXmlPath);
-            //xml 갱신
-            SaveNewXml(dicCRCResult, i_strVersionFileFullPath);
             //list를 압축
             CompressZip(i_strOutputFullPath, liResult, i_strProjectPath);
+            //xml 갱신
+            SaveNewXml(dicCRCResult, i_strVersionFileFullPath);
 
             return true;
         }
@@ -257,7 +257,10 @@ namespace Zenvavan.Framework
 
             if (!Directory.Exists(strDirectory))
             {
-                CreateDirectory(strDirectory);
+                if (strDirectory.LastIndexOf('/') >= 0)
+                {
+                    CreateDirectory(strDirectory);
+                }
                 Directory.CreateDirectory(strDirectory);
             }
         }
