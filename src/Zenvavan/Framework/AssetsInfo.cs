@@ -1,6 +1,7 @@
 using System.Xml;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 
 using Zenvavan.Core;
 
@@ -169,20 +170,20 @@ namespace Zenvavan.Framework
                         // dependence
                         m_dicScenes[strScenePath].m_liDependencies.Add(cNode.Attributes[0].InnerText);
 
-                        // float.Parse uses the current culture, as does ToString in Save, so the
-                        // file must be read under the same number format it was written with.
+                        // float.Parse uses the invariant culture, as does ToString in Save, so the
+                        // file reads the same whatever the current number format is.
                         m_dicScenes[strScenePath].m_liPostion.Add(
                             new Vector3(
-                            float.Parse(cNode.Attributes["PosX"].InnerText),
-                            float.Parse(cNode.Attributes["PosY"].InnerText),
-                            float.Parse(cNode.Attributes["PosZ"].InnerText)));
+                            float.Parse(cNode.Attributes["PosX"].InnerText, CultureInfo.InvariantCulture),
+                            float.Parse(cNode.Attributes["PosY"].InnerText, CultureInfo.InvariantCulture),
+                            float.Parse(cNode.Attributes["PosZ"].InnerText, CultureInfo.InvariantCulture)));
 
                         m_dicScenes[strScenePath].m_liRotation.Add(
                             new Quaternion(
-                            float.Parse(cNode.Attributes["RotX"].InnerText),
-                            float.Parse(cNode.Attributes["RotY"].InnerText),
-                            float.Parse(cNode.Attributes["RotZ"].InnerText),
-                            float.Parse(cNode.Attributes["RotW"].InnerText)));
+                            float.Parse(cNode.Attributes["RotX"].InnerText, CultureInfo.InvariantCulture),
+                            float.Parse(cNode.Attributes["RotY"].InnerText, CultureInfo.InvariantCulture),
+                            float.Parse(cNode.Attributes["RotZ"].InnerText, CultureInfo.InvariantCulture),
+                            float.Parse(cNode.Attributes["RotW"].InnerText, CultureInfo.InvariantCulture)));
                     }
                 }
             }
@@ -267,26 +268,26 @@ namespace Zenvavan.Framework
                         subSubNode.Attributes.Append(subSubAttr);
 
                         subSubAttr = (XmlAttribute)doc.CreateNode(XmlNodeType.Attribute, "PosX", string.Empty);
-                        subSubAttr.InnerText = item.Value.m_liPostion[i].x.ToString();
+                        subSubAttr.InnerText = item.Value.m_liPostion[i].x.ToString(CultureInfo.InvariantCulture);
                         subSubNode.Attributes.Append(subSubAttr);
                         subSubAttr = (XmlAttribute)doc.CreateNode(XmlNodeType.Attribute, "PosY", string.Empty);
-                        subSubAttr.InnerText = item.Value.m_liPostion[i].y.ToString();
+                        subSubAttr.InnerText = item.Value.m_liPostion[i].y.ToString(CultureInfo.InvariantCulture);
                         subSubNode.Attributes.Append(subSubAttr);
                         subSubAttr = (XmlAttribute)doc.CreateNode(XmlNodeType.Attribute, "PosZ", string.Empty);
-                        subSubAttr.InnerText = item.Value.m_liPostion[i].z.ToString();
+                        subSubAttr.InnerText = item.Value.m_liPostion[i].z.ToString(CultureInfo.InvariantCulture);
                         subSubNode.Attributes.Append(subSubAttr);
 
                         subSubAttr = (XmlAttribute)doc.CreateNode(XmlNodeType.Attribute, "RotX", string.Empty);
-                        subSubAttr.InnerText = item.Value.m_liRotation[i].x.ToString();
+                        subSubAttr.InnerText = item.Value.m_liRotation[i].x.ToString(CultureInfo.InvariantCulture);
                         subSubNode.Attributes.Append(subSubAttr);
                         subSubAttr = (XmlAttribute)doc.CreateNode(XmlNodeType.Attribute, "RotY", string.Empty);
-                        subSubAttr.InnerText = item.Value.m_liRotation[i].y.ToString();
+                        subSubAttr.InnerText = item.Value.m_liRotation[i].y.ToString(CultureInfo.InvariantCulture);
                         subSubNode.Attributes.Append(subSubAttr);
                         subSubAttr = (XmlAttribute)doc.CreateNode(XmlNodeType.Attribute, "RotZ", string.Empty);
-                        subSubAttr.InnerText = item.Value.m_liRotation[i].z.ToString();
+                        subSubAttr.InnerText = item.Value.m_liRotation[i].z.ToString(CultureInfo.InvariantCulture);
                         subSubNode.Attributes.Append(subSubAttr);
                         subSubAttr = (XmlAttribute)doc.CreateNode(XmlNodeType.Attribute, "RotW", string.Empty);
-                        subSubAttr.InnerText = item.Value.m_liRotation[i].w.ToString();
+                        subSubAttr.InnerText = item.Value.m_liRotation[i].w.ToString(CultureInfo.InvariantCulture);
                         subSubNode.Attributes.Append(subSubAttr);
                     }
                 }
@@ -314,7 +315,10 @@ namespace Zenvavan.Framework
 
             if (!Directory.Exists(strDirectory))
             {
-                CreateDirectory(strDirectory);
+                if (strDirectory.LastIndexOf('/') >= 0)
+                {
+                    CreateDirectory(strDirectory);
+                }
                 Directory.CreateDirectory(strDirectory);
             }
         }
