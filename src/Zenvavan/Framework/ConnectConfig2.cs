@@ -83,8 +83,10 @@ namespace Zenvavan.Framework
                         Debug.Log("Xml Parse wrong");
                     }
 
-                    m_strLoginIP = pIP.Value;
-                    m_strBundleUpdateXmlUrl = pURI.Value;
+                    if (pIP != null)
+                        m_strLoginIP = pIP.Value;
+                    if (pURI != null)
+                        m_strBundleUpdateXmlUrl = pURI.Value;
 
                 }
             }
