@@ -461,6 +461,11 @@ namespace Zenvavan.Framework
 
         if (!string.IsNullOrEmpty(cWWW.error))
         {
+          m_cPopupDescription.text = m_arDisconnect[m_nCurrentLanguage];
+          m_cPopupOKDescription.text = m_arOKBtn[m_nCurrentLanguage];
+          m_cPopup.SetActive(true);
+          m_cPopupOKButton.onClick.Clear();
+          m_cPopupOKButton.onClick.Add(new EventDelegate(this, "RetryReady"));
           Debug.LogError(cWWW.error);
           yield break;
         }
@@ -588,6 +593,13 @@ namespace Zenvavan.Framework
             if (!Path.GetFullPath(strFileFullPath).StartsWith(strBaseFullPath, StringComparison.Ordinal))
             {
               Debug.LogError("Zip entry outside of data path : " + cEntry.Name);
+              cEntry = cZipst.GetNextEntry();
+              continue;
+            }
+
+            if (cEntry.IsDirectory)
+            {
+              Directory.CreateDirectory(strFileFullPath);
               cEntry = cZipst.GetNextEntry();
               continue;
             }
