@@ -2111,6 +2111,12 @@ namespace Zenvavan.Framework.Network
 
         private bool BattleCreateStageAckDelegate(HostID remote, RmiContext rmiContext, ReturnType eRet, Zenvavan.Common.Map.StageInfo kStageInfo, CHeroInfo kHeroInfo)
         {
+            if (ReturnType.eSuccess != eRet)
+            {
+                Debug.LogError("BattleCreateStageAck ReturnType : " + eRet);
+                return true;
+            }
+
             NetworkManager.instance.StageInfo = kStageInfo;
             if (!BaseMonoSingleton<NetworkManager>.instance.pBattleReconnecting)
             {
