@@ -35,7 +35,7 @@ namespace Zenvavan.Framework.Network
         this.m_bEnableProcess = value;
 
         // Turning processing on drains the queue at once; an exception from a replayed handler is
-        // logged and ends the replay, and the queue is not cleared in that case.
+        // logged and the replay continues with the next queued call.
         if (this.m_bEnableProcess)
         {
           try
@@ -164,7 +164,7 @@ namespace Zenvavan.Framework.Network
         return;
       }
 
-      foreach (object kObject in this.m_liListeners)
+      foreach (object kObject in this.m_liListeners.ToArray())
       {
         if (kObject == null)
         {
@@ -241,7 +241,14 @@ namespace Zenvavan.Framework.Network
 
         // Replaying inside the foreach means a handler that queues again would modify the list
         // during enumeration; CanProcess returns true here, so it does not.
-        info.Invoke(this, kMemento.m_aParams);
+        try
+        {
+          info.Invoke(this, kMemento.m_aParams);
+        }
+        catch (Exception e)
+        {
+          Debug.LogError("!!!!!!!!!! ProcessQuingPacket Error " + e.Message);
+        }
       }
 
       this.m_liPacketQue.Clear();
