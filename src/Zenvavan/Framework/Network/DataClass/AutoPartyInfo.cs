@@ -291,6 +291,7 @@ namespace Zenvavan.Framework.Network.DataClass
 			{
 				PartyAutoMatchDetroyPartyNotify(remote, rmiContext, pGuidJoinRoom);
 			}
+			m_cancelStartStage = false;
 			
 			m_guidJoinRoom = System.Guid.Empty;
 			UpdatePartyDisplayUI();
@@ -390,8 +391,8 @@ namespace Zenvavan.Framework.Network.DataClass
 		{
 			if (NetworkManager.instance.pActiveLobbyClient)
 				NetworkManager.instance.pLobbyClient.PartyAutoMatchStartStageAck(false);
-			// The cancel flag is set even when no lobby client is active. Nothing shown here
-			// clears it, so every later leave takes the destroy path.
+			// The cancel flag is set even when no lobby client is active. The next leave reply
+			// takes the destroy path and clears it.
 			m_cancelStartStage = true;
 		}
 		public void sendQuickJoinPartyReq()
