@@ -138,12 +138,16 @@ namespace Zenvavan.Framework.Network.DataClass
         }
 
         /// <summary>
-        /// Only sets the new leader's flag to 1; the previous leader's flag is left as it was, so
-        /// more than one member can carry pLeader == 1 until a full party info notification
-        /// rebuilds the list.
+        /// Sets the new leader's flag to 1 and clears the flag of every other member, so only
+        /// one member carries pLeader == 1.
         /// </summary>
         private void OnLeaderChange(string i_Target)
         {
+            for (int i = 0; i < m_aFriendPartyData.Count; i++)
+            {
+                if (m_aFriendPartyData[i].pName != i_Target)
+                    m_aFriendPartyData[i].pLeader = 0;
+            }
             for ( int i =0; i < m_aFriendPartyData.Count; i++)
             {
                 if (m_aFriendPartyData[i].pName == i_Target)
