@@ -184,6 +184,11 @@ namespace Zenvavan.Framework.Network.DataClass
 
             m_selectItem = BaseMonoSingleton<NetworkManager>.instance.pItemInfoMng[(int)i_tab, i_slot];
 
+            if (m_selectItem == null)
+            {
+                return;
+            }
+
             // Items already at maximum are refused locally with an error and no request is sent.
             if (m_selectItem != null && m_selectItem.pIsMaxReinforce )
             {
