@@ -236,18 +236,18 @@ namespace Zenvavan.Framework.Network.DataClass
         /// <returns></returns>
         public bool MailDetachAckDelegate(HostID remote, RmiContext rmiContext, CMail mail)
         {
-            // temp is used without a null check for pIndex, so this assumes the mail is already in
-            // the local list.
+            // The selection and mail UI are only updated when the mail is already in the local
+            // list.
             MailData temp = onFindMailByGuid(mail.m_uuid);
             if (temp != null)
             {
                 temp.pIsNew = false;
+                // The selection becomes a new MailData built from the full mail, separate from the
+                // list entry, which onUpdateMailData then updates in place.
+                m_selectMail = new MailData(mail, temp.pIndex);
+                onUpdateMailData(mail);
+                updateMailUI(pSelectMailData);
             }
-            // The selection becomes a new MailData built from the full mail, separate from the
-            // list entry, which onUpdateMailData then updates in place.
-            m_selectMail = new MailData(mail, temp.pIndex);
-            onUpdateMailData(mail);
-            updateMailUI(pSelectMailData);
             updateMailBoxUI();
             if (hasNewMail() == 0)
             {
@@ -341,11 +341,13 @@ namespace Zenvavan.Framework.Network.DataClass
         public bool MailReadAckDelegate(HostID remote, RmiContext rmiContext, CMail mail)
         {
             MailData temp = onFindMailByGuid(mail.m_uuid);
-            if (temp != null)
+            if (temp == null)
             {
-                temp.pIsNew = false;
+                UIWorldFunction.serverWaitingEnd();
+                return true;
             }
-            // As in the detach ack, temp must exist or pIndex throws.
+            temp.pIsNew = false;
+            // temp is known to exist here.
             m_selectMail = new MailData(mail, temp.pIndex);
             m_selectMail.pIsNew = false;
             onUpdateMailData(mail);
