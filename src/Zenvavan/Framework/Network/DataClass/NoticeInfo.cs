@@ -138,7 +138,7 @@ namespace Zenvavan.Framework.Network.DataClass
             if (noticeShout.m_position == 1 || noticeShout.m_position == 2) 
 			{
                 String text = EnumNoticeLocalizer.GetText(noticeShout);
-                TextTagProcessor.apply(text);
+                text = TextTagProcessor.apply(text);
                 PopupMessage.NoticeMessage(text);
 			}
             return true;
