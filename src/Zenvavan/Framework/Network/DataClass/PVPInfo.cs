@@ -137,7 +137,7 @@ namespace Zenvavan.Framework.Network.DataClass
                 m_job = (Zenvavan.Common.CHARACTER_TYPE)i_Ranking.m_job;
                 m_nickName = i_Ranking.m_name;
                 m_score = i_Ranking.m_score;
-                m_level = i_Ranking.m_score;
+                m_level = i_Ranking.m_level;
                 m_uuid = i_Ranking.m_uuid;
             }
 
