@@ -277,10 +277,10 @@ namespace Zenvavan.Framework.Network.DataClass
 
 			// 보상 아이템 설정
 			int nItem1Code = m_data.getItem1Amount() * day;
-			int nItem2Code = m_data.getItem1Amount() * day;
-			int nItem3Code = m_data.getItem1Amount() * day;
-			int nItem4Code = m_data.getItem1Amount() * day;
-			int nItem5Code = m_data.getItem1Amount() * day;
+			int nItem2Code = m_data.getItem2Amount() * day;
+			int nItem3Code = m_data.getItem3Amount() * day;
+			int nItem4Code = m_data.getItem4Amount() * day;
+			int nItem5Code = m_data.getItem5Amount() * day;
 
 			string strMessage = string.Format(messageBox.pMessage, nItem1Code, nItem2Code, nItem3Code, nItem4Code, nItem5Code);
 			messageBox.pMessage = strMessage;
