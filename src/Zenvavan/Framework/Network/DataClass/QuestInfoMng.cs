@@ -100,6 +100,17 @@ public class QuestInfoMng : BaseSingleton<QuestInfoMng>
 		return false;
 	}
 
+	bool isCompleteAnyStage(int i_stage1, int i_stage2, int i_stage3, int i_stage4)
+	{
+		if (i_stage1 == 0 && i_stage2 == 0 && i_stage3 == 0 && i_stage4 == 0)
+			return true;
+
+		return (i_stage1 != 0 && isCompleteStage(i_stage1))
+			|| (i_stage2 != 0 && isCompleteStage(i_stage2))
+			|| (i_stage3 != 0 && isCompleteStage(i_stage3))
+			|| (i_stage4 != 0 && isCompleteStage(i_stage4));
+	}
+
 	bool isProgress(int i_idQuest)
 	{
 		foreach(var info in m_aProgressQuestInfos)
@@ -206,7 +217,7 @@ public class QuestInfoMng : BaseSingleton<QuestInfoMng>
 
                 // A quest is offered when at least one of its four prerequisite stages is cleared,
                 // not all of them.
-                if (!isCompleteStage(data.getPreviousStage()) && !isCompleteStage(data.getPreviousStage2()) && !isCompleteStage(data.getPreviousStage3()) && !isCompleteStage(data.getPreviousStage4()))
+                if (!isCompleteAnyStage(data.getPreviousStage(), data.getPreviousStage2(), data.getPreviousStage3(), data.getPreviousStage4()))
                 {
                     continue;
                 }
@@ -270,17 +281,18 @@ public class QuestInfoMng : BaseSingleton<QuestInfoMng>
 	}
 
     /// <summary>
-    /// Main quests first, then higher UI PC level, then higher UI stage level. Two main quests each
-    /// return -1, so their order is not consistent.
+    /// Main quests first, then higher UI PC level, then higher UI stage level.
     /// </summary>
     static int onCompareQuest(int id1, int id2)
     {
         CQuestTableRow data1 = BaseSingleton<QuestInfoMng>.instance.getQuestTableRow(id1);
         CQuestTableRow data2 = BaseSingleton<QuestInfoMng>.instance.getQuestTableRow(id2);
 
-        if (data1.getQuestType() == (int)eQuestType.MAIN)
+        bool main1 = data1.getQuestType() == (int)eQuestType.MAIN;
+        bool main2 = data2.getQuestType() == (int)eQuestType.MAIN;
+        if (main1 && !main2)
             return -1;
-        if (data2.getQuestType() == (int)eQuestType.MAIN)
+        if (main2 && !main1)
             return 1;
 
         if (data1.getUIPCLevel() < data2.getUIPCLevel())
@@ -298,6 +310,8 @@ public class QuestInfoMng : BaseSingleton<QuestInfoMng>
 
     static int onCompareQuest(QuestInfo a, QuestInfo b)
     {
+        if (a == b)
+            return 0;
         if (a == BaseSingleton<QuestInfoMng>.instance.pMainQuestInfo)
             return -1;
         if (b == BaseSingleton<QuestInfoMng>.instance.pMainQuestInfo)
@@ -306,9 +320,11 @@ public class QuestInfoMng : BaseSingleton<QuestInfoMng>
         // In-progress quests are ordered main first, then those targeting the current scene, then
         // by level as above.
         int stageCode = BaseMonoSingleton<SceneManager>.instance.pCurrentSceneCode;
-        if (a.isTargetStage(stageCode))
+        bool aTarget = a.isTargetStage(stageCode);
+        bool bTarget = b.isTargetStage(stageCode);
+        if (aTarget && !bTarget)
             return -1;
-        if (b.isTargetStage(stageCode))
+        if (bTarget && !aTarget)
             return 1;
 
         if (a.pData.getUIPCLevel() < b.pData.getUIPCLevel())
