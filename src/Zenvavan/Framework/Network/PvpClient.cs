@@ -123,6 +123,7 @@ namespace Zenvavan.Framework.Network
 			// that has connected but not logged on never sends ClientAliveSync.
 			if(m_bActive)
 			{
+				m_fCurTime += Time.deltaTime;
 				float fTick = m_fCurTime - m_fPreTime;
 				// Sends once per 10-unit gap and then moves the baseline up. For example, with pre
 				// 0 and cur 10.0 a sync goes out and pre becomes 10, so the next one needs cur of
