@@ -1098,7 +1098,6 @@ namespace Zenvavan.Framework
 			string fileName = "assets/work/resource/item/dropitem.prefab";
             
 			AsyncAsset cAsset = AssetLoader2.instance.AsyncLoadAsset(fileName);
-			AssetLoader2.instance.ReleaseAsset(cAsset.pPath);
                         
 			if (cAsset == null)
 			{
@@ -1115,12 +1114,14 @@ namespace Zenvavan.Framework
 			if (cAsset.pObject == null)
 			{
                 Debug.LogWarning(" onCrtDropItemLoad loadfailed" + fileName);
+				AssetLoader2.instance.ReleaseAsset(cAsset.pPath);
 				yield break;
 			}
 
 			// The prefab is spawned at the drop position, and its DropItem component receives the
 			// data.
 			GameObject go = (GameObject)Instantiate(cAsset.pObject, i_item.pPosition, Quaternion.identity);
+			AssetLoader2.instance.ReleaseAsset(cAsset.pPath);
 			Zenvavan.Game.UI.DropItem ui = go.GetComponentInChildren<Zenvavan.Game.UI.DropItem>();
 			ui.OnDropItemLoaded(i_item);
 		}
