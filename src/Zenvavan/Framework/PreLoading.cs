@@ -296,8 +296,7 @@ namespace Zenvavan.Framework
 
 
         /// <summary>
-        /// A new prefab adds an entry; a repeat only logs, because the count change is made to a
-        /// struct copy and never stored back.
+        /// A new prefab adds an entry; a repeat adds its count to the stored entry's pool count.
         /// </summary>
         public void RegisterPreLoading(GameObject i_goPrefab, int i_nPoolCount)
         {
@@ -311,6 +310,7 @@ namespace Zenvavan.Framework
                 Debug.Log("RegisterPreLoading Before " + m_liPrefabs[index].m_nPoolCount);
                 LoadConfig temp = m_liPrefabs[index];
                 temp.m_nPoolCount += i_nPoolCount;
+                m_liPrefabs[index] = temp;
                 Debug.Log("RegisterPreLoading After " + m_liPrefabs[index].m_nPoolCount);
             }
         }
