@@ -1038,6 +1038,7 @@ namespace Zenvavan.Framework.ThirdParty {
 			if ( strAuthorHiveType == "platform" ) {
 				string strSessionToken = i_cArg[ "sessionToken" ] as string;
 				string strVID = i_cArg[ "vid" ] as string;
+				string strGuestVID = AccountInfo.instance.pUserID;
 				AccountInfo.instance.pUserID = strVID;
 				
 				if ( false == String.IsNullOrEmpty( strSessionToken ) ) {
@@ -1045,7 +1046,7 @@ namespace Zenvavan.Framework.ThirdParty {
 				}
 
 				if( null != m_delChangePlatform) {
-					m_delChangePlatform( E_CONVERSION.E_CONVERT , AccountInfo.instance.pUserID , AccountInfo.instance.pUserID );
+					m_delChangePlatform( E_CONVERSION.E_CONVERT , strGuestVID , strVID );
 				}
 
 				return;
