@@ -34,7 +34,6 @@ namespace Zenvavan.Game
 					// is cleared.
 					if(null == m_cAsset) {
 						m_cAsset = AssetLoader2.instance.AsyncLoadAsset(m_path);
-						AssetLoader2.instance.ReleaseAsset(m_cAsset.pPath);
 					}
 					return m_cAsset;
 				}
