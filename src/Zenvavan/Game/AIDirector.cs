@@ -120,9 +120,10 @@ namespace Zenvavan.Game
 		{
 			bEnd = false;
 			
-			// Destroy takes effect at the end of the frame, so the coroutine still yields once and
-			// sets bEnd.
+			// Destroy takes effect at the end of the frame and stops this coroutine, so bEnd is
+			// set before yielding.
 			Destroy(this.gameObject);
+			bEnd = true;
 			yield return 0;
 			bEnd = true;
 		}
