@@ -20,7 +20,7 @@ namespace Zenvavan.Game
 		{
 			if(i_go == null) return null;
 			
-			System.Object comp = i_go.GetComponent<T>();
+			T comp = i_go.GetComponent<T>();
 			
 			if(comp == null)
 			{
