@@ -104,13 +104,14 @@ namespace Zenvavan.Game
         /// </summary>
         public void applyAlpha(float i_alpha)
         {
+            int tintIndex = 0;
             for (int i = 0; i < m_aMeterials.Count; ++i)
             {
                 Material material = m_aMeterials[i];
-                if (material.HasProperty("_TintColor") && m_aTintAlphas.Count > i)
+                if (material.HasProperty("_TintColor") && m_aTintAlphas.Count > tintIndex)
                 {
                     Color color = material.GetColor("_TintColor");
-                    color.a = m_aTintAlphas[i] * i_alpha;
+                    color.a = m_aTintAlphas[tintIndex++] * i_alpha;
                     material.SetColor("_TintColor", color);
                 }
             }
