@@ -172,7 +172,7 @@ namespace Zenvavan.Game
 				m_idExtraDivision = AIWorld.instance.findDivisionID(m_extraDivision);
 			}
 			// Every division in the hierarchy is collected, including inactive ones.
-			m_aDivision = GetComponentsInChildren<AIWorldDivision>();
+			m_aDivision = GetComponentsInChildren<AIWorldDivision>(true);
 		}
 
 		/// <summary>
