@@ -80,6 +80,7 @@ namespace Zenvavan.Game.Actor.AI
         protected Raycast m_raycastR = new Raycast();
         protected Raycast m_raycastL = new Raycast();
         private bool m_isReady = false;
+        private IEnumerator m_crtReadyPUPPET = null;
         //////////////////////////////////////////////////////////////////////////
         //프라퍼티
         //////////////////////////////////////////////////////////////////////////
@@ -110,11 +111,16 @@ namespace Zenvavan.Game.Actor.AI
 
                 if (m_isPuppet)
                 {
-                    StartCoroutine(onCrtReadyPUPPET());
+                    m_crtReadyPUPPET = onCrtReadyPUPPET();
+                    StartCoroutine(m_crtReadyPUPPET);
                 }
                 else
                 {
-                    StopCoroutine(onCrtReadyPUPPET());
+                    if (null != m_crtReadyPUPPET)
+                    {
+                        StopCoroutine(m_crtReadyPUPPET);
+                        m_crtReadyPUPPET = null;
+                    }
                 }
             }
         }
@@ -1156,7 +1162,7 @@ namespace Zenvavan.Game.Actor.AI
 
                     while (true)
                     {
-                        if (0.1f <= actionDamage.GetRemainTime())
+                        if (0.1f >= actionDamage.GetRemainTime())
                         {
                             break;
                         }
