@@ -78,6 +78,10 @@ namespace Zenvavan.Game.Actor
 		{
             BuffDictionary.BuffFlyweight cFly = BuffDictionary.instance.GetBuff(i_nBuff);
 			
+			// An unknown buff ID changes nothing.
+			if(cFly == null)
+				return BuffState.pNullBuffState;
+
 			// The list is chosen by the buff's table flag.
 			BuffState[] arBuffState = cFly.m_bIsBuff ? m_arBuff : m_arDebuff;
 
