@@ -41,14 +41,22 @@ namespace Zenvavan.Game.Actor
 
 			Mine cMine = m_cOwner.pManager as Mine;
 			if(cMine == null)
+			{
+				base.Finish();
 				return;
+			}
 			
 			// Unhook before any early return below so the manager stops calling into a finished
 			// action.
 			cMine.MoveActionCB -= OnJoystickMove;
 			cMine.MoveActionEndCB -= OnJoystickMoveEnd;
-			if (m_bSendFinish || m_bFirstFrame)
+			if (m_bSendFinish)
 				return;
+			if (m_bFirstFrame)
+			{
+				base.Finish();
+				return;
+			}
 			
 			// Vector3.Angle gives 0..180. Mirroring when x < 0 turns it into a 0..360 heading from
 			// +Z. For example, (-1,0,0) gives 90, then 360 - 90 = 270.
