@@ -85,10 +85,10 @@ namespace Zenvavan.Game.Actor
 			if(m_cOwner.pAnimator.IsInTransition(0))
 				cCurrentInfo = m_cOwner.pAnimator.GetNextAnimatorStateInfo(0);
 			
-			// Keep only the fractional part of the cycle so looping clips compare against 0..1;
+			// Looping clips keep only the fractional part of the cycle to compare against 0..1;
 			// e.g. normalizedTime 2.35 stores 0.35 as the previous-frame position for hit and
-			// camera windows.
-			float fCycleNumber = cCurrentInfo.normalizedTime % 1;
+			// camera windows. One-shot clips keep the raw time.
+			float fCycleNumber = m_cStock.m_IsLoop ? cCurrentInfo.normalizedTime % 1 : cCurrentInfo.normalizedTime;
 
 			m_fBeforeTime = fCycleNumber;
 		}
@@ -135,6 +135,8 @@ namespace Zenvavan.Game.Actor
 		IEnumerator UpdateLate() 
 		{
 			yield return 0;
+			if(m_fSkipEnd <= 0f)
+				yield break;
 			AnimatorStateInfo cCurrentInfo = m_cOwner.pAnimator.GetCurrentAnimatorStateInfo(0);
 
 			if(m_cOwner.pAnimator.IsInTransition(0))
@@ -149,15 +151,14 @@ namespace Zenvavan.Game.Actor
 			m_fSkipEnd = 0f;			
 			yield return new WaitForEndOfFrame();
 
-			// This loop never yields, so it exits only if both references are already set when it
-			// is reached.
+			// Waits frame by frame until both references are set.
 			while(true)
 			{
 				if(m_cOwner.pAnimator != null && m_cOwner.pCharacterController != null)
 				{
 					break;
 				}
-
+				yield return null;
 			}
 
 			// Restore the owner's normal action speed after the single fast-forward frame.
