@@ -24,9 +24,9 @@ namespace Zenvavan.Game.Actor
 		public override void SendAction()
 		{
 			// The reported heading is the stored start facing, mirrored into 0..360 when the
-			// owner's current facing points toward -x.
+			// start facing points toward -x.
 			float fAngle = Vector3.Angle(Vector3.forward, m_v3StartLookAt);
-			if (m_cOwner.pLookAt.x < 0)
+			if (m_v3StartLookAt.x < 0)
 				fAngle = 360 - fAngle;
 			ActionSync.instance.SendAction(m_cStock.pUniqueID, m_cOwner.pTransform.position, fAngle);
 		}
