@@ -149,6 +149,8 @@ namespace Zenvavan.Game.Actor.Player
 
 			if (m_liComoList == null || m_liComoList.Count == 0)
 			{
+				InitProperty();
+
 				return;
 			}
 
