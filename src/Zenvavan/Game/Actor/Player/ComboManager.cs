@@ -106,8 +106,9 @@ public class ComboManager
         }
 	
 
+        List<List<int>> liSource = m_nCurrentComboIndex > 0 ? new List<List<int>>(m_liEnableList) : m_liComboChain;
         m_liEnableList.Clear();
-        foreach (List<int> liChain in m_liComboChain)
+        foreach (List<int> liChain in liSource)
         {
             if (liChain.Count <= m_nCurrentComboIndex)
                 continue;
