@@ -120,7 +120,7 @@ namespace Zenvavan.Game.Actor.Player.Manager
 			// than the packet's. Only pure-move and look actions accept corrections.
 			for(int i = 0; i < m_liSyncQue.Count; i++) {
 				if(m_liSyncQue[i].m_lServerTime <= i_lServerTime) {
-					if( i + i < m_liSyncQue.Count && m_liSyncQue[i].m_lServerTime >= i_lServerTime ||
+					if( i + 1 < m_liSyncQue.Count && m_liSyncQue[i + 1].m_lServerTime >= i_lServerTime ||
 						i + 1 == m_liSyncQue.Count ) {
 						if( GetStock(i_nActionID).MoveType == ActionStockList.E_MOVE_TYPE.E_ONLY_MOVE ||
 						    GetStock(i_nActionID).MoveType == ActionStockList.E_MOVE_TYPE.E_LOOK
