@@ -370,12 +370,16 @@ namespace Zenvavan.Game
         }
 
         /// <summary>
-        /// No null check: an unknown monster guid throws at the first assignment.
+        /// An unknown monster guid is ignored and the message counts as handled.
         /// </summary>
         static private bool onAIComebackhome(ushort i_kTargetGuid, Vector3 i_pos)
         {
             // 몬스터의 정보를 갱신해준다....
             var pMonster = (Actor.AI.AIActor)Zenvavan.Framework.ActorManager.instance.GetActorAtGUID(i_kTargetGuid, IActor.E_FACTION.E_Monster);
+            if (null == pMonster)
+            {
+                return true;
+            }
 
             pMonster.pChasePoint = i_pos;
             pMonster.pTargetActor = null;
