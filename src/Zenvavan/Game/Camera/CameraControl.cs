@@ -92,6 +92,13 @@ namespace Zenvavan.Game.Camera
 			// Zoom divides this base FOV, so it is captured once before any zoom starts.
 			m_fOriFOV = gameObject.GetComponent<UnityEngine.Camera>().fieldOfView;
 			
+			if(m_goCurTarget == null)
+			{
+				m_goCurTarget = m_goTarget;
+			}
+			// With no target yet, pCharacter positions the camera later through ResetTarget.
+			if(m_goCurTarget == null) return;
+			
 			Quaternion angle = Quaternion.Euler(0f, m_fYawAngle, 0f);
 			//높이 적용
 			Vector3 Pos = m_goCurTarget.transform.position;
