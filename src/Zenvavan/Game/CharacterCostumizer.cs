@@ -189,8 +189,7 @@ namespace Zenvavan.Game
             LoadStack cLoadStack = new LoadStack(m_job, m_idFace, m_idHair, m_idBody, m_idHairClr, m_nWeapon, pUIMode);
             m_liLoadStack.Add(cLoadStack);
             // Every exit path after this point must call RemoveAt(0), or every later request waits
-            // forever. The early exit when the base asset handle is null skips that call and
-            // leaves this entry at the head.
+            // forever.
             while (m_liLoadStack[0] != cLoadStack)
             {
                 yield return 0;
@@ -273,6 +272,7 @@ namespace Zenvavan.Game
                 if (null == m_cBaseAsset)
                 {
                     Debug.LogWarning(" CharacterCostumizer:OnCrtExcute" + fileName);
+                    m_liLoadStack.RemoveAt(0);
                     yield break;
                 }
 
@@ -309,7 +309,7 @@ namespace Zenvavan.Game
                 m_character.transform.parent = this.transform;
             }
             // pPartsCharacter is null when the base prefab has no PartsCharacter component. Face,
-            // hair and body are then skipped, and the call to setWeapon further down would throw.
+            // hair and body are then skipped, and so is the call to setWeapon further down.
             if (null != pPartsCharacter )
             {
                 this.target = m_character;
@@ -430,7 +430,8 @@ namespace Zenvavan.Game
             // Waits one frame before attaching the weapon.
             yield return 0;
             
-            pPartsCharacter.setWeapon(cWeaponePrefab, cDecoPrefab);
+            if (null != pPartsCharacter)
+                pPartsCharacter.setWeapon(cWeaponePrefab, cDecoPrefab);
 
             if (null != m_character)
             {
