@@ -236,6 +236,7 @@ namespace Zenvavan.Game
         public void updateNpcQuest()
         {
             IActor[] aNpc = ActorManager.instance.GetNpc();
+            if (null == aNpc) return;
             foreach(NPCActor npc in aNpc)
             {
                 npc.updateMark();
