@@ -7,7 +7,7 @@ namespace Zenvavan.Game.Tutorial.FSMAction
     /// Always sends InGameTownEvent; GetEquipItem is never sent here.
     /// </summary>
     [ActionCategory("TutorialAction")]
-    [Tooltip("First Enter Town")]
+    [HutongGames.PlayMaker.Tooltip("First Enter Town")]
     public class IntoTown : FsmStateAction
     {
         [RequiredField]
