@@ -32,6 +32,10 @@ namespace Zenvavan.Game.Tutorial.Prologue
 
         public override bool SetDamage(IActor.Damage i_stDamage)
         {
+            if (m_bDieToDamage == false)
+            {
+                i_stDamage.m_nDamage = 0;
+            }
             // Base damage is applied only while time is not paused.
             if (Time.timeScale > 0.0f)
             {
