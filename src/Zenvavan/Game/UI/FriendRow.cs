@@ -82,7 +82,7 @@ namespace Zenvavan.Game.UI
                             PlayerPrefs.SetString(BaseMonoSingleton<NetworkManager>.instance.pSelectedHeroInfo.pName + "_Friend_" + pUserName, "New");
                             PlayerPrefs.Save();
                         }                        
-                        m_cFriendListNewIcon.gameObject.SetActive(true);
+                        m_cFriendListNewIcon.gameObject.SetActive(pFriendListNewCheckStr == "New");
                     }
                     else
                     {
