@@ -79,12 +79,12 @@ namespace Zenvavan.Game.UI.InGame
 
         public bool pOnSelectButtonBG
         {
-            // Whatever value is given, this hides all three selection widgets.
+            // Shows or hides all three selection widgets according to the value given.
             set
             {
-                m_cSelectButtonBG.gameObject.SetActive(false);
-                m_cSelectArrow.gameObject.SetActive(false);
-                m_cSelectBox.gameObject.SetActive(false);
+                m_cSelectButtonBG.gameObject.SetActive(value);
+                m_cSelectArrow.gameObject.SetActive(value);
+                m_cSelectBox.gameObject.SetActive(value);
             }
         }
 
