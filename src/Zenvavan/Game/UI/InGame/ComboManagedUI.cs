@@ -59,8 +59,9 @@ namespace Zenvavan.Game.UI.InGame
             int nCoitonDF = 0;
 
             int nSelect = 0;
-            // For type 10 to 29, nClass becomes 11 or 21, so the counts are read for that base
-            // entry and for base+1 and base+2. Other types are used as they are.
+            int nHeroType = nClass;
+            // nClass becomes the base entry of the hero's tens group, e.g. 11, 21 or 31, so the
+            // counts are read for that base entry and for base+1 and base+2.
             nSelect = nClass / 10;
             if (nSelect == 1)
             {
@@ -69,6 +70,10 @@ namespace Zenvavan.Game.UI.InGame
             else if (nSelect == 2)
             {
                 nClass = 21;
+            }
+            else
+            {
+                nClass = nSelect * 10 + 1;
             }
 
             // Pool size is the base count plus the larger of the two follow-up counts. For
@@ -84,6 +89,11 @@ namespace Zenvavan.Game.UI.InGame
             else
             {
                 nMaxComboCount += nCoitonDF;
+            }
+            // A hero type past base+2 is filled from its own entry, which the counts above miss.
+            if (nHeroType % 10 > 3)
+            {
+                nMaxComboCount += m_cComboSkillMgr.GetCount(nHeroType);
             }
 
             for (int i = 0; i < nMaxComboCount; ++i)
