@@ -178,6 +178,11 @@ namespace Zenvavan.Game.UI.InGame.Skill
             }
 
             Zenvavan.Framework.Network.DataClass.SkillInfo.SkillFiyweight pFly = NetworkManager.instance.pSkillInfo.GetFlyweight(i_nSkill);
+            if (pFly == null)
+            {
+                m_cIcon.color = Color.gray;
+                return false;
+            }
 
             // Classes 11 and 21 count as usable by any job.
             if (pFly.m_nClass != 11 && pFly.m_nClass != 21 && NetworkManager.instance.pSelectedHeroInfo.pType != pFly.m_nClass)
