@@ -342,7 +342,7 @@ namespace Zenvavan.Game.UI.InGame.Skill
             // "Not acquired" here means the hero is not yet at the skill's acquire level and does
             // not have the skill. For example, hero level 5 and m_nGetLevel 10 gives true when the
             // skill is unowned.
-            bool bNotGetSkill = !bHasSkill && !(NetworkManager.instance.pSelectedHeroInfo.pLevel < cSkillFly.m_nGetLevel);
+            bool bNotGetSkill = !bHasSkill && (NetworkManager.instance.pSelectedHeroInfo.pLevel < cSkillFly.m_nGetLevel);
 
             if (bNotGetSkill == true)
             {
