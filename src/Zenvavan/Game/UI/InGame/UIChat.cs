@@ -546,8 +546,9 @@ namespace Zenvavan.Game.UI.InGame
 			if (i_cMessage.m_message.Contains("{@@ITEM_LINK@@}"))
 			{
 				char[] separator = new char[1] { ',' };
-				string[] array = i_cMessage.m_message.Split(separator);
-				i_cMessage.m_message = array[0];
+				int nLinkPos = i_cMessage.m_message.LastIndexOf(",{@@ITEM_LINK@@},");
+				string[] array = i_cMessage.m_message.Substring(nLinkPos).Split(separator);
+				i_cMessage.m_message = i_cMessage.m_message.Substring(0, nLinkPos);
 				m_stItemLinkInfo.ItemName = array[2];
 				m_stItemLinkInfo.Reinforce = int.Parse(array[3]);
 				m_stItemLinkInfo.TableIndex = int.Parse(array[4]);
