@@ -29,6 +29,7 @@ namespace Zenvavan.Game.UI.OutPlay
 		
 		private NoticeShoutMessage			m_cNoticeShoutMessage;
 		private int m_nOneRepeatMinuteTotal = 0;
+		private DateTime m_cPrevServerTime = DateTime.MinValue;
 
 
 		/// <summary>
@@ -147,10 +148,10 @@ namespace Zenvavan.Game.UI.OutPlay
 							if(nDateTimeTotal % BaseSingleton<NoticeInfo>.instance.plistNoticeShoutDatas[i].m_RepeatMinute == 0 || nDateTimeTotal ==0)
 							{
 								// With interval 1 every minute matches, so the reset below is
-								// never reached. Instead, the last shown minute is compared and
-								// the latch clears when the minute changes. This stored minute is
-								// one field shared by all notices.
-								if(BaseSingleton<NoticeInfo>.instance.plistNoticeShoutDatas[i].m_RepeatMinute == 1 && m_nOneRepeatMinuteTotal != nDateTimeTotal )
+								// never reached. Instead, the latch clears on the first frame
+								// after this notice's current elapsed minute began, judged
+								// against the previous frame's server time.
+								if(BaseSingleton<NoticeInfo>.instance.plistNoticeShoutDatas[i].m_RepeatMinute == 1 && m_cPrevServerTime < BaseSingleton<NoticeInfo>.instance.plistNoticeShoutDatas[i].m_cDateStart.AddMinutes(nDateTimeTotal) )
 								{
 									BaseSingleton<NoticeInfo>.instance.plistNoticeShoutDatas[i].m_NoticeOn = false;
 								}
@@ -207,6 +208,7 @@ namespace Zenvavan.Game.UI.OutPlay
 							BaseSingleton<NoticeInfo>.instance.plistNoticeShoutData.RemoveAt(i);
 					}
 				}
+				m_cPrevServerTime = cDateTime;
 			}
 
 		}
