@@ -252,7 +252,7 @@ namespace Zenvavan.Game.UI
                                                    m_cShopItemData.pSetPackageTableRowData.getItem5Amount(),
                                                   };
                     
-					// Counts the filled slots so the gold row takes the first slot after them.
+					// Tracks the first empty slot so the gold row takes it.
 					int nBuildIndex = 0;
                     // Item rows use slot i, not nBuildIndex, so a gap in the table leaves its row
                     // hidden.
@@ -280,7 +280,10 @@ namespace Zenvavan.Game.UI
 
 							m_cPackageItem[i].GetComponentInChildren<UILabel>().text = strItemName;
 
-							++nBuildIndex;
+							if(nBuildIndex == i)
+							{
+								++nBuildIndex;
+							}
                         }                        
                     }
 
