@@ -53,9 +53,9 @@ namespace Zenvavan.Game.UI {
 				m_spriteCenter.localPosition = m_start;
 				
 				Vector3 i_pos = m_start;
-				// The center starts at the right piece's width less 5, overlapping the left piece
+				// The center starts at the left piece's width less 5, overlapping the left piece
 				// by 5 units.
-				i_pos.x = m_start.x + m_spriteRight.localScale.x-5;
+				i_pos.x = m_start.x + m_spriteLeft.localScale.x-5;
 					
 				
                 m_spriteCenter.localPosition = i_pos;
