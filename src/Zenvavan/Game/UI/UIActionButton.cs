@@ -486,14 +486,20 @@ namespace Zenvavan.Game.UI
 				
 				// 일반 공격은 스킬 쿨이 없다..
 			case SHORTCUT_POS.E_NORMAL_ATTACK:
-				// m_cMine must be non-null here; OnEnable only calls this after checking that, but
-				// the delClearCallBack path does not check.
-				m_idAction = m_cMine.GetUniqueActionID("Attack01", 1);
+				// m_cMine can be null on the delClearCallBack path, so the action ID is only set
+				// once it exists.
+				if(null != m_cMine)
+				{
+					m_idAction = m_cMine.GetUniqueActionID("Attack01", 1);
+				}
 				break;
 				
 				// 회피 역시 스킬 쿨이 없다...
 			case SHORTCUT_POS.E_EVASION:
-				m_idAction = m_cMine.GetUniqueActionID("Evasion", 1);
+				if(null != m_cMine)
+				{
+					m_idAction = m_cMine.GetUniqueActionID("Evasion", 1);
+				}
 				break;
 				
 				// 일반 스킬 테스트
@@ -604,6 +610,7 @@ namespace Zenvavan.Game.UI
 		{
 			// 당장 필요 없을지 모르나, 나중에 필요할 것 같아서 일단.. SkillSet 상태 강제 초기화
 			onSendFsmEvent(READY_STOP_FSM);
+			m_isPress = false;
 
 			// 스킬 정보를 요청하고, 스킬 초기화 함수를 추가해준다.
 			switch(m_ePos)
