@@ -41,6 +41,7 @@ namespace Zenvavan.Game.UI
 		{
 			if(m_isStart)
 			{
+				this.StopAllCoroutines();
 				this.StartCoroutine(onCrt());
 				m_isStart = false;
 			}
@@ -73,14 +74,14 @@ namespace Zenvavan.Game.UI
 		/// </summary>
 		public void stop()
 		{
-			// Only clears the flag; a running coroutine keeps looping until the object is
-			// disabled, and then it is not restarted.
+			// Only clears the flag; a running sequence shows its next step and then ends, and it is
+			// not restarted on re-enabling.
 			m_isProcess = false;
 		}
 
 		System.Collections.IEnumerator onCrt()
 		{
-			while(true)
+			while(m_isProcess)
 			{
 				yield return new WaitForSeconds(m_secDelay);
 				
