@@ -37,19 +37,20 @@ namespace Zenvavan.Game.UI.UIControl
 		public MonoBehaviour target
 		{
 			get{ return m_cTarget; }
-			set{ m_cTarget = value; }
+			set{ m_cTarget = value; m_cDelegateCache = null; }
 		}
 
 		public string methodName
 		{
 			get{ return m_strMethodName; }
-			set{ m_strMethodName = value; }
+			set{ m_strMethodName = value; m_cDelegateCache = null; }
 		}
 
 		public void Set(MonoBehaviour target, string methodName)
 		{
 			m_cTarget = target;
 			m_strMethodName = methodName;
+			m_cDelegateCache = null;
 		}
 
 		public object Execute(params object[] i_arObject)
