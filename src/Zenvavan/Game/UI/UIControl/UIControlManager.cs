@@ -266,7 +266,7 @@ namespace Zenvavan.Game.UI.UIControl
         {
             if ( i_eID == UIEnum.E_ID.E_NONE )
             {
-                SetFocus(null);
+                ResetFocus();
                 return true;
             }
 
@@ -288,8 +288,8 @@ namespace Zenvavan.Game.UI.UIControl
 
                 SetFocus(cFocusObject);
 
-                // GetMyPlayer is used without a null check here, unlike in ResetFocus.
-                Mine cMyPlayerManager = BaseSingleton<ActorManager>.instance.GetMyPlayer().pManager as Mine;
+                // GetMyPlayer is checked for null here, as in ResetFocus.
+                Mine cMyPlayerManager = null == BaseSingleton<ActorManager>.instance.GetMyPlayer() ? null : BaseSingleton<ActorManager>.instance.GetMyPlayer().pManager as Mine;
                 
                 if ( cMyPlayerManager != null )
                 {
@@ -410,17 +410,17 @@ namespace Zenvavan.Game.UI.UIControl
         }
 
         /// <summary>
-        /// Returns early with no player, and then camera masks and the focus object's layer stay as
-        /// SetFocus left them.
+        /// With no player only the player state is skipped; camera masks and the focus object's
+        /// layer are still restored.
         /// </summary>
         public void ResetFocus()
         {
-            if ( null == BaseSingleton<ActorManager>.instance.GetMyPlayer() )
-            {
-                return;
-            }
+            Mine cMyPlayerManager = null;
 
-            Mine cMyPlayerManager = BaseSingleton<ActorManager>.instance.GetMyPlayer().pManager as Mine;
+            if ( null != BaseSingleton<ActorManager>.instance.GetMyPlayer() )
+            {
+                cMyPlayerManager = BaseSingleton<ActorManager>.instance.GetMyPlayer().pManager as Mine;
+            }
             
             if ( cMyPlayerManager != null )
             {
