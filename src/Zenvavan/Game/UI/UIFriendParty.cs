@@ -113,5 +113,10 @@ namespace Zenvavan.Game.UI
         void OnDisable()
         {
         }
+
+        void OnDestroy()
+        {
+            FriendPartyInfo.HandlerUpdateFriendPartyUI -= UpdateUI;
+        }
     }
 }
