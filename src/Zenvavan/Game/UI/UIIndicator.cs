@@ -97,7 +97,7 @@ namespace Zenvavan.Game.UI
             }
             else
             {
-                i_posWorld.x *= -1.0f;
+                i_posWorld.x = 1.0f - i_posWorld.x;
             }
 
             if ( i_posWorld.z > 0.0f )
@@ -106,7 +106,7 @@ namespace Zenvavan.Game.UI
             }
             else
             {
-                i_posWorld.y *= -1.0f;
+                i_posWorld.y = 1.0f - i_posWorld.y;
             }
 
             float i_fAngle = onGetAngle( i_posWorld );
