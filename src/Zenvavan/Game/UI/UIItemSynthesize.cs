@@ -438,8 +438,8 @@ namespace Zenvavan.Game.UI
         {
             if (NetworkManager.IsInstance())
             {
-                NetworkManager.instance.pLobbyClient.AddListener(this);
-                NetworkManager.instance.pBattleClient.AddListener(this);
+                NetworkManager.instance.pLobbyClient.RemoveListener(this);
+                NetworkManager.instance.pBattleClient.RemoveListener(this);
             }
 
             UIItemCompare.eventMaterailIn -= onSelectAddItem;
