@@ -27,8 +27,13 @@ namespace Zenvavan.Game.UI
         /// </summary>
 		void Awake()
 		{
-			// The handler is never removed from this static event.
+			// The handler is removed from this static event in OnDestroy.
 			NoticeInfo.HandlerUpdateNoticeUI += new NoticeInfo.DelegateUpdateNoticeUI(OnUpdateNotice);
+		}
+
+		void OnDestroy()
+		{
+			NoticeInfo.HandlerUpdateNoticeUI -= new NoticeInfo.DelegateUpdateNoticeUI(OnUpdateNotice);
 		}
 
 		/// <summary>
@@ -107,7 +112,14 @@ namespace Zenvavan.Game.UI
 				i_nCount++;			
 			}
 			
-			// Selecting the first row assumes at least one row and one notice exist.
+			if( i_nCount < 0 )
+			{
+				m_cNoticeTextSubStanceInfo.text = string.Empty;
+				m_bUpdateNotice = true;
+				return;
+			}
+
+			// At least one row and one notice exist here, so the first row is selected.
 			m_cNoticeRow[0].GetComponentInChildren<UIToggle>().value = true;
 			
 			m_cNoticeTextSubStanceInfo.text = string.Empty;
