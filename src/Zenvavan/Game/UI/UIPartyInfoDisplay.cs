@@ -92,11 +92,12 @@ namespace Zenvavan.Game.UI	{
 			}
 			else if( BaseSingleton<FriendPartyInfo>.instance.pFriendPartyRoomInfo != null ) //friendPArty
 			{
-				// Friend parties skip only the local hero, with no check for empty names.
-				for(int i=0; i<BaseSingleton<FriendPartyInfo>.instance.pFriendPartyDatas.Length; i++)
+				// Friend parties skip the local hero and empty names, and stop once every slot is used.
+				for(int i=0; i<BaseSingleton<FriendPartyInfo>.instance.pFriendPartyDatas.Length && count<PartyInfoMember.Length; i++)
 				{
 					if( BaseMonoSingleton<NetworkManager>.instance.pSelectedHeroInfo.pName != 
-					    BaseSingleton<FriendPartyInfo>.instance.pFriendPartyDatas[i].pName)
+					    BaseSingleton<FriendPartyInfo>.instance.pFriendPartyDatas[i].pName &&
+					    !string.IsNullOrEmpty(BaseSingleton<FriendPartyInfo>.instance.pFriendPartyDatas[i].pName))
 					{
 						PartyInfoMember[count].gameObject.SetActive(true);
 						
