@@ -38,8 +38,8 @@ namespace Zenvavan.Game.UI
 		public Transform pRootNpcMenu { get { return m_rootNpcMenu; } }
 
 		/// <summary>
-		/// Shows the first entry whose type matches and returns its component T, or null. Entries
-		/// before the match may be hidden; entries after it are never visited.
+		/// Shows the first entry whose type matches and returns its component T, or null. All other
+		/// entries may be hidden.
 		/// </summary>
 		public T popup<T>( ePopupType i_type ) where T : Component
 		{
@@ -50,11 +50,12 @@ namespace Zenvavan.Game.UI
 				return o_return;
 			}
 
-			// Hiding of other popups happens only for entries that come before the match in array
-			// order, because the loop breaks on the match.
+			// Hiding of other popups applies to every entry except the first match, in array
+			// order.
+			bool found = false;
 			foreach( UIData uiData in m_prefabUIs )
 			{
-				if( uiData.m_type == i_type )
+				if( !found && uiData.m_type == i_type )
 				{
 					if( null == uiData.pUI )
 					{
@@ -77,7 +78,7 @@ namespace Zenvavan.Game.UI
 
 					// Throws if the prefab is missing, because pUI stays null after Instance.
 					o_return = uiData.pUI.GetComponent<T>();
-					break;
+					found = true;
 				}
 				else
 				{
