@@ -182,6 +182,7 @@ namespace Zenvavan.Game.UI
         /// </summary>
         private void SettingRankingListInfo()
         {
+            m_RightArrowBtn.gameObject.SetActive(true);
             for (int i = 0; i < m_aPvpRankingRow.Length; ++i)
             {
                 bool bResult = false;
@@ -216,7 +217,7 @@ namespace Zenvavan.Game.UI
                     }
 
                     // The left arrow only depends on the page start, so it is refreshed on each
-                    // pass of the loop. The right arrow is not touched here.
+                    // pass of the loop. The right arrow is shown before the loop.
                     if (m_nWeekPageObjStart <= 1)
                     {
                         m_LeftArrowBtn.gameObject.SetActive(false);
@@ -325,11 +326,11 @@ namespace Zenvavan.Game.UI
                 nMyRanking = BaseSingleton<PVPInfo>.instance.pMyInfo.pRanking;
             }
 
-            // Pages align to blocks of five: ranks ending 1 to 4 start at the x1 boundary, and
-            // ranks ending 5 to 9 or 0 start at the x6 boundary. For example, 23 gives start 21,
+            // Pages align to blocks of five: ranks ending 1 to 5 start at the x1 boundary, and
+            // ranks ending 6 to 9 or 0 start at the x6 boundary. For example, 23 gives start 21,
             // 27 gives 26, and 30 gives 26.
             nMyListIndex = nMyRanking % 10;
-            if (nMyListIndex >= 1 && nMyListIndex < 5)
+            if (nMyListIndex >= 1 && nMyListIndex <= 5)
             {
                 nPageObjStart = nMyRanking - (nMyListIndex - 1);
             }
