@@ -161,9 +161,9 @@ namespace Zenvavan.Game.UI
                             infos = new Framework.Network.DataClass.QuestInfo[m_aQuestIDsByNpc.Length];
                             for (int i = 0; i < m_aQuestIDsByNpc.Length; ++i)
                             {
-                                // These rows use blank QuestInfo objects built from IDs only, not
-                                // the manager's stored state.
-                                infos[i] = Framework.Network.DataClass.QuestInfo.create(m_aQuestIDsByNpc[i], 0, 0, 0);
+                                // These rows use the manager's stored state, or a blank QuestInfo
+                                // when the ID is not among known quests.
+                                infos[i] = createInfo(m_aQuestIDsByNpc[i]);
                             }
                         }
                         break;
