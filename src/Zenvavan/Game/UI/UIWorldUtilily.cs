@@ -45,7 +45,7 @@ namespace Zenvavan.Game.UI
             // Only the first scroll view and first grid found under the object are touched. A
             // missing one is skipped without error.
             UIScrollView scroll = i_go.GetComponentInChildren<UIScrollView>();
-            if (null != scroll)
+            if (null != scroll && null != scroll.verticalScrollBar)
             {
                 scroll.verticalScrollBar.value = 0;
             }
