@@ -201,11 +201,11 @@ namespace Zenvavan.Game
 				// Integer division gives the row. For example index 12 with 5 columns is row 2;
 				// with 45 slots the last row is 8, so the scroll is 2/8 = 0.25.
 				float nCurrRow = (float)(i_nIndex / COLOMN_COUNT);
-				// With five or fewer slots the last row is 0, so the division gives infinity, or
-				// NaN at row 0; Min clamps infinity to 1.
+				// With five or fewer slots the last row is 0, so the scroll stays at 0.
 				int nMaxRow = (m_aItems.Count - 1) / COLOMN_COUNT;
 
 				float scrollValue = 0.0f;
+				if ( 0 < nMaxRow )
 					scrollValue = nCurrRow / (float)nMaxRow;
 
 				scroll.value = Mathf.Min(1f, scrollValue);
@@ -288,7 +288,7 @@ namespace Zenvavan.Game
 				}
 
 				//	UIInvenItem개수가 슬롯의 최대 사이즈보다 작음
-                if (m_aItems.Count < invenSize)
+                if (m_aItems.Count < Mathf.Min(invenSize + 1, MAX_ITEM_COUNT))
                 {
 					// 전체가 활성화인 경우
 					if(MAX_ITEM_COUNT == invenSize)
