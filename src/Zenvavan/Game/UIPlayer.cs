@@ -78,8 +78,8 @@ namespace Zenvavan.Game
 		public int pNextNeedExp
 		{
 			// Experience still needed to reach the next level, taken from the table value for
-			// level + 1.
-			get { return BaseSingleton<CTableManager>.instance.getExpByLevel(pLevel + 1) - pCurrentEXP; }
+			// the current level.
+			get { return BaseSingleton<CTableManager>.instance.getExpByLevel(pLevel) - pCurrentEXP; }
 		}
 
         public float pHPRatio
