@@ -74,6 +74,12 @@ public class UIShopBag : MonoBehaviour
 		
 		if(cntInven == 0)
 		{
+			for(int i = 0; i < m_aItems.Count; i++)
+			{
+				m_aItems[i].gameObject.SetActive(false);
+			}
+			m_bItemRefresh = false;
+			UIWorldFunction.hideLoadProgress();
 			return;
 		}
 		
@@ -141,7 +147,11 @@ public class UIShopBag : MonoBehaviour
 				break;
 			}
 	
-			// More than SHOP_ITEM_COUNT visible items would index past the pool.
+			// Only the first SHOP_ITEM_COUNT visible items fit in the pool.
+			if(PrintCount >= m_aItems.Count)
+			{
+				break;
+			}
 			m_aItems[ActiveCount].gameObject.SetActive(true);
 			ActiveCount++;
 			UIShopItem Item = m_aItems[PrintCount];
@@ -211,9 +221,8 @@ public class UIShopBag : MonoBehaviour
 			return;
 		}
 		
-		// Indexes the pool by inventory size, so it assumes the inventory size does not exceed the
-		// pool size.
-		for(int i = 0; i < nNumCount; ++i)
+		// Indexes the pool by inventory size, stopping at the pool size.
+		for(int i = 0; i < nNumCount && i < m_aItems.Count; ++i)
 		{
 			m_aItems[i].CloseSelected();
 		}
