@@ -37,17 +37,26 @@ namespace Zenvavan.Render
 
         IEnumerator OnCrtEnable()
         {
-            // yield return 0 only waits one frame; execution then continues and dereferences the
-            // parent anyway.
+            // yield return 0 only waits one frame; if the parent is still missing afterwards the
+            // apply is abandoned.
             if (gameObject.transform.parent == null)
             {
                 yield return 0;
+                if (gameObject.transform.parent == null)
+                {
+                    yield break;
+                }
             }
 
             EffectPlayer2 cEffectPlayer = gameObject.transform.parent.GetComponent<EffectPlayer2>();
             if (cEffectPlayer == null)
             {
                 yield return 0;
+                cEffectPlayer = gameObject.transform.parent != null ? gameObject.transform.parent.GetComponent<EffectPlayer2>() : null;
+                if (cEffectPlayer == null)
+                {
+                    yield break;
+                }
             }
 
             if (m_trTarget == null)
@@ -58,6 +67,10 @@ namespace Zenvavan.Render
             if (m_trTarget == null || m_trTarget.parent == null)
             {
                 yield return 0;
+                if (m_trTarget == null || m_trTarget.parent == null)
+                {
+                    yield break;
+                }
             }
 
             // The RendererControl is looked up in order: on the target's parent, on the target,
