@@ -64,13 +64,13 @@ namespace Zenvavan.Render
 
             // make triangle index.
             int[] arIndex = new int[6];
-            // Two triangles share vertices 1 and 2 to make the quad; their winding is opposite, so
-            // which face is visible depends on the material's culling.
+            // Two triangles share vertices 1 and 2 to make the quad; both have the same winding,
+            // so they face the same way.
             arIndex[0] = 0;
             arIndex[1] = 1;
             arIndex[2] = 2;
-            arIndex[3] = 1;
-            arIndex[4] = 2;
+            arIndex[3] = 2;
+            arIndex[4] = 1;
             arIndex[5] = 3;
 
             m_cMesh.triangles = arIndex;
@@ -200,15 +200,14 @@ namespace Zenvavan.Render
             if (m_cStartEffect != null)
             {
                 m_cStartEffect.transform.position = m_trEmitter.position;
-                // Vector3.Angle never returns more than 180, so this yaw cannot tell a direction
-                // from its mirror image.
-                m_cStartEffect.transform.localRotation = Quaternion.Euler(0, Vector3.Angle(Vector3.up, l_v3Dir), 0);
+                // The yaw is taken from the flattened direction, so it covers the full circle.
+                m_cStartEffect.transform.localRotation = Quaternion.Euler(0, Mathf.Atan2(l_v3Dir.x, l_v3Dir.z) * Mathf.Rad2Deg, 0);
             }
 
             if (m_cEndEffect != null)
             {
                 m_cEndEffect.transform.position = m_v3TargetPosition;
-                m_cEndEffect.transform.localRotation = Quaternion.Euler(0, Vector3.Angle(Vector3.up, l_v3Dir), 0);
+                m_cEndEffect.transform.localRotation = Quaternion.Euler(0, Mathf.Atan2(l_v3Dir.x, l_v3Dir.z) * Mathf.Rad2Deg, 0);
             }
         }
 
