@@ -64,6 +64,8 @@ namespace Zenvavan.Render
             EffectPlayer2 cInstance = cObject.GetComponent<EffectPlayer2>();
 
             cInstance.m_cElement = i_cElement;
+            // DestroyPlayer left the flag set when the player went back to the pool.
+            cInstance.m_bForceDestroy = false;
 
             cInstance.name = i_cElement.m_strName; ///<<----create된 오브젝트의 이름을 바꿔줌.
 
@@ -502,11 +504,13 @@ namespace Zenvavan.Render
             if (m_cEffect != null)
             {
                 PreLoadManager.ReturnGameObject(m_cEffect);
+                m_cEffect = null;
             }
 
             if (m_cAudioClip != null)
             {
                 AssetLoader2.instance.ReleaseAsset(m_cAudioClip.pPath);
+                m_cAudioClip = null;
             }
 
             StopAllCoroutines();
