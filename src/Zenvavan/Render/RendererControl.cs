@@ -42,6 +42,14 @@ public class RendererControl : MonoBehaviour {
 	protected float m_fEndDamageColorTime = 0f;
 	protected Material[] m_cOriginalMaterial = null;
 		
+	void OnEnable()
+	{
+		if( m_bAddColorBreakCoroutine == false )
+		{
+			StartCoroutine(SumAddColor());
+		}
+	}
+	
 	void Awake()
 	{
 		
@@ -196,7 +204,7 @@ public class RendererControl : MonoBehaviour {
 		{
 			// The AIActor is looked for on the collider's parent first, then on the collider
 			// itself.
-			Zenvavan.Game.Actor.AI.AIActor ai = _hit.collider.transform.parent.gameObject.GetComponent<Zenvavan.Game.Actor.AI.AIActor>();
+			Zenvavan.Game.Actor.AI.AIActor ai = _hit.collider.transform.parent != null ? _hit.collider.transform.parent.gameObject.GetComponent<Zenvavan.Game.Actor.AI.AIActor>() : null;
 			
 			if( ai == null )
 			{
