@@ -139,7 +139,10 @@ public class ZenvavanLoadIndicator : MonoBehaviour, ILoadIndicator {
 						if(secCheckTime > 0)
 						{
 							// Only the first quest with a positive clear time starts the timer.
-							UITimer.ms_instacne.start(secCheckTime);
+							if(UITimer.ms_instacne != null)
+							{
+								UITimer.ms_instacne.start(secCheckTime);
+							}
 							break;
 						}
 					}
@@ -187,6 +190,8 @@ public class ZenvavanLoadIndicator : MonoBehaviour, ILoadIndicator {
 		{
 			yield return 0;
 		}
+		
+		m_loadingComplete = true;
 		
 		UIWorldFunction.loading(false); 
 	}	
