@@ -148,8 +148,8 @@ namespace Zenvavan.External
 					}
 					else
 					{
-						m_min[x] = float.Parse(_min);
-						m_max[x] = float.Parse(_max);
+						m_min[x] = float.Parse(_min, System.Globalization.CultureInfo.InvariantCulture);
+						m_max[x] = float.Parse(_max, System.Globalization.CultureInfo.InvariantCulture);
 						if (m_min[x] < m_max[x])
 						{
 							// m_inRange is set only here, for a column whose min is below its max.
@@ -196,7 +196,7 @@ namespace Zenvavan.External
 						// A range violation is only logged. The value is still stored.
 						if (m_inRange[x] && string.Empty != _data && null != _data)
 						{
-							float _value = float.Parse(_data);
+							float _value = float.Parse(_data, System.Globalization.CultureInfo.InvariantCulture);
 							if (_value < m_min[x] || _value > m_max[x])
 							{
 								Debug.LogError("Out Range Value " + i_filePath + " : " + pCurrentCode + ", " + pCurrentKey);
