@@ -86,13 +86,12 @@ namespace Zenvavan.Game
 			m_alpha = 0f;
 			while (true)
 			{
-				// With m_speed 0.5 the fade takes about 2 seconds. The loop exits before applying
-				// 1, so the last alpha applied stays just under full.
+				// With m_speed 0.5 the fade takes about 2 seconds. The last step applies 1.
 				if (m_alpha >= 1f)
 					break;
 
+				m_alpha = Mathf.Min(m_alpha + Time.deltaTime * m_speed, 1f);
 				applyAlpha(m_alpha);
-				m_alpha += Time.deltaTime * m_speed;
 				yield return 0;
 			}
 			bEnd = true;
@@ -108,8 +107,8 @@ namespace Zenvavan.Game
 				if (m_alpha <= 0f)
 					break;
 
+				m_alpha = Mathf.Max(m_alpha - Time.deltaTime * m_speed, 0f);
 				applyAlpha(m_alpha);
-				m_alpha -= Time.deltaTime * m_speed;
 				yield return 0;
 			}
 			bEnd = true;
