@@ -35,13 +35,12 @@ namespace Zenvavan.Game.Actor
 		}
 
 		/// <summary>
-		/// The heading angle is taken from the facing stored at start. Its 0..360 mirroring uses
-		/// the owner's current look direction.
+		/// The heading angle, and its 0..360 mirroring, are taken from the facing stored at start.
 		/// </summary>
 		public override void SendAction()
 		{
 			float fAngle = Vector3.Angle(Vector3.forward, m_v3StartLookAt);
-			if (m_cOwner.pLookAt.x < 0)
+			if (m_v3StartLookAt.x < 0)
 				fAngle = 360 - fAngle;
 			ActionSync.instance.SendAction(m_cStock.pUniqueID, m_cOwner.pTransform.position, fAngle);
 		}

@@ -44,12 +44,12 @@ namespace Zenvavan.Game.Actor
 
 		public override void SendAction()
 		{
-			// The angle is taken from the start facing. The x < 0 check that turns it into 0..360
-			// reads the owner's current facing.
+			// The angle, and the x < 0 check that turns it into 0..360, are taken from the start
+			// facing.
 			float fAngle = Vector3.Angle(Vector3.forward, m_v3StartLookAt);
 			if(m_cOwner == null)
 				return;
-			if (m_cOwner.pLookAt.x < 0)
+			if (m_v3StartLookAt.x < 0)
 				fAngle = 360 - fAngle;
 			ActionSync.instance.SendAction(m_cStock.pUniqueID, m_cOwner.pTransform.position, fAngle);
 		}

@@ -60,10 +60,9 @@ namespace Zenvavan.Game.Actor
 			if(m_cOwner == null)
 				return;
 			
-			// The angle is taken from the start facing. Its 0..360 mirroring uses the owner's
-			// current look direction.
+			// The angle, and its 0..360 mirroring, are taken from the start facing.
 			float fAngle = Vector3.Angle(Vector3.forward, m_v3StartLookAt);
-			if (m_cOwner.pLookAt.x < 0)
+			if (m_v3StartLookAt.x < 0)
 				fAngle = 360 - fAngle;
 			ActionSync.instance.SendAction(m_cStock.pUniqueID, m_cOwner.pTransform.position, fAngle);
 		}
