@@ -401,6 +401,9 @@ namespace Zenvavan.Game.Actor
 			BuffManager.BuffState cBuffState = buffManager.StartBuff( i_nBuffID, i_fDuration ); 
 			
 			BuffDictionary.BuffFlyweight cBuff = BaseSingleton< BuffDictionary >.instance.GetBuff( i_nBuffID );
+			// An unknown buff ID changes nothing, so the current state is kept.
+			if( cBuff == null )
+				return m_cBuffState;
 			
 			switch( cBuff.m_eCategory )
 			{
@@ -422,6 +425,8 @@ namespace Zenvavan.Game.Actor
 			BuffManager.BuffState cBuffState = buffManager.EndBuff( i_nBuffID );
 			
 			BuffDictionary.BuffFlyweight cBuff = BaseSingleton< BuffDictionary >.instance.GetBuff( i_nBuffID );
+			if( cBuff == null )
+				return m_cBuffState;
 			switch( cBuff.m_eCategory )
 			{
 			case BuffDictionary.BuffFlyweight.E_CATEGORY.E_FREEZE:
