@@ -76,15 +76,14 @@ namespace Zenvavan.Game.UI
                     if (value)
                     {
                         // A missing key reads back as an empty string, so the marker is written
-                        // only the first time; a stored "NewNot" is kept and the icon still shows
-                        // for this call.
+                        // only the first time; a stored "NewNot" is kept and the icon stays off.
                         if(this.pFriendStandbyListNewCheckStr == string.Empty)
                         {
                             PlayerPrefs.SetString(BaseMonoSingleton<NetworkManager>.instance.pSelectedHeroInfo.pName + "_" + "FriendStandby_" + this.pUserName, "New");
                             PlayerPrefs.Save();
                         }
 
-                        m_cFriendStandbyListNewIcon.gameObject.SetActive(true);
+                        m_cFriendStandbyListNewIcon.gameObject.SetActive(this.pFriendStandbyListNewCheckStr == "New");
                     }
                     else
                     {
