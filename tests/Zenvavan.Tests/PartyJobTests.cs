@@ -127,9 +127,11 @@ namespace Zenvavan.Tests
 				ana.WaitFor("button " + POPUP + "ItemCompare(Clone)/Buttons/ItemLink/Link");
 				ana.Type("click " + POPUP + "ItemCompare(Clone)/Buttons/ItemLink/Link");
 				ana.WaitFor(CHAT + "Full/Input = [Leather Cap]");
+				// she writes on after the link, a comma in her words
+				ana.Type("type " + CHAT + "Full/Input [Leather Cap] hi, all");
 				ana.Type("click " + CHAT + "Full/Send");
-				// Bo's list shows the link; a touch on its text opens the linked item
-				SocialJobTests.Shows(bo, "Ana[/url] :[url={{ITEM_LINK}}=0,Leather Cap,0,311100110,");
+				// Bo's list shows the link, its fields in place and her words with their comma; a touch on its text opens the linked item
+				SocialJobTests.Shows(bo, "Ana[/url] :[url={{ITEM_LINK}}=0,Leather Cap,0,311100110,1,311,0,0,0,0,0,0,,100,0,800000001,][FFFFFF][Leather Cap][FFFFFF] hi, all[/url]");
 				bo.Type("click " + CHAT + "Full/List [Leather Cap]");
 				string screen = bo.WaitFor(POPUP + "ItemLinkInfo(Clone)/Select/Name = Leather Cap");
 				Assert.Contains(POPUP + "ItemLinkInfo(Clone)/Select/DefenceRow/Defence = 3", screen);

@@ -76,6 +76,11 @@ namespace Zenvavan.Tests
 				host.Type("click " + NPC_QUEST + "Complete");
 				// the reward's 100 exp make level 2
 				host.WaitFor("Ingame(Clone)/Player/Level = 2");
+				// the next quest (level 2, after Goblin Trouble) also asks for Goblin Woods cleared: talked to again, the captain has none yet
+				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Interaction");
+				screen = host.WaitFor("NpcMenu(Clone)/Quest(Clone)/Close");
+				Assert.DoesNotContain(NPC_QUEST + "Name = The Goblin Chief", screen);
+				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/Quest(Clone)/Close");
 				// the hero screen, opened from the HUD, shows the new level
 				host.Type("click UIWorld(Clone)/Menu/Menu(Clone)/NpcMenu/NpcMenu(Clone)/Buttons/Close");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Character");

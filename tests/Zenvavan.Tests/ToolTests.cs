@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -47,6 +48,21 @@ namespace Zenvavan.Tests
 			return typeof(BaseSingleton<>).MakeGenericType(t).GetField("s_instance", BindingFlags.Static | BindingFlags.NonPublic);
 		}
 
+		/// <summary>Runs the job as a device whose culture writes decimals with a comma (de-DE) does, then puts the culture back.</summary>
+		static void InGerman(Action job)
+		{
+			CultureInfo saved = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				job();
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = saved;
+			}
+		}
+
 		[Fact]
 		public void TextTablesBecomeBinariesThatCTableManagerReadsBackRowForRow()
 		{
@@ -63,7 +79,8 @@ namespace Zenvavan.Tests
 				string name = rowType.Name.Substring(1, rowType.Name.Length - (rowType.Name.EndsWith("TableRow") ? 9 : 4));
 				names.Add(name);
 				CargoBase cTable = (CargoBase)Activator.CreateInstance(typeof(ContainerBase<>).MakeGenericType(rowType));
-				cTable.load(Path.Combine(HostSession.Root, "data", "tables", name));
+				// the tables' dotted floats, read where the decimal mark is a comma
+				InGerman(() => cTable.load(Path.Combine(HostSession.Root, "data", "tables", name)));
 				Assert.NotEmpty(cTable.indices);
 				foreach (int code in cTable.indices)
 				{
@@ -102,6 +119,8 @@ namespace Zenvavan.Tests
 					foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
 						Assert.True(Equals(field.GetValue(text.Value), field.GetValue(read)), t.Name + "." + field.Name + " of " + text.Key);
 			}
+			// the stun's "1.5" seconds, not 15
+			Assert.Equal(1.5f, ((CBuffTableRow)data.getRow(113000001)).getDuration());
 		}
 
 		[Fact]
@@ -191,7 +210,7 @@ namespace Zenvavan.Tests
 			}
 			AssetsInfo.instance.AddResource("assets/work/resource/table/tableheader.bytes", "assets/work/resources/table/tableheader.bytes");
 			AssetsInfo.instance.AddDefendency("assets/work/resource/hero.prefab", new[] { "assets/work/resource/sword.prefab" });
-			AssetsInfo.instance.AddScene("town", new[] { "assets/work/resource/hero.prefab" }, new[] { Vector3.one }, new[] { Quaternion.identity }, bundles[0]);
+			AssetsInfo.instance.AddScene("town", new[] { "assets/work/resource/hero.prefab" }, new[] { new Vector3(1.5f, 0f, -2.5f) }, new[] { Quaternion.identity }, bundles[0]);
 			AssetsInfo.instance.Save();
 			string version = Path.Combine(project, "AssetBundleVersion.xml");
 			string zip = Path.Combine(m_root, "out", "patch.zip");
@@ -230,7 +249,9 @@ namespace Zenvavan.Tests
 			Assert.Equal(new[] { "assetbundles/assetsinfo.xml", bundles[1] }, Directory.GetFiles(Headless.persistentDataPath, "*", SearchOption.AllDirectories)
 				.Select(f => Path.GetRelativePath(Headless.persistentDataPath, f).Replace('\\', '/')).OrderBy(f => f));
 			Assert.Equal(crcs[bundles[1]], CRC.GetCRC(Path.Combine(Headless.persistentDataPath, bundles[1])));
-			AssetsInfo.instance.Load();
+			// written here, read on a device whose decimal mark is a comma
+			InGerman(AssetsInfo.instance.Load);
+			Assert.Equal(new[] { new Vector3(1.5f, 0f, -2.5f) }, AssetsInfo.instance.GetSceneDependenciesPos("town"));
 			Assert.Equal(AssetsInfo.E_LOAD_TYPE.E_RESOURCE, AssetsInfo.instance.GetLoadType("assets/work/resource/table/tableheader.bytes"));
 			Assert.Equal("table/tableheader", AssetsInfo.instance.GetResourceFile("assets/work/resource/table/tableheader.bytes"));
 			Assert.Equal(new[] { "assets/work/resource/sword.prefab" }, AssetsInfo.instance.GetDependencies("assets/work/resource/hero.prefab"));
@@ -289,6 +310,12 @@ namespace Zenvavan.Tests
 				GameServer.Hero hero = host.m_server.m_world.FindHero("Aria");
 				for (int i = 0; i < 50 && !hero.m_items.Any(item => item.m_code == 381000001 && item.m_count == 10); ++i) System.Threading.Thread.Sleep(100);
 				Assert.Contains(hero.m_items, item => item.m_code == 381000001 && item.m_count == 10);
+				// "lv up" on the level-1 hero: the exp its level still needs, one level and no more
+				Assert.Equal(1, hero.m_info.m_level);
+				Cheat(host, "lv up");
+				for (int i = 0; i < 50 && hero.m_info.m_level == 1; ++i) System.Threading.Thread.Sleep(100);
+				Assert.Equal(2, hero.m_info.m_level);
+				host.WaitFor("Ingame(Clone)/Player/Level = 2");
 				// three long swords (one a slot): the bag shows each
 				Cheat(host, "s:item 300110120 3");
 				host.Type("click UIWorld(Clone)/InGame/Ingame(Clone)/Inventory");
