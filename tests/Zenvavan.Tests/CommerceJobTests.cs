@@ -339,7 +339,8 @@ namespace Zenvavan.Tests
 				// the receipt went to the lobby with the order number; it granted the good's 100 diamonds and the first purchase's 50, and closed the order
 				CommerceJobTests.Until(() => hero.m_info.m_diamond == 250);
 				Assert.Contains(client.m_server.m_world.m_tradeOrders.Values, o => o.m_hero == hero && o.m_bDone);
-				Assert.DoesNotContain(CHARGE + "Wait", client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100"));
+				// the client hears of it after the server: its charge screen drops the wait
+				CommerceJobTests.Until(() => !client.WaitFor(CHARGE + "Bag/Table/Item(Clone)/Name = Diamonds x100").Contains(CHARGE + "Wait"));
 			}
 		}
 	}
