@@ -2664,10 +2664,9 @@ namespace BattleC2S
 					__ctx.sentFrom=pa.RemoteHostID;
 					__ctx.relayed=pa.IsRelayed;
 					__ctx.hostTag=hostTag;
-					// The first int, catsingProcess, is passed through under that name as it
-					// stands.
-					int catsingProcess=new int();
-					Nettention.Proud.Marshaler.Read(msg, out catsingProcess);
+					// The first int is the casting process.
+					int castingProcess=new int();
+					Nettention.Proud.Marshaler.Read(msg, out castingProcess);
 					UnityEngine.Vector3 position=new UnityEngine.Vector3();
 					Zenvavan.Marshaler.Read(msg, out position);
 					float speed=new float();
@@ -2681,7 +2680,7 @@ namespace BattleC2S
 					if(enableNotifyCallFromStub)
 					{
 						string __stringToNotify = "";
-						__stringToNotify+=catsingProcess.ToString()+",";
+						__stringToNotify+=castingProcess.ToString()+",";
 						__stringToNotify+=position.ToString()+",";
 						__stringToNotify+=speed.ToString()+",";
 						__stringToNotify+=attackX2Cnt.ToString()+",";
@@ -2698,7 +2697,7 @@ namespace BattleC2S
 					BeforeRmiInvocation(__summary);
 				}
 					long __stopWatch_elapsedTimeMs=Nettention.Proud.PreciseCurrentTime.GetTimeMs();
-					bool __fn_ret=ProjectileFireReq.Invoke(remote,__ctx,catsingProcess,position,speed,attackX2Cnt,nowTimeStamp);
+					bool __fn_ret=ProjectileFireReq.Invoke(remote,__ctx,castingProcess,position,speed,attackX2Cnt,nowTimeStamp);
 					if(!__fn_ret)
 					{
 						core.ShowNotImplementedRmiWarning(RmiName_ProjectileFireReq);

@@ -3945,10 +3945,10 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			string fromName;
  			global::Nettention.Proud.Marshaler.Read(msg, out fromName);
 
-			byte isypes;
+			byte decision;
  			// A byte decision code follows the inviter's name. The PvP invite decision uses the
  			// same layout.
- 			global::Nettention.Proud.Marshaler.Read(msg, out isypes);
+ 			global::Nettention.Proud.Marshaler.Read(msg, out decision);
 
 
 			core.PostCheckReadMessage(msg, RmiName_PartyInviteDecideReq); 
@@ -3959,7 +3959,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += fromName.ToString() + ","; 
 
-				paramText += isypes.ToString() + ","; 
+				paramText += decision.ToString() + ","; 
 
 				this.NotifyCallFromStub((RmiID)3073, RmiName_PartyInviteDecideReq, paramText);
 			} 
@@ -3974,7 +3974,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				this.BeforeRmiInvocation(summary);
 			}
 			long __rmiExecTimeBase = PreciseCurrentTime.GetTimeMs(); 
-			bool __ret = PartyInviteDecideReq(remote,rmiContext, fromName, isypes);
+			bool __ret = PartyInviteDecideReq(remote,rmiContext, fromName, decision);
 			if(!__ret)
 			{
 				core.ShowNotImplementedRmiWarning(RmiName_PartyInviteDecideReq); 
@@ -5854,8 +5854,8 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			string fromName;
  			global::Nettention.Proud.Marshaler.Read(msg, out fromName);
 
-			byte isypes;
- 			global::Nettention.Proud.Marshaler.Read(msg, out isypes);
+			byte decision;
+ 			global::Nettention.Proud.Marshaler.Read(msg, out decision);
 
 
 			core.PostCheckReadMessage(msg, RmiName_PvpMatchInviteDecideReq); 
@@ -5867,7 +5867,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				 
 				paramText += fromName.ToString() + ","; 
 
-				paramText += isypes.ToString() + ","; 
+				paramText += decision.ToString() + ","; 
 
 				this.NotifyCallFromStub((RmiID)3110, RmiName_PvpMatchInviteDecideReq, paramText);
 			} 
@@ -5882,7 +5882,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				this.BeforeRmiInvocation(summary);
 			}
 			long __rmiExecTimeBase = PreciseCurrentTime.GetTimeMs(); 
-			bool __ret = PvpMatchInviteDecideReq(remote,rmiContext, fromName, isypes);
+			bool __ret = PvpMatchInviteDecideReq(remote,rmiContext, fromName, decision);
 			if(!__ret)
 			{
 				core.ShowNotImplementedRmiWarning(RmiName_PvpMatchInviteDecideReq); 

@@ -174,8 +174,8 @@ namespace Zenvavan.External
 		public static void searchFromBin( out string i_string, byte[] i_contianer, int i_start, out int i_end )
 		{
 			int length = 0 ;
-			int egee = 0 ;
-			searchFromBin( out length, i_contianer, i_start, out egee ); // 문자열의 길이
+			int nLengthEnd = 0 ;
+			searchFromBin( out length, i_contianer, i_start, out nLengthEnd ); // 문자열의 길이
 			
 			// If the span runs past the buffer, "?" is returned in place of the string.
 			i_end = i_start+4+length*2 ;

@@ -1027,9 +1027,9 @@ namespace Zenvavan.Game
 
 			float k_fRateData = 0.0f;
 
-			string k_sGopRate = string.Format("Plus{0}Success", k_iReinforce);
+			string k_sRateKey = string.Format("Plus{0}Success", k_iReinforce);
 
-			if(k_result.getDataByKey(k_sGopRate, out k_fRateData))
+			if(k_result.getDataByKey(k_sRateKey, out k_fRateData))
 			{
 				// Rate is a percent bonus on the base stat: base 40 with rate 25 gives (1 + 0.25)
 				// * 40 = 50.

@@ -164,9 +164,9 @@ namespace Zenvavan.Game
                 if (m_iMaterial[i] > 0)
                 {
                     m_StageItems[i].gameObject.SetActive(true);
-                    var qewaw = new Item(m_iMaterial[i]);
+                    var cItem = new Item(m_iMaterial[i]);
                     m_StageItems[i].pItemComparePopupKind = Common.ITEM_COMPARE_POPUP_KIND.ITEM_COMPARE_POPUP_CLOSE;
-                    m_StageItems[i].pItemData = qewaw;
+                    m_StageItems[i].pItemData = cItem;
                 }
             }
         }

@@ -1345,7 +1345,7 @@ namespace Zenvavan.Framework.Network
             return BaseMonoSingleton<NetworkManager>.instance.OnRivivalPos(userGuid, pos, currentHP, type);
         }
 
-        private bool SkillInfoNotifyDelegate(HostID remote, RmiContext rmiontext, CChunkSkill skillInfo)
+        private bool SkillInfoNotifyDelegate(HostID remote, RmiContext rmiContext, CChunkSkill skillInfo)
         {
             // The owned-skill set is rebuilt from scratch, so a skill missing from this list
             // counts as not owned.

@@ -403,7 +403,7 @@ namespace Zenvavan.Framework.Network
 		/// <summary>
 		/// 스킬1 정보
 		/// </summary>
-		private bool SkillInfoNotifyDelegate(HostID remote, RmiContext rmiontext, CChunkSkill skillInfo)
+		private bool SkillInfoNotifyDelegate(HostID remote, RmiContext rmiContext, CChunkSkill skillInfo)
 		{
 			return true;
 		}

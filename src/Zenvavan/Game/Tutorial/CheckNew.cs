@@ -72,9 +72,9 @@ namespace Zenvavan.Game.Tutorial
             if (null == s_liTutorialChecker[(Int32)i_eTutorial - 1])
                 return TutorialManager.E_TUTORIAL.E_NONE;
 
-            bool bWorkition = s_liTutorialChecker[(Int32)i_eTutorial - 1]();
+            bool bCondition = s_liTutorialChecker[(Int32)i_eTutorial - 1]();
 
-            if (bWorkition)
+            if (bCondition)
                 return i_eTutorial;
 
             return TutorialManager.E_TUTORIAL.E_NONE;

@@ -411,9 +411,9 @@ namespace Zenvavan.Game.UI
 
         public UIIndicator popupIndicatorMonster()
         {
-            UIIndicator indertorMonster = onPopupIndicatorMonster();
+            UIIndicator cIndicatorMonster = onPopupIndicatorMonster();
             
-            return indertorMonster;
+            return cIndicatorMonster;
         }
 
         public void recycleIndicator( UIIndicator i_indicator )

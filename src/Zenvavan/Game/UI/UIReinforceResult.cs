@@ -25,7 +25,7 @@ namespace Zenvavan.Game.UI
         eTypeResult m_typeResult;
         UIInvenItem m_icon                                          = null;
         int m_before                                                = 0;
-        int m_affer                                                 = 0;
+        int m_after                                                 = 0;
 
         Zenvavan.Framework.Network.DataClass.Item m_data           = null;
 
@@ -71,7 +71,7 @@ namespace Zenvavan.Game.UI
         {
             get
             {
-                return m_affer - m_before;
+                return m_after - m_before;
             }
         }
 
@@ -136,7 +136,7 @@ namespace Zenvavan.Game.UI
                 if ( null != m_icon )
                     m_icon.pItemData                                = value;
 
-                m_affer                                             = value.pReinforce;
+                m_after                                             = value.pReinforce;
             }
         }
         #endregion

@@ -359,10 +359,10 @@ public class SkillInfo
 
             if (nSkillLeftLvOne == nSkillRightLvOne)
             {
-                SkillFiyweight fiywLeft = GetFlyweight(i_nSkillIndex);
-                SkillFiyweight fiyrLeft = GetFlyweight(state.m_nSkillIndex);
+                SkillFiyweight cFlyweightLeft = GetFlyweight(i_nSkillIndex);
+                SkillFiyweight cFlyweightRight = GetFlyweight(state.m_nSkillIndex);
 
-                r_nCompare = fiywLeft.m_nLevel - fiyrLeft.m_nLevel;
+                r_nCompare = cFlyweightLeft.m_nLevel - cFlyweightRight.m_nLevel;
 
                 return true;
             }

@@ -21,13 +21,13 @@ namespace Zenvavan.Game.Tutorial.FSMAction
         public override void OnUpdate()
         {
             // 우선순위가 높은 것부터 반환
-            TutorialManager.E_TUTORIAL bianNew = TutorialManager.instance.CheckNew();
+            TutorialManager.E_TUTORIAL eNewTutorial = TutorialManager.instance.CheckNew();
 
             // New 튜토리얼이 있으면
-            if (TutorialManager.E_TUTORIAL.E_NONE != bianNew)
+            if (TutorialManager.E_TUTORIAL.E_NONE != eNewTutorial)
             {
                 // The tutorial is set before Done is sent, so the next state can read it.
-                TutorialManager.instance.pTutorial = bianNew;
+                TutorialManager.instance.pTutorial = eNewTutorial;
                 Fsm.Event(Done);
             }
         }

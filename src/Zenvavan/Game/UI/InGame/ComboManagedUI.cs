@@ -55,8 +55,8 @@ namespace Zenvavan.Game.UI.InGame
 
             int nMaxComboCount = 0;
 
-            int nCoitonAT = 0;
-            int nCoitonDF = 0;
+            int nComboCountPlus1 = 0;
+            int nComboCountPlus2 = 0;
 
             int nSelect = 0;
             int nHeroType = nClass;
@@ -80,15 +80,15 @@ namespace Zenvavan.Game.UI.InGame
             // example, base 5 with 3 and 4 gives 9 rows. FillClassCombo indexes this pool, so it
             // must hold every row that gets filled.
             nMaxComboCount = m_cComboSkillMgr.GetCount(nClass);
-            nCoitonAT = m_cComboSkillMgr.GetCount(nClass + 1);
-            nCoitonDF = m_cComboSkillMgr.GetCount(nClass + 2);
-            if (nCoitonAT >= nCoitonDF)
+            nComboCountPlus1 = m_cComboSkillMgr.GetCount(nClass + 1);
+            nComboCountPlus2 = m_cComboSkillMgr.GetCount(nClass + 2);
+            if (nComboCountPlus1 >= nComboCountPlus2)
             {
-                nMaxComboCount += nCoitonAT;
+                nMaxComboCount += nComboCountPlus1;
             }
             else
             {
-                nMaxComboCount += nCoitonDF;
+                nMaxComboCount += nComboCountPlus2;
             }
             // A hero type past base+2 is filled from its own entry, which the counts above miss.
             if (nHeroType % 10 > 3)
