@@ -657,7 +657,7 @@ namespace Zenvavan.Game
 
 				invenItem.transform.parent = m_uiTableItem.transform;
 				
-				float v = m_uiItemIntervalSize / 90.0f;
+				float v = m_uiItemIntervalSize / UIInvenItem.STANDARD_ITEM_SIZE;
 				invenItem.transform.localScale = new Vector3(v, v, v);
 
 				// The table sets the real position on the next Reposition; each slot index matches

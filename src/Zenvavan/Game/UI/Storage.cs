@@ -374,10 +374,10 @@ namespace Zenvavan.Game.UI
             {
                 // Array order is equip, gem, normal, quest, which is the sub tab enum value minus
                 // one.
-                m_aSubTab[(int)0].pEnabled = m_setter.pActiveEquip;
-                m_aSubTab[(int)2].pEnabled = m_setter.pActiveNormal;
-                m_aSubTab[(int)1].pEnabled = m_setter.pActiveGem;
-                m_aSubTab[(int)3].pEnabled = m_setter.pActiveQuest;
+                m_aSubTab[0].pEnabled = m_setter.pActiveEquip;
+                m_aSubTab[2].pEnabled = m_setter.pActiveNormal;
+                m_aSubTab[1].pEnabled = m_setter.pActiveGem;
+                m_aSubTab[3].pEnabled = m_setter.pActiveQuest;
 
                 switch (m_eActiveSubTab)
                 {
@@ -413,17 +413,17 @@ namespace Zenvavan.Game.UI
             }
             else if(m_eActiveMainTab == E_MAINTAB.E_STORAGE)
             {
-                m_aSubTab[(int)0].pEnabled = m_setter.pActiveEquip;
-                m_aSubTab[(int)2].pEnabled = m_setter.pActiveNormal;
-                m_aSubTab[(int)1].pEnabled = m_setter.pActiveGem;
+                m_aSubTab[0].pEnabled = m_setter.pActiveEquip;
+                m_aSubTab[2].pEnabled = m_setter.pActiveNormal;
+                m_aSubTab[1].pEnabled = m_setter.pActiveGem;
                 // Storage has no quest tab.
-                m_aSubTab[(int)3].pEnabled = false;
+                m_aSubTab[3].pEnabled = false;
 
                 // Switching to the equip toggle re-enters this method through its change handler,
                 // so return here to avoid drawing the quest tab in storage.
                 if (m_eActiveSubTab == E_SUBTAB.E_QUEST)
                 {
-                    m_aSubTab[(int)0].pUIToggle.value = true;
+                    m_aSubTab[0].pUIToggle.value = true;
                     return;
                 }
 
@@ -458,10 +458,10 @@ namespace Zenvavan.Game.UI
             else if(m_eActiveMainTab == E_MAINTAB.E_EQUIPED)
             {
                 // The equipped view has no sub tabs, so every sub tab is disabled.
-                m_aSubTab[(int)0].pEnabled = false;
-                m_aSubTab[(int)2].pEnabled = false;
-                m_aSubTab[(int)1].pEnabled = false;
-                m_aSubTab[(int)3].pEnabled = false;
+                m_aSubTab[0].pEnabled = false;
+                m_aSubTab[2].pEnabled = false;
+                m_aSubTab[1].pEnabled = false;
+                m_aSubTab[3].pEnabled = false;
 
                 m_cBagInstanser.gameObject.SetActive(false);
                 m_cEquipedInstanser.gameObject.SetActive(true);
