@@ -52,17 +52,17 @@ namespace Zenvavan.Game.UI {
 			DecompositionMiddle	,//중분해
 			DecompositionHigh	,//상분해
 			GemIn		,//젬넣기
-			ItemBoundEquipBound	= 45, // 귀속아이템 귀속장비 경고#23462
+			ItemBoundEquipBound	= 45, // 귀속아이템 귀속장비 경고
 			FriendParty = 47, // 자동 파티 대신 친구 파티
 			SocketCraft, // 세공
 			GemRemove, // 젬제거
-			GemExtraction, // 젬추출 #22561
-			GotoLobby, // 로비로 돌아가기 #27315
+			GemExtraction, // 젬추출
+			GotoLobby, // 로비로 돌아가기
 			ItemSellAll_2, // 아이템 리스트 차창 일괄 판매#
-			OtherAccount, // #26796 다른 계정으로 로그인 시도 하였습니다.
-			NeedAPPUpdate, // [#9108] 클라이언트 버전이 낮아 업데이트 해야만 하는 경우  구글플레이마켓 혹은 앱스토어로 이동시키자
-			NeedDeleteAPPUpdate,//[#9108] 클라이언트 버전이 낮아 업데이트 해야만 하는 경우 무조건 신버전 다운로드 시키고 구버전은 지우라 한다.
-			ItemBuy, // 아이템 구매 (#30123)
+			OtherAccount, // 다른 계정으로 로그인 시도 하였습니다.
+			NeedAPPUpdate, // 클라이언트 버전이 낮아 업데이트 해야만 하는 경우  구글플레이마켓 혹은 앱스토어로 이동시키자
+			NeedDeleteAPPUpdate,//클라이언트 버전이 낮아 업데이트 해야만 하는 경우 무조건 신버전 다운로드 시키고 구버전은 지우라 한다.
+			ItemBuy, // 아이템 구매
 			PremiumGetItem,    	// 프리미엄 아이템 획득 업데이트
 			PremiumUpgradeLevel01,	// 프리미엄 강화 단계 01
 			PremiumUpgradeLevel02 = 60,	// 프리미엄 강화 단계 02
@@ -81,12 +81,12 @@ namespace Zenvavan.Game.UI {
 			BoosterSlotExpand,	// 부스터 슬롯 4포인트 필요 다이아몬드
 			GemIn2,	//젬넣기-웹같음
 			RecommendFriendWarning, // 친구 추천 경고창
-			GameReview,		//게임 리뷰 - #37997 
+			GameReview,		//게임 리뷰
 			MailDelete,		//우편삭제
 			ItemSellInCash = 80,//캐쉬아이템 판매 경고
 			JobChangeLink,//연동후 잡변경시
 			
-			//Network warning (#31668)
+			//Network warning
 			Network_Poor	= 83,
 			Ticket_Not	= 84,
 			Ticket_Charge	= 85,
