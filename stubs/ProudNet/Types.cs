@@ -176,7 +176,7 @@ namespace Nettention.Proud
 
 namespace Nettention.Proud.Parameter
 {
-	// Only imported by src (LobbyC2S/Stub.2.cs); a namespace needs a type to exist in the assembly.
+	// Only imported by src (LobbyC2S/Stub.Dispatch.cs); a namespace needs a type to exist in the assembly.
 	internal static class NamespaceAnchor
 	{
 	}

@@ -2,7 +2,7 @@ namespace LobbyC2S
 {
 	/// <summary>
 	/// LobbyC2S stub handler fields: one public field per request, called by the dispatch in
-	/// Stub.2.cs; the default returns false (not implemented).
+	/// Stub.Dispatch.cs; the default returns false (not implemented).
 	/// </summary>
 	internal partial class Stub : Nettention.Proud.RmiStub
 	{
