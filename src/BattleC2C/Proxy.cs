@@ -29,7 +29,7 @@ namespace BattleC2C
 			Message msg = new Message();
 			// The receiver dispatches on this ID, so it must match the stub's ID for P2P_Chat and
 			// the value passed to RmiSend below; the ID is written before the payload.
-			RmiID rmiID = (RmiID)7001;
+			RmiID rmiID = Common.P2P_Chat;
 			msg.Write(rmiID);
 			// Field order is the wire format: the receiver reads the ID, then chatText.
 			Marshaler.Write(msg, chatText);
@@ -38,17 +38,17 @@ namespace BattleC2C
 			// RmiSend path.
 			HostID[] __targets = new HostID[1];
 			__targets[0] = remote;
-			return RmiSend(__targets, rmiContext, msg, RmiName_P2P_Chat, (RmiID)7001);
+			return RmiSend(__targets, rmiContext, msg, RmiName_P2P_Chat, Common.P2P_Chat);
 		}
 
 		public bool P2P_Chat(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, string chatText)
 		{
 			Message msg = new Message();
-			RmiID rmiID = (RmiID)7001;
+			RmiID rmiID = Common.P2P_Chat;
 			msg.Write(rmiID);
 			Marshaler.Write(msg, chatText);
 			
-			return RmiSend(remotes, rmiContext, msg, RmiName_P2P_Chat, (RmiID)7001);
+			return RmiSend(remotes, rmiContext, msg, RmiName_P2P_Chat, Common.P2P_Chat);
 		}
 
 		/// <summary>

@@ -78,12 +78,12 @@ namespace BattleC2C
 							// while call notification is on.
 							__NotifyString += chatText.ToString() + ",";
 
-							NotifyCallFromStub((Nettention.Proud.RmiID)7001, __funcName, __NotifyString);
+							NotifyCallFromStub(Common.P2P_Chat, __funcName, __NotifyString);
 						}
 						if(enableStubProfiling)
 						{
 							Nettention.Proud.BeforeRmiSummary before;
-							before.rmiID = (Nettention.Proud.RmiID)7001;
+							before.rmiID = Common.P2P_Chat;
 							before.rmiName = __funcName;
 							before.hostID = remote;
 							before.hostTag = hostTag;
@@ -101,7 +101,7 @@ namespace BattleC2C
 						if(enableStubProfiling)
 						{
 							Nettention.Proud.AfterRmiSummary after;
-							after.rmiID = (Nettention.Proud.RmiID)7001;
+							after.rmiID = Common.P2P_Chat;
 							after.rmiName = __funcName;
 							after.hostID = remote;
 							after.hostTag = hostTag;

@@ -31,7 +31,7 @@ namespace BattleC2S
             // IDs in this class run consecutively from 5001 to 5082, one per request. The ID
             // written into the message here must match the ID passed to RmiSend below; otherwise
             // the header and the send bookkeeping disagree.
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5001);
+            Nettention.Proud.RmiID rmiID=Common.RequestNextLogon;
             // The RmiID goes first because the receiver dispatches on it before it reads any
             // argument.
             msg.Write(rmiID); 
@@ -41,7 +41,7 @@ namespace BattleC2S
             Nettention.Proud.Marshaler.Write(msg, credential);			
             // The return value comes straight from RmiSend. False means the send was not accepted,
             // and callers that ignore it will not learn that the request was dropped.
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_RequestNextLogon,(Nettention.Proud.RmiID)(5001));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_RequestNextLogon,Common.RequestNextLogon);
         }
         /// <summary>
         /// Array form for sending to several hosts. Its payload must stay byte-for-byte identical
@@ -50,11 +50,11 @@ namespace BattleC2S
         public bool RequestNextLogon(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Guid kStageGuid,System.Guid credential)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5001);
+            Nettention.Proud.RmiID rmiID=Common.RequestNextLogon;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kStageGuid);			
             Nettention.Proud.Marshaler.Write(msg, credential);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_RequestNextLogon,(Nettention.Proud.RmiID)(5001));
+            return RmiSend(remotes,rmiContext,msg,RmiName_RequestNextLogon,Common.RequestNextLogon);
         }
 
 
@@ -62,20 +62,20 @@ namespace BattleC2S
         public bool Chat(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Zenvavan.Common.Chat.Chatting message)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5002);
+            Nettention.Proud.RmiID rmiID=Common.Chat;
             msg.Write(rmiID); 
             // Chatting is a game-defined type, so it goes through the Zenvavan marshaler rather
             // than the ProudNet one. Both ends must share that marshaler's layout for this type.
             Zenvavan.Marshaler.Write(msg, message);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_Chat,(Nettention.Proud.RmiID)(5002));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_Chat,Common.Chat);
         }
         public bool Chat(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,Zenvavan.Common.Chat.Chatting message)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5002);
+            Nettention.Proud.RmiID rmiID=Common.Chat;
             msg.Write(rmiID); 
             Zenvavan.Marshaler.Write(msg, message);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_Chat,(Nettention.Proud.RmiID)(5002));
+            return RmiSend(remotes,rmiContext,msg,RmiName_Chat,Common.Chat);
         }
 
 
@@ -83,20 +83,20 @@ namespace BattleC2S
         public bool Tutorial(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray data)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5003);
+            Nettention.Proud.RmiID rmiID=Common.Tutorial;
             msg.Write(rmiID); 
             // The ByteArray is written as one opaque field. Its inner layout is known only to the
             // code that produces and consumes it.
             Nettention.Proud.Marshaler.Write(msg, data);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_Tutorial,(Nettention.Proud.RmiID)(5003));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_Tutorial,Common.Tutorial);
         }
         public bool Tutorial(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,Nettention.Proud.ByteArray data)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5003);
+            Nettention.Proud.RmiID rmiID=Common.Tutorial;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, data);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_Tutorial,(Nettention.Proud.RmiID)(5003));
+            return RmiSend(remotes,rmiContext,msg,RmiName_Tutorial,Common.Tutorial);
         }
 
 
@@ -104,18 +104,18 @@ namespace BattleC2S
         public bool StartGameReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Guid kStageGuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5004);
+            Nettention.Proud.RmiID rmiID=Common.StartGameReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kStageGuid);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_StartGameReq,(Nettention.Proud.RmiID)(5004));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_StartGameReq,Common.StartGameReq);
         }
         public bool StartGameReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Guid kStageGuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5004);
+            Nettention.Proud.RmiID rmiID=Common.StartGameReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kStageGuid);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_StartGameReq,(Nettention.Proud.RmiID)(5004));
+            return RmiSend(remotes,rmiContext,msg,RmiName_StartGameReq,Common.StartGameReq);
         }
 
 
@@ -123,18 +123,18 @@ namespace BattleC2S
         public bool OpenGateReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int iEventID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5005);
+            Nettention.Proud.RmiID rmiID=Common.OpenGateReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iEventID);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_OpenGateReq,(Nettention.Proud.RmiID)(5005));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_OpenGateReq,Common.OpenGateReq);
         }
         public bool OpenGateReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int iEventID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5005);
+            Nettention.Proud.RmiID rmiID=Common.OpenGateReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iEventID);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_OpenGateReq,(Nettention.Proud.RmiID)(5005));
+            return RmiSend(remotes,rmiContext,msg,RmiName_OpenGateReq,Common.OpenGateReq);
         }
 
 
@@ -146,7 +146,7 @@ namespace BattleC2S
         public bool MonsterMoveNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,UnityEngine.Vector3 vDestPos,UnityEngine.Vector3 vDir,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5006);
+            Nettention.Proud.RmiID rmiID=Common.MonsterMoveNotify;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             // Vector3 is a Unity type that ProudNet cannot marshal by itself, so it is written by
@@ -156,18 +156,18 @@ namespace BattleC2S
             // The timestamp is written last, as a 64-bit value. The movement and combat requests
             // below put tServerTime in the final position in the same way.
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterMoveNotify,(Nettention.Proud.RmiID)(5006));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterMoveNotify,Common.MonsterMoveNotify);
         }
         public bool MonsterMoveNotify(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,UnityEngine.Vector3 vDestPos,UnityEngine.Vector3 vDir,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5006);
+            Nettention.Proud.RmiID rmiID=Common.MonsterMoveNotify;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             Zenvavan.Marshaler.Write(msg, vDestPos);			
             Zenvavan.Marshaler.Write(msg, vDir);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterMoveNotify,(Nettention.Proud.RmiID)(5006));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterMoveNotify,Common.MonsterMoveNotify);
         }
 
 
@@ -175,20 +175,20 @@ namespace BattleC2S
         public bool MonsterTargetSelectReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,int iAggroType)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5007);
+            Nettention.Proud.RmiID rmiID=Common.MonsterTargetSelectReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             Nettention.Proud.Marshaler.Write(msg, iAggroType);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterTargetSelectReq,(Nettention.Proud.RmiID)(5007));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterTargetSelectReq,Common.MonsterTargetSelectReq);
         }
         public bool MonsterTargetSelectReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,int iAggroType)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5007);
+            Nettention.Proud.RmiID rmiID=Common.MonsterTargetSelectReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             Nettention.Proud.Marshaler.Write(msg, iAggroType);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterTargetSelectReq,(Nettention.Proud.RmiID)(5007));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterTargetSelectReq,Common.MonsterTargetSelectReq);
         }
 
 
@@ -196,7 +196,7 @@ namespace BattleC2S
         public bool MonsterAttackReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,int iSkillID,int iActionID,int iHitID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5008);
+            Nettention.Proud.RmiID rmiID=Common.MonsterAttackReq;
             msg.Write(rmiID); 
             // The attacker's 16-bit id is written first, then three 32-bit ints (skill, action,
             // hit), then the 64-bit time. Example: 2 + 4 + 4 + 4 + 8 = 22 bytes of fixed fields,
@@ -206,19 +206,19 @@ namespace BattleC2S
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Nettention.Proud.Marshaler.Write(msg, iHitID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterAttackReq,(Nettention.Proud.RmiID)(5008));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterAttackReq,Common.MonsterAttackReq);
         }
         public bool MonsterAttackReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,int iSkillID,int iActionID,int iHitID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5008);
+            Nettention.Proud.RmiID rmiID=Common.MonsterAttackReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             Nettention.Proud.Marshaler.Write(msg, iSkillID);			
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Nettention.Proud.Marshaler.Write(msg, iHitID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterAttackReq,(Nettention.Proud.RmiID)(5008));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterAttackReq,Common.MonsterAttackReq);
         }
 
 
@@ -226,22 +226,22 @@ namespace BattleC2S
         public bool MonsterChunkMoveNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Zenvavan.Common.Monster.CMonsterInfoChunk kMoveInfo,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5009);
+            Nettention.Proud.RmiID rmiID=Common.MonsterChunkMoveNotify;
             msg.Write(rmiID); 
             // The chunk type carries its own inner layout through the Zenvavan marshaler. How many
             // monsters it holds is decided by that type, not here.
             Zenvavan.Marshaler.Write(msg, kMoveInfo);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterChunkMoveNotify,(Nettention.Proud.RmiID)(5009));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterChunkMoveNotify,Common.MonsterChunkMoveNotify);
         }
         public bool MonsterChunkMoveNotify(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,Zenvavan.Common.Monster.CMonsterInfoChunk kMoveInfo,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5009);
+            Nettention.Proud.RmiID rmiID=Common.MonsterChunkMoveNotify;
             msg.Write(rmiID); 
             Zenvavan.Marshaler.Write(msg, kMoveInfo);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterChunkMoveNotify,(Nettention.Proud.RmiID)(5009));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterChunkMoveNotify,Common.MonsterChunkMoveNotify);
         }
 
 
@@ -249,7 +249,7 @@ namespace BattleC2S
         public bool CharacterAttackReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort kTargetGuid,int iSkillID,int iActionID,int iHitID,byte btAdditionalDamage,UnityEngine.Vector3 vPos,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5010);
+            Nettention.Proud.RmiID rmiID=Common.CharacterAttackReq;
             msg.Write(rmiID); 
             // The target id is a 16-bit value like the monster ids above.
             Nettention.Proud.Marshaler.Write(msg, kTargetGuid);			
@@ -262,12 +262,12 @@ namespace BattleC2S
             // exactly this order.
             Zenvavan.Marshaler.Write(msg, vPos);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_CharacterAttackReq,(Nettention.Proud.RmiID)(5010));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_CharacterAttackReq,Common.CharacterAttackReq);
         }
         public bool CharacterAttackReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort kTargetGuid,int iSkillID,int iActionID,int iHitID,byte btAdditionalDamage,UnityEngine.Vector3 vPos,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5010);
+            Nettention.Proud.RmiID rmiID=Common.CharacterAttackReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kTargetGuid);			
             Nettention.Proud.Marshaler.Write(msg, iSkillID);			
@@ -276,7 +276,7 @@ namespace BattleC2S
             Nettention.Proud.Marshaler.Write(msg, btAdditionalDamage);			
             Zenvavan.Marshaler.Write(msg, vPos);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_CharacterAttackReq,(Nettention.Proud.RmiID)(5010));
+            return RmiSend(remotes,rmiContext,msg,RmiName_CharacterAttackReq,Common.CharacterAttackReq);
         }
 
 
@@ -284,7 +284,7 @@ namespace BattleC2S
         public bool CharacterMoveReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,UnityEngine.Vector3 vCurPos,float fCurDir,int iActionID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5011);
+            Nettention.Proud.RmiID rmiID=Common.CharacterMoveReq;
             msg.Write(rmiID); 
             // In this move request, position comes first, then direction, then action, then time.
             // CharacterActionChangeReq below sends the same four values but with the action id
@@ -293,18 +293,18 @@ namespace BattleC2S
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_CharacterMoveReq,(Nettention.Proud.RmiID)(5011));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_CharacterMoveReq,Common.CharacterMoveReq);
         }
         public bool CharacterMoveReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,UnityEngine.Vector3 vCurPos,float fCurDir,int iActionID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5011);
+            Nettention.Proud.RmiID rmiID=Common.CharacterMoveReq;
             msg.Write(rmiID); 
             Zenvavan.Marshaler.Write(msg, vCurPos);			
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_CharacterMoveReq,(Nettention.Proud.RmiID)(5011));
+            return RmiSend(remotes,rmiContext,msg,RmiName_CharacterMoveReq,Common.CharacterMoveReq);
         }
 
 
@@ -312,7 +312,7 @@ namespace BattleC2S
         public bool CharacterActionChangeReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int iActionID,UnityEngine.Vector3 vCurPos,float fCurDir,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5012);
+            Nettention.Proud.RmiID rmiID=Common.CharacterActionChangeReq;
             msg.Write(rmiID); 
             // Here the action id leads, ahead of position and direction. This is the reverse of
             // CharacterMoveReq's ordering.
@@ -320,18 +320,18 @@ namespace BattleC2S
             Zenvavan.Marshaler.Write(msg, vCurPos);			
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_CharacterActionChangeReq,(Nettention.Proud.RmiID)(5012));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_CharacterActionChangeReq,Common.CharacterActionChangeReq);
         }
         public bool CharacterActionChangeReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int iActionID,UnityEngine.Vector3 vCurPos,float fCurDir,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5012);
+            Nettention.Proud.RmiID rmiID=Common.CharacterActionChangeReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Zenvavan.Marshaler.Write(msg, vCurPos);			
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_CharacterActionChangeReq,(Nettention.Proud.RmiID)(5012));
+            return RmiSend(remotes,rmiContext,msg,RmiName_CharacterActionChangeReq,Common.CharacterActionChangeReq);
         }
 
 
@@ -339,20 +339,20 @@ namespace BattleC2S
         public bool DropItemInfoReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long serial)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5013);
+            Nettention.Proud.RmiID rmiID=Common.DropItemInfoReq;
             msg.Write(rmiID); 
             // The serial is a 64-bit value. Truncating it to int on either side would make large
             // serials refer to the wrong drop.
             Nettention.Proud.Marshaler.Write(msg, serial);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DropItemInfoReq,(Nettention.Proud.RmiID)(5013));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DropItemInfoReq,Common.DropItemInfoReq);
         }
         public bool DropItemInfoReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long serial)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5013);
+            Nettention.Proud.RmiID rmiID=Common.DropItemInfoReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, serial);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_DropItemInfoReq,(Nettention.Proud.RmiID)(5013));
+            return RmiSend(remotes,rmiContext,msg,RmiName_DropItemInfoReq,Common.DropItemInfoReq);
         }
 
 
@@ -360,18 +360,18 @@ namespace BattleC2S
         public bool DropItemPickUpReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long serial)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5014);
+            Nettention.Proud.RmiID rmiID=Common.DropItemPickUpReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, serial);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DropItemPickUpReq,(Nettention.Proud.RmiID)(5014));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DropItemPickUpReq,Common.DropItemPickUpReq);
         }
         public bool DropItemPickUpReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long serial)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5014);
+            Nettention.Proud.RmiID rmiID=Common.DropItemPickUpReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, serial);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_DropItemPickUpReq,(Nettention.Proud.RmiID)(5014));
+            return RmiSend(remotes,rmiContext,msg,RmiName_DropItemPickUpReq,Common.DropItemPickUpReq);
         }
 
 
@@ -379,18 +379,18 @@ namespace BattleC2S
         public bool SkillAcquireReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int skillIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5015);
+            Nettention.Proud.RmiID rmiID=Common.SkillAcquireReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillAcquireReq,(Nettention.Proud.RmiID)(5015));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillAcquireReq,Common.SkillAcquireReq);
         }
         public bool SkillAcquireReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int skillIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5015);
+            Nettention.Proud.RmiID rmiID=Common.SkillAcquireReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_SkillAcquireReq,(Nettention.Proud.RmiID)(5015));
+            return RmiSend(remotes,rmiContext,msg,RmiName_SkillAcquireReq,Common.SkillAcquireReq);
         }
 
 
@@ -398,22 +398,22 @@ namespace BattleC2S
         public bool SkillEquipReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int skillIndex,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5016);
+            Nettention.Proud.RmiID rmiID=Common.SkillEquipReq;
             msg.Write(rmiID); 
             // The skill index is a 32-bit int, but the slot is a single byte, so slots above 255
             // cannot be expressed.
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillEquipReq,(Nettention.Proud.RmiID)(5016));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillEquipReq,Common.SkillEquipReq);
         }
         public bool SkillEquipReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int skillIndex,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5016);
+            Nettention.Proud.RmiID rmiID=Common.SkillEquipReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_SkillEquipReq,(Nettention.Proud.RmiID)(5016));
+            return RmiSend(remotes,rmiContext,msg,RmiName_SkillEquipReq,Common.SkillEquipReq);
         }
 
 
@@ -421,20 +421,20 @@ namespace BattleC2S
         public bool SkillUnEquipReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int skillIndex,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5017);
+            Nettention.Proud.RmiID rmiID=Common.SkillUnEquipReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillUnEquipReq,(Nettention.Proud.RmiID)(5017));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillUnEquipReq,Common.SkillUnEquipReq);
         }
         public bool SkillUnEquipReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int skillIndex,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5017);
+            Nettention.Proud.RmiID rmiID=Common.SkillUnEquipReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_SkillUnEquipReq,(Nettention.Proud.RmiID)(5017));
+            return RmiSend(remotes,rmiContext,msg,RmiName_SkillUnEquipReq,Common.SkillUnEquipReq);
         }
 
 
@@ -442,18 +442,18 @@ namespace BattleC2S
         public bool SkillLevelUpReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int skillIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5018);
+            Nettention.Proud.RmiID rmiID=Common.SkillLevelUpReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillLevelUpReq,(Nettention.Proud.RmiID)(5018));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillLevelUpReq,Common.SkillLevelUpReq);
         }
         public bool SkillLevelUpReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int skillIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5018);
+            Nettention.Proud.RmiID rmiID=Common.SkillLevelUpReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, skillIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_SkillLevelUpReq,(Nettention.Proud.RmiID)(5018));
+            return RmiSend(remotes,rmiContext,msg,RmiName_SkillLevelUpReq,Common.SkillLevelUpReq);
         }
 
 
@@ -461,18 +461,18 @@ namespace BattleC2S
         public bool SpecialSkillCastReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int iSkillIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5019);
+            Nettention.Proud.RmiID rmiID=Common.SpecialSkillCastReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iSkillIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SpecialSkillCastReq,(Nettention.Proud.RmiID)(5019));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SpecialSkillCastReq,Common.SpecialSkillCastReq);
         }
         public bool SpecialSkillCastReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int iSkillIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5019);
+            Nettention.Proud.RmiID rmiID=Common.SpecialSkillCastReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iSkillIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_SpecialSkillCastReq,(Nettention.Proud.RmiID)(5019));
+            return RmiSend(remotes,rmiContext,msg,RmiName_SpecialSkillCastReq,Common.SpecialSkillCastReq);
         }
 
 
@@ -480,19 +480,19 @@ namespace BattleC2S
         public bool RevivalReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte type)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5020);
+            Nettention.Proud.RmiID rmiID=Common.RevivalReq;
             msg.Write(rmiID); 
             // The type is one byte. Its meaning is decided by the receiver.
             Nettention.Proud.Marshaler.Write(msg, type);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_RevivalReq,(Nettention.Proud.RmiID)(5020));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_RevivalReq,Common.RevivalReq);
         }
         public bool RevivalReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte type)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5020);
+            Nettention.Proud.RmiID rmiID=Common.RevivalReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, type);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_RevivalReq,(Nettention.Proud.RmiID)(5020));
+            return RmiSend(remotes,rmiContext,msg,RmiName_RevivalReq,Common.RevivalReq);
         }
 
 
@@ -500,22 +500,22 @@ namespace BattleC2S
         public bool ItemSellReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5021);
+            Nettention.Proud.RmiID rmiID=Common.ItemSellReq;
             msg.Write(rmiID); 
             // Inventory addresses are sent as a tab byte followed by a slot byte. Every item
             // request in this class uses that same tab-then-slot order.
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemSellReq,(Nettention.Proud.RmiID)(5021));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemSellReq,Common.ItemSellReq);
         }
         public bool ItemSellReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5021);
+            Nettention.Proud.RmiID rmiID=Common.ItemSellReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemSellReq,(Nettention.Proud.RmiID)(5021));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemSellReq,Common.ItemSellReq);
         }
 
 
@@ -523,7 +523,7 @@ namespace BattleC2S
         public bool ItemMoveReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte srcTab,byte srcSlot,byte desTab,byte desSlot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5022);
+            Nettention.Proud.RmiID rmiID=Common.ItemMoveReq;
             msg.Write(rmiID); 
             // Source tab and slot come first, then destination tab and slot. Swapping the two
             // pairs would move the item the other way.
@@ -531,18 +531,18 @@ namespace BattleC2S
             Nettention.Proud.Marshaler.Write(msg, srcSlot);			
             Nettention.Proud.Marshaler.Write(msg, desTab);			
             Nettention.Proud.Marshaler.Write(msg, desSlot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemMoveReq,(Nettention.Proud.RmiID)(5022));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemMoveReq,Common.ItemMoveReq);
         }
         public bool ItemMoveReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte srcTab,byte srcSlot,byte desTab,byte desSlot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5022);
+            Nettention.Proud.RmiID rmiID=Common.ItemMoveReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, srcTab);			
             Nettention.Proud.Marshaler.Write(msg, srcSlot);			
             Nettention.Proud.Marshaler.Write(msg, desTab);			
             Nettention.Proud.Marshaler.Write(msg, desSlot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemMoveReq,(Nettention.Proud.RmiID)(5022));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemMoveReq,Common.ItemMoveReq);
         }
 
 
@@ -550,20 +550,20 @@ namespace BattleC2S
         public bool ItemUseReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5023);
+            Nettention.Proud.RmiID rmiID=Common.ItemUseReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemUseReq,(Nettention.Proud.RmiID)(5023));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemUseReq,Common.ItemUseReq);
         }
         public bool ItemUseReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5023);
+            Nettention.Proud.RmiID rmiID=Common.ItemUseReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemUseReq,(Nettention.Proud.RmiID)(5023));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemUseReq,Common.ItemUseReq);
         }
 
 
@@ -571,18 +571,18 @@ namespace BattleC2S
         public bool ChangeJobReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte type)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5024);
+            Nettention.Proud.RmiID rmiID=Common.ChangeJobReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, type);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChangeJobReq,(Nettention.Proud.RmiID)(5024));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChangeJobReq,Common.ChangeJobReq);
         }
         public bool ChangeJobReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte type)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5024);
+            Nettention.Proud.RmiID rmiID=Common.ChangeJobReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, type);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ChangeJobReq,(Nettention.Proud.RmiID)(5024));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ChangeJobReq,Common.ChangeJobReq);
         }
 
 
@@ -590,18 +590,18 @@ namespace BattleC2S
         public bool GameMoneyReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5025);
+            Nettention.Proud.RmiID rmiID=Common.GameMoneyReq;
             // This request has no arguments, so the message is only its RmiID. The receiver must
             // not try to read anything further.
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_GameMoneyReq,(Nettention.Proud.RmiID)(5025));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_GameMoneyReq,Common.GameMoneyReq);
         }
         public bool GameMoneyReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5025);
+            Nettention.Proud.RmiID rmiID=Common.GameMoneyReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_GameMoneyReq,(Nettention.Proud.RmiID)(5025));
+            return RmiSend(remotes,rmiContext,msg,RmiName_GameMoneyReq,Common.GameMoneyReq);
         }
 
 
@@ -609,16 +609,16 @@ namespace BattleC2S
         public bool DiamondNotifyReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5026);
+            Nettention.Proud.RmiID rmiID=Common.DiamondNotifyReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DiamondNotifyReq,(Nettention.Proud.RmiID)(5026));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DiamondNotifyReq,Common.DiamondNotifyReq);
         }
         public bool DiamondNotifyReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5026);
+            Nettention.Proud.RmiID rmiID=Common.DiamondNotifyReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_DiamondNotifyReq,(Nettention.Proud.RmiID)(5026));
+            return RmiSend(remotes,rmiContext,msg,RmiName_DiamondNotifyReq,Common.DiamondNotifyReq);
         }
 
 
@@ -626,18 +626,18 @@ namespace BattleC2S
         public bool ItemSortReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5027);
+            Nettention.Proud.RmiID rmiID=Common.ItemSortReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemSortReq,(Nettention.Proud.RmiID)(5027));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemSortReq,Common.ItemSortReq);
         }
         public bool ItemSortReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5027);
+            Nettention.Proud.RmiID rmiID=Common.ItemSortReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemSortReq,(Nettention.Proud.RmiID)(5027));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemSortReq,Common.ItemSortReq);
         }
 
 
@@ -645,18 +645,18 @@ namespace BattleC2S
         public bool QuestGiveUpReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int questID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5028);
+            Nettention.Proud.RmiID rmiID=Common.QuestGiveUpReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, questID);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_QuestGiveUpReq,(Nettention.Proud.RmiID)(5028));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_QuestGiveUpReq,Common.QuestGiveUpReq);
         }
         public bool QuestGiveUpReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int questID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5028);
+            Nettention.Proud.RmiID rmiID=Common.QuestGiveUpReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, questID);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_QuestGiveUpReq,(Nettention.Proud.RmiID)(5028));
+            return RmiSend(remotes,rmiContext,msg,RmiName_QuestGiveUpReq,Common.QuestGiveUpReq);
         }
 
 
@@ -664,20 +664,20 @@ namespace BattleC2S
         public bool QuestCompleteReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int questID,int selectPos)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5029);
+            Nettention.Proud.RmiID rmiID=Common.QuestCompleteReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, questID);			
             Nettention.Proud.Marshaler.Write(msg, selectPos);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_QuestCompleteReq,(Nettention.Proud.RmiID)(5029));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_QuestCompleteReq,Common.QuestCompleteReq);
         }
         public bool QuestCompleteReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int questID,int selectPos)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5029);
+            Nettention.Proud.RmiID rmiID=Common.QuestCompleteReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, questID);			
             Nettention.Proud.Marshaler.Write(msg, selectPos);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_QuestCompleteReq,(Nettention.Proud.RmiID)(5029));
+            return RmiSend(remotes,rmiContext,msg,RmiName_QuestCompleteReq,Common.QuestCompleteReq);
         }
 
 
@@ -685,21 +685,21 @@ namespace BattleC2S
         public bool SkillUseReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort userGuid,int skillindex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5030);
+            Nettention.Proud.RmiID rmiID=Common.SkillUseReq;
             msg.Write(rmiID); 
             // The user id is 16 bits and the skill index is 32 bits, written in that order.
             Nettention.Proud.Marshaler.Write(msg, userGuid);			
             Nettention.Proud.Marshaler.Write(msg, skillindex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillUseReq,(Nettention.Proud.RmiID)(5030));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillUseReq,Common.SkillUseReq);
         }
         public bool SkillUseReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort userGuid,int skillindex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5030);
+            Nettention.Proud.RmiID rmiID=Common.SkillUseReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, userGuid);			
             Nettention.Proud.Marshaler.Write(msg, skillindex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_SkillUseReq,(Nettention.Proud.RmiID)(5030));
+            return RmiSend(remotes,rmiContext,msg,RmiName_SkillUseReq,Common.SkillUseReq);
         }
 
 
@@ -707,18 +707,18 @@ namespace BattleC2S
         public bool MonsterRetornToPosReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5031);
+            Nettention.Proud.RmiID rmiID=Common.MonsterRetornToPosReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterRetornToPosReq,(Nettention.Proud.RmiID)(5031));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MonsterRetornToPosReq,Common.MonsterRetornToPosReq);
         }
         public bool MonsterRetornToPosReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5031);
+            Nettention.Proud.RmiID rmiID=Common.MonsterRetornToPosReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterRetornToPosReq,(Nettention.Proud.RmiID)(5031));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MonsterRetornToPosReq,Common.MonsterRetornToPosReq);
         }
 
 
@@ -730,26 +730,26 @@ namespace BattleC2S
         public bool OtherMonsterMoveReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,UnityEngine.Vector3 vCurPos,float fCurDir,int iActionID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5032);
+            Nettention.Proud.RmiID rmiID=Common.OtherMonsterMoveReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             Zenvavan.Marshaler.Write(msg, vCurPos);			
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_OtherMonsterMoveReq,(Nettention.Proud.RmiID)(5032));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_OtherMonsterMoveReq,Common.OtherMonsterMoveReq);
         }
         public bool OtherMonsterMoveReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,UnityEngine.Vector3 vCurPos,float fCurDir,int iActionID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5032);
+            Nettention.Proud.RmiID rmiID=Common.OtherMonsterMoveReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             Zenvavan.Marshaler.Write(msg, vCurPos);			
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_OtherMonsterMoveReq,(Nettention.Proud.RmiID)(5032));
+            return RmiSend(remotes,rmiContext,msg,RmiName_OtherMonsterMoveReq,Common.OtherMonsterMoveReq);
         }
 
 
@@ -757,7 +757,7 @@ namespace BattleC2S
         public bool OtherMonsterActionChangeReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,int iActionID,UnityEngine.Vector3 vCurPos,float fCurDir,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5033);
+            Nettention.Proud.RmiID rmiID=Common.OtherMonsterActionChangeReq;
             msg.Write(rmiID); 
             // The layout matches CharacterActionChangeReq, with the monster id added in front: id,
             // action, position, direction, time.
@@ -766,19 +766,19 @@ namespace BattleC2S
             Zenvavan.Marshaler.Write(msg, vCurPos);			
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_OtherMonsterActionChangeReq,(Nettention.Proud.RmiID)(5033));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_OtherMonsterActionChangeReq,Common.OtherMonsterActionChangeReq);
         }
         public bool OtherMonsterActionChangeReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,ushort kMonsterGuid,int iActionID,UnityEngine.Vector3 vCurPos,float fCurDir,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5033);
+            Nettention.Proud.RmiID rmiID=Common.OtherMonsterActionChangeReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, kMonsterGuid);			
             Nettention.Proud.Marshaler.Write(msg, iActionID);			
             Zenvavan.Marshaler.Write(msg, vCurPos);			
             Nettention.Proud.Marshaler.Write(msg, fCurDir);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_OtherMonsterActionChangeReq,(Nettention.Proud.RmiID)(5033));
+            return RmiSend(remotes,rmiContext,msg,RmiName_OtherMonsterActionChangeReq,Common.OtherMonsterActionChangeReq);
         }
 
 
@@ -786,16 +786,16 @@ namespace BattleC2S
         public bool ItemRepairCostReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5034);
+            Nettention.Proud.RmiID rmiID=Common.ItemRepairCostReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemRepairCostReq,(Nettention.Proud.RmiID)(5034));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemRepairCostReq,Common.ItemRepairCostReq);
         }
         public bool ItemRepairCostReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5034);
+            Nettention.Proud.RmiID rmiID=Common.ItemRepairCostReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemRepairCostReq,(Nettention.Proud.RmiID)(5034));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemRepairCostReq,Common.ItemRepairCostReq);
         }
 
 
@@ -803,16 +803,16 @@ namespace BattleC2S
         public bool ItemRepairReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5035);
+            Nettention.Proud.RmiID rmiID=Common.ItemRepairReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemRepairReq,(Nettention.Proud.RmiID)(5035));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemRepairReq,Common.ItemRepairReq);
         }
         public bool ItemRepairReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5035);
+            Nettention.Proud.RmiID rmiID=Common.ItemRepairReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemRepairReq,(Nettention.Proud.RmiID)(5035));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemRepairReq,Common.ItemRepairReq);
         }
 
 
@@ -820,18 +820,18 @@ namespace BattleC2S
         public bool ActivateMonsterSpawner(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int iSpawnerID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5036);
+            Nettention.Proud.RmiID rmiID=Common.ActivateMonsterSpawner;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iSpawnerID);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ActivateMonsterSpawner,(Nettention.Proud.RmiID)(5036));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ActivateMonsterSpawner,Common.ActivateMonsterSpawner);
         }
         public bool ActivateMonsterSpawner(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int iSpawnerID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5036);
+            Nettention.Proud.RmiID rmiID=Common.ActivateMonsterSpawner;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iSpawnerID);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ActivateMonsterSpawner,(Nettention.Proud.RmiID)(5036));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ActivateMonsterSpawner,Common.ActivateMonsterSpawner);
         }
 
 
@@ -839,20 +839,20 @@ namespace BattleC2S
         public bool FriendUserSearchInfoReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string targetName)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5037);
+            Nettention.Proud.RmiID rmiID=Common.FriendUserSearchInfoReq;
             msg.Write(rmiID); 
             // The name string is marshaled by ProudNet along with its own length, so it can be of
             // any length that the library accepts.
             Nettention.Proud.Marshaler.Write(msg, targetName);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendUserSearchInfoReq,(Nettention.Proud.RmiID)(5037));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendUserSearchInfoReq,Common.FriendUserSearchInfoReq);
         }
         public bool FriendUserSearchInfoReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string targetName)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5037);
+            Nettention.Proud.RmiID rmiID=Common.FriendUserSearchInfoReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, targetName);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_FriendUserSearchInfoReq,(Nettention.Proud.RmiID)(5037));
+            return RmiSend(remotes,rmiContext,msg,RmiName_FriendUserSearchInfoReq,Common.FriendUserSearchInfoReq);
         }
 
 
@@ -860,18 +860,18 @@ namespace BattleC2S
         public bool FriendAddReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string targetName)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5038);
+            Nettention.Proud.RmiID rmiID=Common.FriendAddReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, targetName);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendAddReq,(Nettention.Proud.RmiID)(5038));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendAddReq,Common.FriendAddReq);
         }
         public bool FriendAddReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string targetName)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5038);
+            Nettention.Proud.RmiID rmiID=Common.FriendAddReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, targetName);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_FriendAddReq,(Nettention.Proud.RmiID)(5038));
+            return RmiSend(remotes,rmiContext,msg,RmiName_FriendAddReq,Common.FriendAddReq);
         }
 
 
@@ -879,22 +879,22 @@ namespace BattleC2S
         public bool FriendAddAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string targetName,bool decide)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5039);
+            Nettention.Proud.RmiID rmiID=Common.FriendAddAck;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, targetName);			
             // The bool goes after the name. It carries the accept or decline answer for
             // targetName.
             Nettention.Proud.Marshaler.Write(msg, decide);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendAddAck,(Nettention.Proud.RmiID)(5039));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendAddAck,Common.FriendAddAck);
         }
         public bool FriendAddAck(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string targetName,bool decide)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5039);
+            Nettention.Proud.RmiID rmiID=Common.FriendAddAck;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, targetName);			
             Nettention.Proud.Marshaler.Write(msg, decide);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_FriendAddAck,(Nettention.Proud.RmiID)(5039));
+            return RmiSend(remotes,rmiContext,msg,RmiName_FriendAddAck,Common.FriendAddAck);
         }
 
 
@@ -902,18 +902,18 @@ namespace BattleC2S
         public bool FriendDelReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string targetName)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5040);
+            Nettention.Proud.RmiID rmiID=Common.FriendDelReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, targetName);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendDelReq,(Nettention.Proud.RmiID)(5040));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_FriendDelReq,Common.FriendDelReq);
         }
         public bool FriendDelReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string targetName)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5040);
+            Nettention.Proud.RmiID rmiID=Common.FriendDelReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, targetName);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_FriendDelReq,(Nettention.Proud.RmiID)(5040));
+            return RmiSend(remotes,rmiContext,msg,RmiName_FriendDelReq,Common.FriendDelReq);
         }
 
 
@@ -921,20 +921,20 @@ namespace BattleC2S
         public bool ItemEnchantCostReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5041);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantCostReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantCostReq,(Nettention.Proud.RmiID)(5041));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantCostReq,Common.ItemEnchantCostReq);
         }
         public bool ItemEnchantCostReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5041);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantCostReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantCostReq,(Nettention.Proud.RmiID)(5041));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantCostReq,Common.ItemEnchantCostReq);
         }
 
 
@@ -942,7 +942,7 @@ namespace BattleC2S
         public bool ItemEnchantReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot,int insurance,int probability)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5042);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
@@ -950,18 +950,18 @@ namespace BattleC2S
             // given, and range checks, if any, happen elsewhere.
             Nettention.Proud.Marshaler.Write(msg, insurance);			
             Nettention.Proud.Marshaler.Write(msg, probability);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantReq,(Nettention.Proud.RmiID)(5042));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantReq,Common.ItemEnchantReq);
         }
         public bool ItemEnchantReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot,int insurance,int probability)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5042);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
             Nettention.Proud.Marshaler.Write(msg, insurance);			
             Nettention.Proud.Marshaler.Write(msg, probability);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantReq,(Nettention.Proud.RmiID)(5042));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantReq,Common.ItemEnchantReq);
         }
 
 
@@ -969,16 +969,16 @@ namespace BattleC2S
         public bool ItemEnchantRestoreCostReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5043);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantRestoreCostReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantRestoreCostReq,(Nettention.Proud.RmiID)(5043));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantRestoreCostReq,Common.ItemEnchantRestoreCostReq);
         }
         public bool ItemEnchantRestoreCostReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5043);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantRestoreCostReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantRestoreCostReq,(Nettention.Proud.RmiID)(5043));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantRestoreCostReq,Common.ItemEnchantRestoreCostReq);
         }
 
 
@@ -986,16 +986,16 @@ namespace BattleC2S
         public bool ItemEnchantRestoreReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5044);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantRestoreReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantRestoreReq,(Nettention.Proud.RmiID)(5044));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantRestoreReq,Common.ItemEnchantRestoreReq);
         }
         public bool ItemEnchantRestoreReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5044);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantRestoreReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantRestoreReq,(Nettention.Proud.RmiID)(5044));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantRestoreReq,Common.ItemEnchantRestoreReq);
         }
 
 
@@ -1003,16 +1003,16 @@ namespace BattleC2S
         public bool ItemEnchantCompleteReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5045);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantCompleteReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantCompleteReq,(Nettention.Proud.RmiID)(5045));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ItemEnchantCompleteReq,Common.ItemEnchantCompleteReq);
         }
         public bool ItemEnchantCompleteReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5045);
+            Nettention.Proud.RmiID rmiID=Common.ItemEnchantCompleteReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantCompleteReq,(Nettention.Proud.RmiID)(5045));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ItemEnchantCompleteReq,Common.ItemEnchantCompleteReq);
         }
 
 
@@ -1020,16 +1020,16 @@ namespace BattleC2S
         public bool MailOpenReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5046);
+            Nettention.Proud.RmiID rmiID=Common.MailOpenReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailOpenReq,(Nettention.Proud.RmiID)(5046));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailOpenReq,Common.MailOpenReq);
         }
         public bool MailOpenReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5046);
+            Nettention.Proud.RmiID rmiID=Common.MailOpenReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailOpenReq,(Nettention.Proud.RmiID)(5046));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailOpenReq,Common.MailOpenReq);
         }
 
 
@@ -1037,18 +1037,18 @@ namespace BattleC2S
         public bool MailDetachReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5047);
+            Nettention.Proud.RmiID rmiID=Common.MailDetachReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDetachReq,(Nettention.Proud.RmiID)(5047));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDetachReq,Common.MailDetachReq);
         }
         public bool MailDetachReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5047);
+            Nettention.Proud.RmiID rmiID=Common.MailDetachReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailDetachReq,(Nettention.Proud.RmiID)(5047));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailDetachReq,Common.MailDetachReq);
         }
 
 
@@ -1056,18 +1056,18 @@ namespace BattleC2S
         public bool MailDetachMoneyReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5048);
+            Nettention.Proud.RmiID rmiID=Common.MailDetachMoneyReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDetachMoneyReq,(Nettention.Proud.RmiID)(5048));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDetachMoneyReq,Common.MailDetachMoneyReq);
         }
         public bool MailDetachMoneyReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5048);
+            Nettention.Proud.RmiID rmiID=Common.MailDetachMoneyReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailDetachMoneyReq,(Nettention.Proud.RmiID)(5048));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailDetachMoneyReq,Common.MailDetachMoneyReq);
         }
 
 
@@ -1075,22 +1075,22 @@ namespace BattleC2S
         public bool MailDetachItemReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Guid uuid,System.Guid attachUUID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5049);
+            Nettention.Proud.RmiID rmiID=Common.MailDetachItemReq;
             msg.Write(rmiID); 
             // The mail id is written before the attachment id. Both are GUIDs, so only their
             // position tells them apart.
             Nettention.Proud.Marshaler.Write(msg, uuid);			
             Nettention.Proud.Marshaler.Write(msg, attachUUID);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDetachItemReq,(Nettention.Proud.RmiID)(5049));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDetachItemReq,Common.MailDetachItemReq);
         }
         public bool MailDetachItemReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Guid uuid,System.Guid attachUUID)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5049);
+            Nettention.Proud.RmiID rmiID=Common.MailDetachItemReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
             Nettention.Proud.Marshaler.Write(msg, attachUUID);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailDetachItemReq,(Nettention.Proud.RmiID)(5049));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailDetachItemReq,Common.MailDetachItemReq);
         }
 
 
@@ -1098,18 +1098,18 @@ namespace BattleC2S
         public bool MailDelReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5050);
+            Nettention.Proud.RmiID rmiID=Common.MailDelReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDelReq,(Nettention.Proud.RmiID)(5050));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDelReq,Common.MailDelReq);
         }
         public bool MailDelReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5050);
+            Nettention.Proud.RmiID rmiID=Common.MailDelReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailDelReq,(Nettention.Proud.RmiID)(5050));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailDelReq,Common.MailDelReq);
         }
 
 
@@ -1117,16 +1117,16 @@ namespace BattleC2S
         public bool MailDelAllReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5051);
+            Nettention.Proud.RmiID rmiID=Common.MailDelAllReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDelAllReq,(Nettention.Proud.RmiID)(5051));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailDelAllReq,Common.MailDelAllReq);
         }
         public bool MailDelAllReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5051);
+            Nettention.Proud.RmiID rmiID=Common.MailDelAllReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailDelAllReq,(Nettention.Proud.RmiID)(5051));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailDelAllReq,Common.MailDelAllReq);
         }
 
 
@@ -1134,7 +1134,7 @@ namespace BattleC2S
         public bool MailSendReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string recver,string title,string content,int attachMoney,System.Collections.Generic.List<Zenvavan.Common.Item.CTabSlot> attachItems)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5052);
+            Nettention.Proud.RmiID rmiID=Common.MailSendReq;
             msg.Write(rmiID); 
             // Three strings, then the money amount, then the item list. The receiver relies on
             // this order to tell receiver, title and body apart.
@@ -1145,19 +1145,19 @@ namespace BattleC2S
             // The list of tab/slot pairs goes through the Zenvavan marshaler. How many entries it
             // holds, and how an empty list is encoded, are decided there.
             Zenvavan.Marshaler.Write(msg, attachItems);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailSendReq,(Nettention.Proud.RmiID)(5052));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailSendReq,Common.MailSendReq);
         }
         public bool MailSendReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string recver,string title,string content,int attachMoney,System.Collections.Generic.List<Zenvavan.Common.Item.CTabSlot> attachItems)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5052);
+            Nettention.Proud.RmiID rmiID=Common.MailSendReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, recver);			
             Nettention.Proud.Marshaler.Write(msg, title);			
             Nettention.Proud.Marshaler.Write(msg, content);			
             Nettention.Proud.Marshaler.Write(msg, attachMoney);			
             Zenvavan.Marshaler.Write(msg, attachItems);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailSendReq,(Nettention.Proud.RmiID)(5052));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailSendReq,Common.MailSendReq);
         }
 
 
@@ -1165,18 +1165,18 @@ namespace BattleC2S
         public bool MailReadReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5053);
+            Nettention.Proud.RmiID rmiID=Common.MailReadReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailReadReq,(Nettention.Proud.RmiID)(5053));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MailReadReq,Common.MailReadReq);
         }
         public bool MailReadReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5053);
+            Nettention.Proud.RmiID rmiID=Common.MailReadReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, uuid);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MailReadReq,(Nettention.Proud.RmiID)(5053));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MailReadReq,Common.MailReadReq);
         }
 
 
@@ -1184,24 +1184,24 @@ namespace BattleC2S
         public bool TakeInGemReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte gemSlot,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5054);
+            Nettention.Proud.RmiID rmiID=Common.TakeInGemReq;
             msg.Write(rmiID); 
             // The gem slot comes before the tab and slot. TakeOutGemReq and DeleteGemReq send only
             // tab and slot.
             Nettention.Proud.Marshaler.Write(msg, gemSlot);			
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_TakeInGemReq,(Nettention.Proud.RmiID)(5054));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_TakeInGemReq,Common.TakeInGemReq);
         }
         public bool TakeInGemReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte gemSlot,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5054);
+            Nettention.Proud.RmiID rmiID=Common.TakeInGemReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, gemSlot);			
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_TakeInGemReq,(Nettention.Proud.RmiID)(5054));
+            return RmiSend(remotes,rmiContext,msg,RmiName_TakeInGemReq,Common.TakeInGemReq);
         }
 
 
@@ -1209,7 +1209,7 @@ namespace BattleC2S
         public bool ProjectileFireReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int iProjectileID,UnityEngine.Vector3 vPos,float fAngle,int iHitID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5055);
+            Nettention.Proud.RmiID rmiID=Common.ProjectileFireReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iProjectileID);			
             Zenvavan.Marshaler.Write(msg, vPos);			
@@ -1218,19 +1218,19 @@ namespace BattleC2S
             Nettention.Proud.Marshaler.Write(msg, fAngle);			
             Nettention.Proud.Marshaler.Write(msg, iHitID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ProjectileFireReq,(Nettention.Proud.RmiID)(5055));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ProjectileFireReq,Common.ProjectileFireReq);
         }
         public bool ProjectileFireReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int iProjectileID,UnityEngine.Vector3 vPos,float fAngle,int iHitID,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5055);
+            Nettention.Proud.RmiID rmiID=Common.ProjectileFireReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iProjectileID);			
             Zenvavan.Marshaler.Write(msg, vPos);			
             Nettention.Proud.Marshaler.Write(msg, fAngle);			
             Nettention.Proud.Marshaler.Write(msg, iHitID);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ProjectileFireReq,(Nettention.Proud.RmiID)(5055));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ProjectileFireReq,Common.ProjectileFireReq);
         }
 
 
@@ -1238,23 +1238,23 @@ namespace BattleC2S
         public bool ProjectileExtictReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int iProjectileID,byte btReason,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5056);
+            Nettention.Proud.RmiID rmiID=Common.ProjectileExtictReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iProjectileID);			
             // The reason is one byte, which limits it to 256 distinct codes.
             Nettention.Proud.Marshaler.Write(msg, btReason);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ProjectileExtictReq,(Nettention.Proud.RmiID)(5056));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ProjectileExtictReq,Common.ProjectileExtictReq);
         }
         public bool ProjectileExtictReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int iProjectileID,byte btReason,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5056);
+            Nettention.Proud.RmiID rmiID=Common.ProjectileExtictReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, iProjectileID);			
             Nettention.Proud.Marshaler.Write(msg, btReason);			
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ProjectileExtictReq,(Nettention.Proud.RmiID)(5056));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ProjectileExtictReq,Common.ProjectileExtictReq);
         }
 
 
@@ -1262,18 +1262,18 @@ namespace BattleC2S
         public bool PartyLeaveReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string target)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5057);
+            Nettention.Proud.RmiID rmiID=Common.PartyLeaveReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, target);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_PartyLeaveReq,(Nettention.Proud.RmiID)(5057));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_PartyLeaveReq,Common.PartyLeaveReq);
         }
         public bool PartyLeaveReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string target)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5057);
+            Nettention.Proud.RmiID rmiID=Common.PartyLeaveReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, target);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_PartyLeaveReq,(Nettention.Proud.RmiID)(5057));
+            return RmiSend(remotes,rmiContext,msg,RmiName_PartyLeaveReq,Common.PartyLeaveReq);
         }
 
 
@@ -1281,16 +1281,16 @@ namespace BattleC2S
         public bool GoldenChestExtractReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5058);
+            Nettention.Proud.RmiID rmiID=Common.GoldenChestExtractReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_GoldenChestExtractReq,(Nettention.Proud.RmiID)(5058));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_GoldenChestExtractReq,Common.GoldenChestExtractReq);
         }
         public bool GoldenChestExtractReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5058);
+            Nettention.Proud.RmiID rmiID=Common.GoldenChestExtractReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_GoldenChestExtractReq,(Nettention.Proud.RmiID)(5058));
+            return RmiSend(remotes,rmiContext,msg,RmiName_GoldenChestExtractReq,Common.GoldenChestExtractReq);
         }
 
 
@@ -1298,16 +1298,16 @@ namespace BattleC2S
         public bool GoldenChestExtractOneMoreReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5059);
+            Nettention.Proud.RmiID rmiID=Common.GoldenChestExtractOneMoreReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_GoldenChestExtractOneMoreReq,(Nettention.Proud.RmiID)(5059));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_GoldenChestExtractOneMoreReq,Common.GoldenChestExtractOneMoreReq);
         }
         public bool GoldenChestExtractOneMoreReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5059);
+            Nettention.Proud.RmiID rmiID=Common.GoldenChestExtractOneMoreReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_GoldenChestExtractOneMoreReq,(Nettention.Proud.RmiID)(5059));
+            return RmiSend(remotes,rmiContext,msg,RmiName_GoldenChestExtractOneMoreReq,Common.GoldenChestExtractOneMoreReq);
         }
 
 
@@ -1315,20 +1315,20 @@ namespace BattleC2S
         public bool MiniShopBuyReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Collections.Generic.List<int> code)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5060);
+            Nettention.Proud.RmiID rmiID=Common.MiniShopBuyReq;
             msg.Write(rmiID); 
             // The list of ints is written by the Zenvavan marshaler. Its element count is part of
             // the encoding decided there.
             Zenvavan.Marshaler.Write(msg, code);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MiniShopBuyReq,(Nettention.Proud.RmiID)(5060));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MiniShopBuyReq,Common.MiniShopBuyReq);
         }
         public bool MiniShopBuyReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,System.Collections.Generic.List<int> code)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5060);
+            Nettention.Proud.RmiID rmiID=Common.MiniShopBuyReq;
             msg.Write(rmiID); 
             Zenvavan.Marshaler.Write(msg, code);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MiniShopBuyReq,(Nettention.Proud.RmiID)(5060));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MiniShopBuyReq,Common.MiniShopBuyReq);
         }
 
 
@@ -1336,16 +1336,16 @@ namespace BattleC2S
         public bool SkillInitialize(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5061);
+            Nettention.Proud.RmiID rmiID=Common.SkillInitialize;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillInitialize,(Nettention.Proud.RmiID)(5061));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_SkillInitialize,Common.SkillInitialize);
         }
         public bool SkillInitialize(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5061);
+            Nettention.Proud.RmiID rmiID=Common.SkillInitialize;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_SkillInitialize,(Nettention.Proud.RmiID)(5061));
+            return RmiSend(remotes,rmiContext,msg,RmiName_SkillInitialize,Common.SkillInitialize);
         }
 
 
@@ -1353,19 +1353,19 @@ namespace BattleC2S
         public bool ClientAliveSync(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5062);
+            Nettention.Proud.RmiID rmiID=Common.ClientAliveSync;
             msg.Write(rmiID); 
             // Only the timestamp is sent, so the receiver can compare it against its own clock.
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ClientAliveSync,(Nettention.Proud.RmiID)(5062));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ClientAliveSync,Common.ClientAliveSync);
         }
         public bool ClientAliveSync(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long tServerTime)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5062);
+            Nettention.Proud.RmiID rmiID=Common.ClientAliveSync;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tServerTime);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ClientAliveSync,(Nettention.Proud.RmiID)(5062));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ClientAliveSync,Common.ClientAliveSync);
         }
 
 
@@ -1373,20 +1373,20 @@ namespace BattleC2S
         public bool ClientPauseSync(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,bool bPause)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5063);
+            Nettention.Proud.RmiID rmiID=Common.ClientPauseSync;
             msg.Write(rmiID); 
             // The pause state travels as a single bool, in the same layout whether it pauses or
             // resumes.
             Nettention.Proud.Marshaler.Write(msg, bPause);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ClientPauseSync,(Nettention.Proud.RmiID)(5063));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ClientPauseSync,Common.ClientPauseSync);
         }
         public bool ClientPauseSync(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,bool bPause)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5063);
+            Nettention.Proud.RmiID rmiID=Common.ClientPauseSync;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, bPause);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ClientPauseSync,(Nettention.Proud.RmiID)(5063));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ClientPauseSync,Common.ClientPauseSync);
         }
 
 
@@ -1394,16 +1394,16 @@ namespace BattleC2S
         public bool BoostSlotBuyReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5064);
+            Nettention.Proud.RmiID rmiID=Common.BoostSlotBuyReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_BoostSlotBuyReq,(Nettention.Proud.RmiID)(5064));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_BoostSlotBuyReq,Common.BoostSlotBuyReq);
         }
         public bool BoostSlotBuyReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5064);
+            Nettention.Proud.RmiID rmiID=Common.BoostSlotBuyReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_BoostSlotBuyReq,(Nettention.Proud.RmiID)(5064));
+            return RmiSend(remotes,rmiContext,msg,RmiName_BoostSlotBuyReq,Common.BoostSlotBuyReq);
         }
 
 
@@ -1411,23 +1411,23 @@ namespace BattleC2S
         public bool DecompositionReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte type,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5065);
+            Nettention.Proud.RmiID rmiID=Common.DecompositionReq;
             msg.Write(rmiID); 
             // Type, tab and slot are three single bytes, written in that order.
             Nettention.Proud.Marshaler.Write(msg, type);			
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DecompositionReq,(Nettention.Proud.RmiID)(5065));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DecompositionReq,Common.DecompositionReq);
         }
         public bool DecompositionReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte type,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5065);
+            Nettention.Proud.RmiID rmiID=Common.DecompositionReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, type);			
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_DecompositionReq,(Nettention.Proud.RmiID)(5065));
+            return RmiSend(remotes,rmiContext,msg,RmiName_DecompositionReq,Common.DecompositionReq);
         }
 
 
@@ -1435,16 +1435,16 @@ namespace BattleC2S
         public bool NoticeReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5066);
+            Nettention.Proud.RmiID rmiID=Common.NoticeReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_NoticeReq,(Nettention.Proud.RmiID)(5066));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_NoticeReq,Common.NoticeReq);
         }
         public bool NoticeReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5066);
+            Nettention.Proud.RmiID rmiID=Common.NoticeReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_NoticeReq,(Nettention.Proud.RmiID)(5066));
+            return RmiSend(remotes,rmiContext,msg,RmiName_NoticeReq,Common.NoticeReq);
         }
 
 
@@ -1452,18 +1452,18 @@ namespace BattleC2S
         public bool ChargeGoldReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5067);
+            Nettention.Proud.RmiID rmiID=Common.ChargeGoldReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargeGoldReq,(Nettention.Proud.RmiID)(5067));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargeGoldReq,Common.ChargeGoldReq);
         }
         public bool ChargeGoldReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5067);
+            Nettention.Proud.RmiID rmiID=Common.ChargeGoldReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ChargeGoldReq,(Nettention.Proud.RmiID)(5067));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ChargeGoldReq,Common.ChargeGoldReq);
         }
 
 
@@ -1471,18 +1471,18 @@ namespace BattleC2S
         public bool ChargeStaminaReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5068);
+            Nettention.Proud.RmiID rmiID=Common.ChargeStaminaReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargeStaminaReq,(Nettention.Proud.RmiID)(5068));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargeStaminaReq,Common.ChargeStaminaReq);
         }
         public bool ChargeStaminaReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5068);
+            Nettention.Proud.RmiID rmiID=Common.ChargeStaminaReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ChargeStaminaReq,(Nettention.Proud.RmiID)(5068));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ChargeStaminaReq,Common.ChargeStaminaReq);
         }
 
 
@@ -1490,18 +1490,18 @@ namespace BattleC2S
         public bool ChargeCoinReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5069);
+            Nettention.Proud.RmiID rmiID=Common.ChargeCoinReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargeCoinReq,(Nettention.Proud.RmiID)(5069));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargeCoinReq,Common.ChargeCoinReq);
         }
         public bool ChargeCoinReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5069);
+            Nettention.Proud.RmiID rmiID=Common.ChargeCoinReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ChargeCoinReq,(Nettention.Proud.RmiID)(5069));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ChargeCoinReq,Common.ChargeCoinReq);
         }
 
 
@@ -1509,18 +1509,18 @@ namespace BattleC2S
         public bool ChargePotionReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5070);
+            Nettention.Proud.RmiID rmiID=Common.ChargePotionReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargePotionReq,(Nettention.Proud.RmiID)(5070));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ChargePotionReq,Common.ChargePotionReq);
         }
         public bool ChargePotionReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5070);
+            Nettention.Proud.RmiID rmiID=Common.ChargePotionReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ChargePotionReq,(Nettention.Proud.RmiID)(5070));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ChargePotionReq,Common.ChargePotionReq);
         }
 
 
@@ -1528,18 +1528,18 @@ namespace BattleC2S
         public bool ShopGoodsListReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte category)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5071);
+            Nettention.Proud.RmiID rmiID=Common.ShopGoodsListReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, category);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ShopGoodsListReq,(Nettention.Proud.RmiID)(5071));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ShopGoodsListReq,Common.ShopGoodsListReq);
         }
         public bool ShopGoodsListReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte category)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5071);
+            Nettention.Proud.RmiID rmiID=Common.ShopGoodsListReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, category);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_ShopGoodsListReq,(Nettention.Proud.RmiID)(5071));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ShopGoodsListReq,Common.ShopGoodsListReq);
         }
 
 
@@ -1547,18 +1547,18 @@ namespace BattleC2S
         public bool InAppPurchaseReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5072);
+            Nettention.Proud.RmiID rmiID=Common.InAppPurchaseReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_InAppPurchaseReq,(Nettention.Proud.RmiID)(5072));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_InAppPurchaseReq,Common.InAppPurchaseReq);
         }
         public bool InAppPurchaseReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int shopIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5072);
+            Nettention.Proud.RmiID rmiID=Common.InAppPurchaseReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, shopIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_InAppPurchaseReq,(Nettention.Proud.RmiID)(5072));
+            return RmiSend(remotes,rmiContext,msg,RmiName_InAppPurchaseReq,Common.InAppPurchaseReq);
         }
 
 
@@ -1566,7 +1566,7 @@ namespace BattleC2S
         public bool InAppPurchaseResultReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,long buySeq,int resultCD,string orderId,string purchaseData,string signiture)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5073);
+            Nettention.Proud.RmiID rmiID=Common.InAppPurchaseResultReq;
             msg.Write(rmiID); 
             // The order is sequence number, result code, then three strings. Because the three
             // strings share one type, only their position separates order id, purchase data and
@@ -1576,19 +1576,19 @@ namespace BattleC2S
             Nettention.Proud.Marshaler.Write(msg, orderId);			
             Nettention.Proud.Marshaler.Write(msg, purchaseData);			
             Nettention.Proud.Marshaler.Write(msg, signiture);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_InAppPurchaseResultReq,(Nettention.Proud.RmiID)(5073));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_InAppPurchaseResultReq,Common.InAppPurchaseResultReq);
         }
         public bool InAppPurchaseResultReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,long buySeq,int resultCD,string orderId,string purchaseData,string signiture)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5073);
+            Nettention.Proud.RmiID rmiID=Common.InAppPurchaseResultReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, buySeq);			
             Nettention.Proud.Marshaler.Write(msg, resultCD);			
             Nettention.Proud.Marshaler.Write(msg, orderId);			
             Nettention.Proud.Marshaler.Write(msg, purchaseData);			
             Nettention.Proud.Marshaler.Write(msg, signiture);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_InAppPurchaseResultReq,(Nettention.Proud.RmiID)(5073));
+            return RmiSend(remotes,rmiContext,msg,RmiName_InAppPurchaseResultReq,Common.InAppPurchaseResultReq);
         }
 
 
@@ -1596,18 +1596,18 @@ namespace BattleC2S
         public bool InventorySlotBuyReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5074);
+            Nettention.Proud.RmiID rmiID=Common.InventorySlotBuyReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_InventorySlotBuyReq,(Nettention.Proud.RmiID)(5074));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_InventorySlotBuyReq,Common.InventorySlotBuyReq);
         }
         public bool InventorySlotBuyReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5074);
+            Nettention.Proud.RmiID rmiID=Common.InventorySlotBuyReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_InventorySlotBuyReq,(Nettention.Proud.RmiID)(5074));
+            return RmiSend(remotes,rmiContext,msg,RmiName_InventorySlotBuyReq,Common.InventorySlotBuyReq);
         }
 
 
@@ -1615,18 +1615,18 @@ namespace BattleC2S
         public bool UseLanguageReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte language)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5075);
+            Nettention.Proud.RmiID rmiID=Common.UseLanguageReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, language);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_UseLanguageReq,(Nettention.Proud.RmiID)(5075));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_UseLanguageReq,Common.UseLanguageReq);
         }
         public bool UseLanguageReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte language)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5075);
+            Nettention.Proud.RmiID rmiID=Common.UseLanguageReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, language);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_UseLanguageReq,(Nettention.Proud.RmiID)(5075));
+            return RmiSend(remotes,rmiContext,msg,RmiName_UseLanguageReq,Common.UseLanguageReq);
         }
 
 
@@ -1634,20 +1634,20 @@ namespace BattleC2S
         public bool MakeSocketReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5076);
+            Nettention.Proud.RmiID rmiID=Common.MakeSocketReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MakeSocketReq,(Nettention.Proud.RmiID)(5076));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_MakeSocketReq,Common.MakeSocketReq);
         }
         public bool MakeSocketReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5076);
+            Nettention.Proud.RmiID rmiID=Common.MakeSocketReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_MakeSocketReq,(Nettention.Proud.RmiID)(5076));
+            return RmiSend(remotes,rmiContext,msg,RmiName_MakeSocketReq,Common.MakeSocketReq);
         }
 
 
@@ -1655,20 +1655,20 @@ namespace BattleC2S
         public bool TakeOutGemReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5077);
+            Nettention.Proud.RmiID rmiID=Common.TakeOutGemReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_TakeOutGemReq,(Nettention.Proud.RmiID)(5077));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_TakeOutGemReq,Common.TakeOutGemReq);
         }
         public bool TakeOutGemReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5077);
+            Nettention.Proud.RmiID rmiID=Common.TakeOutGemReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_TakeOutGemReq,(Nettention.Proud.RmiID)(5077));
+            return RmiSend(remotes,rmiContext,msg,RmiName_TakeOutGemReq,Common.TakeOutGemReq);
         }
 
 
@@ -1676,20 +1676,20 @@ namespace BattleC2S
         public bool DeleteGemReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5078);
+            Nettention.Proud.RmiID rmiID=Common.DeleteGemReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DeleteGemReq,(Nettention.Proud.RmiID)(5078));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_DeleteGemReq,Common.DeleteGemReq);
         }
         public bool DeleteGemReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,byte tab,byte slot)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5078);
+            Nettention.Proud.RmiID rmiID=Common.DeleteGemReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, tab);			
             Nettention.Proud.Marshaler.Write(msg, slot);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_DeleteGemReq,(Nettention.Proud.RmiID)(5078));
+            return RmiSend(remotes,rmiContext,msg,RmiName_DeleteGemReq,Common.DeleteGemReq);
         }
 
 
@@ -1697,18 +1697,18 @@ namespace BattleC2S
         public bool BattleCreateStageReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int stageIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5079);
+            Nettention.Proud.RmiID rmiID=Common.BattleCreateStageReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, stageIndex);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_BattleCreateStageReq,(Nettention.Proud.RmiID)(5079));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_BattleCreateStageReq,Common.BattleCreateStageReq);
         }
         public bool BattleCreateStageReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,int stageIndex)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5079);
+            Nettention.Proud.RmiID rmiID=Common.BattleCreateStageReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, stageIndex);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_BattleCreateStageReq,(Nettention.Proud.RmiID)(5079));
+            return RmiSend(remotes,rmiContext,msg,RmiName_BattleCreateStageReq,Common.BattleCreateStageReq);
         }
 
 
@@ -1716,16 +1716,16 @@ namespace BattleC2S
         public bool RequestAlive(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5080);
+            Nettention.Proud.RmiID rmiID=Common.RequestAlive;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_RequestAlive,(Nettention.Proud.RmiID)(5080));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_RequestAlive,Common.RequestAlive);
         }
         public bool RequestAlive(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5080);
+            Nettention.Proud.RmiID rmiID=Common.RequestAlive;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_RequestAlive,(Nettention.Proud.RmiID)(5080));
+            return RmiSend(remotes,rmiContext,msg,RmiName_RequestAlive,Common.RequestAlive);
         }
 
 
@@ -1733,16 +1733,16 @@ namespace BattleC2S
         public bool ReturnToLobbyServerReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5081);
+            Nettention.Proud.RmiID rmiID=Common.ReturnToLobbyServerReq;
             msg.Write(rmiID); 
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ReturnToLobbyServerReq,(Nettention.Proud.RmiID)(5081));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_ReturnToLobbyServerReq,Common.ReturnToLobbyServerReq);
         }
         public bool ReturnToLobbyServerReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5081);
+            Nettention.Proud.RmiID rmiID=Common.ReturnToLobbyServerReq;
             msg.Write(rmiID); 
-            return RmiSend(remotes,rmiContext,msg,RmiName_ReturnToLobbyServerReq,(Nettention.Proud.RmiID)(5081));
+            return RmiSend(remotes,rmiContext,msg,RmiName_ReturnToLobbyServerReq,Common.ReturnToLobbyServerReq);
         }
 
 
@@ -1750,24 +1750,24 @@ namespace BattleC2S
         public bool PurchaseLogReq(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string macAddress,float productPrice,string currency)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5082);
+            Nettention.Proud.RmiID rmiID=Common.PurchaseLogReq;
             msg.Write(rmiID); 
             // Two strings with a float between them. The price is a single-precision float, so it
             // keeps only about 7 significant digits.
             Nettention.Proud.Marshaler.Write(msg, macAddress);			
             Nettention.Proud.Marshaler.Write(msg, productPrice);			
             Nettention.Proud.Marshaler.Write(msg, currency);			
-            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_PurchaseLogReq,(Nettention.Proud.RmiID)(5082));
+            return RmiSend(new Nettention.Proud.HostID[]{remote},rmiContext,msg,RmiName_PurchaseLogReq,Common.PurchaseLogReq);
         }
         public bool PurchaseLogReq(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext,string macAddress,float productPrice,string currency)
         {
             Nettention.Proud.Message msg=new Nettention.Proud.Message();
-            Nettention.Proud.RmiID rmiID=(Nettention.Proud.RmiID)(5082);
+            Nettention.Proud.RmiID rmiID=Common.PurchaseLogReq;
             msg.Write(rmiID); 
             Nettention.Proud.Marshaler.Write(msg, macAddress);			
             Nettention.Proud.Marshaler.Write(msg, productPrice);			
             Nettention.Proud.Marshaler.Write(msg, currency);			
-            return RmiSend(remotes,rmiContext,msg,RmiName_PurchaseLogReq,(Nettention.Proud.RmiID)(5082));
+            return RmiSend(remotes,rmiContext,msg,RmiName_PurchaseLogReq,Common.PurchaseLogReq);
         }
 
 

@@ -19,7 +19,7 @@ namespace EntryC2S
         public bool RequestNextLogon(HostID remote, RmiContext rmiContext, string AccountID, Guid EntryCredential)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1501;
+            RmiID rmiID = Common.RequestNextLogon;
             // The message ID is always written first, before any arguments. The receiver reads it
             // first to choose how to decode the rest.
             msg.Write(rmiID);
@@ -32,7 +32,7 @@ namespace EntryC2S
             HostID[] remotes = new HostID[] { remote };
             // The name literal and ID passed here repeat the constant and the value written into
             // the message. Keep all three in step when changing this request.
-            return RmiSend(remotes, rmiContext, msg, "RequestNextLogon", (RmiID)1501);
+            return RmiSend(remotes, rmiContext, msg, "RequestNextLogon", Common.RequestNextLogon);
         }
 
         /// <summary>
@@ -41,11 +41,11 @@ namespace EntryC2S
         public bool RequestNextLogon(HostID[] remotes, RmiContext rmiContext, string AccountID, Guid EntryCredential)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1501;
+            RmiID rmiID = Common.RequestNextLogon;
             msg.Write(rmiID);
             Marshaler.Write(msg, AccountID);
             Marshaler.Write(msg, EntryCredential);
-            return RmiSend(remotes, rmiContext, msg, "RequestNextLogon", (RmiID)1501);
+            return RmiSend(remotes, rmiContext, msg, "RequestNextLogon", Common.RequestNextLogon);
         }
 
         private const string RmiName_RequestReturnToEntry = "RequestReturnToEntry";
@@ -55,20 +55,20 @@ namespace EntryC2S
         public bool RequestReturnToEntry(HostID remote, RmiContext rmiContext, Guid credential)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1502;
+            RmiID rmiID = Common.RequestReturnToEntry;
             msg.Write(rmiID);
             Marshaler.Write(msg, credential);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RequestReturnToEntry", (RmiID)1502);
+            return RmiSend(remotes, rmiContext, msg, "RequestReturnToEntry", Common.RequestReturnToEntry);
         }
 
         public bool RequestReturnToEntry(HostID[] remotes, RmiContext rmiContext, Guid credential)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1502;
+            RmiID rmiID = Common.RequestReturnToEntry;
             msg.Write(rmiID);
             Marshaler.Write(msg, credential);
-            return RmiSend(remotes, rmiContext, msg, "RequestReturnToEntry", (RmiID)1502);
+            return RmiSend(remotes, rmiContext, msg, "RequestReturnToEntry", Common.RequestReturnToEntry);
         }
 
         private const string RmiName_RequestHeroSlots = "RequestHeroSlots";
@@ -79,18 +79,18 @@ namespace EntryC2S
         public bool RequestHeroSlots(HostID remote, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1503;
+            RmiID rmiID = Common.RequestHeroSlots;
             msg.Write(rmiID);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RequestHeroSlots", (RmiID)1503);
+            return RmiSend(remotes, rmiContext, msg, "RequestHeroSlots", Common.RequestHeroSlots);
         }
 
         public bool RequestHeroSlots(HostID[] remotes, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1503;
+            RmiID rmiID = Common.RequestHeroSlots;
             msg.Write(rmiID);
-            return RmiSend(remotes, rmiContext, msg, "RequestHeroSlots", (RmiID)1503);
+            return RmiSend(remotes, rmiContext, msg, "RequestHeroSlots", Common.RequestHeroSlots);
         }
 
         private const string RmiName_RequestSelectHero = "RequestSelectHero";
@@ -100,20 +100,20 @@ namespace EntryC2S
         public bool RequestSelectHero(HostID remote, RmiContext rmiContext, Guid heroGuid)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1504;
+            RmiID rmiID = Common.RequestSelectHero;
             msg.Write(rmiID);
             Marshaler.Write(msg, heroGuid);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RequestSelectHero", (RmiID)1504);
+            return RmiSend(remotes, rmiContext, msg, "RequestSelectHero", Common.RequestSelectHero);
         }
 
         public bool RequestSelectHero(HostID[] remotes, RmiContext rmiContext, Guid heroGuid)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1504;
+            RmiID rmiID = Common.RequestSelectHero;
             msg.Write(rmiID);
             Marshaler.Write(msg, heroGuid);
-            return RmiSend(remotes, rmiContext, msg, "RequestSelectHero", (RmiID)1504);
+            return RmiSend(remotes, rmiContext, msg, "RequestSelectHero", Common.RequestSelectHero);
         }
 
         private const string RmiName_RequestAddHero = "RequestAddHero";
@@ -125,7 +125,7 @@ namespace EntryC2S
         public bool RequestAddHero(HostID remote, RmiContext rmiContext, string heroName, int heroType, int hairShape, int hairColor, int faceShape, int avatarIndex)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1505;
+            RmiID rmiID = Common.RequestAddHero;
             msg.Write(rmiID);
             Marshaler.Write(msg, heroName);
             Marshaler.Write(msg, heroType);
@@ -134,7 +134,7 @@ namespace EntryC2S
             Marshaler.Write(msg, faceShape);
             Marshaler.Write(msg, avatarIndex);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RequestAddHero", (RmiID)1505);
+            return RmiSend(remotes, rmiContext, msg, "RequestAddHero", Common.RequestAddHero);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace EntryC2S
         public bool RequestAddHero(HostID[] remotes, RmiContext rmiContext, string heroName, int heroType, int hairShape, int hairColor, int faceShape, int avatarIndex)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1505;
+            RmiID rmiID = Common.RequestAddHero;
             msg.Write(rmiID);
             Marshaler.Write(msg, heroName);
             Marshaler.Write(msg, heroType);
@@ -151,7 +151,7 @@ namespace EntryC2S
             Marshaler.Write(msg, hairColor);
             Marshaler.Write(msg, faceShape);
             Marshaler.Write(msg, avatarIndex);
-            return RmiSend(remotes, rmiContext, msg, "RequestAddHero", (RmiID)1505);
+            return RmiSend(remotes, rmiContext, msg, "RequestAddHero", Common.RequestAddHero);
         }
 
         private const string RmiName_RequestRemoveHero = "RequestRemoveHero";
@@ -161,20 +161,20 @@ namespace EntryC2S
         public bool RequestRemoveHero(HostID remote, RmiContext rmiContext, Guid heroGuid)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1506;
+            RmiID rmiID = Common.RequestRemoveHero;
             msg.Write(rmiID);
             Marshaler.Write(msg, heroGuid);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RequestRemoveHero", (RmiID)1506);
+            return RmiSend(remotes, rmiContext, msg, "RequestRemoveHero", Common.RequestRemoveHero);
         }
 
         public bool RequestRemoveHero(HostID[] remotes, RmiContext rmiContext, Guid heroGuid)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1506;
+            RmiID rmiID = Common.RequestRemoveHero;
             msg.Write(rmiID);
             Marshaler.Write(msg, heroGuid);
-            return RmiSend(remotes, rmiContext, msg, "RequestRemoveHero", (RmiID)1506);
+            return RmiSend(remotes, rmiContext, msg, "RequestRemoveHero", Common.RequestRemoveHero);
         }
 
         private const string RmiName_RequestLobbyList = "RequestLobbyList";
@@ -184,18 +184,18 @@ namespace EntryC2S
         public bool RequestLobbyList(HostID remote, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1507;
+            RmiID rmiID = Common.RequestLobbyList;
             msg.Write(rmiID);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RequestLobbyList", (RmiID)1507);
+            return RmiSend(remotes, rmiContext, msg, "RequestLobbyList", Common.RequestLobbyList);
         }
 
         public bool RequestLobbyList(HostID[] remotes, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1507;
+            RmiID rmiID = Common.RequestLobbyList;
             msg.Write(rmiID);
-            return RmiSend(remotes, rmiContext, msg, "RequestLobbyList", (RmiID)1507);
+            return RmiSend(remotes, rmiContext, msg, "RequestLobbyList", Common.RequestLobbyList);
         }
 
         private const string RmiName_ClientAliveSync = "ClientAliveSync";
@@ -205,20 +205,20 @@ namespace EntryC2S
         public bool ClientAliveSync(HostID remote, RmiContext rmiContext, long tServerTime)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1508;
+            RmiID rmiID = Common.ClientAliveSync;
             msg.Write(rmiID);
             Marshaler.Write(msg, tServerTime);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "ClientAliveSync", (RmiID)1508);
+            return RmiSend(remotes, rmiContext, msg, "ClientAliveSync", Common.ClientAliveSync);
         }
 
         public bool ClientAliveSync(HostID[] remotes, RmiContext rmiContext, long tServerTime)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1508;
+            RmiID rmiID = Common.ClientAliveSync;
             msg.Write(rmiID);
             Marshaler.Write(msg, tServerTime);
-            return RmiSend(remotes, rmiContext, msg, "ClientAliveSync", (RmiID)1508);
+            return RmiSend(remotes, rmiContext, msg, "ClientAliveSync", Common.ClientAliveSync);
         }
 
         private const string RmiName_ClientPauseSync = "ClientPauseSync";
@@ -228,20 +228,20 @@ namespace EntryC2S
         public bool ClientPauseSync(HostID remote, RmiContext rmiContext, bool bPause)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1509;
+            RmiID rmiID = Common.ClientPauseSync;
             msg.Write(rmiID);
             Marshaler.Write(msg, bPause);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "ClientPauseSync", (RmiID)1509);
+            return RmiSend(remotes, rmiContext, msg, "ClientPauseSync", Common.ClientPauseSync);
         }
 
         public bool ClientPauseSync(HostID[] remotes, RmiContext rmiContext, bool bPause)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1509;
+            RmiID rmiID = Common.ClientPauseSync;
             msg.Write(rmiID);
             Marshaler.Write(msg, bPause);
-            return RmiSend(remotes, rmiContext, msg, "ClientPauseSync", (RmiID)1509);
+            return RmiSend(remotes, rmiContext, msg, "ClientPauseSync", Common.ClientPauseSync);
         }
 
         private const string RmiName_ExitFromPrologueStage = "ExitFromPrologueStage";
@@ -251,18 +251,18 @@ namespace EntryC2S
         public bool ExitFromPrologueStage(HostID remote, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1510;
+            RmiID rmiID = Common.ExitFromPrologueStage;
             msg.Write(rmiID);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "ExitFromPrologueStage", (RmiID)1510);
+            return RmiSend(remotes, rmiContext, msg, "ExitFromPrologueStage", Common.ExitFromPrologueStage);
         }
 
         public bool ExitFromPrologueStage(HostID[] remotes, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1510;
+            RmiID rmiID = Common.ExitFromPrologueStage;
             msg.Write(rmiID);
-            return RmiSend(remotes, rmiContext, msg, "ExitFromPrologueStage", (RmiID)1510);
+            return RmiSend(remotes, rmiContext, msg, "ExitFromPrologueStage", Common.ExitFromPrologueStage);
         }
 
         private const string RmiName_NoticeReq = "NoticeReq";
@@ -272,18 +272,18 @@ namespace EntryC2S
         public bool NoticeReq(HostID remote, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1511;
+            RmiID rmiID = Common.NoticeReq;
             msg.Write(rmiID);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "NoticeReq", (RmiID)1511);
+            return RmiSend(remotes, rmiContext, msg, "NoticeReq", Common.NoticeReq);
         }
 
         public bool NoticeReq(HostID[] remotes, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1511;
+            RmiID rmiID = Common.NoticeReq;
             msg.Write(rmiID);
-            return RmiSend(remotes, rmiContext, msg, "NoticeReq", (RmiID)1511);
+            return RmiSend(remotes, rmiContext, msg, "NoticeReq", Common.NoticeReq);
         }
 
         private const string RmiName_DiamondNotifyReq = "DiamondNotifyReq";
@@ -293,18 +293,18 @@ namespace EntryC2S
         public bool DiamondNotifyReq(HostID remote, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1512;
+            RmiID rmiID = Common.DiamondNotifyReq;
             msg.Write(rmiID);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "DiamondNotifyReq", (RmiID)1512);
+            return RmiSend(remotes, rmiContext, msg, "DiamondNotifyReq", Common.DiamondNotifyReq);
         }
 
         public bool DiamondNotifyReq(HostID[] remotes, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1512;
+            RmiID rmiID = Common.DiamondNotifyReq;
             msg.Write(rmiID);
-            return RmiSend(remotes, rmiContext, msg, "DiamondNotifyReq", (RmiID)1512);
+            return RmiSend(remotes, rmiContext, msg, "DiamondNotifyReq", Common.DiamondNotifyReq);
         }
 
         private const string RmiName_ExpandCharSlotReq = "ExpandCharSlotReq";
@@ -314,18 +314,18 @@ namespace EntryC2S
         public bool ExpandCharSlotReq(HostID remote, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1513;
+            RmiID rmiID = Common.ExpandCharSlotReq;
             msg.Write(rmiID);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "ExpandCharSlotReq", (RmiID)1513);
+            return RmiSend(remotes, rmiContext, msg, "ExpandCharSlotReq", Common.ExpandCharSlotReq);
         }
 
         public bool ExpandCharSlotReq(HostID[] remotes, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1513;
+            RmiID rmiID = Common.ExpandCharSlotReq;
             msg.Write(rmiID);
-            return RmiSend(remotes, rmiContext, msg, "ExpandCharSlotReq", (RmiID)1513);
+            return RmiSend(remotes, rmiContext, msg, "ExpandCharSlotReq", Common.ExpandCharSlotReq);
         }
 
         private const string RmiName_RecommendFriendReq = "RecommendFriendReq";
@@ -335,20 +335,20 @@ namespace EntryC2S
         public bool RecommendFriendReq(HostID remote, RmiContext rmiContext, string name)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1514;
+            RmiID rmiID = Common.RecommendFriendReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, name);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RecommendFriendReq", (RmiID)1514);
+            return RmiSend(remotes, rmiContext, msg, "RecommendFriendReq", Common.RecommendFriendReq);
         }
 
         public bool RecommendFriendReq(HostID[] remotes, RmiContext rmiContext, string name)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1514;
+            RmiID rmiID = Common.RecommendFriendReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, name);
-            return RmiSend(remotes, rmiContext, msg, "RecommendFriendReq", (RmiID)1514);
+            return RmiSend(remotes, rmiContext, msg, "RecommendFriendReq", Common.RecommendFriendReq);
         }
 
         private const string RmiName_UseLanguageReq = "UseLanguageReq";
@@ -358,20 +358,20 @@ namespace EntryC2S
         public bool UseLanguageReq(HostID remote, RmiContext rmiContext, byte language)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1515;
+            RmiID rmiID = Common.UseLanguageReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, language);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "UseLanguageReq", (RmiID)1515);
+            return RmiSend(remotes, rmiContext, msg, "UseLanguageReq", Common.UseLanguageReq);
         }
 
         public bool UseLanguageReq(HostID[] remotes, RmiContext rmiContext, byte language)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1515;
+            RmiID rmiID = Common.UseLanguageReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, language);
-            return RmiSend(remotes, rmiContext, msg, "UseLanguageReq", (RmiID)1515);
+            return RmiSend(remotes, rmiContext, msg, "UseLanguageReq", Common.UseLanguageReq);
         }
 
         private const string RmiName_InAppPurchaseResultReq = "InAppPurchaseResultReq";
@@ -382,7 +382,7 @@ namespace EntryC2S
         public bool InAppPurchaseResultReq(HostID remote, RmiContext rmiContext, long buySeq, int resultCD, string orderId, string purchaseData, string signiture)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1516;
+            RmiID rmiID = Common.InAppPurchaseResultReq;
             msg.Write(rmiID);
             // The long is written before the int. Reordering these two shifts every field that
             // follows.
@@ -392,7 +392,7 @@ namespace EntryC2S
             Marshaler.Write(msg, purchaseData);
             Marshaler.Write(msg, signiture);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "InAppPurchaseResultReq", (RmiID)1516);
+            return RmiSend(remotes, rmiContext, msg, "InAppPurchaseResultReq", Common.InAppPurchaseResultReq);
         }
 
         /// <summary>
@@ -401,14 +401,14 @@ namespace EntryC2S
         public bool InAppPurchaseResultReq(HostID[] remotes, RmiContext rmiContext, long buySeq, int resultCD, string orderId, string purchaseData, string signiture)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1516;
+            RmiID rmiID = Common.InAppPurchaseResultReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, buySeq);
             Marshaler.Write(msg, resultCD);
             Marshaler.Write(msg, orderId);
             Marshaler.Write(msg, purchaseData);
             Marshaler.Write(msg, signiture);
-            return RmiSend(remotes, rmiContext, msg, "InAppPurchaseResultReq", (RmiID)1516);
+            return RmiSend(remotes, rmiContext, msg, "InAppPurchaseResultReq", Common.InAppPurchaseResultReq);
         }
 
         private const string RmiName_RequestAlive = "RequestAlive";
@@ -418,18 +418,18 @@ namespace EntryC2S
         public bool RequestAlive(HostID remote, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1517;
+            RmiID rmiID = Common.RequestAlive;
             msg.Write(rmiID);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "RequestAlive", (RmiID)1517);
+            return RmiSend(remotes, rmiContext, msg, "RequestAlive", Common.RequestAlive);
         }
 
         public bool RequestAlive(HostID[] remotes, RmiContext rmiContext)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1517;
+            RmiID rmiID = Common.RequestAlive;
             msg.Write(rmiID);
-            return RmiSend(remotes, rmiContext, msg, "RequestAlive", (RmiID)1517);
+            return RmiSend(remotes, rmiContext, msg, "RequestAlive", Common.RequestAlive);
         }
 
         private const string RmiName_CPIGiftReq = "CPIGiftReq";
@@ -439,20 +439,20 @@ namespace EntryC2S
         public bool CPIGiftReq(HostID remote, RmiContext rmiContext, string requestString)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1518;
+            RmiID rmiID = Common.CPIGiftReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, requestString);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "CPIGiftReq", (RmiID)1518);
+            return RmiSend(remotes, rmiContext, msg, "CPIGiftReq", Common.CPIGiftReq);
         }
 
         public bool CPIGiftReq(HostID[] remotes, RmiContext rmiContext, string requestString)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1518;
+            RmiID rmiID = Common.CPIGiftReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, requestString);
-            return RmiSend(remotes, rmiContext, msg, "CPIGiftReq", (RmiID)1518);
+            return RmiSend(remotes, rmiContext, msg, "CPIGiftReq", Common.CPIGiftReq);
         }
 
         private const string RmiName_PurchaseLogReq = "PurchaseLogReq";
@@ -463,24 +463,24 @@ namespace EntryC2S
         public bool PurchaseLogReq(HostID remote, RmiContext rmiContext, string macAddress, float productPrice, string currency)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1519;
+            RmiID rmiID = Common.PurchaseLogReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, macAddress);
             Marshaler.Write(msg, productPrice);
             Marshaler.Write(msg, currency);
             HostID[] remotes = new HostID[] { remote };
-            return RmiSend(remotes, rmiContext, msg, "PurchaseLogReq", (RmiID)1519);
+            return RmiSend(remotes, rmiContext, msg, "PurchaseLogReq", Common.PurchaseLogReq);
         }
 
         public bool PurchaseLogReq(HostID[] remotes, RmiContext rmiContext, string macAddress, float productPrice, string currency)
         {
             Message msg = new Message();
-            RmiID rmiID = (RmiID)1519;
+            RmiID rmiID = Common.PurchaseLogReq;
             msg.Write(rmiID);
             Marshaler.Write(msg, macAddress);
             Marshaler.Write(msg, productPrice);
             Marshaler.Write(msg, currency);
-            return RmiSend(remotes, rmiContext, msg, "PurchaseLogReq", (RmiID)1519);
+            return RmiSend(remotes, rmiContext, msg, "PurchaseLogReq", Common.PurchaseLogReq);
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace EntryC2S
 			{
 			// Each ID is tied to one name and one argument layout. Renumbering a case without
 			// changing the sender breaks the match between them.
-			case (Nettention.Proud.RmiID)1501:
+			case Common.RequestNextLogon:
 				{
 					// A fresh context is built for each call, carrying the sender, the relay flag
 					// and the hostTag passed by the caller. Handlers should not keep it expecting
@@ -175,7 +175,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1502:
+			case Common.RequestReturnToEntry:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -220,7 +220,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1503:
+			case Common.RequestHeroSlots:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -264,7 +264,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1504:
+			case Common.RequestSelectHero:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -309,7 +309,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1505:
+			case Common.RequestAddHero:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -370,7 +370,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1506:
+			case Common.RequestRemoveHero:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -413,7 +413,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1507:
+			case Common.RequestLobbyList:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -454,7 +454,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1508:
+			case Common.ClientAliveSync:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -499,7 +499,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1509:
+			case Common.ClientPauseSync:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -543,7 +543,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1510:
+			case Common.ExitFromPrologueStage:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -584,7 +584,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1511:
+			case Common.NoticeReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -625,7 +625,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1512:
+			case Common.DiamondNotifyReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -666,7 +666,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1513:
+			case Common.ExpandCharSlotReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -707,7 +707,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1514:
+			case Common.RecommendFriendReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -751,7 +751,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1515:
+			case Common.UseLanguageReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -796,7 +796,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1516:
+			case Common.InAppPurchaseResultReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -856,7 +856,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1517:
+			case Common.RequestAlive:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -897,7 +897,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1518:
+			case Common.CPIGiftReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;
@@ -942,7 +942,7 @@ namespace EntryC2S
 					}
 				}
 				break;
-			case (Nettention.Proud.RmiID)1519:
+			case Common.PurchaseLogReq:
 				{
 					Nettention.Proud.RmiContext __rmiContext = new Nettention.Proud.RmiContext();
 					__rmiContext.sentFrom = pa.RemoteHostID;

@@ -61,41 +61,41 @@ namespace EntryS2C
    /// these numbers, not on the names, so an ID must never be changed on one side only. A new RMI
    /// needs an unused number, or it will collide with an existing one.
    /// </summary>
-   private const RmiID RmiID_ErrorNotify = (RmiID)2001;
-   private const RmiID RmiID_NotifyUnauthedAccess = (RmiID)2002;
-   private const RmiID RmiID_ShowError = (RmiID)2003;
-   private const RmiID RmiID_NotifyNextLogonFailed = (RmiID)2004;
-   private const RmiID RmiID_NotifyNextLogonSuccess = (RmiID)2005;
-   private const RmiID RmiID_NotifyReturnToEntryFailed = (RmiID)2006;
-   private const RmiID RmiID_NotifySelectHeroFailed = (RmiID)2007;
-   private const RmiID RmiID_NotifySelectHeroSuccess = (RmiID)2008;
-   private const RmiID RmiID_HeroSlotOpenNotify = (RmiID)2009;
-   private const RmiID RmiID_HeroList_Begin = (RmiID)2010;
-   private const RmiID RmiID_HeroList_Add = (RmiID)2011;
-   private const RmiID RmiID_HeroList_End = (RmiID)2012;
-   private const RmiID RmiID_RemovedHeroList_Begin = (RmiID)2013;
-   private const RmiID RmiID_RemovedHeroList_Add = (RmiID)2014;
-   private const RmiID RmiID_RemovedHeroList_End = (RmiID)2015;
-   private const RmiID RmiID_NotifySelectedHero = (RmiID)2016;
-   private const RmiID RmiID_NotifyAddHeroSuccess = (RmiID)2017;
-   private const RmiID RmiID_NotifyAddHeroFailed = (RmiID)2018;
-   private const RmiID RmiID_NotifyRemoveHeroSuccess = (RmiID)2019;
-   private const RmiID RmiID_LobbyList_Begin = (RmiID)2020;
-   private const RmiID RmiID_LobbyList_Add = (RmiID)2021;
-   private const RmiID RmiID_LobbyList_End = (RmiID)2022;
-   private const RmiID RmiID_EnterPrologueStage = (RmiID)2023;
-   private const RmiID RmiID_NoticeAck = (RmiID)2024;
-   private const RmiID RmiID_NoticeShoutNotify = (RmiID)2025;
-   private const RmiID RmiID_NoticeShoutListNotify = (RmiID)2026;
-   private const RmiID RmiID_NotifyGamerInfo = (RmiID)2027;
-   private const RmiID RmiID_DiamondNotifyAck = (RmiID)2028;
-   private const RmiID RmiID_ExpandCharSlotAck = (RmiID)2029;
-   private const RmiID RmiID_RecommendFriendNotify = (RmiID)2030;
-   private const RmiID RmiID_RecommendFriendAck = (RmiID)2031;
-   private const RmiID RmiID_InAppPurchaseResultAck = (RmiID)2032;
-   private const RmiID RmiID_ServerTimeNotify = (RmiID)2033;
-   private const RmiID RmiID_CPIGiftAck = (RmiID)2034;
-   private const RmiID RmiID_PopupMsgNotify = (RmiID)2035;
+   private const RmiID RmiID_ErrorNotify = Common.ErrorNotify;
+   private const RmiID RmiID_NotifyUnauthedAccess = Common.NotifyUnauthedAccess;
+   private const RmiID RmiID_ShowError = Common.ShowError;
+   private const RmiID RmiID_NotifyNextLogonFailed = Common.NotifyNextLogonFailed;
+   private const RmiID RmiID_NotifyNextLogonSuccess = Common.NotifyNextLogonSuccess;
+   private const RmiID RmiID_NotifyReturnToEntryFailed = Common.NotifyReturnToEntryFailed;
+   private const RmiID RmiID_NotifySelectHeroFailed = Common.NotifySelectHeroFailed;
+   private const RmiID RmiID_NotifySelectHeroSuccess = Common.NotifySelectHeroSuccess;
+   private const RmiID RmiID_HeroSlotOpenNotify = Common.HeroSlotOpenNotify;
+   private const RmiID RmiID_HeroList_Begin = Common.HeroList_Begin;
+   private const RmiID RmiID_HeroList_Add = Common.HeroList_Add;
+   private const RmiID RmiID_HeroList_End = Common.HeroList_End;
+   private const RmiID RmiID_RemovedHeroList_Begin = Common.RemovedHeroList_Begin;
+   private const RmiID RmiID_RemovedHeroList_Add = Common.RemovedHeroList_Add;
+   private const RmiID RmiID_RemovedHeroList_End = Common.RemovedHeroList_End;
+   private const RmiID RmiID_NotifySelectedHero = Common.NotifySelectedHero;
+   private const RmiID RmiID_NotifyAddHeroSuccess = Common.NotifyAddHeroSuccess;
+   private const RmiID RmiID_NotifyAddHeroFailed = Common.NotifyAddHeroFailed;
+   private const RmiID RmiID_NotifyRemoveHeroSuccess = Common.NotifyRemoveHeroSuccess;
+   private const RmiID RmiID_LobbyList_Begin = Common.LobbyList_Begin;
+   private const RmiID RmiID_LobbyList_Add = Common.LobbyList_Add;
+   private const RmiID RmiID_LobbyList_End = Common.LobbyList_End;
+   private const RmiID RmiID_EnterPrologueStage = Common.EnterPrologueStage;
+   private const RmiID RmiID_NoticeAck = Common.NoticeAck;
+   private const RmiID RmiID_NoticeShoutNotify = Common.NoticeShoutNotify;
+   private const RmiID RmiID_NoticeShoutListNotify = Common.NoticeShoutListNotify;
+   private const RmiID RmiID_NotifyGamerInfo = Common.NotifyGamerInfo;
+   private const RmiID RmiID_DiamondNotifyAck = Common.DiamondNotifyAck;
+   private const RmiID RmiID_ExpandCharSlotAck = Common.ExpandCharSlotAck;
+   private const RmiID RmiID_RecommendFriendNotify = Common.RecommendFriendNotify;
+   private const RmiID RmiID_RecommendFriendAck = Common.RecommendFriendAck;
+   private const RmiID RmiID_InAppPurchaseResultAck = Common.InAppPurchaseResultAck;
+   private const RmiID RmiID_ServerTimeNotify = Common.ServerTimeNotify;
+   private const RmiID RmiID_CPIGiftAck = Common.CPIGiftAck;
+   private const RmiID RmiID_PopupMsgNotify = Common.PopupMsgNotify;
 
 public bool ErrorNotify(HostID remote, RmiContext rmiContext, Int32 errorCode)
 {

@@ -26,7 +26,7 @@ namespace LobbyC2S
 			// Every message begins with its RmiID, and the server picks its handler from that
 			// number alone. The ids here run without gaps from 3001 to 3112 in declaration order,
 			// so a new call should take the next free number and never reuse one.
-			RmiID __rmiID=(RmiID)3001;
+			RmiID __rmiID=Common.RequestNextLogon;
 			__msg.Write(__rmiID);
 			// The fields are read back in the order they are written, and nothing in the message
 			// marks where one ends. Swapping credential, townIndex and channel, or changing the
@@ -43,7 +43,7 @@ namespace LobbyC2S
 			// The id passed to RmiSend must match the one written into the message at the top.
 			// RmiSend's bool result is handed straight to the caller, and no call here retries on
 			// false.
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RequestNextLogon,(RmiID)3001);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RequestNextLogon,Common.RequestNextLogon);
 		}
 
 		/// <summary>
@@ -54,7 +54,7 @@ namespace LobbyC2S
 		public bool RequestNextLogon(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid credential, int townIndex, byte channel)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3001;
+			RmiID __rmiID=Common.RequestNextLogon;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,credential);
 			Marshaler.Write(__msg,townIndex);
@@ -62,53 +62,53 @@ namespace LobbyC2S
 
 			// The remotes array goes to RmiSend untouched. An empty array gives no host to
 			// address, and this method does not check for that.
-			return RmiSend(remotes,rmiContext,__msg,RmiName_RequestNextLogon,(RmiID)3001);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_RequestNextLogon,Common.RequestNextLogon);
 		}
 		private const string RmiName_Chat = "Chat";
 		public bool Chat(HostID remote, RmiContext rmiContext, Chatting message)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3002;
+			RmiID __rmiID=Common.Chat;
 			__msg.Write(__rmiID);
 			// Chatting goes through Zenvavan.Marshaler, not the Proud one, so its wire layout belongs
 			// to that project writer. The receiving side has to read it with the matching reader.
 			Zenvavan.Marshaler.Write(__msg,message);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_Chat,(RmiID)3002);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_Chat,Common.Chat);
 		}
 
 		public bool Chat(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,Chatting message)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3002;
+			RmiID __rmiID=Common.Chat;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg,message);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_Chat,(RmiID)3002);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_Chat,Common.Chat);
 		}
 		private const string RmiName_Tutorial = "Tutorial";
 		public bool Tutorial(HostID remote, RmiContext rmiContext, ByteArray data)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3003;
+			RmiID __rmiID=Common.Tutorial;
 			__msg.Write(__rmiID);
 			// A ByteArray is written as one block, so the message carries Tutorial data the server
 			// has to decode itself. Nothing here checks its size.
 			Marshaler.Write(__msg,data);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_Tutorial,(RmiID)3003);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_Tutorial,Common.Tutorial);
 		}
 
 		public bool Tutorial(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,ByteArray data)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3003;
+			RmiID __rmiID=Common.Tutorial;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,data);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_Tutorial,(RmiID)3003);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_Tutorial,Common.Tutorial);
 		}
 		private const string RmiName_StartGameReq = "StartGameReq";
 		/// <summary>
@@ -118,66 +118,66 @@ namespace LobbyC2S
 		public bool StartGameReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3004;
+			RmiID __rmiID=Common.StartGameReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_StartGameReq,(RmiID)3004);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_StartGameReq,Common.StartGameReq);
 		}
 
 		public bool StartGameReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3004;
+			RmiID __rmiID=Common.StartGameReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_StartGameReq,(RmiID)3004);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_StartGameReq,Common.StartGameReq);
 		}
 		private const string RmiName_PortalInfoReq = "PortalInfoReq";
 		public bool PortalInfoReq(HostID remote, RmiContext rmiContext, int iPortalIndex)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3005;
+			RmiID __rmiID=Common.PortalInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PortalInfoReq,(RmiID)3005);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PortalInfoReq,Common.PortalInfoReq);
 		}
 
 		public bool PortalInfoReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int iPortalIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3005;
+			RmiID __rmiID=Common.PortalInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PortalInfoReq,(RmiID)3005);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PortalInfoReq,Common.PortalInfoReq);
 		}
 		private const string RmiName_TownInfoReq = "TownInfoReq";
 		public bool TownInfoReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3006;
+			RmiID __rmiID=Common.TownInfoReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TownInfoReq,(RmiID)3006);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TownInfoReq,Common.TownInfoReq);
 		}
 
 		public bool TownInfoReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3006;
+			RmiID __rmiID=Common.TownInfoReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_TownInfoReq,(RmiID)3006);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_TownInfoReq,Common.TownInfoReq);
 		}
 		private const string RmiName_TownMigrationReq = "TownMigrationReq";
 		public bool TownMigrationReq(HostID remote, RmiContext rmiContext, int iTownIndex,byte channel)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3007;
+			RmiID __rmiID=Common.TownMigrationReq;
 			__msg.Write(__rmiID);
 			// Town index first, then channel. This is the same pair of fields as the tail of
 			// RequestNextLogon, but the credential Guid is left out.
@@ -185,24 +185,24 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,channel);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TownMigrationReq,(RmiID)3007);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TownMigrationReq,Common.TownMigrationReq);
 		}
 
 		public bool TownMigrationReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int iTownIndex,byte channel)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3007;
+			RmiID __rmiID=Common.TownMigrationReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iTownIndex);
 			Marshaler.Write(__msg,channel);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_TownMigrationReq,(RmiID)3007);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_TownMigrationReq,Common.TownMigrationReq);
 		}
 		private const string RmiName_CreateStageReq = "CreateStageReq";
 		public bool CreateStageReq(HostID remote, RmiContext rmiContext, int iPortalIndex, int iStageIndex)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3008;
+			RmiID __rmiID=Common.CreateStageReq;
 			__msg.Write(__rmiID);
 			// Portal index comes before stage index. The auto-match calls 3024 and 3027 and the
 			// party popup 3075 use this same order, and they have to stay that way because each id
@@ -211,39 +211,39 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,iStageIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CreateStageReq,(RmiID)3008);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CreateStageReq,Common.CreateStageReq);
 		}
 
 		public bool CreateStageReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int iPortalIndex,int iStageIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3008;
+			RmiID __rmiID=Common.CreateStageReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			Marshaler.Write(__msg,iStageIndex);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_CreateStageReq,(RmiID)3008);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_CreateStageReq,Common.CreateStageReq);
 		}
 		private const string RmiName_SkillAcquireReq = "SkillAcquireReq";
 		public bool SkillAcquireReq(HostID remote, RmiContext rmiContext, int skillIndex)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3009;
+			RmiID __rmiID=Common.SkillAcquireReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillAcquireReq,(RmiID)3009);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillAcquireReq,Common.SkillAcquireReq);
 		}
 
 		public bool SkillAcquireReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int skillIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3009;
+			RmiID __rmiID=Common.SkillAcquireReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillAcquireReq,(RmiID)3009);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillAcquireReq,Common.SkillAcquireReq);
 		}
 		private const string RmiName_SkillEquipReq = "SkillEquipReq";
 		/// <summary>
@@ -254,24 +254,24 @@ namespace LobbyC2S
 		public bool SkillEquipReq(HostID remote, RmiContext rmiContext, int skillIndex,byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3010;
+			RmiID __rmiID=Common.SkillEquipReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillEquipReq,(RmiID)3010);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillEquipReq,Common.SkillEquipReq);
 		}
 
 		public bool SkillEquipReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int skillIndex,byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3010;
+			RmiID __rmiID=Common.SkillEquipReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillEquipReq,(RmiID)3010);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillEquipReq,Common.SkillEquipReq);
 		}
 		private const string RmiName_SkillUnEquipReq = "SkillUnEquipReq";
 		/// <summary>
@@ -281,45 +281,45 @@ namespace LobbyC2S
 		public bool SkillUnEquipReq(HostID remote, RmiContext rmiContext, int skillIndex,byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3011;
+			RmiID __rmiID=Common.SkillUnEquipReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillUnEquipReq,(RmiID)3011);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillUnEquipReq,Common.SkillUnEquipReq);
 		}
 
 		public bool SkillUnEquipReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int skillIndex,byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3011;
+			RmiID __rmiID=Common.SkillUnEquipReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillUnEquipReq,(RmiID)3011);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillUnEquipReq,Common.SkillUnEquipReq);
 		}
 		private const string RmiName_SkillLevelUpReq = "SkillLevelUpReq";
 		public bool SkillLevelUpReq(HostID remote, RmiContext rmiContext, int skillIndex)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3012;
+			RmiID __rmiID=Common.SkillLevelUpReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillLevelUpReq,(RmiID)3012);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillLevelUpReq,Common.SkillLevelUpReq);
 		}
 
 		public bool SkillLevelUpReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int skillIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3012;
+			RmiID __rmiID=Common.SkillLevelUpReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,skillIndex);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillLevelUpReq,(RmiID)3012);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillLevelUpReq,Common.SkillLevelUpReq);
 		}
 		private const string RmiName_ItemSellReq = "ItemSellReq";
 		/// <summary>
@@ -329,24 +329,24 @@ namespace LobbyC2S
 		public bool ItemSellReq(HostID remote, RmiContext rmiContext, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3013;
+			RmiID __rmiID=Common.ItemSellReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemSellReq,(RmiID)3013);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemSellReq,Common.ItemSellReq);
 		}
 
 		public bool ItemSellReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3013;
+			RmiID __rmiID=Common.ItemSellReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemSellReq,(RmiID)3013);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemSellReq,Common.ItemSellReq);
 		}
 		private const string RmiName_ItemMoveReq = "ItemMoveReq";
 		/// <summary>
@@ -356,7 +356,7 @@ namespace LobbyC2S
 		public bool ItemMoveReq(HostID remote, RmiContext rmiContext, byte srcTab, byte srcSlot,byte desTab, byte desSlot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3014;
+			RmiID __rmiID=Common.ItemMoveReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,srcTab);
 			Marshaler.Write(__msg,srcSlot);
@@ -364,64 +364,64 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,desSlot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemMoveReq,(RmiID)3014);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemMoveReq,Common.ItemMoveReq);
 		}
 
 		public bool ItemMoveReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte srcTab, byte srcSlot,byte desTab, byte desSlot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3014;
+			RmiID __rmiID=Common.ItemMoveReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,srcTab);
 			Marshaler.Write(__msg,srcSlot);
 			Marshaler.Write(__msg,desTab);
 			Marshaler.Write(__msg,desSlot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemMoveReq,(RmiID)3014);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemMoveReq,Common.ItemMoveReq);
 		}
 		private const string RmiName_ItemSortReq = "ItemSortReq";
 		public bool ItemSortReq(HostID remote, RmiContext rmiContext, byte tab)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3015;
+			RmiID __rmiID=Common.ItemSortReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemSortReq,(RmiID)3015);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemSortReq,Common.ItemSortReq);
 		}
 
 		public bool ItemSortReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3015;
+			RmiID __rmiID=Common.ItemSortReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemSortReq,(RmiID)3015);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemSortReq,Common.ItemSortReq);
 		}
 		private const string RmiName_ItemUseReq = "ItemUseReq";
 		public bool ItemUseReq(HostID remote, RmiContext rmiContext, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3016;
+			RmiID __rmiID=Common.ItemUseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemUseReq,(RmiID)3016);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemUseReq,Common.ItemUseReq);
 		}
 
 		public bool ItemUseReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3016;
+			RmiID __rmiID=Common.ItemUseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemUseReq,(RmiID)3016);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemUseReq,Common.ItemUseReq);
 		}
 		private const string RmiName_ChangeJobReq = "ChangeJobReq";
 		/// <summary>
@@ -431,22 +431,22 @@ namespace LobbyC2S
 		public bool ChangeJobReq(HostID remote, RmiContext rmiContext, byte type)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3017;
+			RmiID __rmiID=Common.ChangeJobReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,type);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChangeJobReq,(RmiID)3017);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChangeJobReq,Common.ChangeJobReq);
 		}
 
 		public bool ChangeJobReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte type)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3017;
+			RmiID __rmiID=Common.ChangeJobReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,type);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ChangeJobReq,(RmiID)3017);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ChangeJobReq,Common.ChangeJobReq);
 		}
 		private const string RmiName_GameMoneyReq = "GameMoneyReq";
 		/// <summary>
@@ -455,81 +455,81 @@ namespace LobbyC2S
 		public bool GameMoneyReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3018;
+			RmiID __rmiID=Common.GameMoneyReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_GameMoneyReq,(RmiID)3018);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_GameMoneyReq,Common.GameMoneyReq);
 		}
 
 		public bool GameMoneyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3018;
+			RmiID __rmiID=Common.GameMoneyReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_GameMoneyReq,(RmiID)3018);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_GameMoneyReq,Common.GameMoneyReq);
 		}
 		private const string RmiName_DiamondNotifyReq = "DiamondNotifyReq";
 		public bool DiamondNotifyReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3019;
+			RmiID __rmiID=Common.DiamondNotifyReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_DiamondNotifyReq,(RmiID)3019);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_DiamondNotifyReq,Common.DiamondNotifyReq);
 		}
 
 		public bool DiamondNotifyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3019;
+			RmiID __rmiID=Common.DiamondNotifyReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_DiamondNotifyReq,(RmiID)3019);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_DiamondNotifyReq,Common.DiamondNotifyReq);
 		}
 		private const string RmiName_QuestAcceptReq = "QuestAcceptReq";
 		public bool QuestAcceptReq(HostID remote, RmiContext rmiContext, int questID)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3020;
+			RmiID __rmiID=Common.QuestAcceptReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,questID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_QuestAcceptReq,(RmiID)3020);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_QuestAcceptReq,Common.QuestAcceptReq);
 		}
 
 		public bool QuestAcceptReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int questID)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3020;
+			RmiID __rmiID=Common.QuestAcceptReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,questID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_QuestAcceptReq,(RmiID)3020);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_QuestAcceptReq,Common.QuestAcceptReq);
 		}
 		private const string RmiName_QuestGiveUpReq = "QuestGiveUpReq";
 		public bool QuestGiveUpReq(HostID remote, RmiContext rmiContext, int questID)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3021;
+			RmiID __rmiID=Common.QuestGiveUpReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,questID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_QuestGiveUpReq,(RmiID)3021);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_QuestGiveUpReq,Common.QuestGiveUpReq);
 		}
 
 		public bool QuestGiveUpReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int questID)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3021;
+			RmiID __rmiID=Common.QuestGiveUpReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,questID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_QuestGiveUpReq,(RmiID)3021);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_QuestGiveUpReq,Common.QuestGiveUpReq);
 		}
 		private const string RmiName_QuestCompleteReq = "QuestCompleteReq";
 		/// <summary>
@@ -539,85 +539,85 @@ namespace LobbyC2S
 		public bool QuestCompleteReq(HostID remote, RmiContext rmiContext, int questID,int selectPos)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3022;
+			RmiID __rmiID=Common.QuestCompleteReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,questID);
 			Marshaler.Write(__msg,selectPos);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_QuestCompleteReq,(RmiID)3022);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_QuestCompleteReq,Common.QuestCompleteReq);
 		}
 
 		public bool QuestCompleteReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int questID,int selectPos)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3022;
+			RmiID __rmiID=Common.QuestCompleteReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,questID);
 			Marshaler.Write(__msg,selectPos);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_QuestCompleteReq,(RmiID)3022);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_QuestCompleteReq,Common.QuestCompleteReq);
 		}
 		private const string RmiName_PartyAutoMatchAvailableStageReq = "PartyAutoMatchAvailableStageReq";
 		public bool PartyAutoMatchAvailableStageReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3023;
+			RmiID __rmiID=Common.PartyAutoMatchAvailableStageReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchAvailableStageReq,(RmiID)3023);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchAvailableStageReq,Common.PartyAutoMatchAvailableStageReq);
 		}
 
 		public bool PartyAutoMatchAvailableStageReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3023;
+			RmiID __rmiID=Common.PartyAutoMatchAvailableStageReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchAvailableStageReq,(RmiID)3023);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchAvailableStageReq,Common.PartyAutoMatchAvailableStageReq);
 		}
 		private const string RmiName_PartyAutoMatchCreatePartyReq = "PartyAutoMatchCreatePartyReq";
 		public bool PartyAutoMatchCreatePartyReq(HostID remote, RmiContext rmiContext, int iPortalIndex,int iStageIndex)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3024;
+			RmiID __rmiID=Common.PartyAutoMatchCreatePartyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			Marshaler.Write(__msg,iStageIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchCreatePartyReq,(RmiID)3024);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchCreatePartyReq,Common.PartyAutoMatchCreatePartyReq);
 		}
 
 		public bool PartyAutoMatchCreatePartyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int iPortalIndex,int iStageIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3024;
+			RmiID __rmiID=Common.PartyAutoMatchCreatePartyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			Marshaler.Write(__msg,iStageIndex);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchCreatePartyReq,(RmiID)3024);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchCreatePartyReq,Common.PartyAutoMatchCreatePartyReq);
 		}
 		private const string RmiName_PartyAutoMatchPartyListReq = "PartyAutoMatchPartyListReq";
 		public bool PartyAutoMatchPartyListReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3025;
+			RmiID __rmiID=Common.PartyAutoMatchPartyListReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchPartyListReq,(RmiID)3025);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchPartyListReq,Common.PartyAutoMatchPartyListReq);
 		}
 
 		public bool PartyAutoMatchPartyListReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3025;
+			RmiID __rmiID=Common.PartyAutoMatchPartyListReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchPartyListReq,(RmiID)3025);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchPartyListReq,Common.PartyAutoMatchPartyListReq);
 		}
 		private const string RmiName_PartyAutoMatchJoinPartyReq = "PartyAutoMatchJoinPartyReq";
 		/// <summary>
@@ -627,83 +627,83 @@ namespace LobbyC2S
 		public bool PartyAutoMatchJoinPartyReq(HostID remote, RmiContext rmiContext, System.Guid kPartyGuid)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3026;
+			RmiID __rmiID=Common.PartyAutoMatchJoinPartyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,kPartyGuid);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchJoinPartyReq,(RmiID)3026);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchJoinPartyReq,Common.PartyAutoMatchJoinPartyReq);
 		}
 
 		public bool PartyAutoMatchJoinPartyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid kPartyGuid)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3026;
+			RmiID __rmiID=Common.PartyAutoMatchJoinPartyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,kPartyGuid);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchJoinPartyReq,(RmiID)3026);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchJoinPartyReq,Common.PartyAutoMatchJoinPartyReq);
 		}
 		private const string RmiName_PartyAutoMatchQuickJoinReq = "PartyAutoMatchQuickJoinReq";
 		public bool PartyAutoMatchQuickJoinReq(HostID remote, RmiContext rmiContext, int iPortalIndex,int iStageIndex)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3027;
+			RmiID __rmiID=Common.PartyAutoMatchQuickJoinReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			Marshaler.Write(__msg,iStageIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchQuickJoinReq,(RmiID)3027);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchQuickJoinReq,Common.PartyAutoMatchQuickJoinReq);
 		}
 
 		public bool PartyAutoMatchQuickJoinReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int iPortalIndex,int iStageIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3027;
+			RmiID __rmiID=Common.PartyAutoMatchQuickJoinReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			Marshaler.Write(__msg,iStageIndex);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchQuickJoinReq,(RmiID)3027);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchQuickJoinReq,Common.PartyAutoMatchQuickJoinReq);
 		}
 		private const string RmiName_PartyAutoMatchLeavePartyReq = "PartyAutoMatchLeavePartyReq";
 		public bool PartyAutoMatchLeavePartyReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3028;
+			RmiID __rmiID=Common.PartyAutoMatchLeavePartyReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchLeavePartyReq,(RmiID)3028);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchLeavePartyReq,Common.PartyAutoMatchLeavePartyReq);
 		}
 
 		public bool PartyAutoMatchLeavePartyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3028;
+			RmiID __rmiID=Common.PartyAutoMatchLeavePartyReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchLeavePartyReq,(RmiID)3028);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchLeavePartyReq,Common.PartyAutoMatchLeavePartyReq);
 		}
 		private const string RmiName_PartyAutoMatchStartStageReq = "PartyAutoMatchStartStageReq";
 		public bool PartyAutoMatchStartStageReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3029;
+			RmiID __rmiID=Common.PartyAutoMatchStartStageReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchStartStageReq,(RmiID)3029);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchStartStageReq,Common.PartyAutoMatchStartStageReq);
 		}
 
 		public bool PartyAutoMatchStartStageReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3029;
+			RmiID __rmiID=Common.PartyAutoMatchStartStageReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchStartStageReq,(RmiID)3029);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchStartStageReq,Common.PartyAutoMatchStartStageReq);
 		}
 		private const string RmiName_PartyAutoMatchStartStageAck = "PartyAutoMatchStartStageAck";
 		/// <summary>
@@ -713,22 +713,22 @@ namespace LobbyC2S
 		public bool PartyAutoMatchStartStageAck(HostID remote, RmiContext rmiContext, bool bAcceptStart)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3030;
+			RmiID __rmiID=Common.PartyAutoMatchStartStageAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,bAcceptStart);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchStartStageAck,(RmiID)3030);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchStartStageAck,Common.PartyAutoMatchStartStageAck);
 		}
 
 		public bool PartyAutoMatchStartStageAck(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,bool bAcceptStart)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3030;
+			RmiID __rmiID=Common.PartyAutoMatchStartStageAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,bAcceptStart);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchStartStageAck,(RmiID)3030);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchStartStageAck,Common.PartyAutoMatchStartStageAck);
 		}
 		private const string RmiName_CharacterMoveReq = "CharacterMoveReq";
 		/// <summary>
@@ -739,7 +739,7 @@ namespace LobbyC2S
 		public bool CharacterMoveReq(HostID remote, RmiContext rmiContext, Vector3 vCurPos,float fCurDir,int iActionID,long tServerTime)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3031;
+			RmiID __rmiID=Common.CharacterMoveReq;
 			__msg.Write(__rmiID);
 			// Vector3 uses the project writer because the Proud marshaler is not shown handling
 			// UnityEngine types here. Keep the global:: prefix so the name goes to the root Zenvavan
@@ -752,20 +752,20 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,tServerTime);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CharacterMoveReq,(RmiID)3031);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CharacterMoveReq,Common.CharacterMoveReq);
 		}
 
 		public bool CharacterMoveReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,Vector3 vCurPos,float fCurDir,int iActionID,long tServerTime)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3031;
+			RmiID __rmiID=Common.CharacterMoveReq;
 			__msg.Write(__rmiID);
 			global::Zenvavan.Marshaler.Write(__msg,vCurPos);
 			Marshaler.Write(__msg,fCurDir);
 			Marshaler.Write(__msg,iActionID);
 			Marshaler.Write(__msg,tServerTime);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_CharacterMoveReq,(RmiID)3031);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_CharacterMoveReq,Common.CharacterMoveReq);
 		}
 		private const string RmiName_CharacterActionChangeReq = "CharacterActionChangeReq";
 		/// <summary>
@@ -775,7 +775,7 @@ namespace LobbyC2S
 		public bool CharacterActionChangeReq(HostID remote, RmiContext rmiContext, int iActionID,Vector3 vCurPos,float fCurDir,long tServerTime)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3032;
+			RmiID __rmiID=Common.CharacterActionChangeReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iActionID);
 			global::Zenvavan.Marshaler.Write(__msg,vCurPos);
@@ -783,58 +783,58 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,tServerTime);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CharacterActionChangeReq,(RmiID)3032);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CharacterActionChangeReq,Common.CharacterActionChangeReq);
 		}
 
 		public bool CharacterActionChangeReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int iActionID,Vector3 vCurPos,float fCurDir,long tServerTime)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3032;
+			RmiID __rmiID=Common.CharacterActionChangeReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iActionID);
 			global::Zenvavan.Marshaler.Write(__msg,vCurPos);
 			Marshaler.Write(__msg,fCurDir);
 			Marshaler.Write(__msg,tServerTime);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_CharacterActionChangeReq,(RmiID)3032);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_CharacterActionChangeReq,Common.CharacterActionChangeReq);
 		}
 		private const string RmiName_ItemRepairCostReq = "ItemRepairCostReq";
 		public bool ItemRepairCostReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3033;
+			RmiID __rmiID=Common.ItemRepairCostReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemRepairCostReq,(RmiID)3033);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemRepairCostReq,Common.ItemRepairCostReq);
 		}
 
 		public bool ItemRepairCostReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3033;
+			RmiID __rmiID=Common.ItemRepairCostReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemRepairCostReq,(RmiID)3033);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemRepairCostReq,Common.ItemRepairCostReq);
 		}
 		private const string RmiName_ItemRepairReq = "ItemRepairReq";
 		public bool ItemRepairReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3034;
+			RmiID __rmiID=Common.ItemRepairReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemRepairReq,(RmiID)3034);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemRepairReq,Common.ItemRepairReq);
 		}
 
 		public bool ItemRepairReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3034;
+			RmiID __rmiID=Common.ItemRepairReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemRepairReq,(RmiID)3034);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemRepairReq,Common.ItemRepairReq);
 		}
 		private const string RmiName_FriendUserSearchInfoReq = "FriendUserSearchInfoReq";
 		/// <summary>
@@ -844,43 +844,43 @@ namespace LobbyC2S
 		public bool FriendUserSearchInfoReq(HostID remote, RmiContext rmiContext, string targetName)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3035;
+			RmiID __rmiID=Common.FriendUserSearchInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendUserSearchInfoReq,(RmiID)3035);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendUserSearchInfoReq,Common.FriendUserSearchInfoReq);
 		}
 
 		public bool FriendUserSearchInfoReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string targetName)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3035;
+			RmiID __rmiID=Common.FriendUserSearchInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendUserSearchInfoReq,(RmiID)3035);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendUserSearchInfoReq,Common.FriendUserSearchInfoReq);
 		}
 		private const string RmiName_FriendAddReq = "FriendAddReq";
 		public bool FriendAddReq(HostID remote, RmiContext rmiContext, string targetName)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3036;
+			RmiID __rmiID=Common.FriendAddReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendAddReq,(RmiID)3036);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendAddReq,Common.FriendAddReq);
 		}
 
 		public bool FriendAddReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string targetName)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3036;
+			RmiID __rmiID=Common.FriendAddReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendAddReq,(RmiID)3036);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendAddReq,Common.FriendAddReq);
 		}
 		private const string RmiName_FriendAddAck = "FriendAddAck";
 		/// <summary>
@@ -890,68 +890,68 @@ namespace LobbyC2S
 		public bool FriendAddAck(HostID remote, RmiContext rmiContext, string targetName,bool decide)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3037;
+			RmiID __rmiID=Common.FriendAddAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 			Marshaler.Write(__msg,decide);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendAddAck,(RmiID)3037);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendAddAck,Common.FriendAddAck);
 		}
 
 		public bool FriendAddAck(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string targetName,bool decide)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3037;
+			RmiID __rmiID=Common.FriendAddAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 			Marshaler.Write(__msg,decide);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendAddAck,(RmiID)3037);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendAddAck,Common.FriendAddAck);
 		}
 		private const string RmiName_FriendDelReq = "FriendDelReq";
 		public bool FriendDelReq(HostID remote, RmiContext rmiContext, string targetName)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3038;
+			RmiID __rmiID=Common.FriendDelReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendDelReq,(RmiID)3038);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendDelReq,Common.FriendDelReq);
 		}
 
 		public bool FriendDelReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string targetName)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3038;
+			RmiID __rmiID=Common.FriendDelReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,targetName);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendDelReq,(RmiID)3038);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendDelReq,Common.FriendDelReq);
 		}
 		private const string RmiName_ItemEnchantCostReq = "ItemEnchantCostReq";
 		public bool ItemEnchantCostReq(HostID remote, RmiContext rmiContext, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3039;
+			RmiID __rmiID=Common.ItemEnchantCostReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantCostReq,(RmiID)3039);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantCostReq,Common.ItemEnchantCostReq);
 		}
 
 		public bool ItemEnchantCostReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3039;
+			RmiID __rmiID=Common.ItemEnchantCostReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantCostReq,(RmiID)3039);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantCostReq,Common.ItemEnchantCostReq);
 		}
 		private const string RmiName_ItemEnchantReq = "ItemEnchantReq";
 		/// <summary>
@@ -962,7 +962,7 @@ namespace LobbyC2S
 		public bool ItemEnchantReq(HostID remote, RmiContext rmiContext, byte tab, byte slot,int insurance,int probability)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3040;
+			RmiID __rmiID=Common.ItemEnchantReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
@@ -970,96 +970,96 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,probability);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantReq,(RmiID)3040);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantReq,Common.ItemEnchantReq);
 		}
 
 		public bool ItemEnchantReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab, byte slot,int insurance,int probability)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3040;
+			RmiID __rmiID=Common.ItemEnchantReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			Marshaler.Write(__msg,insurance);
 			Marshaler.Write(__msg,probability);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantReq,(RmiID)3040);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantReq,Common.ItemEnchantReq);
 		}
 		private const string RmiName_ItemEnchantRestoreCostReq = "ItemEnchantRestoreCostReq";
 		public bool ItemEnchantRestoreCostReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3041;
+			RmiID __rmiID=Common.ItemEnchantRestoreCostReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantRestoreCostReq,(RmiID)3041);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantRestoreCostReq,Common.ItemEnchantRestoreCostReq);
 		}
 
 		public bool ItemEnchantRestoreCostReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3041;
+			RmiID __rmiID=Common.ItemEnchantRestoreCostReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantRestoreCostReq,(RmiID)3041);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantRestoreCostReq,Common.ItemEnchantRestoreCostReq);
 		}
 		private const string RmiName_ItemEnchantRestoreReq = "ItemEnchantRestoreReq";
 		public bool ItemEnchantRestoreReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3042;
+			RmiID __rmiID=Common.ItemEnchantRestoreReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantRestoreReq,(RmiID)3042);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantRestoreReq,Common.ItemEnchantRestoreReq);
 		}
 
 		public bool ItemEnchantRestoreReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3042;
+			RmiID __rmiID=Common.ItemEnchantRestoreReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantRestoreReq,(RmiID)3042);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantRestoreReq,Common.ItemEnchantRestoreReq);
 		}
 		private const string RmiName_ItemEnchantCompleteReq = "ItemEnchantCompleteReq";
 		public bool ItemEnchantCompleteReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3043;
+			RmiID __rmiID=Common.ItemEnchantCompleteReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantCompleteReq,(RmiID)3043);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemEnchantCompleteReq,Common.ItemEnchantCompleteReq);
 		}
 
 		public bool ItemEnchantCompleteReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3043;
+			RmiID __rmiID=Common.ItemEnchantCompleteReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantCompleteReq,(RmiID)3043);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemEnchantCompleteReq,Common.ItemEnchantCompleteReq);
 		}
 		private const string RmiName_MailOpenReq = "MailOpenReq";
 		public bool MailOpenReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3044;
+			RmiID __rmiID=Common.MailOpenReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailOpenReq,(RmiID)3044);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailOpenReq,Common.MailOpenReq);
 		}
 
 		public bool MailOpenReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3044;
+			RmiID __rmiID=Common.MailOpenReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailOpenReq,(RmiID)3044);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailOpenReq,Common.MailOpenReq);
 		}
 		private const string RmiName_MailDetachReq = "MailDetachReq";
 		/// <summary>
@@ -1069,43 +1069,43 @@ namespace LobbyC2S
 		public bool MailDetachReq(HostID remote, RmiContext rmiContext, System.Guid uuid)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3045;
+			RmiID __rmiID=Common.MailDetachReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDetachReq,(RmiID)3045);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDetachReq,Common.MailDetachReq);
 		}
 
 		public bool MailDetachReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3045;
+			RmiID __rmiID=Common.MailDetachReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDetachReq,(RmiID)3045);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDetachReq,Common.MailDetachReq);
 		}
 		private const string RmiName_MailDetachMoneyReq = "MailDetachMoneyReq";
 		public bool MailDetachMoneyReq(HostID remote, RmiContext rmiContext, System.Guid uuid)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3046;
+			RmiID __rmiID=Common.MailDetachMoneyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDetachMoneyReq,(RmiID)3046);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDetachMoneyReq,Common.MailDetachMoneyReq);
 		}
 
 		public bool MailDetachMoneyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3046;
+			RmiID __rmiID=Common.MailDetachMoneyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDetachMoneyReq,(RmiID)3046);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDetachMoneyReq,Common.MailDetachMoneyReq);
 		}
 		private const string RmiName_MailDetachItemReq = "MailDetachItemReq";
 		/// <summary>
@@ -1115,45 +1115,45 @@ namespace LobbyC2S
 		public bool MailDetachItemReq(HostID remote, RmiContext rmiContext, System.Guid uuid, System.Guid attachUUID)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3047;
+			RmiID __rmiID=Common.MailDetachItemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 			Marshaler.Write(__msg,attachUUID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDetachItemReq,(RmiID)3047);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDetachItemReq,Common.MailDetachItemReq);
 		}
 
 		public bool MailDetachItemReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid uuid,System.Guid attachUUID)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3047;
+			RmiID __rmiID=Common.MailDetachItemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 			Marshaler.Write(__msg,attachUUID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDetachItemReq,(RmiID)3047);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDetachItemReq,Common.MailDetachItemReq);
 		}
 		private const string RmiName_MailDelReq = "MailDelReq";
 		public bool MailDelReq(HostID remote, RmiContext rmiContext, System.Guid uuid)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3048;
+			RmiID __rmiID=Common.MailDelReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDelReq,(RmiID)3048);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDelReq,Common.MailDelReq);
 		}
 
 		public bool MailDelReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3048;
+			RmiID __rmiID=Common.MailDelReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDelReq,(RmiID)3048);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDelReq,Common.MailDelReq);
 		}
 		private const string RmiName_MailDelAllReq = "MailDelAllReq";
 		/// <summary>
@@ -1162,20 +1162,20 @@ namespace LobbyC2S
 		public bool MailDelAllReq(HostID remote, RmiContext rmiContext)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3049;
+			RmiID __rmiID=Common.MailDelAllReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDelAllReq,(RmiID)3049);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailDelAllReq,Common.MailDelAllReq);
 		}
 
 		public bool MailDelAllReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3049;
+			RmiID __rmiID=Common.MailDelAllReq;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDelAllReq,(RmiID)3049);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailDelAllReq,Common.MailDelAllReq);
 		}
 		private const string RmiName_MailSendReq = "MailSendReq";
 		/// <summary>
@@ -1185,7 +1185,7 @@ namespace LobbyC2S
 		public bool MailSendReq(HostID remote, RmiContext rmiContext, string recver,string title,string content,int attachMoney,List<CTabSlot> attachItems)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3050;
+			RmiID __rmiID=Common.MailSendReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,recver);
 			Marshaler.Write(__msg,title);
@@ -1196,13 +1196,13 @@ namespace LobbyC2S
 			Zenvavan.Marshaler.Write(__msg,attachItems);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailSendReq,(RmiID)3050);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailSendReq,Common.MailSendReq);
 		}
 
 		public bool MailSendReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string recver,string title,string content,int attachMoney,List<CTabSlot> attachItems)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3050;
+			RmiID __rmiID=Common.MailSendReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,recver);
 			Marshaler.Write(__msg,title);
@@ -1210,28 +1210,28 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,attachMoney);
 			Zenvavan.Marshaler.Write(__msg,attachItems);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailSendReq,(RmiID)3050);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailSendReq,Common.MailSendReq);
 		}
 		private const string RmiName_MailReadReq = "MailReadReq";
 		public bool MailReadReq(HostID remote, RmiContext rmiContext, System.Guid uuid)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3051;
+			RmiID __rmiID=Common.MailReadReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailReadReq,(RmiID)3051);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MailReadReq,Common.MailReadReq);
 		}
 
 		public bool MailReadReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid uuid)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3051;
+			RmiID __rmiID=Common.MailReadReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,uuid);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MailReadReq,(RmiID)3051);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MailReadReq,Common.MailReadReq);
 		}
 		private const string RmiName_DecompositionReq = "DecompositionReq";
 		/// <summary>
@@ -1240,49 +1240,49 @@ namespace LobbyC2S
 		public bool DecompositionReq(HostID remote, RmiContext rmiContext, byte type, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3052;
+			RmiID __rmiID=Common.DecompositionReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,type);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_DecompositionReq,(RmiID)3052);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_DecompositionReq,Common.DecompositionReq);
 		}
 
 		public bool DecompositionReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte type, byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3052;
+			RmiID __rmiID=Common.DecompositionReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,type);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_DecompositionReq,(RmiID)3052);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_DecompositionReq,Common.DecompositionReq);
 		}
 		private const string RmiName_MakeSocketReq = "MakeSocketReq";
 		public bool MakeSocketReq(HostID remote, RmiContext rmiContext, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3053;
+			RmiID __rmiID=Common.MakeSocketReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MakeSocketReq,(RmiID)3053);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MakeSocketReq,Common.MakeSocketReq);
 		}
 
 		public bool MakeSocketReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3053;
+			RmiID __rmiID=Common.MakeSocketReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MakeSocketReq,(RmiID)3053);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MakeSocketReq,Common.MakeSocketReq);
 		}
 		private const string RmiName_TakeInGemReq = "TakeInGemReq";
 		/// <summary>
@@ -1292,94 +1292,94 @@ namespace LobbyC2S
 		public bool TakeInGemReq(HostID remote, RmiContext rmiContext, byte gemSlot, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3054;
+			RmiID __rmiID=Common.TakeInGemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,gemSlot);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TakeInGemReq,(RmiID)3054);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TakeInGemReq,Common.TakeInGemReq);
 		}
 
 		public bool TakeInGemReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte gemSlot, byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3054;
+			RmiID __rmiID=Common.TakeInGemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,gemSlot);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_TakeInGemReq,(RmiID)3054);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_TakeInGemReq,Common.TakeInGemReq);
 		}
 		private const string RmiName_TakeOutGemReq = "TakeOutGemReq";
 		public bool TakeOutGemReq(HostID remote, RmiContext rmiContext, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3055;
+			RmiID __rmiID=Common.TakeOutGemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TakeOutGemReq,(RmiID)3055);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TakeOutGemReq,Common.TakeOutGemReq);
 		}
 
 		public bool TakeOutGemReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3055;
+			RmiID __rmiID=Common.TakeOutGemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_TakeOutGemReq,(RmiID)3055);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_TakeOutGemReq,Common.TakeOutGemReq);
 		}
 		private const string RmiName_DeleteGemReq = "DeleteGemReq";
 		public bool DeleteGemReq(HostID remote, RmiContext rmiContext, byte tab, byte slot)
 		{ 
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3056;
+			RmiID __rmiID=Common.DeleteGemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_DeleteGemReq,(RmiID)3056);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_DeleteGemReq,Common.DeleteGemReq);
 		}
 
 		public bool DeleteGemReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3056;
+			RmiID __rmiID=Common.DeleteGemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			Marshaler.Write(__msg,slot);
 
-			return RmiSend(remotes,rmiContext,__msg,RmiName_DeleteGemReq,(RmiID)3056);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_DeleteGemReq,Common.DeleteGemReq);
 		}
 
 		private const string RmiName_ItemProductionReq = "ItemProductionReq";
 		public bool ItemProductionReq(HostID remote, RmiContext rmiContext, int recipeCode)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3057;
+			RmiID __rmiID=Common.ItemProductionReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,recipeCode);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemProductionReq,(RmiID)3057);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemProductionReq,Common.ItemProductionReq);
 		}
 		
 		public bool ItemProductionReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int recipeCode)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3057;
+			RmiID __rmiID=Common.ItemProductionReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,recipeCode);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemProductionReq,(RmiID)3057);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemProductionReq,Common.ItemProductionReq);
 		}
 		private const string RmiName_RareItemProductionReq = "RareItemProductionReq";
 		/// <summary>
@@ -1389,45 +1389,45 @@ namespace LobbyC2S
 		public bool RareItemProductionReq(HostID remote, RmiContext rmiContext, CTabSlot srcItem1,CTabSlot srcItem2)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3058;
+			RmiID __rmiID=Common.RareItemProductionReq;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg,srcItem1);
 			Zenvavan.Marshaler.Write(__msg,srcItem2);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RareItemProductionReq,(RmiID)3058);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RareItemProductionReq,Common.RareItemProductionReq);
 		}
 		
 		public bool RareItemProductionReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,CTabSlot srcItem1,CTabSlot srcItem2)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3058;
+			RmiID __rmiID=Common.RareItemProductionReq;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg,srcItem1);
 			Zenvavan.Marshaler.Write(__msg,srcItem2);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_RareItemProductionReq,(RmiID)3058);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_RareItemProductionReq,Common.RareItemProductionReq);
 		}
 		private const string RmiName_ItemProductLevelUpReq = "ItemProductLevelUpReq";
 		public bool ItemProductLevelUpReq(HostID remote, RmiContext rmiContext, CTabSlot levelUpItem)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3059;
+			RmiID __rmiID=Common.ItemProductLevelUpReq;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg,levelUpItem);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemProductLevelUpReq,(RmiID)3059);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ItemProductLevelUpReq,Common.ItemProductLevelUpReq);
 		}
 		
 		public bool ItemProductLevelUpReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,CTabSlot levelUpItem)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3059;
+			RmiID __rmiID=Common.ItemProductLevelUpReq;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg,levelUpItem);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemProductLevelUpReq,(RmiID)3059);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ItemProductLevelUpReq,Common.ItemProductLevelUpReq);
 		}
 		private const string RmiName_ProductionImmediatelyInfoReq = "ProductionImmediatelyInfoReq";
 		/// <summary>
@@ -1436,106 +1436,106 @@ namespace LobbyC2S
 		public bool ProductionImmediatelyInfoReq(HostID remote, RmiContext rmiContext, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3060;
+			RmiID __rmiID=Common.ProductionImmediatelyInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ProductionImmediatelyInfoReq,(RmiID)3060);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ProductionImmediatelyInfoReq,Common.ProductionImmediatelyInfoReq);
 		}
 		
 		public bool ProductionImmediatelyInfoReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3060;
+			RmiID __rmiID=Common.ProductionImmediatelyInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,slot);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ProductionImmediatelyInfoReq,(RmiID)3060);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ProductionImmediatelyInfoReq,Common.ProductionImmediatelyInfoReq);
 		}
 		private const string RmiName_ProductionImmediatelyReq = "ProductionImmediatelyReq";
 		public bool ProductionImmediatelyReq(HostID remote, RmiContext rmiContext, byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3061;
+			RmiID __rmiID=Common.ProductionImmediatelyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,slot);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ProductionImmediatelyReq,(RmiID)3061);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ProductionImmediatelyReq,Common.ProductionImmediatelyReq);
 		}
 		
 		public bool ProductionImmediatelyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte slot)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3061;
+			RmiID __rmiID=Common.ProductionImmediatelyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,slot);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ProductionImmediatelyReq,(RmiID)3061);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ProductionImmediatelyReq,Common.ProductionImmediatelyReq);
 		}
 		private const string RmiName_AvatarMountReq = "AvatarMountReq";
 		public bool AvatarMountReq(HostID remote, RmiContext rmiContext, int code)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3062;
+			RmiID __rmiID=Common.AvatarMountReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,code);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_AvatarMountReq,(RmiID)3062);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_AvatarMountReq,Common.AvatarMountReq);
 		}
 		
 		public bool AvatarMountReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int code)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3062;
+			RmiID __rmiID=Common.AvatarMountReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,code);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_AvatarMountReq,(RmiID)3062);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_AvatarMountReq,Common.AvatarMountReq);
 		}
 		private const string RmiName_AvatarUnmountReq = "AvatarUnmountReq";
 		public bool AvatarUnmountReq(HostID remote, RmiContext rmiContext, int code)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3063;
+			RmiID __rmiID=Common.AvatarUnmountReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,code);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_AvatarUnmountReq,(RmiID)3063);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_AvatarUnmountReq,Common.AvatarUnmountReq);
 		}
 		
 		public bool AvatarUnmountReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int code)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3063;
+			RmiID __rmiID=Common.AvatarUnmountReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,code);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_AvatarUnmountReq,(RmiID)3063);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_AvatarUnmountReq,Common.AvatarUnmountReq);
 		}
 		private const string RmiName_ShopGoodsListReq = "ShopGoodsListReq";
 		public bool ShopGoodsListReq(HostID remote, RmiContext rmiContext, byte category)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3064;
+			RmiID __rmiID=Common.ShopGoodsListReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,category);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopGoodsListReq,(RmiID)3064);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopGoodsListReq,Common.ShopGoodsListReq);
 		}
 		
 		public bool ShopGoodsListReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte category)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3064;
+			RmiID __rmiID=Common.ShopGoodsListReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,category);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopGoodsListReq,(RmiID)3064);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopGoodsListReq,Common.ShopGoodsListReq);
 		}
 		private const string RmiName_ShopNpcGoodsListReq = "ShopNpcGoodsListReq";
 		/// <summary>
@@ -1544,24 +1544,24 @@ namespace LobbyC2S
 		public bool ShopNpcGoodsListReq(HostID remote, RmiContext rmiContext, int npcIndex,byte category)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3065;
+			RmiID __rmiID=Common.ShopNpcGoodsListReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,npcIndex);
 			Marshaler.Write(__msg,category);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopNpcGoodsListReq,(RmiID)3065);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopNpcGoodsListReq,Common.ShopNpcGoodsListReq);
 		}
 		
 		public bool ShopNpcGoodsListReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int npcIndex,byte category)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3065;
+			RmiID __rmiID=Common.ShopNpcGoodsListReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,npcIndex);
 			Marshaler.Write(__msg,category);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopNpcGoodsListReq,(RmiID)3065);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopNpcGoodsListReq,Common.ShopNpcGoodsListReq);
 		}
 		private const string RmiName_ShopBuyItemReq = "ShopBuyItemReq";
 		/// <summary>
@@ -1571,148 +1571,148 @@ namespace LobbyC2S
 		public bool ShopBuyItemReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3066;
+			RmiID __rmiID=Common.ShopBuyItemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyItemReq,(RmiID)3066);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyItemReq,Common.ShopBuyItemReq);
 		}
 		
 		public bool ShopBuyItemReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3066;
+			RmiID __rmiID=Common.ShopBuyItemReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyItemReq,(RmiID)3066);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyItemReq,Common.ShopBuyItemReq);
 		}
 		private const string RmiName_ShopBuyAvatarReq = "ShopBuyAvatarReq";
 		public bool ShopBuyAvatarReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3067;
+			RmiID __rmiID=Common.ShopBuyAvatarReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyAvatarReq,(RmiID)3067);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyAvatarReq,Common.ShopBuyAvatarReq);
 		}
 		
 		public bool ShopBuyAvatarReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3067;
+			RmiID __rmiID=Common.ShopBuyAvatarReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyAvatarReq,(RmiID)3067);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyAvatarReq,Common.ShopBuyAvatarReq);
 		}
 		private const string RmiName_ShopBuyPremiumReq = "ShopBuyPremiumReq";
 		public bool ShopBuyPremiumReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3068;
+			RmiID __rmiID=Common.ShopBuyPremiumReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyPremiumReq,(RmiID)3068);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyPremiumReq,Common.ShopBuyPremiumReq);
 		}
 		
 		public bool ShopBuyPremiumReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3068;
+			RmiID __rmiID=Common.ShopBuyPremiumReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyPremiumReq,(RmiID)3068);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyPremiumReq,Common.ShopBuyPremiumReq);
 		}
 		private const string RmiName_RandomChestOpenReq = "RandomChestOpenReq";
 		public bool RandomChestOpenReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3069;
+			RmiID __rmiID=Common.RandomChestOpenReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RandomChestOpenReq,(RmiID)3069);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RandomChestOpenReq,Common.RandomChestOpenReq);
 		}
 		
 		public bool RandomChestOpenReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3069;
+			RmiID __rmiID=Common.RandomChestOpenReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestOpenReq,(RmiID)3069);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestOpenReq,Common.RandomChestOpenReq);
 		}
 		private const string RmiName_RandomChestExtractReq = "RandomChestExtractReq";
 		public bool RandomChestExtractReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3070;
+			RmiID __rmiID=Common.RandomChestExtractReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RandomChestExtractReq,(RmiID)3070);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RandomChestExtractReq,Common.RandomChestExtractReq);
 		}
 		
 		public bool RandomChestExtractReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3070;
+			RmiID __rmiID=Common.RandomChestExtractReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestExtractReq,(RmiID)3070);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestExtractReq,Common.RandomChestExtractReq);
 		}
 		private const string RmiName_RandomChestCloseReq = "RandomChestCloseReq";
 		public bool RandomChestCloseReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3071;
+			RmiID __rmiID=Common.RandomChestCloseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RandomChestCloseReq,(RmiID)3071);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RandomChestCloseReq,Common.RandomChestCloseReq);
 		}
 		
 		public bool RandomChestCloseReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3071;
+			RmiID __rmiID=Common.RandomChestCloseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestCloseReq,(RmiID)3071);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestCloseReq,Common.RandomChestCloseReq);
 		}
 		private const string RmiName_PartyInviteReq = "PartyInviteReq";
 		public bool PartyInviteReq(HostID remote, RmiContext rmiContext, string target)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3072;
+			RmiID __rmiID=Common.PartyInviteReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyInviteReq,(RmiID)3072);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyInviteReq,Common.PartyInviteReq);
 		}
 		
 		public bool PartyInviteReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string target)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3072;
+			RmiID __rmiID=Common.PartyInviteReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyInviteReq,(RmiID)3072);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyInviteReq,Common.PartyInviteReq);
 		}
 		private const string RmiName_PartyInviteDecideReq = "PartyInviteDecideReq";
 		/// <summary>
@@ -1722,24 +1722,24 @@ namespace LobbyC2S
 		public bool PartyInviteDecideReq(HostID remote, RmiContext rmiContext, string target,byte decide)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3073;
+			RmiID __rmiID=Common.PartyInviteDecideReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			Marshaler.Write(__msg,decide);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyInviteDecideReq,(RmiID)3073);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyInviteDecideReq,Common.PartyInviteDecideReq);
 		}
 		
 		public bool PartyInviteDecideReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string target,byte decide)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3073;
+			RmiID __rmiID=Common.PartyInviteDecideReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			Marshaler.Write(__msg,decide);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyInviteDecideReq,(RmiID)3073);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyInviteDecideReq,Common.PartyInviteDecideReq);
 		}
 		private const string RmiName_PartyLeaveReq = "PartyLeaveReq";
 		/// <summary>
@@ -1748,64 +1748,64 @@ namespace LobbyC2S
 		public bool PartyLeaveReq(HostID remote, RmiContext rmiContext, string target)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3074;
+			RmiID __rmiID=Common.PartyLeaveReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyLeaveReq,(RmiID)3074);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyLeaveReq,Common.PartyLeaveReq);
 		}
 		
 		public bool PartyLeaveReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string target)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3074;
+			RmiID __rmiID=Common.PartyLeaveReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyLeaveReq,(RmiID)3074);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyLeaveReq,Common.PartyLeaveReq);
 		}
 		private const string RmiName_PartyStartPopupReq = "PartyStartPopupReq";
 		public bool PartyStartPopupReq(HostID remote, RmiContext rmiContext, int iPortalIndex, int iStageIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3075;
+			RmiID __rmiID=Common.PartyStartPopupReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			Marshaler.Write(__msg,iStageIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyStartPopupReq,(RmiID)3075);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyStartPopupReq,Common.PartyStartPopupReq);
 		}
 		
 		public bool PartyStartPopupReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int iPortalIndex, int iStageIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3075;
+			RmiID __rmiID=Common.PartyStartPopupReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,iPortalIndex);
 			Marshaler.Write(__msg,iStageIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyStartPopupReq,(RmiID)3075);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyStartPopupReq,Common.PartyStartPopupReq);
 		}
 		private const string RmiName_PartyStartAcceptReq = "PartyStartAcceptReq";
 		public bool PartyStartAcceptReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3076;
+			RmiID __rmiID=Common.PartyStartAcceptReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyStartAcceptReq,(RmiID)3076);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyStartAcceptReq,Common.PartyStartAcceptReq);
 		}
 		
 		public bool PartyStartAcceptReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3076;
+			RmiID __rmiID=Common.PartyStartAcceptReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyStartAcceptReq,(RmiID)3076);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyStartAcceptReq,Common.PartyStartAcceptReq);
 		}
 		private const string RmiName_PremiumDaliyItemRecvReq = "PremiumDaliyItemRecvReq";
 		/// <summary>
@@ -1814,125 +1814,125 @@ namespace LobbyC2S
 		public bool PremiumDaliyItemRecvReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3077;
+			RmiID __rmiID=Common.PremiumDaliyItemRecvReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PremiumDaliyItemRecvReq,(RmiID)3077);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PremiumDaliyItemRecvReq,Common.PremiumDaliyItemRecvReq);
 		}
 		
 		public bool PremiumDaliyItemRecvReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3077;
+			RmiID __rmiID=Common.PremiumDaliyItemRecvReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PremiumDaliyItemRecvReq,(RmiID)3077);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PremiumDaliyItemRecvReq,Common.PremiumDaliyItemRecvReq);
 		}
 		private const string RmiName_ChargeDiaReq = "ChargeDiaReq";
 		public bool ChargeDiaReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3078;
+			RmiID __rmiID=Common.ChargeDiaReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeDiaReq,(RmiID)3078);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeDiaReq,Common.ChargeDiaReq);
 		}
 		
 		public bool ChargeDiaReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3078;
+			RmiID __rmiID=Common.ChargeDiaReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeDiaReq,(RmiID)3078);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeDiaReq,Common.ChargeDiaReq);
 		}
 		private const string RmiName_ChargeGoldReq = "ChargeGoldReq";
 		public bool ChargeGoldReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3079;
+			RmiID __rmiID=Common.ChargeGoldReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeGoldReq,(RmiID)3079);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeGoldReq,Common.ChargeGoldReq);
 		}
 		
 		public bool ChargeGoldReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3079;
+			RmiID __rmiID=Common.ChargeGoldReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeGoldReq,(RmiID)3079);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeGoldReq,Common.ChargeGoldReq);
 		}
 		private const string RmiName_ChargeStaminaReq = "ChargeStaminaReq";
 		public bool ChargeStaminaReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3080;
+			RmiID __rmiID=Common.ChargeStaminaReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeStaminaReq,(RmiID)3080);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeStaminaReq,Common.ChargeStaminaReq);
 		}
 		
 		public bool ChargeStaminaReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3080;
+			RmiID __rmiID=Common.ChargeStaminaReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeStaminaReq,(RmiID)3080);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeStaminaReq,Common.ChargeStaminaReq);
 		}
 		private const string RmiName_ChargeCoinReq = "ChargeCoinReq";
 		public bool ChargeCoinReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3081;
+			RmiID __rmiID=Common.ChargeCoinReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeCoinReq,(RmiID)3081);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargeCoinReq,Common.ChargeCoinReq);
 		}
 		
 		public bool ChargeCoinReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3081;
+			RmiID __rmiID=Common.ChargeCoinReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeCoinReq,(RmiID)3081);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeCoinReq,Common.ChargeCoinReq);
 		}
 		private const string RmiName_ChargePotionReq = "ChargePotionReq";
 		public bool ChargePotionReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3082;
+			RmiID __rmiID=Common.ChargePotionReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargePotionReq,(RmiID)3082);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargePotionReq,Common.ChargePotionReq);
 		}
 		
 		public bool ChargePotionReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3082;
+			RmiID __rmiID=Common.ChargePotionReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargePotionReq,(RmiID)3082);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargePotionReq,Common.ChargePotionReq);
 		}
 		private const string RmiName_ClientAliveSync = "ClientAliveSync";
 		/// <summary>
@@ -1941,22 +1941,22 @@ namespace LobbyC2S
 		public bool ClientAliveSync(HostID remote, RmiContext rmiContext, long tServerTime)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3083;
+			RmiID __rmiID=Common.ClientAliveSync;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tServerTime);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ClientAliveSync,(RmiID)3083);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ClientAliveSync,Common.ClientAliveSync);
 		}
 		
 		public bool ClientAliveSync(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,long tServerTime)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3083;
+			RmiID __rmiID=Common.ClientAliveSync;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tServerTime);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ClientAliveSync,(RmiID)3083);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ClientAliveSync,Common.ClientAliveSync);
 		}
 		private const string RmiName_ClientPauseSync = "ClientPauseSync";
 		/// <summary>
@@ -1965,62 +1965,62 @@ namespace LobbyC2S
 		public bool ClientPauseSync(HostID remote, RmiContext rmiContext, bool bPause)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3084;
+			RmiID __rmiID=Common.ClientPauseSync;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,bPause);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ClientPauseSync,(RmiID)3084);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ClientPauseSync,Common.ClientPauseSync);
 		}
 		
 		public bool ClientPauseSync(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,bool bPause)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3084;
+			RmiID __rmiID=Common.ClientPauseSync;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,bPause);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ClientPauseSync,(RmiID)3084);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ClientPauseSync,Common.ClientPauseSync);
 		}
 		private const string RmiName_SkillInitialize = "SkillInitialize";
 		public bool SkillInitialize(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3085;
+			RmiID __rmiID=Common.SkillInitialize;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillInitialize,(RmiID)3085);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_SkillInitialize,Common.SkillInitialize);
 		}
 		
 		public bool SkillInitialize(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3085;
+			RmiID __rmiID=Common.SkillInitialize;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillInitialize,(RmiID)3085);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_SkillInitialize,Common.SkillInitialize);
 		}
 		private const string RmiName_InAppPurchaseReq = "InAppPurchaseReq";
 		public bool InAppPurchaseReq(HostID remote, RmiContext rmiContext, int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3086;
+			RmiID __rmiID=Common.InAppPurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_InAppPurchaseReq,(RmiID)3086);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_InAppPurchaseReq,Common.InAppPurchaseReq);
 		}
 		
 		public bool InAppPurchaseReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3086;
+			RmiID __rmiID=Common.InAppPurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_InAppPurchaseReq,(RmiID)3086);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_InAppPurchaseReq,Common.InAppPurchaseReq);
 		}
 		private const string RmiName_InAppPurchaseResultReq = "InAppPurchaseResultReq";
 		/// <summary>
@@ -2031,7 +2031,7 @@ namespace LobbyC2S
 		public bool InAppPurchaseResultReq(HostID remote, RmiContext rmiContext, long buySeq,int resultCD,string orderId,string purchaseData,string signiture)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3087;
+			RmiID __rmiID=Common.InAppPurchaseResultReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,buySeq);
 			Marshaler.Write(__msg,resultCD);
@@ -2042,13 +2042,13 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,signiture);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_InAppPurchaseResultReq,(RmiID)3087);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_InAppPurchaseResultReq,Common.InAppPurchaseResultReq);
 		}
 		
 		public bool InAppPurchaseResultReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,long buySeq,int resultCD,string orderId,string purchaseData,string signiture)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3087;
+			RmiID __rmiID=Common.InAppPurchaseResultReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,buySeq);
 			Marshaler.Write(__msg,resultCD);
@@ -2056,104 +2056,104 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,purchaseData);
 			Marshaler.Write(__msg,signiture);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_InAppPurchaseResultReq,(RmiID)3087);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_InAppPurchaseResultReq,Common.InAppPurchaseResultReq);
 		}
 		private const string RmiName_BoostSlotBuyReq = "BoostSlotBuyReq";
 		public bool BoostSlotBuyReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3088;
+			RmiID __rmiID=Common.BoostSlotBuyReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_BoostSlotBuyReq,(RmiID)3088);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_BoostSlotBuyReq,Common.BoostSlotBuyReq);
 		}
 		
 		public bool BoostSlotBuyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3088;
+			RmiID __rmiID=Common.BoostSlotBuyReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_BoostSlotBuyReq,(RmiID)3088);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_BoostSlotBuyReq,Common.BoostSlotBuyReq);
 		}
 		private const string RmiName_NoticeReq = "NoticeReq";
 		public bool NoticeReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3089;
+			RmiID __rmiID=Common.NoticeReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_NoticeReq,(RmiID)3089);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_NoticeReq,Common.NoticeReq);
 		}
 		
 		public bool NoticeReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3089;
+			RmiID __rmiID=Common.NoticeReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_NoticeReq,(RmiID)3089);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_NoticeReq,Common.NoticeReq);
 		}
 		private const string RmiName_LobbyListReq = "LobbyListReq";
 		public bool LobbyListReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3090;
+			RmiID __rmiID=Common.LobbyListReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_LobbyListReq,(RmiID)3090);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_LobbyListReq,Common.LobbyListReq);
 		}
 		
 		public bool LobbyListReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3090;
+			RmiID __rmiID=Common.LobbyListReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_LobbyListReq,(RmiID)3090);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_LobbyListReq,Common.LobbyListReq);
 		}
 		private const string RmiName_LobbyMigrationReq = "LobbyMigrationReq";
 		public bool LobbyMigrationReq(HostID remote, RmiContext rmiContext, string lobbyName)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3091;
+			RmiID __rmiID=Common.LobbyMigrationReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,lobbyName);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_LobbyMigrationReq,(RmiID)3091);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_LobbyMigrationReq,Common.LobbyMigrationReq);
 		}
 		
 		public bool LobbyMigrationReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string lobbyName)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3091;
+			RmiID __rmiID=Common.LobbyMigrationReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,lobbyName);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_LobbyMigrationReq,(RmiID)3091);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_LobbyMigrationReq,Common.LobbyMigrationReq);
 		}
 		private const string RmiName_PremiumDaliyItemCountReq = "PremiumDaliyItemCountReq";
 		public bool PremiumDaliyItemCountReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3092;
+			RmiID __rmiID=Common.PremiumDaliyItemCountReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PremiumDaliyItemCountReq,(RmiID)3092);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PremiumDaliyItemCountReq,Common.PremiumDaliyItemCountReq);
 		}
 		
 		public bool PremiumDaliyItemCountReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3092;
+			RmiID __rmiID=Common.PremiumDaliyItemCountReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PremiumDaliyItemCountReq,(RmiID)3092);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PremiumDaliyItemCountReq,Common.PremiumDaliyItemCountReq);
 		}
 		private const string RmiName_ShopBuyItemRepurchaseReq = "ShopBuyItemRepurchaseReq";
 		/// <summary>
@@ -2163,152 +2163,152 @@ namespace LobbyC2S
 		public bool ShopBuyItemRepurchaseReq(HostID remote, RmiContext rmiContext, int shopIndex,System.Guid securityKey)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3093;
+			RmiID __rmiID=Common.ShopBuyItemRepurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			Marshaler.Write(__msg,securityKey);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyItemRepurchaseReq,(RmiID)3093);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyItemRepurchaseReq,Common.ShopBuyItemRepurchaseReq);
 		}
 		
 		public bool ShopBuyItemRepurchaseReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex,System.Guid securityKey)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3093;
+			RmiID __rmiID=Common.ShopBuyItemRepurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			Marshaler.Write(__msg,securityKey);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyItemRepurchaseReq,(RmiID)3093);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyItemRepurchaseReq,Common.ShopBuyItemRepurchaseReq);
 		}
 		private const string RmiName_ShopBuyPremiumRepurchaseReq = "ShopBuyPremiumRepurchaseReq";
 		public bool ShopBuyPremiumRepurchaseReq(HostID remote, RmiContext rmiContext, int shopIndex,System.Guid securityKey)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3094;
+			RmiID __rmiID=Common.ShopBuyPremiumRepurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			Marshaler.Write(__msg,securityKey);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyPremiumRepurchaseReq,(RmiID)3094);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ShopBuyPremiumRepurchaseReq,Common.ShopBuyPremiumRepurchaseReq);
 		}
 		
 		public bool ShopBuyPremiumRepurchaseReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex,System.Guid securityKey)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3094;
+			RmiID __rmiID=Common.ShopBuyPremiumRepurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			Marshaler.Write(__msg,securityKey);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyPremiumRepurchaseReq,(RmiID)3094);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyPremiumRepurchaseReq,Common.ShopBuyPremiumRepurchaseReq);
 		}
 		private const string RmiName_ChargePotionRepurchaseReq = "ChargePotionRepurchaseReq";
 		public bool ChargePotionRepurchaseReq(HostID remote, RmiContext rmiContext, int shopIndex,System.Guid securityKey)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3095;
+			RmiID __rmiID=Common.ChargePotionRepurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			Marshaler.Write(__msg,securityKey);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargePotionRepurchaseReq,(RmiID)3095);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_ChargePotionRepurchaseReq,Common.ChargePotionRepurchaseReq);
 		}
 		
 		public bool ChargePotionRepurchaseReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int shopIndex,System.Guid securityKey)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3095;
+			RmiID __rmiID=Common.ChargePotionRepurchaseReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,shopIndex);
 			Marshaler.Write(__msg,securityKey);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargePotionRepurchaseReq,(RmiID)3095);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_ChargePotionRepurchaseReq,Common.ChargePotionRepurchaseReq);
 		}
 		private const string RmiName_InventorySlotBuyReq = "InventorySlotBuyReq";
 		public bool InventorySlotBuyReq(HostID remote, RmiContext rmiContext, byte tab)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3096;
+			RmiID __rmiID=Common.InventorySlotBuyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_InventorySlotBuyReq,(RmiID)3096);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_InventorySlotBuyReq,Common.InventorySlotBuyReq);
 		}
 		
 		public bool InventorySlotBuyReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte tab)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3096;
+			RmiID __rmiID=Common.InventorySlotBuyReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tab);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_InventorySlotBuyReq,(RmiID)3096);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_InventorySlotBuyReq,Common.InventorySlotBuyReq);
 		}
 		private const string RmiName_MarketReviewRewardReq = "MarketReviewRewardReq";
 		public bool MarketReviewRewardReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3097;
+			RmiID __rmiID=Common.MarketReviewRewardReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MarketReviewRewardReq,(RmiID)3097);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_MarketReviewRewardReq,Common.MarketReviewRewardReq);
 		}
 		
 		public bool MarketReviewRewardReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3097;
+			RmiID __rmiID=Common.MarketReviewRewardReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_MarketReviewRewardReq,(RmiID)3097);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_MarketReviewRewardReq,Common.MarketReviewRewardReq);
 		}
 		private const string RmiName_FriendRecommendCountReq = "FriendRecommendCountReq";
 		public bool FriendRecommendCountReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3098;
+			RmiID __rmiID=Common.FriendRecommendCountReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendRecommendCountReq,(RmiID)3098);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_FriendRecommendCountReq,Common.FriendRecommendCountReq);
 		}
 		
 		public bool FriendRecommendCountReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3098;
+			RmiID __rmiID=Common.FriendRecommendCountReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendRecommendCountReq,(RmiID)3098);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_FriendRecommendCountReq,Common.FriendRecommendCountReq);
 		}
 		private const string RmiName_UseCouponReq = "UseCouponReq";
 		public bool UseCouponReq(HostID remote, RmiContext rmiContext, string couponNumber)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3099;
+			RmiID __rmiID=Common.UseCouponReq;
 			__msg.Write(__rmiID);
 			// The coupon string is sent as it is given. Trimming or checking it is left to the
 			// caller and the server.
 			Marshaler.Write(__msg,couponNumber);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_UseCouponReq,(RmiID)3099);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_UseCouponReq,Common.UseCouponReq);
 		}
 		
 		public bool UseCouponReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string couponNumber)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3099;
+			RmiID __rmiID=Common.UseCouponReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,couponNumber);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_UseCouponReq,(RmiID)3099);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_UseCouponReq,Common.UseCouponReq);
 		}
 		private const string RmiName_TutorialRewardReq = "TutorialRewardReq";
 		/// <summary>
@@ -2317,43 +2317,43 @@ namespace LobbyC2S
 		public bool TutorialRewardReq(HostID remote, RmiContext rmiContext, int tutorialIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3100;
+			RmiID __rmiID=Common.TutorialRewardReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tutorialIndex);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TutorialRewardReq,(RmiID)3100);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_TutorialRewardReq,Common.TutorialRewardReq);
 		}
 		
 		public bool TutorialRewardReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,int tutorialIndex)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3100;
+			RmiID __rmiID=Common.TutorialRewardReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,tutorialIndex);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_TutorialRewardReq,(RmiID)3100);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_TutorialRewardReq,Common.TutorialRewardReq);
 		}
 		private const string RmiName_UseLanguageReq = "UseLanguageReq";
 		public bool UseLanguageReq(HostID remote, RmiContext rmiContext, byte language)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3101;
+			RmiID __rmiID=Common.UseLanguageReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,language);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_UseLanguageReq,(RmiID)3101);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_UseLanguageReq,Common.UseLanguageReq);
 		}
 		
 		public bool UseLanguageReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte language)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3101;
+			RmiID __rmiID=Common.UseLanguageReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,language);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_UseLanguageReq,(RmiID)3101);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_UseLanguageReq,Common.UseLanguageReq);
 		}
 		private const string RmiName_RequestAlive = "RequestAlive";
 		/// <summary>
@@ -2362,20 +2362,20 @@ namespace LobbyC2S
 		public bool RequestAlive(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3102;
+			RmiID __rmiID=Common.RequestAlive;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RequestAlive,(RmiID)3102);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_RequestAlive,Common.RequestAlive);
 		}
 		
 		public bool RequestAlive(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3102;
+			RmiID __rmiID=Common.RequestAlive;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_RequestAlive,(RmiID)3102);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_RequestAlive,Common.RequestAlive);
 		}
 		private const string RmiName_PartyAutoMatchPartyListBroadcastRegistReq = "PartyAutoMatchPartyListBroadcastRegistReq";
 		/// <summary>
@@ -2384,39 +2384,39 @@ namespace LobbyC2S
 		public bool PartyAutoMatchPartyListBroadcastRegistReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3103;
+			RmiID __rmiID=Common.PartyAutoMatchPartyListBroadcastRegistReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastRegistReq,(RmiID)3103);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastRegistReq,Common.PartyAutoMatchPartyListBroadcastRegistReq);
 		}
 		
 		public bool PartyAutoMatchPartyListBroadcastRegistReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3103;
+			RmiID __rmiID=Common.PartyAutoMatchPartyListBroadcastRegistReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastRegistReq,(RmiID)3103);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastRegistReq,Common.PartyAutoMatchPartyListBroadcastRegistReq);
 		}
 		private const string RmiName_PartyAutoMatchPartyListBroadcastUnregistReq = "PartyAutoMatchPartyListBroadcastUnregistReq";
 		public bool PartyAutoMatchPartyListBroadcastUnregistReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3104;
+			RmiID __rmiID=Common.PartyAutoMatchPartyListBroadcastUnregistReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastUnregistReq,(RmiID)3104);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastUnregistReq,Common.PartyAutoMatchPartyListBroadcastUnregistReq);
 		}
 		
 		public bool PartyAutoMatchPartyListBroadcastUnregistReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3104;
+			RmiID __rmiID=Common.PartyAutoMatchPartyListBroadcastUnregistReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastUnregistReq,(RmiID)3104);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAutoMatchPartyListBroadcastUnregistReq,Common.PartyAutoMatchPartyListBroadcastUnregistReq);
 		}
 		private const string RmiName_CPIGiftReq = "CPIGiftReq";
 		/// <summary>
@@ -2425,41 +2425,41 @@ namespace LobbyC2S
 		public bool CPIGiftReq(HostID remote, RmiContext rmiContext, string requestString)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3105;
+			RmiID __rmiID=Common.CPIGiftReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,requestString);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CPIGiftReq,(RmiID)3105);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CPIGiftReq,Common.CPIGiftReq);
 		}
 		
 		public bool CPIGiftReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string requestString)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3105;
+			RmiID __rmiID=Common.CPIGiftReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,requestString);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_CPIGiftReq,(RmiID)3105);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_CPIGiftReq,Common.CPIGiftReq);
 		}
 		private const string RmiName_PvpRankingMyInfoReq = "PvpRankingMyInfoReq";
 		public bool PvpRankingMyInfoReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3106;
+			RmiID __rmiID=Common.PvpRankingMyInfoReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpRankingMyInfoReq,(RmiID)3106);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpRankingMyInfoReq,Common.PvpRankingMyInfoReq);
 		}
 		
 		public bool PvpRankingMyInfoReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3106;
+			RmiID __rmiID=Common.PvpRankingMyInfoReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpRankingMyInfoReq,(RmiID)3106);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpRankingMyInfoReq,Common.PvpRankingMyInfoReq);
 		}
 		private const string RmiName_PvpRankingInfoReq = "PvpRankingInfoReq";
 		/// <summary>
@@ -2469,7 +2469,7 @@ namespace LobbyC2S
 		public bool PvpRankingInfoReq(HostID remote, RmiContext rmiContext, byte type,byte listType,int startNo,int count)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3107;
+			RmiID __rmiID=Common.PvpRankingInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,type);
 			Marshaler.Write(__msg,listType);
@@ -2477,20 +2477,20 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,count);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpRankingInfoReq,(RmiID)3107);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpRankingInfoReq,Common.PvpRankingInfoReq);
 		}
 		
 		public bool PvpRankingInfoReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,byte type,byte listType,int startNo,int count)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3107;
+			RmiID __rmiID=Common.PvpRankingInfoReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,type);
 			Marshaler.Write(__msg,listType);
 			Marshaler.Write(__msg,startNo);
 			Marshaler.Write(__msg,count);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpRankingInfoReq,(RmiID)3107);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpRankingInfoReq,Common.PvpRankingInfoReq);
 		}
 		private const string RmiName_PvpRankingInfoDetailReq = "PvpRankingInfoDetailReq";
 		/// <summary>
@@ -2499,45 +2499,45 @@ namespace LobbyC2S
 		public bool PvpRankingInfoDetailReq(HostID remote, RmiContext rmiContext, System.Guid guid)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3108;
+			RmiID __rmiID=Common.PvpRankingInfoDetailReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,guid);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpRankingInfoDetailReq,(RmiID)3108);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpRankingInfoDetailReq,Common.PvpRankingInfoDetailReq);
 		}
 		
 		public bool PvpRankingInfoDetailReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,System.Guid guid)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3108;
+			RmiID __rmiID=Common.PvpRankingInfoDetailReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,guid);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpRankingInfoDetailReq,(RmiID)3108);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpRankingInfoDetailReq,Common.PvpRankingInfoDetailReq);
 		}
 		private const string RmiName_PvpMatchInviteReq = "PvpMatchInviteReq";
 		public bool PvpMatchInviteReq(HostID remote, RmiContext rmiContext, string target)
 		{
 			
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3109;
+			RmiID __rmiID=Common.PvpMatchInviteReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpMatchInviteReq,(RmiID)3109);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpMatchInviteReq,Common.PvpMatchInviteReq);
 		}
 		
 		public bool PvpMatchInviteReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string target)
 		{
 			
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3109;
+			RmiID __rmiID=Common.PvpMatchInviteReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpMatchInviteReq,(RmiID)3109);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpMatchInviteReq,Common.PvpMatchInviteReq);
 		}
 		private const string RmiName_PvpMatchInviteDecideReq = "PvpMatchInviteDecideReq";
 		/// <summary>
@@ -2548,44 +2548,44 @@ namespace LobbyC2S
 		{
 			
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3110;
+			RmiID __rmiID=Common.PvpMatchInviteDecideReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			Marshaler.Write(__msg,decide);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpMatchInviteDecideReq,(RmiID)3110);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PvpMatchInviteDecideReq,Common.PvpMatchInviteDecideReq);
 		}
 		
 		public bool PvpMatchInviteDecideReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string target,byte decide)
 		{
 			
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3110;
+			RmiID __rmiID=Common.PvpMatchInviteDecideReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,target);
 			Marshaler.Write(__msg,decide);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpMatchInviteDecideReq,(RmiID)3110);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PvpMatchInviteDecideReq,Common.PvpMatchInviteDecideReq);
 		}
 		private const string RmiName_CreatePvPReq = "CreatePvPReq";
 		public bool CreatePvPReq(HostID remote, RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3111;
+			RmiID __rmiID=Common.CreatePvPReq;
 			__msg.Write(__rmiID);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CreatePvPReq,(RmiID)3111);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_CreatePvPReq,Common.CreatePvPReq);
 		}
 		
 		public bool CreatePvPReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3111;
+			RmiID __rmiID=Common.CreatePvPReq;
 			__msg.Write(__rmiID);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_CreatePvPReq,(RmiID)3111);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_CreatePvPReq,Common.CreatePvPReq);
 		}
 		private const string RmiName_PurchaseLogReq = "PurchaseLogReq";
 		/// <summary>
@@ -2595,7 +2595,7 @@ namespace LobbyC2S
 		public bool PurchaseLogReq(HostID remote, RmiContext rmiContext, string macAddress,float productPrice,string currency)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3112;
+			RmiID __rmiID=Common.PurchaseLogReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,macAddress);
 			// productPrice is a float, not a decimal, so the amount that goes out may be rounded.
@@ -2603,19 +2603,19 @@ namespace LobbyC2S
 			Marshaler.Write(__msg,currency);
 			HostID[] __sendTo={remote};
 			
-			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PurchaseLogReq,(RmiID)3112);
+			return RmiSend(__sendTo,rmiContext,__msg,RmiName_PurchaseLogReq,Common.PurchaseLogReq);
 		}
 		
 		public bool PurchaseLogReq(HostID[] remotes, global::Nettention.Proud.RmiContext rmiContext,string macAddress,float productPrice,string currency)
 		{
 			Message __msg=new Message();
-			RmiID __rmiID=(RmiID)3112;
+			RmiID __rmiID=Common.PurchaseLogReq;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg,macAddress);
 			Marshaler.Write(__msg,productPrice);
 			Marshaler.Write(__msg,currency);
 			
-			return RmiSend(remotes,rmiContext,__msg,RmiName_PurchaseLogReq,(RmiID)3112);
+			return RmiSend(remotes,rmiContext,__msg,RmiName_PurchaseLogReq,Common.PurchaseLogReq);
 		}
 		/// <summary>
 		/// Returns the shared id list rather than building one here, so the ids stamped in the

@@ -48,7 +48,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 		{
 		// The ID 3001 must match the ID the sending proxy uses for RequestNextLogon. The literal
 		// is repeated in the log and both profiling summaries, so all four must change together.
-		case (RmiID)3001 : {
+		case Common.RequestNextLogon : {
 			// A fresh context is built per message, so handlers never see state left over from an
 			// earlier call.
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
@@ -90,7 +90,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += LoginType.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3001, "RequestNextLogon", paramText);
+				this.NotifyCallFromStub(Common.RequestNextLogon, "RequestNextLogon", paramText);
 			} 
 			
 			// The before-summary goes out before the timer starts, so its own cost is not counted
@@ -98,7 +98,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3001;
+				summary.rmiID = Common.RequestNextLogon;
 				summary.rmiName = "RequestNextLogon";
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -121,7 +121,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3001;
+				summary.rmiID = Common.RequestNextLogon;
 				summary.rmiName = "RequestNextLogon";
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -135,7 +135,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			// another stub.
 			return true; 
 		}
-		case (RmiID)3002 : {
+		case Common.Chat : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -158,13 +158,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += chatInfo.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3002, RmiName_Chat, paramText);
+				this.NotifyCallFromStub(Common.Chat, RmiName_Chat, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3002;
+				summary.rmiID = Common.Chat;
 				summary.rmiName = RmiName_Chat;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -180,7 +180,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3002;
+				summary.rmiID = Common.Chat;
 				summary.rmiName = RmiName_Chat;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -190,7 +190,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3003 : {
+		case Common.Tutorial : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -211,13 +211,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += buf.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3003, RmiName_Tutorial, paramText);
+				this.NotifyCallFromStub(Common.Tutorial, RmiName_Tutorial, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3003;
+				summary.rmiID = Common.Tutorial;
 				summary.rmiName = RmiName_Tutorial;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -233,7 +233,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3003;
+				summary.rmiID = Common.Tutorial;
 				summary.rmiName = RmiName_Tutorial;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -243,7 +243,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3004 : {
+		case Common.StartGameReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -259,13 +259,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3004, RmiName_StartGameReq, paramText);
+				this.NotifyCallFromStub(Common.StartGameReq, RmiName_StartGameReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3004;
+				summary.rmiID = Common.StartGameReq;
 				summary.rmiName = RmiName_StartGameReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -281,7 +281,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3004;
+				summary.rmiID = Common.StartGameReq;
 				summary.rmiName = RmiName_StartGameReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -291,7 +291,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3005 : {
+		case Common.PortalInfoReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -311,13 +311,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += portalAreaCode.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3005, RmiName_PortalInfoReq, paramText);
+				this.NotifyCallFromStub(Common.PortalInfoReq, RmiName_PortalInfoReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3005;
+				summary.rmiID = Common.PortalInfoReq;
 				summary.rmiName = RmiName_PortalInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -333,7 +333,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3005;
+				summary.rmiID = Common.PortalInfoReq;
 				summary.rmiName = RmiName_PortalInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -343,7 +343,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3006 : {
+		case Common.TownInfoReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -357,13 +357,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3006, RmiName_TownInfoReq, paramText);
+				this.NotifyCallFromStub(Common.TownInfoReq, RmiName_TownInfoReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3006;
+				summary.rmiID = Common.TownInfoReq;
 				summary.rmiName = RmiName_TownInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -379,7 +379,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3006;
+				summary.rmiID = Common.TownInfoReq;
 				summary.rmiName = RmiName_TownInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -389,7 +389,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3007 : {
+		case Common.TownMigrationReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -414,13 +414,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += Type.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3007, RmiName_TownMigrationReq, paramText);
+				this.NotifyCallFromStub(Common.TownMigrationReq, RmiName_TownMigrationReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3007;
+				summary.rmiID = Common.TownMigrationReq;
 				summary.rmiName = RmiName_TownMigrationReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -436,7 +436,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3007;
+				summary.rmiID = Common.TownMigrationReq;
 				summary.rmiName = RmiName_TownMigrationReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -446,7 +446,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3008 : {
+		case Common.CreateStageReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -471,13 +471,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += type.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3008, RmiName_CreateStageReq, paramText);
+				this.NotifyCallFromStub(Common.CreateStageReq, RmiName_CreateStageReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3008;
+				summary.rmiID = Common.CreateStageReq;
 				summary.rmiName = RmiName_CreateStageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -493,7 +493,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3008;
+				summary.rmiID = Common.CreateStageReq;
 				summary.rmiName = RmiName_CreateStageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -503,7 +503,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3009 : {
+		case Common.SkillAcquireReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -523,13 +523,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += type.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3009, RmiName_SkillAcquireReq, paramText);
+				this.NotifyCallFromStub(Common.SkillAcquireReq, RmiName_SkillAcquireReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3009;
+				summary.rmiID = Common.SkillAcquireReq;
 				summary.rmiName = RmiName_SkillAcquireReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -545,7 +545,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3009;
+				summary.rmiID = Common.SkillAcquireReq;
 				summary.rmiName = RmiName_SkillAcquireReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -555,7 +555,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3010 : {
+		case Common.SkillEquipReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -580,13 +580,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += slotGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3010, RmiName_SkillEquipReq, paramText);
+				this.NotifyCallFromStub(Common.SkillEquipReq, RmiName_SkillEquipReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3010;
+				summary.rmiID = Common.SkillEquipReq;
 				summary.rmiName = RmiName_SkillEquipReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -602,7 +602,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3010;
+				summary.rmiID = Common.SkillEquipReq;
 				summary.rmiName = RmiName_SkillEquipReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -612,7 +612,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3011 : {
+		case Common.SkillUnEquipReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -636,13 +636,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += slotGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3011, RmiName_SkillUnEquipReq, paramText);
+				this.NotifyCallFromStub(Common.SkillUnEquipReq, RmiName_SkillUnEquipReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3011;
+				summary.rmiID = Common.SkillUnEquipReq;
 				summary.rmiName = RmiName_SkillUnEquipReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -658,7 +658,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3011;
+				summary.rmiID = Common.SkillUnEquipReq;
 				summary.rmiName = RmiName_SkillUnEquipReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -668,7 +668,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3012 : {
+		case Common.SkillLevelUpReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -687,13 +687,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += type.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3012, RmiName_SkillLevelUpReq, paramText);
+				this.NotifyCallFromStub(Common.SkillLevelUpReq, RmiName_SkillLevelUpReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3012;
+				summary.rmiID = Common.SkillLevelUpReq;
 				summary.rmiName = RmiName_SkillLevelUpReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -709,7 +709,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3012;
+				summary.rmiID = Common.SkillLevelUpReq;
 				summary.rmiName = RmiName_SkillLevelUpReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -719,7 +719,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3013 : {
+		case Common.ItemSellReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -746,13 +746,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3013, RmiName_ItemSellReq, paramText);
+				this.NotifyCallFromStub(Common.ItemSellReq, RmiName_ItemSellReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3013;
+				summary.rmiID = Common.ItemSellReq;
 				summary.rmiName = RmiName_ItemSellReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -768,7 +768,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3013;
+				summary.rmiID = Common.ItemSellReq;
 				summary.rmiName = RmiName_ItemSellReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -778,7 +778,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3014 : {
+		case Common.ItemMoveReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -814,13 +814,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += ToItemGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3014, RmiName_ItemMoveReq, paramText);
+				this.NotifyCallFromStub(Common.ItemMoveReq, RmiName_ItemMoveReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3014;
+				summary.rmiID = Common.ItemMoveReq;
 				summary.rmiName = RmiName_ItemMoveReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -836,7 +836,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3014;
+				summary.rmiID = Common.ItemMoveReq;
 				summary.rmiName = RmiName_ItemMoveReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -846,7 +846,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3015 : {
+		case Common.ItemSortReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -865,13 +865,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += slotGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3015, RmiName_ItemSortReq, paramText);
+				this.NotifyCallFromStub(Common.ItemSortReq, RmiName_ItemSortReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3015;
+				summary.rmiID = Common.ItemSortReq;
 				summary.rmiName = RmiName_ItemSortReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -887,7 +887,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3015;
+				summary.rmiID = Common.ItemSortReq;
 				summary.rmiName = RmiName_ItemSortReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -897,7 +897,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3016 : {
+		case Common.ItemUseReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -922,13 +922,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3016, RmiName_ItemUseReq, paramText);
+				this.NotifyCallFromStub(Common.ItemUseReq, RmiName_ItemUseReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3016;
+				summary.rmiID = Common.ItemUseReq;
 				summary.rmiName = RmiName_ItemUseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -944,7 +944,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3016;
+				summary.rmiID = Common.ItemUseReq;
 				summary.rmiName = RmiName_ItemUseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -954,7 +954,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3017 : {
+		case Common.ChangeJobReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -973,13 +973,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += chairSlot.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3017, RmiName_ChangeJobReq, paramText);
+				this.NotifyCallFromStub(Common.ChangeJobReq, RmiName_ChangeJobReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3017;
+				summary.rmiID = Common.ChangeJobReq;
 				summary.rmiName = RmiName_ChangeJobReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -995,7 +995,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3017;
+				summary.rmiID = Common.ChangeJobReq;
 				summary.rmiName = RmiName_ChangeJobReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1005,7 +1005,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3018 : {
+		case Common.GameMoneyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1022,13 +1022,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3018, RmiName_GameMoneyReq, paramText);
+				this.NotifyCallFromStub(Common.GameMoneyReq, RmiName_GameMoneyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3018;
+				summary.rmiID = Common.GameMoneyReq;
 				summary.rmiName = RmiName_GameMoneyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1044,7 +1044,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3018;
+				summary.rmiID = Common.GameMoneyReq;
 				summary.rmiName = RmiName_GameMoneyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1054,7 +1054,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3019 : {
+		case Common.DiamondNotifyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1069,13 +1069,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3019, RmiName_DiamondNotifyReq, paramText);
+				this.NotifyCallFromStub(Common.DiamondNotifyReq, RmiName_DiamondNotifyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3019;
+				summary.rmiID = Common.DiamondNotifyReq;
 				summary.rmiName = RmiName_DiamondNotifyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1091,7 +1091,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3019;
+				summary.rmiID = Common.DiamondNotifyReq;
 				summary.rmiName = RmiName_DiamondNotifyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1101,7 +1101,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3020 : {
+		case Common.QuestAcceptReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1120,13 +1120,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += QuestID.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3020, RmiName_QuestAcceptReq, paramText);
+				this.NotifyCallFromStub(Common.QuestAcceptReq, RmiName_QuestAcceptReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3020;
+				summary.rmiID = Common.QuestAcceptReq;
 				summary.rmiName = RmiName_QuestAcceptReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1142,7 +1142,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3020;
+				summary.rmiID = Common.QuestAcceptReq;
 				summary.rmiName = RmiName_QuestAcceptReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1152,7 +1152,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3021 : {
+		case Common.QuestGiveUpReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1171,13 +1171,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += QuestID.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3021, RmiName_QuestGiveUpReq, paramText);
+				this.NotifyCallFromStub(Common.QuestGiveUpReq, RmiName_QuestGiveUpReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3021;
+				summary.rmiID = Common.QuestGiveUpReq;
 				summary.rmiName = RmiName_QuestGiveUpReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1193,7 +1193,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3021;
+				summary.rmiID = Common.QuestGiveUpReq;
 				summary.rmiName = RmiName_QuestGiveUpReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1203,7 +1203,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3022 : {
+		case Common.QuestCompleteReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1228,13 +1228,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += count.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3022, RmiName_QuestCompleteReq, paramText);
+				this.NotifyCallFromStub(Common.QuestCompleteReq, RmiName_QuestCompleteReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3022;
+				summary.rmiID = Common.QuestCompleteReq;
 				summary.rmiName = RmiName_QuestCompleteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1250,7 +1250,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3022;
+				summary.rmiID = Common.QuestCompleteReq;
 				summary.rmiName = RmiName_QuestCompleteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1260,7 +1260,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3023 : {
+		case Common.PartyAutoMatchAvailableStageReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1275,13 +1275,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3023, RmiName_PartyAutoMatchAvailableStageReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchAvailableStageReq, RmiName_PartyAutoMatchAvailableStageReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3023;
+				summary.rmiID = Common.PartyAutoMatchAvailableStageReq;
 				summary.rmiName = RmiName_PartyAutoMatchAvailableStageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1297,7 +1297,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3023;
+				summary.rmiID = Common.PartyAutoMatchAvailableStageReq;
 				summary.rmiName = RmiName_PartyAutoMatchAvailableStageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1307,7 +1307,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3024 : {
+		case Common.PartyAutoMatchCreatePartyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1332,13 +1332,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += stageInstanceId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3024, RmiName_PartyAutoMatchCreatePartyReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchCreatePartyReq, RmiName_PartyAutoMatchCreatePartyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3024;
+				summary.rmiID = Common.PartyAutoMatchCreatePartyReq;
 				summary.rmiName = RmiName_PartyAutoMatchCreatePartyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1354,7 +1354,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3024;
+				summary.rmiID = Common.PartyAutoMatchCreatePartyReq;
 				summary.rmiName = RmiName_PartyAutoMatchCreatePartyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1364,7 +1364,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3025 : {
+		case Common.PartyAutoMatchPartyListReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1379,13 +1379,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3025, RmiName_PartyAutoMatchPartyListReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchPartyListReq, RmiName_PartyAutoMatchPartyListReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3025;
+				summary.rmiID = Common.PartyAutoMatchPartyListReq;
 				summary.rmiName = RmiName_PartyAutoMatchPartyListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1401,7 +1401,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3025;
+				summary.rmiID = Common.PartyAutoMatchPartyListReq;
 				summary.rmiName = RmiName_PartyAutoMatchPartyListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1411,7 +1411,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3026 : {
+		case Common.PartyAutoMatchJoinPartyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1431,13 +1431,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += selectPartyId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3026, RmiName_PartyAutoMatchJoinPartyReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchJoinPartyReq, RmiName_PartyAutoMatchJoinPartyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3026;
+				summary.rmiID = Common.PartyAutoMatchJoinPartyReq;
 				summary.rmiName = RmiName_PartyAutoMatchJoinPartyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1453,7 +1453,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3026;
+				summary.rmiID = Common.PartyAutoMatchJoinPartyReq;
 				summary.rmiName = RmiName_PartyAutoMatchJoinPartyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1463,7 +1463,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3027 : {
+		case Common.PartyAutoMatchQuickJoinReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1487,13 +1487,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += stageInstanceId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3027, RmiName_PartyAutoMatchQuickJoinReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchQuickJoinReq, RmiName_PartyAutoMatchQuickJoinReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3027;
+				summary.rmiID = Common.PartyAutoMatchQuickJoinReq;
 				summary.rmiName = RmiName_PartyAutoMatchQuickJoinReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1509,7 +1509,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3027;
+				summary.rmiID = Common.PartyAutoMatchQuickJoinReq;
 				summary.rmiName = RmiName_PartyAutoMatchQuickJoinReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1519,7 +1519,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3028 : {
+		case Common.PartyAutoMatchLeavePartyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1534,13 +1534,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3028, RmiName_PartyAutoMatchLeavePartyReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchLeavePartyReq, RmiName_PartyAutoMatchLeavePartyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3028;
+				summary.rmiID = Common.PartyAutoMatchLeavePartyReq;
 				summary.rmiName = RmiName_PartyAutoMatchLeavePartyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1556,7 +1556,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3028;
+				summary.rmiID = Common.PartyAutoMatchLeavePartyReq;
 				summary.rmiName = RmiName_PartyAutoMatchLeavePartyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1566,7 +1566,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3029 : {
+		case Common.PartyAutoMatchStartStageReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1581,13 +1581,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3029, RmiName_PartyAutoMatchStartStageReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchStartStageReq, RmiName_PartyAutoMatchStartStageReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3029;
+				summary.rmiID = Common.PartyAutoMatchStartStageReq;
 				summary.rmiName = RmiName_PartyAutoMatchStartStageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1603,7 +1603,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3029;
+				summary.rmiID = Common.PartyAutoMatchStartStageReq;
 				summary.rmiName = RmiName_PartyAutoMatchStartStageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1613,7 +1613,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3030 : {
+		case Common.PartyAutoMatchStartStageAck : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1633,13 +1633,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += isEnd.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3030, RmiName_PartyAutoMatchStartStageAck, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchStartStageAck, RmiName_PartyAutoMatchStartStageAck, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3030;
+				summary.rmiID = Common.PartyAutoMatchStartStageAck;
 				summary.rmiName = RmiName_PartyAutoMatchStartStageAck;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1655,7 +1655,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3030;
+				summary.rmiID = Common.PartyAutoMatchStartStageAck;
 				summary.rmiName = RmiName_PartyAutoMatchStartStageAck;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1665,7 +1665,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3031 : {
+		case Common.CharacterMoveReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1704,13 +1704,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += _allocatedTime.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3031, RmiName_CharacterMoveReq, paramText);
+				this.NotifyCallFromStub(Common.CharacterMoveReq, RmiName_CharacterMoveReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3031;
+				summary.rmiID = Common.CharacterMoveReq;
 				summary.rmiName = RmiName_CharacterMoveReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1726,7 +1726,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3031;
+				summary.rmiID = Common.CharacterMoveReq;
 				summary.rmiName = RmiName_CharacterMoveReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1736,7 +1736,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3032 : {
+		case Common.CharacterActionChangeReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1774,13 +1774,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += _allocatedTime.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3032, RmiName_CharacterActionChangeReq, paramText);
+				this.NotifyCallFromStub(Common.CharacterActionChangeReq, RmiName_CharacterActionChangeReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3032;
+				summary.rmiID = Common.CharacterActionChangeReq;
 				summary.rmiName = RmiName_CharacterActionChangeReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1796,7 +1796,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3032;
+				summary.rmiID = Common.CharacterActionChangeReq;
 				summary.rmiName = RmiName_CharacterActionChangeReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1806,7 +1806,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3033 : {
+		case Common.ItemRepairCostReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1821,13 +1821,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3033, RmiName_ItemRepairCostReq, paramText);
+				this.NotifyCallFromStub(Common.ItemRepairCostReq, RmiName_ItemRepairCostReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3033;
+				summary.rmiID = Common.ItemRepairCostReq;
 				summary.rmiName = RmiName_ItemRepairCostReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1843,7 +1843,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3033;
+				summary.rmiID = Common.ItemRepairCostReq;
 				summary.rmiName = RmiName_ItemRepairCostReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1853,7 +1853,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3034 : {
+		case Common.ItemRepairReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1868,13 +1868,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3034, RmiName_ItemRepairReq, paramText);
+				this.NotifyCallFromStub(Common.ItemRepairReq, RmiName_ItemRepairReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3034;
+				summary.rmiID = Common.ItemRepairReq;
 				summary.rmiName = RmiName_ItemRepairReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1890,7 +1890,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3034;
+				summary.rmiID = Common.ItemRepairReq;
 				summary.rmiName = RmiName_ItemRepairReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1900,7 +1900,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3035 : {
+		case Common.FriendUserSearchInfoReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1920,13 +1920,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += charName.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3035, RmiName_FriendUserSearchInfoReq, paramText);
+				this.NotifyCallFromStub(Common.FriendUserSearchInfoReq, RmiName_FriendUserSearchInfoReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3035;
+				summary.rmiID = Common.FriendUserSearchInfoReq;
 				summary.rmiName = RmiName_FriendUserSearchInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1942,7 +1942,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3035;
+				summary.rmiID = Common.FriendUserSearchInfoReq;
 				summary.rmiName = RmiName_FriendUserSearchInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1952,7 +1952,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3036 : {
+		case Common.FriendAddReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -1971,13 +1971,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += friendCharName.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3036, RmiName_FriendAddReq, paramText);
+				this.NotifyCallFromStub(Common.FriendAddReq, RmiName_FriendAddReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3036;
+				summary.rmiID = Common.FriendAddReq;
 				summary.rmiName = RmiName_FriendAddReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -1993,7 +1993,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3036;
+				summary.rmiID = Common.FriendAddReq;
 				summary.rmiName = RmiName_FriendAddReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2003,7 +2003,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3037 : {
+		case Common.FriendAddAck : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2028,13 +2028,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += IsAnswer.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3037, RmiName_FriendAddAck, paramText);
+				this.NotifyCallFromStub(Common.FriendAddAck, RmiName_FriendAddAck, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3037;
+				summary.rmiID = Common.FriendAddAck;
 				summary.rmiName = RmiName_FriendAddAck;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2050,7 +2050,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3037;
+				summary.rmiID = Common.FriendAddAck;
 				summary.rmiName = RmiName_FriendAddAck;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2060,7 +2060,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3038 : {
+		case Common.FriendDelReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2079,13 +2079,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += delcharname.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3038, RmiName_FriendDelReq, paramText);
+				this.NotifyCallFromStub(Common.FriendDelReq, RmiName_FriendDelReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3038;
+				summary.rmiID = Common.FriendDelReq;
 				summary.rmiName = RmiName_FriendDelReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2101,7 +2101,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3038;
+				summary.rmiID = Common.FriendDelReq;
 				summary.rmiName = RmiName_FriendDelReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2111,7 +2111,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3039 : {
+		case Common.ItemEnchantCostReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2136,13 +2136,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3039, RmiName_ItemEnchantCostReq, paramText);
+				this.NotifyCallFromStub(Common.ItemEnchantCostReq, RmiName_ItemEnchantCostReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3039;
+				summary.rmiID = Common.ItemEnchantCostReq;
 				summary.rmiName = RmiName_ItemEnchantCostReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2158,7 +2158,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3039;
+				summary.rmiID = Common.ItemEnchantCostReq;
 				summary.rmiName = RmiName_ItemEnchantCostReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2168,7 +2168,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3040 : {
+		case Common.ItemEnchantReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2204,13 +2204,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += toItemGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3040, RmiName_ItemEnchantReq, paramText);
+				this.NotifyCallFromStub(Common.ItemEnchantReq, RmiName_ItemEnchantReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3040;
+				summary.rmiID = Common.ItemEnchantReq;
 				summary.rmiName = RmiName_ItemEnchantReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2226,7 +2226,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3040;
+				summary.rmiID = Common.ItemEnchantReq;
 				summary.rmiName = RmiName_ItemEnchantReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2236,7 +2236,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3041 : {
+		case Common.ItemEnchantRestoreCostReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2251,13 +2251,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3041, RmiName_ItemEnchantRestoreCostReq, paramText);
+				this.NotifyCallFromStub(Common.ItemEnchantRestoreCostReq, RmiName_ItemEnchantRestoreCostReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3041;
+				summary.rmiID = Common.ItemEnchantRestoreCostReq;
 				summary.rmiName = RmiName_ItemEnchantRestoreCostReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2273,7 +2273,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3041;
+				summary.rmiID = Common.ItemEnchantRestoreCostReq;
 				summary.rmiName = RmiName_ItemEnchantRestoreCostReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2283,7 +2283,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3042 : {
+		case Common.ItemEnchantRestoreReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2298,13 +2298,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3042, RmiName_ItemEnchantRestoreReq, paramText);
+				this.NotifyCallFromStub(Common.ItemEnchantRestoreReq, RmiName_ItemEnchantRestoreReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3042;
+				summary.rmiID = Common.ItemEnchantRestoreReq;
 				summary.rmiName = RmiName_ItemEnchantRestoreReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2320,7 +2320,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3042;
+				summary.rmiID = Common.ItemEnchantRestoreReq;
 				summary.rmiName = RmiName_ItemEnchantRestoreReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2330,7 +2330,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3043 : {
+		case Common.ItemEnchantCompleteReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2345,13 +2345,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3043, RmiName_ItemEnchantCompleteReq, paramText);
+				this.NotifyCallFromStub(Common.ItemEnchantCompleteReq, RmiName_ItemEnchantCompleteReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3043;
+				summary.rmiID = Common.ItemEnchantCompleteReq;
 				summary.rmiName = RmiName_ItemEnchantCompleteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2367,7 +2367,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3043;
+				summary.rmiID = Common.ItemEnchantCompleteReq;
 				summary.rmiName = RmiName_ItemEnchantCompleteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2377,7 +2377,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3044 : {
+		case Common.MailOpenReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2392,13 +2392,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3044, RmiName_MailOpenReq, paramText);
+				this.NotifyCallFromStub(Common.MailOpenReq, RmiName_MailOpenReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3044;
+				summary.rmiID = Common.MailOpenReq;
 				summary.rmiName = RmiName_MailOpenReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2414,7 +2414,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3044;
+				summary.rmiID = Common.MailOpenReq;
 				summary.rmiName = RmiName_MailOpenReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2424,7 +2424,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3045 : {
+		case Common.MailDetachReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2444,13 +2444,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += mailGuid.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3045, RmiName_MailDetachReq, paramText);
+				this.NotifyCallFromStub(Common.MailDetachReq, RmiName_MailDetachReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3045;
+				summary.rmiID = Common.MailDetachReq;
 				summary.rmiName = RmiName_MailDetachReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2466,7 +2466,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3045;
+				summary.rmiID = Common.MailDetachReq;
 				summary.rmiName = RmiName_MailDetachReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2476,7 +2476,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3046 : {
+		case Common.MailDetachMoneyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2495,13 +2495,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += mailGuid.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3046, RmiName_MailDetachMoneyReq, paramText);
+				this.NotifyCallFromStub(Common.MailDetachMoneyReq, RmiName_MailDetachMoneyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3046;
+				summary.rmiID = Common.MailDetachMoneyReq;
 				summary.rmiName = RmiName_MailDetachMoneyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2517,7 +2517,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3046;
+				summary.rmiID = Common.MailDetachMoneyReq;
 				summary.rmiName = RmiName_MailDetachMoneyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2527,7 +2527,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3047 : {
+		case Common.MailDetachItemReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2552,13 +2552,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3047, RmiName_MailDetachItemReq, paramText);
+				this.NotifyCallFromStub(Common.MailDetachItemReq, RmiName_MailDetachItemReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3047;
+				summary.rmiID = Common.MailDetachItemReq;
 				summary.rmiName = RmiName_MailDetachItemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2574,7 +2574,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3047;
+				summary.rmiID = Common.MailDetachItemReq;
 				summary.rmiName = RmiName_MailDetachItemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2584,7 +2584,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3048 : {
+		case Common.MailDelReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2603,13 +2603,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += mailGuid.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3048, RmiName_MailDelReq, paramText);
+				this.NotifyCallFromStub(Common.MailDelReq, RmiName_MailDelReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3048;
+				summary.rmiID = Common.MailDelReq;
 				summary.rmiName = RmiName_MailDelReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2625,7 +2625,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3048;
+				summary.rmiID = Common.MailDelReq;
 				summary.rmiName = RmiName_MailDelReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2635,7 +2635,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3049 : {
+		case Common.MailDelAllReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2650,13 +2650,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3049, RmiName_MailDelAllReq, paramText);
+				this.NotifyCallFromStub(Common.MailDelAllReq, RmiName_MailDelAllReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3049;
+				summary.rmiID = Common.MailDelAllReq;
 				summary.rmiName = RmiName_MailDelAllReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2672,7 +2672,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3049;
+				summary.rmiID = Common.MailDelAllReq;
 				summary.rmiName = RmiName_MailDelAllReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2682,7 +2682,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3050 : {
+		case Common.MailSendReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2723,13 +2723,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemSlot.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3050, RmiName_MailSendReq, paramText);
+				this.NotifyCallFromStub(Common.MailSendReq, RmiName_MailSendReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3050;
+				summary.rmiID = Common.MailSendReq;
 				summary.rmiName = RmiName_MailSendReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2745,7 +2745,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3050;
+				summary.rmiID = Common.MailSendReq;
 				summary.rmiName = RmiName_MailSendReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2755,7 +2755,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3051 : {
+		case Common.MailReadReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2774,13 +2774,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += mailGuid.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3051, RmiName_MailReadReq, paramText);
+				this.NotifyCallFromStub(Common.MailReadReq, RmiName_MailReadReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3051;
+				summary.rmiID = Common.MailReadReq;
 				summary.rmiName = RmiName_MailReadReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2796,7 +2796,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3051;
+				summary.rmiID = Common.MailReadReq;
 				summary.rmiName = RmiName_MailReadReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2806,7 +2806,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3052 : {
+		case Common.DecompositionReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2836,13 +2836,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += jewelCount.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3052, RmiName_DecompositionReq, paramText);
+				this.NotifyCallFromStub(Common.DecompositionReq, RmiName_DecompositionReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3052;
+				summary.rmiID = Common.DecompositionReq;
 				summary.rmiName = RmiName_DecompositionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2858,7 +2858,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3052;
+				summary.rmiID = Common.DecompositionReq;
 				summary.rmiName = RmiName_DecompositionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2868,7 +2868,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3053 : {
+		case Common.MakeSocketReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2893,13 +2893,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3053, RmiName_MakeSocketReq, paramText);
+				this.NotifyCallFromStub(Common.MakeSocketReq, RmiName_MakeSocketReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3053;
+				summary.rmiID = Common.MakeSocketReq;
 				summary.rmiName = RmiName_MakeSocketReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2915,7 +2915,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3053;
+				summary.rmiID = Common.MakeSocketReq;
 				summary.rmiName = RmiName_MakeSocketReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2925,7 +2925,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3054 : {
+		case Common.TakeInGemReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -2956,13 +2956,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3054, RmiName_TakeInGemReq, paramText);
+				this.NotifyCallFromStub(Common.TakeInGemReq, RmiName_TakeInGemReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3054;
+				summary.rmiID = Common.TakeInGemReq;
 				summary.rmiName = RmiName_TakeInGemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2978,7 +2978,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3054;
+				summary.rmiID = Common.TakeInGemReq;
 				summary.rmiName = RmiName_TakeInGemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -2988,7 +2988,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3055 : {
+		case Common.TakeOutGemReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3014,13 +3014,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += slotGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3055, RmiName_TakeOutGemReq, paramText);
+				this.NotifyCallFromStub(Common.TakeOutGemReq, RmiName_TakeOutGemReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3055;
+				summary.rmiID = Common.TakeOutGemReq;
 				summary.rmiName = RmiName_TakeOutGemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3036,7 +3036,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3055;
+				summary.rmiID = Common.TakeOutGemReq;
 				summary.rmiName = RmiName_TakeOutGemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3046,7 +3046,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3056 : {
+		case Common.DeleteGemReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3071,13 +3071,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += slotGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3056, RmiName_DeleteGemReq, paramText);
+				this.NotifyCallFromStub(Common.DeleteGemReq, RmiName_DeleteGemReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3056;
+				summary.rmiID = Common.DeleteGemReq;
 				summary.rmiName = RmiName_DeleteGemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3093,7 +3093,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3056;
+				summary.rmiID = Common.DeleteGemReq;
 				summary.rmiName = RmiName_DeleteGemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3103,7 +3103,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3057 : {
+		case Common.ItemProductionReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3122,13 +3122,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += RecipePID.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3057, RmiName_ItemProductionReq, paramText);
+				this.NotifyCallFromStub(Common.ItemProductionReq, RmiName_ItemProductionReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3057;
+				summary.rmiID = Common.ItemProductionReq;
 				summary.rmiName = RmiName_ItemProductionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3144,7 +3144,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3057;
+				summary.rmiID = Common.ItemProductionReq;
 				summary.rmiName = RmiName_ItemProductionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3154,7 +3154,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3058 : {
+		case Common.RareItemProductionReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3180,13 +3180,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += getSlot.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3058, RmiName_RareItemProductionReq, paramText);
+				this.NotifyCallFromStub(Common.RareItemProductionReq, RmiName_RareItemProductionReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3058;
+				summary.rmiID = Common.RareItemProductionReq;
 				summary.rmiName = RmiName_RareItemProductionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3202,7 +3202,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3058;
+				summary.rmiID = Common.RareItemProductionReq;
 				summary.rmiName = RmiName_RareItemProductionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3212,7 +3212,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3059 : {
+		case Common.ItemProductLevelUpReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3232,13 +3232,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += slot.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3059, RmiName_ItemProductLevelUpReq, paramText);
+				this.NotifyCallFromStub(Common.ItemProductLevelUpReq, RmiName_ItemProductLevelUpReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3059;
+				summary.rmiID = Common.ItemProductLevelUpReq;
 				summary.rmiName = RmiName_ItemProductLevelUpReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3254,7 +3254,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3059;
+				summary.rmiID = Common.ItemProductLevelUpReq;
 				summary.rmiName = RmiName_ItemProductLevelUpReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3264,7 +3264,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3060 : {
+		case Common.ProductionImmediatelyInfoReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3284,13 +3284,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += ProductionSlotIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3060, RmiName_ProductionImmediatelyInfoReq, paramText);
+				this.NotifyCallFromStub(Common.ProductionImmediatelyInfoReq, RmiName_ProductionImmediatelyInfoReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3060;
+				summary.rmiID = Common.ProductionImmediatelyInfoReq;
 				summary.rmiName = RmiName_ProductionImmediatelyInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3306,7 +3306,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3060;
+				summary.rmiID = Common.ProductionImmediatelyInfoReq;
 				summary.rmiName = RmiName_ProductionImmediatelyInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3316,7 +3316,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3061 : {
+		case Common.ProductionImmediatelyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3335,13 +3335,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += ProductionSlotIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3061, RmiName_ProductionImmediatelyReq, paramText);
+				this.NotifyCallFromStub(Common.ProductionImmediatelyReq, RmiName_ProductionImmediatelyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3061;
+				summary.rmiID = Common.ProductionImmediatelyReq;
 				summary.rmiName = RmiName_ProductionImmediatelyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3357,7 +3357,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3061;
+				summary.rmiID = Common.ProductionImmediatelyReq;
 				summary.rmiName = RmiName_ProductionImmediatelyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3367,7 +3367,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3062 : {
+		case Common.AvatarMountReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3386,13 +3386,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += avatarId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3062, RmiName_AvatarMountReq, paramText);
+				this.NotifyCallFromStub(Common.AvatarMountReq, RmiName_AvatarMountReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3062;
+				summary.rmiID = Common.AvatarMountReq;
 				summary.rmiName = RmiName_AvatarMountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3408,7 +3408,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3062;
+				summary.rmiID = Common.AvatarMountReq;
 				summary.rmiName = RmiName_AvatarMountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3418,7 +3418,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3063 : {
+		case Common.AvatarUnmountReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3437,13 +3437,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += avatarId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3063, RmiName_AvatarUnmountReq, paramText);
+				this.NotifyCallFromStub(Common.AvatarUnmountReq, RmiName_AvatarUnmountReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3063;
+				summary.rmiID = Common.AvatarUnmountReq;
 				summary.rmiName = RmiName_AvatarUnmountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3459,7 +3459,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3063;
+				summary.rmiID = Common.AvatarUnmountReq;
 				summary.rmiName = RmiName_AvatarUnmountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3469,7 +3469,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3064 : {
+		case Common.ShopGoodsListReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3488,13 +3488,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += shopType.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3064, RmiName_ShopGoodsListReq, paramText);
+				this.NotifyCallFromStub(Common.ShopGoodsListReq, RmiName_ShopGoodsListReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3064;
+				summary.rmiID = Common.ShopGoodsListReq;
 				summary.rmiName = RmiName_ShopGoodsListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3510,7 +3510,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3064;
+				summary.rmiID = Common.ShopGoodsListReq;
 				summary.rmiName = RmiName_ShopGoodsListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3520,7 +3520,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3065 : {
+		case Common.ShopNpcGoodsListReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3545,13 +3545,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += shopType.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3065, RmiName_ShopNpcGoodsListReq, paramText);
+				this.NotifyCallFromStub(Common.ShopNpcGoodsListReq, RmiName_ShopNpcGoodsListReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3065;
+				summary.rmiID = Common.ShopNpcGoodsListReq;
 				summary.rmiName = RmiName_ShopNpcGoodsListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3567,7 +3567,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3065;
+				summary.rmiID = Common.ShopNpcGoodsListReq;
 				summary.rmiName = RmiName_ShopNpcGoodsListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3577,7 +3577,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3066 : {
+		case Common.ShopBuyItemReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3596,13 +3596,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += shopIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3066, RmiName_ShopBuyItemReq, paramText);
+				this.NotifyCallFromStub(Common.ShopBuyItemReq, RmiName_ShopBuyItemReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3066;
+				summary.rmiID = Common.ShopBuyItemReq;
 				summary.rmiName = RmiName_ShopBuyItemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3618,7 +3618,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3066;
+				summary.rmiID = Common.ShopBuyItemReq;
 				summary.rmiName = RmiName_ShopBuyItemReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3628,7 +3628,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3067 : {
+		case Common.ShopBuyAvatarReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3647,13 +3647,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += shopIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3067, RmiName_ShopBuyAvatarReq, paramText);
+				this.NotifyCallFromStub(Common.ShopBuyAvatarReq, RmiName_ShopBuyAvatarReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3067;
+				summary.rmiID = Common.ShopBuyAvatarReq;
 				summary.rmiName = RmiName_ShopBuyAvatarReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3669,7 +3669,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3067;
+				summary.rmiID = Common.ShopBuyAvatarReq;
 				summary.rmiName = RmiName_ShopBuyAvatarReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3679,7 +3679,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3068 : {
+		case Common.ShopBuyPremiumReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3698,13 +3698,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += shopIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3068, RmiName_ShopBuyPremiumReq, paramText);
+				this.NotifyCallFromStub(Common.ShopBuyPremiumReq, RmiName_ShopBuyPremiumReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3068;
+				summary.rmiID = Common.ShopBuyPremiumReq;
 				summary.rmiName = RmiName_ShopBuyPremiumReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3720,7 +3720,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3068;
+				summary.rmiID = Common.ShopBuyPremiumReq;
 				summary.rmiName = RmiName_ShopBuyPremiumReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3730,7 +3730,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3069 : {
+		case Common.RandomChestOpenReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3749,13 +3749,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += chestIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3069, RmiName_RandomChestOpenReq, paramText);
+				this.NotifyCallFromStub(Common.RandomChestOpenReq, RmiName_RandomChestOpenReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3069;
+				summary.rmiID = Common.RandomChestOpenReq;
 				summary.rmiName = RmiName_RandomChestOpenReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3771,7 +3771,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3069;
+				summary.rmiID = Common.RandomChestOpenReq;
 				summary.rmiName = RmiName_RandomChestOpenReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3781,7 +3781,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3070 : {
+		case Common.RandomChestExtractReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3800,13 +3800,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += chestIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3070, RmiName_RandomChestExtractReq, paramText);
+				this.NotifyCallFromStub(Common.RandomChestExtractReq, RmiName_RandomChestExtractReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3070;
+				summary.rmiID = Common.RandomChestExtractReq;
 				summary.rmiName = RmiName_RandomChestExtractReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3822,7 +3822,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3070;
+				summary.rmiID = Common.RandomChestExtractReq;
 				summary.rmiName = RmiName_RandomChestExtractReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3832,7 +3832,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3071 : {
+		case Common.RandomChestCloseReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3851,13 +3851,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += chestIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3071, RmiName_RandomChestCloseReq, paramText);
+				this.NotifyCallFromStub(Common.RandomChestCloseReq, RmiName_RandomChestCloseReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3071;
+				summary.rmiID = Common.RandomChestCloseReq;
 				summary.rmiName = RmiName_RandomChestCloseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3873,7 +3873,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3071;
+				summary.rmiID = Common.RandomChestCloseReq;
 				summary.rmiName = RmiName_RandomChestCloseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3883,7 +3883,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3072 : {
+		case Common.PartyInviteReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3902,13 +3902,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += charname.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3072, RmiName_PartyInviteReq, paramText);
+				this.NotifyCallFromStub(Common.PartyInviteReq, RmiName_PartyInviteReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3072;
+				summary.rmiID = Common.PartyInviteReq;
 				summary.rmiName = RmiName_PartyInviteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3924,7 +3924,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3072;
+				summary.rmiID = Common.PartyInviteReq;
 				summary.rmiName = RmiName_PartyInviteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3934,7 +3934,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3073 : {
+		case Common.PartyInviteDecideReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -3961,13 +3961,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += decision.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3073, RmiName_PartyInviteDecideReq, paramText);
+				this.NotifyCallFromStub(Common.PartyInviteDecideReq, RmiName_PartyInviteDecideReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3073;
+				summary.rmiID = Common.PartyInviteDecideReq;
 				summary.rmiName = RmiName_PartyInviteDecideReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3983,7 +3983,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3073;
+				summary.rmiID = Common.PartyInviteDecideReq;
 				summary.rmiName = RmiName_PartyInviteDecideReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -3993,7 +3993,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3074 : {
+		case Common.PartyLeaveReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4012,13 +4012,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += leaveName.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3074, RmiName_PartyLeaveReq, paramText);
+				this.NotifyCallFromStub(Common.PartyLeaveReq, RmiName_PartyLeaveReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3074;
+				summary.rmiID = Common.PartyLeaveReq;
 				summary.rmiName = RmiName_PartyLeaveReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4034,7 +4034,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3074;
+				summary.rmiID = Common.PartyLeaveReq;
 				summary.rmiName = RmiName_PartyLeaveReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4044,7 +4044,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3075 : {
+		case Common.PartyStartPopupReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4069,13 +4069,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += instance.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3075, RmiName_PartyStartPopupReq, paramText);
+				this.NotifyCallFromStub(Common.PartyStartPopupReq, RmiName_PartyStartPopupReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3075;
+				summary.rmiID = Common.PartyStartPopupReq;
 				summary.rmiName = RmiName_PartyStartPopupReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4091,7 +4091,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3075;
+				summary.rmiID = Common.PartyStartPopupReq;
 				summary.rmiName = RmiName_PartyStartPopupReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4101,7 +4101,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3076 : {
+		case Common.PartyStartAcceptReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4116,13 +4116,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3076, RmiName_PartyStartAcceptReq, paramText);
+				this.NotifyCallFromStub(Common.PartyStartAcceptReq, RmiName_PartyStartAcceptReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3076;
+				summary.rmiID = Common.PartyStartAcceptReq;
 				summary.rmiName = RmiName_PartyStartAcceptReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4138,7 +4138,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3076;
+				summary.rmiID = Common.PartyStartAcceptReq;
 				summary.rmiName = RmiName_PartyStartAcceptReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4148,7 +4148,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3077 : {
+		case Common.PremiumDaliyItemRecvReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4163,13 +4163,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3077, RmiName_PremiumDaliyItemRecvReq, paramText);
+				this.NotifyCallFromStub(Common.PremiumDaliyItemRecvReq, RmiName_PremiumDaliyItemRecvReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3077;
+				summary.rmiID = Common.PremiumDaliyItemRecvReq;
 				summary.rmiName = RmiName_PremiumDaliyItemRecvReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4185,7 +4185,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3077;
+				summary.rmiID = Common.PremiumDaliyItemRecvReq;
 				summary.rmiName = RmiName_PremiumDaliyItemRecvReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4195,7 +4195,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3078 : {
+		case Common.ChargeDiaReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4216,13 +4216,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += dia.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3078, RmiName_ChargeDiaReq, paramText);
+				this.NotifyCallFromStub(Common.ChargeDiaReq, RmiName_ChargeDiaReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3078;
+				summary.rmiID = Common.ChargeDiaReq;
 				summary.rmiName = RmiName_ChargeDiaReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4238,7 +4238,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3078;
+				summary.rmiID = Common.ChargeDiaReq;
 				summary.rmiName = RmiName_ChargeDiaReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4248,7 +4248,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3079 : {
+		case Common.ChargeGoldReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4267,13 +4267,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += gold.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3079, RmiName_ChargeGoldReq, paramText);
+				this.NotifyCallFromStub(Common.ChargeGoldReq, RmiName_ChargeGoldReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3079;
+				summary.rmiID = Common.ChargeGoldReq;
 				summary.rmiName = RmiName_ChargeGoldReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4289,7 +4289,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3079;
+				summary.rmiID = Common.ChargeGoldReq;
 				summary.rmiName = RmiName_ChargeGoldReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4299,7 +4299,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3080 : {
+		case Common.ChargeStaminaReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4318,13 +4318,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += staminaGage.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3080, RmiName_ChargeStaminaReq, paramText);
+				this.NotifyCallFromStub(Common.ChargeStaminaReq, RmiName_ChargeStaminaReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3080;
+				summary.rmiID = Common.ChargeStaminaReq;
 				summary.rmiName = RmiName_ChargeStaminaReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4340,7 +4340,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3080;
+				summary.rmiID = Common.ChargeStaminaReq;
 				summary.rmiName = RmiName_ChargeStaminaReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4350,7 +4350,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3081 : {
+		case Common.ChargeCoinReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4369,13 +4369,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += coin.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3081, RmiName_ChargeCoinReq, paramText);
+				this.NotifyCallFromStub(Common.ChargeCoinReq, RmiName_ChargeCoinReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3081;
+				summary.rmiID = Common.ChargeCoinReq;
 				summary.rmiName = RmiName_ChargeCoinReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4391,7 +4391,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3081;
+				summary.rmiID = Common.ChargeCoinReq;
 				summary.rmiName = RmiName_ChargeCoinReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4401,7 +4401,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3082 : {
+		case Common.ChargePotionReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4420,13 +4420,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += potion.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3082, RmiName_ChargePotionReq, paramText);
+				this.NotifyCallFromStub(Common.ChargePotionReq, RmiName_ChargePotionReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3082;
+				summary.rmiID = Common.ChargePotionReq;
 				summary.rmiName = RmiName_ChargePotionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4442,7 +4442,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3082;
+				summary.rmiID = Common.ChargePotionReq;
 				summary.rmiName = RmiName_ChargePotionReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4452,7 +4452,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3083 : {
+		case Common.ClientAliveSync : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4472,13 +4472,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += _SyncTick.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3083, RmiName_ClientAliveSync, paramText);
+				this.NotifyCallFromStub(Common.ClientAliveSync, RmiName_ClientAliveSync, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3083;
+				summary.rmiID = Common.ClientAliveSync;
 				summary.rmiName = RmiName_ClientAliveSync;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4494,7 +4494,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3083;
+				summary.rmiID = Common.ClientAliveSync;
 				summary.rmiName = RmiName_ClientAliveSync;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4504,7 +4504,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3084 : {
+		case Common.ClientPauseSync : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4523,13 +4523,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += _Pause.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3084, RmiName_ClientPauseSync, paramText);
+				this.NotifyCallFromStub(Common.ClientPauseSync, RmiName_ClientPauseSync, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3084;
+				summary.rmiID = Common.ClientPauseSync;
 				summary.rmiName = RmiName_ClientPauseSync;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4545,7 +4545,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3084;
+				summary.rmiID = Common.ClientPauseSync;
 				summary.rmiName = RmiName_ClientPauseSync;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4555,7 +4555,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3085 : {
+		case Common.SkillInitialize : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4570,13 +4570,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3085, RmiName_SkillInitialize, paramText);
+				this.NotifyCallFromStub(Common.SkillInitialize, RmiName_SkillInitialize, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3085;
+				summary.rmiID = Common.SkillInitialize;
 				summary.rmiName = RmiName_SkillInitialize;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4592,7 +4592,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3085;
+				summary.rmiID = Common.SkillInitialize;
 				summary.rmiName = RmiName_SkillInitialize;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4602,7 +4602,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3086 : {
+		case Common.InAppPurchaseReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4621,13 +4621,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += productIndex.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3086, RmiName_InAppPurchaseReq, paramText);
+				this.NotifyCallFromStub(Common.InAppPurchaseReq, RmiName_InAppPurchaseReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3086;
+				summary.rmiID = Common.InAppPurchaseReq;
 				summary.rmiName = RmiName_InAppPurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4643,7 +4643,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3086;
+				summary.rmiID = Common.InAppPurchaseReq;
 				summary.rmiName = RmiName_InAppPurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4653,7 +4653,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3087 : {
+		case Common.InAppPurchaseResultReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4694,13 +4694,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += productId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3087, RmiName_InAppPurchaseResultReq, paramText);
+				this.NotifyCallFromStub(Common.InAppPurchaseResultReq, RmiName_InAppPurchaseResultReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3087;
+				summary.rmiID = Common.InAppPurchaseResultReq;
 				summary.rmiName = RmiName_InAppPurchaseResultReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4716,7 +4716,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3087;
+				summary.rmiID = Common.InAppPurchaseResultReq;
 				summary.rmiName = RmiName_InAppPurchaseResultReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4726,7 +4726,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3088 : {
+		case Common.BoostSlotBuyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4741,13 +4741,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3088, RmiName_BoostSlotBuyReq, paramText);
+				this.NotifyCallFromStub(Common.BoostSlotBuyReq, RmiName_BoostSlotBuyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3088;
+				summary.rmiID = Common.BoostSlotBuyReq;
 				summary.rmiName = RmiName_BoostSlotBuyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4763,7 +4763,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3088;
+				summary.rmiID = Common.BoostSlotBuyReq;
 				summary.rmiName = RmiName_BoostSlotBuyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4773,7 +4773,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3089 : {
+		case Common.NoticeReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4788,13 +4788,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3089, RmiName_NoticeReq, paramText);
+				this.NotifyCallFromStub(Common.NoticeReq, RmiName_NoticeReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3089;
+				summary.rmiID = Common.NoticeReq;
 				summary.rmiName = RmiName_NoticeReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4810,7 +4810,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3089;
+				summary.rmiID = Common.NoticeReq;
 				summary.rmiName = RmiName_NoticeReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4820,7 +4820,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3090 : {
+		case Common.LobbyListReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4835,13 +4835,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3090, RmiName_LobbyListReq, paramText);
+				this.NotifyCallFromStub(Common.LobbyListReq, RmiName_LobbyListReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3090;
+				summary.rmiID = Common.LobbyListReq;
 				summary.rmiName = RmiName_LobbyListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4857,7 +4857,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3090;
+				summary.rmiID = Common.LobbyListReq;
 				summary.rmiName = RmiName_LobbyListReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4867,7 +4867,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3091 : {
+		case Common.LobbyMigrationReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4886,13 +4886,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += lobbyName.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3091, RmiName_LobbyMigrationReq, paramText);
+				this.NotifyCallFromStub(Common.LobbyMigrationReq, RmiName_LobbyMigrationReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3091;
+				summary.rmiID = Common.LobbyMigrationReq;
 				summary.rmiName = RmiName_LobbyMigrationReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4908,7 +4908,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3091;
+				summary.rmiID = Common.LobbyMigrationReq;
 				summary.rmiName = RmiName_LobbyMigrationReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4918,7 +4918,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3092 : {
+		case Common.PremiumDaliyItemCountReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4933,13 +4933,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3092, RmiName_PremiumDaliyItemCountReq, paramText);
+				this.NotifyCallFromStub(Common.PremiumDaliyItemCountReq, RmiName_PremiumDaliyItemCountReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3092;
+				summary.rmiID = Common.PremiumDaliyItemCountReq;
 				summary.rmiName = RmiName_PremiumDaliyItemCountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4955,7 +4955,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3092;
+				summary.rmiID = Common.PremiumDaliyItemCountReq;
 				summary.rmiName = RmiName_PremiumDaliyItemCountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -4965,7 +4965,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3093 : {
+		case Common.ShopBuyItemRepurchaseReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -4991,13 +4991,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3093, RmiName_ShopBuyItemRepurchaseReq, paramText);
+				this.NotifyCallFromStub(Common.ShopBuyItemRepurchaseReq, RmiName_ShopBuyItemRepurchaseReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3093;
+				summary.rmiID = Common.ShopBuyItemRepurchaseReq;
 				summary.rmiName = RmiName_ShopBuyItemRepurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5013,7 +5013,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3093;
+				summary.rmiID = Common.ShopBuyItemRepurchaseReq;
 				summary.rmiName = RmiName_ShopBuyItemRepurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5023,7 +5023,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3094 : {
+		case Common.ShopBuyPremiumRepurchaseReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5047,13 +5047,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3094, RmiName_ShopBuyPremiumRepurchaseReq, paramText);
+				this.NotifyCallFromStub(Common.ShopBuyPremiumRepurchaseReq, RmiName_ShopBuyPremiumRepurchaseReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3094;
+				summary.rmiID = Common.ShopBuyPremiumRepurchaseReq;
 				summary.rmiName = RmiName_ShopBuyPremiumRepurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5069,7 +5069,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3094;
+				summary.rmiID = Common.ShopBuyPremiumRepurchaseReq;
 				summary.rmiName = RmiName_ShopBuyPremiumRepurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5079,7 +5079,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3095 : {
+		case Common.ChargePotionRepurchaseReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5103,13 +5103,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += itemId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3095, RmiName_ChargePotionRepurchaseReq, paramText);
+				this.NotifyCallFromStub(Common.ChargePotionRepurchaseReq, RmiName_ChargePotionRepurchaseReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3095;
+				summary.rmiID = Common.ChargePotionRepurchaseReq;
 				summary.rmiName = RmiName_ChargePotionRepurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5125,7 +5125,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3095;
+				summary.rmiID = Common.ChargePotionRepurchaseReq;
 				summary.rmiName = RmiName_ChargePotionRepurchaseReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5135,7 +5135,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3096 : {
+		case Common.InventorySlotBuyReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5154,13 +5154,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += slotGroup.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3096, RmiName_InventorySlotBuyReq, paramText);
+				this.NotifyCallFromStub(Common.InventorySlotBuyReq, RmiName_InventorySlotBuyReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3096;
+				summary.rmiID = Common.InventorySlotBuyReq;
 				summary.rmiName = RmiName_InventorySlotBuyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5176,7 +5176,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3096;
+				summary.rmiID = Common.InventorySlotBuyReq;
 				summary.rmiName = RmiName_InventorySlotBuyReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5186,7 +5186,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3097 : {
+		case Common.MarketReviewRewardReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5201,13 +5201,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3097, RmiName_MarketReviewRewardReq, paramText);
+				this.NotifyCallFromStub(Common.MarketReviewRewardReq, RmiName_MarketReviewRewardReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3097;
+				summary.rmiID = Common.MarketReviewRewardReq;
 				summary.rmiName = RmiName_MarketReviewRewardReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5223,7 +5223,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3097;
+				summary.rmiID = Common.MarketReviewRewardReq;
 				summary.rmiName = RmiName_MarketReviewRewardReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5233,7 +5233,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3098 : {
+		case Common.FriendRecommendCountReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5248,13 +5248,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3098, RmiName_FriendRecommendCountReq, paramText);
+				this.NotifyCallFromStub(Common.FriendRecommendCountReq, RmiName_FriendRecommendCountReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3098;
+				summary.rmiID = Common.FriendRecommendCountReq;
 				summary.rmiName = RmiName_FriendRecommendCountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5270,7 +5270,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3098;
+				summary.rmiID = Common.FriendRecommendCountReq;
 				summary.rmiName = RmiName_FriendRecommendCountReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5280,7 +5280,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3099 : {
+		case Common.UseCouponReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5299,13 +5299,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += coupon.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3099, RmiName_UseCouponReq, paramText);
+				this.NotifyCallFromStub(Common.UseCouponReq, RmiName_UseCouponReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3099;
+				summary.rmiID = Common.UseCouponReq;
 				summary.rmiName = RmiName_UseCouponReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5321,7 +5321,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3099;
+				summary.rmiID = Common.UseCouponReq;
 				summary.rmiName = RmiName_UseCouponReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5331,7 +5331,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3100 : {
+		case Common.TutorialRewardReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5350,13 +5350,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += boxType.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3100, RmiName_TutorialRewardReq, paramText);
+				this.NotifyCallFromStub(Common.TutorialRewardReq, RmiName_TutorialRewardReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3100;
+				summary.rmiID = Common.TutorialRewardReq;
 				summary.rmiName = RmiName_TutorialRewardReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5372,7 +5372,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3100;
+				summary.rmiID = Common.TutorialRewardReq;
 				summary.rmiName = RmiName_TutorialRewardReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5382,7 +5382,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3101 : {
+		case Common.UseLanguageReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5401,13 +5401,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += Language.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3101, RmiName_UseLanguageReq, paramText);
+				this.NotifyCallFromStub(Common.UseLanguageReq, RmiName_UseLanguageReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3101;
+				summary.rmiID = Common.UseLanguageReq;
 				summary.rmiName = RmiName_UseLanguageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5423,7 +5423,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3101;
+				summary.rmiID = Common.UseLanguageReq;
 				summary.rmiName = RmiName_UseLanguageReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5433,7 +5433,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3102 : {
+		case Common.RequestAlive : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5448,13 +5448,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3102, RmiName_RequestAlive, paramText);
+				this.NotifyCallFromStub(Common.RequestAlive, RmiName_RequestAlive, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3102;
+				summary.rmiID = Common.RequestAlive;
 				summary.rmiName = RmiName_RequestAlive;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5470,7 +5470,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3102;
+				summary.rmiID = Common.RequestAlive;
 				summary.rmiName = RmiName_RequestAlive;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5480,7 +5480,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3103 : {
+		case Common.PartyAutoMatchPartyListBroadcastRegistReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5495,13 +5495,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3103, RmiName_PartyAutoMatchPartyListBroadcastRegistReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchPartyListBroadcastRegistReq, RmiName_PartyAutoMatchPartyListBroadcastRegistReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3103;
+				summary.rmiID = Common.PartyAutoMatchPartyListBroadcastRegistReq;
 				summary.rmiName = RmiName_PartyAutoMatchPartyListBroadcastRegistReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5517,7 +5517,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3103;
+				summary.rmiID = Common.PartyAutoMatchPartyListBroadcastRegistReq;
 				summary.rmiName = RmiName_PartyAutoMatchPartyListBroadcastRegistReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5527,7 +5527,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3104 : {
+		case Common.PartyAutoMatchPartyListBroadcastUnregistReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5542,13 +5542,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3104, RmiName_PartyAutoMatchPartyListBroadcastUnregistReq, paramText);
+				this.NotifyCallFromStub(Common.PartyAutoMatchPartyListBroadcastUnregistReq, RmiName_PartyAutoMatchPartyListBroadcastUnregistReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3104;
+				summary.rmiID = Common.PartyAutoMatchPartyListBroadcastUnregistReq;
 				summary.rmiName = RmiName_PartyAutoMatchPartyListBroadcastUnregistReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5564,7 +5564,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3104;
+				summary.rmiID = Common.PartyAutoMatchPartyListBroadcastUnregistReq;
 				summary.rmiName = RmiName_PartyAutoMatchPartyListBroadcastUnregistReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5574,7 +5574,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3105 : {
+		case Common.CPIGiftReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5594,13 +5594,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += giftUUID.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3105, RmiName_CPIGiftReq, paramText);
+				this.NotifyCallFromStub(Common.CPIGiftReq, RmiName_CPIGiftReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3105;
+				summary.rmiID = Common.CPIGiftReq;
 				summary.rmiName = RmiName_CPIGiftReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5616,7 +5616,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3105;
+				summary.rmiID = Common.CPIGiftReq;
 				summary.rmiName = RmiName_CPIGiftReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5626,7 +5626,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3106 : {
+		case Common.PvpRankingMyInfoReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5641,13 +5641,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3106, RmiName_PvpRankingMyInfoReq, paramText);
+				this.NotifyCallFromStub(Common.PvpRankingMyInfoReq, RmiName_PvpRankingMyInfoReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3106;
+				summary.rmiID = Common.PvpRankingMyInfoReq;
 				summary.rmiName = RmiName_PvpRankingMyInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5663,7 +5663,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3106;
+				summary.rmiID = Common.PvpRankingMyInfoReq;
 				summary.rmiName = RmiName_PvpRankingMyInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5673,7 +5673,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3107 : {
+		case Common.PvpRankingInfoReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5709,13 +5709,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += count.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3107, RmiName_PvpRankingInfoReq, paramText);
+				this.NotifyCallFromStub(Common.PvpRankingInfoReq, RmiName_PvpRankingInfoReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3107;
+				summary.rmiID = Common.PvpRankingInfoReq;
 				summary.rmiName = RmiName_PvpRankingInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5731,7 +5731,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3107;
+				summary.rmiID = Common.PvpRankingInfoReq;
 				summary.rmiName = RmiName_PvpRankingInfoReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5741,7 +5741,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3108 : {
+		case Common.PvpRankingInfoDetailReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5761,13 +5761,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += charId.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3108, RmiName_PvpRankingInfoDetailReq, paramText);
+				this.NotifyCallFromStub(Common.PvpRankingInfoDetailReq, RmiName_PvpRankingInfoDetailReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3108;
+				summary.rmiID = Common.PvpRankingInfoDetailReq;
 				summary.rmiName = RmiName_PvpRankingInfoDetailReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5783,7 +5783,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3108;
+				summary.rmiID = Common.PvpRankingInfoDetailReq;
 				summary.rmiName = RmiName_PvpRankingInfoDetailReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5793,7 +5793,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3109 : {
+		case Common.PvpMatchInviteReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5812,13 +5812,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 				string paramText = string.Empty; 
 				paramText += charName.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3109, RmiName_PvpMatchInviteReq, paramText);
+				this.NotifyCallFromStub(Common.PvpMatchInviteReq, RmiName_PvpMatchInviteReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3109;
+				summary.rmiID = Common.PvpMatchInviteReq;
 				summary.rmiName = RmiName_PvpMatchInviteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5834,7 +5834,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3109;
+				summary.rmiID = Common.PvpMatchInviteReq;
 				summary.rmiName = RmiName_PvpMatchInviteReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5844,7 +5844,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3110 : {
+		case Common.PvpMatchInviteDecideReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5869,13 +5869,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += decision.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3110, RmiName_PvpMatchInviteDecideReq, paramText);
+				this.NotifyCallFromStub(Common.PvpMatchInviteDecideReq, RmiName_PvpMatchInviteDecideReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3110;
+				summary.rmiID = Common.PvpMatchInviteDecideReq;
 				summary.rmiName = RmiName_PvpMatchInviteDecideReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5891,7 +5891,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3110;
+				summary.rmiID = Common.PvpMatchInviteDecideReq;
 				summary.rmiName = RmiName_PvpMatchInviteDecideReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5901,7 +5901,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3111 : {
+		case Common.CreatePvPReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5916,13 +5916,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			{ 
 				string paramText = string.Empty; 
  
-				this.NotifyCallFromStub((RmiID)3111, RmiName_CreatePvPReq, paramText);
+				this.NotifyCallFromStub(Common.CreatePvPReq, RmiName_CreatePvPReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3111;
+				summary.rmiID = Common.CreatePvPReq;
 				summary.rmiName = RmiName_CreatePvPReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5938,7 +5938,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3111;
+				summary.rmiID = Common.CreatePvPReq;
 				summary.rmiName = RmiName_CreatePvPReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -5948,7 +5948,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 			return true; 
 		}
-		case (RmiID)3112 : {
+		case Common.PurchaseLogReq : {
 			global::Nettention.Proud.RmiContext rmiContext = new global::Nettention.Proud.RmiContext(); 
 			rmiContext.sentFrom = pa.RemoteHostID; 
 			rmiContext.relayed = pa.IsRelayed; 
@@ -5979,13 +5979,13 @@ partial class Stub : global::Nettention.Proud.RmiStub
 
 				paramText += purchaseItemName.ToString() + ","; 
 
-				this.NotifyCallFromStub((RmiID)3112, RmiName_PurchaseLogReq, paramText);
+				this.NotifyCallFromStub(Common.PurchaseLogReq, RmiName_PurchaseLogReq, paramText);
 			} 
 			
 			if (enableStubProfiling) 
 			{
 				BeforeRmiSummary summary = new BeforeRmiSummary();
-				summary.rmiID = (RmiID)3112;
+				summary.rmiID = Common.PurchaseLogReq;
 				summary.rmiName = RmiName_PurchaseLogReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;
@@ -6001,7 +6001,7 @@ partial class Stub : global::Nettention.Proud.RmiStub
 			if(enableStubProfiling)
 			{
 				AfterRmiSummary summary = new AfterRmiSummary();
-				summary.rmiID = (RmiID)3112;
+				summary.rmiID = Common.PurchaseLogReq;
 				summary.rmiName = RmiName_PurchaseLogReq;
 				summary.hostID = remote;
 				summary.hostTag = hostTag;

@@ -194,7 +194,7 @@ namespace LobbyS2C
 			// one per message in declaration order (ErrorNotify 4001, NotifyUnauthedAccess 4002, …
 			// QuestListNotify 4015). The receiving side matches messages by this number, so it
 			// must not be changed on one side only.
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4001);
+			Nettention.Proud.RmiID __rmiID = Common.ErrorNotify;
 			// The RMI ID goes into the message before any argument, so the receiving side can pick
 			// the handler from it before reading the rest. Every argument written after it must
 			// follow in the same order and with the same types the receiver reads them. Reordering
@@ -209,7 +209,7 @@ namespace LobbyS2C
 
 			// The ID written into the message and the ID passed to RmiSend are the same literal.
 			// If one of them is edited, the other must be edited too.
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ErrorNotify, (Nettention.Proud.RmiID)(4001) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ErrorNotify, Common.ErrorNotify );
 		}
 		/// <summary>
 		/// This is the multi-host form. The remotes array is passed to RmiSend as given, with no
@@ -220,11 +220,11 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4001);
+			Nettention.Proud.RmiID __rmiID = Common.ErrorNotify;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg, errorCode);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_ErrorNotify, (Nettention.Proud.RmiID)(4001) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_ErrorNotify, Common.ErrorNotify );
 		}
 		/// <summary>
 		/// Sends only the message ID, with no payload.
@@ -234,22 +234,22 @@ namespace LobbyS2C
 		{
 			// NotifyUnauthedAccess has no arguments, so the message holds only its RMI ID (4002).
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4002);
+			Nettention.Proud.RmiID __rmiID = Common.NotifyUnauthedAccess;
 			__msg.Write(__rmiID);
 
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_NotifyUnauthedAccess, (Nettention.Proud.RmiID)(4002) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_NotifyUnauthedAccess, Common.NotifyUnauthedAccess );
 		}
 		public bool NotifyUnauthedAccess(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4002);
+			Nettention.Proud.RmiID __rmiID = Common.NotifyUnauthedAccess;
 			__msg.Write(__rmiID);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_NotifyUnauthedAccess, (Nettention.Proud.RmiID)(4002) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_NotifyUnauthedAccess, Common.NotifyUnauthedAccess );
 		}
 		/// <summary>
 		/// Sends error text for the client to display.
@@ -259,7 +259,7 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4003);
+			Nettention.Proud.RmiID __rmiID = Common.ShowError;
 			__msg.Write(__rmiID);
 			// The error text is written as a string through the ProudNet marshaler.
 			Nettention.Proud.Marshaler.Write(__msg, errTxt);
@@ -267,18 +267,18 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ShowError, (Nettention.Proud.RmiID)(4003) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ShowError, Common.ShowError );
 		}
 		public bool ShowError(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, string errTxt
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4003);
+			Nettention.Proud.RmiID __rmiID = Common.ShowError;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg, errTxt);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_ShowError, (Nettention.Proud.RmiID)(4003) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_ShowError, Common.ShowError );
 		}
 		/// <summary>
 		/// Acknowledges game start and carries the server time.
@@ -288,7 +288,7 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4004);
+			Nettention.Proud.RmiID __rmiID = Common.StartGameAck;
 			__msg.Write(__rmiID);
 			// The server time is sent as a long, so both sides must read and write 64 bits.
 			Nettention.Proud.Marshaler.Write(__msg, tServerTime);
@@ -296,18 +296,18 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_StartGameAck, (Nettention.Proud.RmiID)(4004) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_StartGameAck, Common.StartGameAck );
 		}
 		public bool StartGameAck(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, long tServerTime
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4004);
+			Nettention.Proud.RmiID __rmiID = Common.StartGameAck;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg, tServerTime);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_StartGameAck, (Nettention.Proud.RmiID)(4004) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_StartGameAck, Common.StartGameAck );
 		}
 		/// <summary>
 		/// Sends why the next logon failed, as a ProudNet ErrorType.
@@ -317,7 +317,7 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4005);
+			Nettention.Proud.RmiID __rmiID = Common.NotifyNextLogonFailed;
 			__msg.Write(__rmiID);
 			// ErrorType is a ProudNet type, so it is written with the ProudNet marshaler rather
 			// than the project one.
@@ -326,18 +326,18 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_NotifyNextLogonFailed, (Nettention.Proud.RmiID)(4005) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_NotifyNextLogonFailed, Common.NotifyNextLogonFailed );
 		}
 		public bool NotifyNextLogonFailed(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Nettention.Proud.ErrorType reason
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4005);
+			Nettention.Proud.RmiID __rmiID = Common.NotifyNextLogonFailed;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg, reason);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_NotifyNextLogonFailed, (Nettention.Proud.RmiID)(4005) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_NotifyNextLogonFailed, Common.NotifyNextLogonFailed );
 		}
 		/// <summary>
 		/// Sends the result of a successful next logon: the gamer GUID, hero info and kGuid.
@@ -349,7 +349,7 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4006);
+			Nettention.Proud.RmiID __rmiID = Common.NotifyNextLogonSuccess;
 			__msg.Write(__rmiID);
 			// The field order for ID 4006 is Gamerguid, then charInfo, then kGuid.
 			Nettention.Proud.Marshaler.Write(__msg, Gamerguid);
@@ -362,7 +362,7 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_NotifyNextLogonSuccess, (Nettention.Proud.RmiID)(4006) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_NotifyNextLogonSuccess, Common.NotifyNextLogonSuccess );
 		}
 		public bool NotifyNextLogonSuccess(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, System.Guid Gamerguid
@@ -371,20 +371,20 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4006);
+			Nettention.Proud.RmiID __rmiID = Common.NotifyNextLogonSuccess;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg, Gamerguid);
 			Zenvavan.Marshaler.Write(__msg, charInfo);
 			Nettention.Proud.Marshaler.Write(__msg, kGuid);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_NotifyNextLogonSuccess, (Nettention.Proud.RmiID)(4006) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_NotifyNextLogonSuccess, Common.NotifyNextLogonSuccess );
 		}
 		public bool Chat(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Chat.Chatting message
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4007);
+			Nettention.Proud.RmiID __rmiID = Common.Chat;
 			__msg.Write(__rmiID);
 			// Chat and ChatNotice carry project types and are written with Zenvavan.Marshaler. They
 			// use IDs 4007 and 4008.
@@ -393,43 +393,43 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_Chat, (Nettention.Proud.RmiID)(4007) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_Chat, Common.Chat );
 		}
 		public bool Chat(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Chat.Chatting message
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4007);
+			Nettention.Proud.RmiID __rmiID = Common.Chat;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, message);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_Chat, (Nettention.Proud.RmiID)(4007) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_Chat, Common.Chat );
 		}
 		public bool ChatNotice(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Chat.ChatNotice message
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4008);
+			Nettention.Proud.RmiID __rmiID = Common.ChatNotice;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, message);
 
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ChatNotice, (Nettention.Proud.RmiID)(4008) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ChatNotice, Common.ChatNotice );
 		}
 		public bool ChatNotice(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Chat.ChatNotice message
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4008);
+			Nettention.Proud.RmiID __rmiID = Common.ChatNotice;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, message);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_ChatNotice, (Nettention.Proud.RmiID)(4008) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_ChatNotice, Common.ChatNotice );
 		}
 		public bool PortalInfoAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Network.ReturnType eRet
@@ -437,7 +437,7 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4009);
+			Nettention.Proud.RmiID __rmiID = Common.PortalInfoAck;
 			__msg.Write(__rmiID);
 			// The return code is written before the payload. For ID 4009 the order is eRet, then
 			// kPortalInfo.
@@ -447,7 +447,7 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_PortalInfoAck, (Nettention.Proud.RmiID)(4009) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_PortalInfoAck, Common.PortalInfoAck );
 		}
 		public bool PortalInfoAck(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Network.ReturnType eRet
@@ -455,19 +455,19 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4009);
+			Nettention.Proud.RmiID __rmiID = Common.PortalInfoAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, eRet);
 			Zenvavan.Marshaler.Write(__msg, kPortalInfo);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_PortalInfoAck, (Nettention.Proud.RmiID)(4009) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_PortalInfoAck, Common.PortalInfoAck );
 		}
 		public bool TownInfoAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Map.TownListInfo kInfo
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4010);
+			Nettention.Proud.RmiID __rmiID = Common.TownInfoAck;
 			__msg.Write(__rmiID);
 			// The town list is sent as one TownListInfo value under ID 4010.
 			Zenvavan.Marshaler.Write(__msg, kInfo);
@@ -475,18 +475,18 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_TownInfoAck, (Nettention.Proud.RmiID)(4010) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_TownInfoAck, Common.TownInfoAck );
 		}
 		public bool TownInfoAck(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Map.TownListInfo kInfo
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4010);
+			Nettention.Proud.RmiID __rmiID = Common.TownInfoAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, kInfo);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_TownInfoAck, (Nettention.Proud.RmiID)(4010) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_TownInfoAck, Common.TownInfoAck );
 		}
 		/// <summary>
 		/// Tells the client which town it moved to and where it starts.
@@ -497,7 +497,7 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4011);
+			Nettention.Proud.RmiID __rmiID = Common.TownMigrationAck;
 			__msg.Write(__rmiID);
 			// For ID 4011 the order is the town index as an int, then the start position. The
 			// Vector3 goes through Zenvavan.Marshaler.
@@ -507,7 +507,7 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_TownMigrationAck, (Nettention.Proud.RmiID)(4011) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_TownMigrationAck, Common.TownMigrationAck );
 		}
 		public bool TownMigrationAck(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, int iTownIndex
@@ -515,19 +515,19 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4011);
+			Nettention.Proud.RmiID __rmiID = Common.TownMigrationAck;
 			__msg.Write(__rmiID);
 			Nettention.Proud.Marshaler.Write(__msg, iTownIndex);
 			Zenvavan.Marshaler.Write(__msg, vStartPos);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_TownMigrationAck, (Nettention.Proud.RmiID)(4011) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_TownMigrationAck, Common.TownMigrationAck );
 		}
 		public bool TownPortalInfoNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Map.TownPortal kInfo
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4012);
+			Nettention.Proud.RmiID __rmiID = Common.TownPortalInfoNotify;
 			__msg.Write(__rmiID);
 			// The town portal data is sent as one TownPortal value under ID 4012.
 			Zenvavan.Marshaler.Write(__msg, kInfo);
@@ -535,18 +535,18 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_TownPortalInfoNotify, (Nettention.Proud.RmiID)(4012) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_TownPortalInfoNotify, Common.TownPortalInfoNotify );
 		}
 		public bool TownPortalInfoNotify(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Map.TownPortal kInfo
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4012);
+			Nettention.Proud.RmiID __rmiID = Common.TownPortalInfoNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, kInfo);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_TownPortalInfoNotify, (Nettention.Proud.RmiID)(4012) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_TownPortalInfoNotify, Common.TownPortalInfoNotify );
 		}
 		public bool CreateStageAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Network.ReturnType eRet
@@ -554,7 +554,7 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4013);
+			Nettention.Proud.RmiID __rmiID = Common.CreateStageAck;
 			__msg.Write(__rmiID);
 			// For ID 4013 the order is eRet, then kStageInfo. The stage info is written even when
 			// eRet is not a success value.
@@ -564,7 +564,7 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_CreateStageAck, (Nettention.Proud.RmiID)(4013) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_CreateStageAck, Common.CreateStageAck );
 		}
 		public bool CreateStageAck(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Network.ReturnType eRet
@@ -572,19 +572,19 @@ namespace LobbyS2C
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4013);
+			Nettention.Proud.RmiID __rmiID = Common.CreateStageAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, eRet);
 			Zenvavan.Marshaler.Write(__msg, kStageInfo);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_CreateStageAck, (Nettention.Proud.RmiID)(4013) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_CreateStageAck, Common.CreateStageAck );
 		}
 		public bool ClearStageListNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Stage.CChunkClearStage clearStageList
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4014);
+			Nettention.Proud.RmiID __rmiID = Common.ClearStageListNotify;
 			__msg.Write(__rmiID);
 			// The clear-stage list is sent as one CChunkClearStage value under ID 4014.
 			Zenvavan.Marshaler.Write(__msg, clearStageList);
@@ -592,25 +592,25 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ClearStageListNotify, (Nettention.Proud.RmiID)(4014) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_ClearStageListNotify, Common.ClearStageListNotify );
 		}
 		public bool ClearStageListNotify(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Stage.CChunkClearStage clearStageList
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4014);
+			Nettention.Proud.RmiID __rmiID = Common.ClearStageListNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, clearStageList);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_ClearStageListNotify, (Nettention.Proud.RmiID)(4014) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_ClearStageListNotify, Common.ClearStageListNotify );
 		}
 		public bool QuestListNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Quest.CChunkQuest questList
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4015);
+			Nettention.Proud.RmiID __rmiID = Common.QuestListNotify;
 			__msg.Write(__rmiID);
 			// The quest list is sent as one CChunkQuest value under ID 4015.
 			Zenvavan.Marshaler.Write(__msg, questList);
@@ -618,18 +618,18 @@ namespace LobbyS2C
 			Nettention.Proud.HostID[] __sendTo = new Nettention.Proud.HostID[1];
 			__sendTo[0] = remote;
 
-			return RmiSend(__sendTo, rmiContext, __msg, RmiName_QuestListNotify, (Nettention.Proud.RmiID)(4015) );
+			return RmiSend(__sendTo, rmiContext, __msg, RmiName_QuestListNotify, Common.QuestListNotify );
 		}
 		public bool QuestListNotify(Nettention.Proud.HostID[] remotes,Nettention.Proud.RmiContext rmiContext
 			, Zenvavan.Common.Quest.CChunkQuest questList
 		)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)(4015);
+			Nettention.Proud.RmiID __rmiID = Common.QuestListNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, questList);
 
-			return RmiSend(remotes, rmiContext, __msg, RmiName_QuestListNotify, (Nettention.Proud.RmiID)(4015) );
+			return RmiSend(remotes, rmiContext, __msg, RmiName_QuestListNotify, Common.QuestListNotify );
 		}
 	} // end of class Proxy
 } // end of namespace

@@ -16,14 +16,14 @@ internal partial class Proxy : RmiProxy
         // The IDs in this proxy run consecutively from 0x0fc9 to 0x0fde, one per message name.
         // Reusing or shifting a value would send the payload to a different handler on the
         // receiving side.
-        RmiID __msgID = (RmiID)0x00000fc9;
+        RmiID __msgID = Common.PartyAutoMatchAvailableStageAck;
         __msg.Write(__msgID);
         // The stage list goes through the project's own marshaler, not the ProudNet one, so its
         // wire layout is set by that Write overload. The reader must use the matching Read.
         Zenvavan.Marshaler.Write( __msg , kStageList );
         // The ID passed here has to equal the one written into the header above. Both overloads of
         // a message must also agree on it, so either overload reaches the same handler.
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchAvailableStageAck , (RmiID)0x00000fc9);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchAvailableStageAck , Common.PartyAutoMatchAvailableStageAck);
     }
     /// <summary>
     /// The single-host overload differs from the array overload only in wrapping the one HostID in
@@ -34,7 +34,7 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fca;
+        RmiID __msgID = Common.PartyAutoMatchCreatePartyAck;
         __msg.Write(__msgID);
         // A Guid is written through the ProudNet marshaler as a fixed-size value, so this message
         // always has the same length.
@@ -43,16 +43,16 @@ internal partial class Proxy : RmiProxy
         // one-element array, and the message body is the same as for a broadcast.
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchCreatePartyAck , (RmiID)0x00000fca);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchCreatePartyAck , Common.PartyAutoMatchCreatePartyAck);
     }
     public bool PartyAutoMatchCreatePartyAck(HostID[] remotes, RmiContext rmiContext , System.Guid kPartyGuid )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fca;
+        RmiID __msgID = Common.PartyAutoMatchCreatePartyAck;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , kPartyGuid );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchCreatePartyAck , (RmiID)0x00000fca);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchCreatePartyAck , Common.PartyAutoMatchCreatePartyAck);
     }
     /// <summary>
     /// 파티 리스트 전달
@@ -61,41 +61,41 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcb;
+        RmiID __msgID = Common.PartyAutoMatchPartyListAck;
         __msg.Write(__msgID);
         Zenvavan.Marshaler.Write( __msg , kRoomList );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchPartyListAck , (RmiID)0x00000fcb);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchPartyListAck , Common.PartyAutoMatchPartyListAck);
     }
     public bool PartyAutoMatchPartyListAck(HostID[] remotes, RmiContext rmiContext , Zenvavan.Common.Party.AutoMatchRoomInfoList kRoomList )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcb;
+        RmiID __msgID = Common.PartyAutoMatchPartyListAck;
         __msg.Write(__msgID);
         Zenvavan.Marshaler.Write( __msg , kRoomList );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchPartyListAck , (RmiID)0x00000fcb);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchPartyListAck , Common.PartyAutoMatchPartyListAck);
     }
     public bool PartyAutoMatchJoinPartyAck(HostID remote, RmiContext rmiContext , System.Guid kPartyGuid )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcc;
+        RmiID __msgID = Common.PartyAutoMatchJoinPartyAck;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , kPartyGuid );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchJoinPartyAck , (RmiID)0x00000fcc);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchJoinPartyAck , Common.PartyAutoMatchJoinPartyAck);
     }
     public bool PartyAutoMatchJoinPartyAck(HostID[] remotes, RmiContext rmiContext , System.Guid kPartyGuid )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcc;
+        RmiID __msgID = Common.PartyAutoMatchJoinPartyAck;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , kPartyGuid );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchJoinPartyAck , (RmiID)0x00000fcc);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchJoinPartyAck , Common.PartyAutoMatchJoinPartyAck);
     }
     /// <summary>
     /// 파티멤버 입장 알림
@@ -104,23 +104,23 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcd;
+        RmiID __msgID = Common.PartyAutoMatchMemberJoinNotify;
         __msg.Write(__msgID);
         // The member name is the only payload field. The receiver gets it as written, with no
         // extra key, so any lookup by name depends on names being unique in the party.
         Nettention.Proud.Marshaler.Write( __msg , strMemberName );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchMemberJoinNotify , (RmiID)0x00000fcd);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchMemberJoinNotify , Common.PartyAutoMatchMemberJoinNotify);
     }
     public bool PartyAutoMatchMemberJoinNotify(HostID[] remotes, RmiContext rmiContext , string strMemberName )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcd;
+        RmiID __msgID = Common.PartyAutoMatchMemberJoinNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , strMemberName );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchMemberJoinNotify , (RmiID)0x00000fcd);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchMemberJoinNotify , Common.PartyAutoMatchMemberJoinNotify);
     }
     /// <summary>
     /// 파티 탈퇴 처리
@@ -132,19 +132,19 @@ internal partial class Proxy : RmiProxy
         // message arriving at all, so adding a field later needs a matching read on the other
         // side.
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fce;
+        RmiID __msgID = Common.PartyAutoMatchLeavePartyAck;
         __msg.Write(__msgID);
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchLeavePartyAck , (RmiID)0x00000fce);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchLeavePartyAck , Common.PartyAutoMatchLeavePartyAck);
     }
     public bool PartyAutoMatchLeavePartyAck(HostID[] remotes, RmiContext rmiContext  )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fce;
+        RmiID __msgID = Common.PartyAutoMatchLeavePartyAck;
         __msg.Write(__msgID);
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchLeavePartyAck , (RmiID)0x00000fce);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchLeavePartyAck , Common.PartyAutoMatchLeavePartyAck);
     }
     /// <summary>
     /// 파티 멤버 탈퇴 알림
@@ -153,21 +153,21 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcf;
+        RmiID __msgID = Common.PartyAutoMatchMemberLeaveNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , strMemberName );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchMemberLeaveNotify , (RmiID)0x00000fcf);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchMemberLeaveNotify , Common.PartyAutoMatchMemberLeaveNotify);
     }
     public bool PartyAutoMatchMemberLeaveNotify(HostID[] remotes, RmiContext rmiContext , string strMemberName )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fcf;
+        RmiID __msgID = Common.PartyAutoMatchMemberLeaveNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , strMemberName );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchMemberLeaveNotify , (RmiID)0x00000fcf);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchMemberLeaveNotify , Common.PartyAutoMatchMemberLeaveNotify);
     }
     /// <summary>
     /// 파티 리더 변경 알림
@@ -176,21 +176,21 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd0;
+        RmiID __msgID = Common.PartyAutoMatchLeaderChangeNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , strLeaderName );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchLeaderChangeNotify , (RmiID)0x00000fd0);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchLeaderChangeNotify , Common.PartyAutoMatchLeaderChangeNotify);
     }
     public bool PartyAutoMatchLeaderChangeNotify(HostID[] remotes, RmiContext rmiContext , string strLeaderName )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd0;
+        RmiID __msgID = Common.PartyAutoMatchLeaderChangeNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , strLeaderName );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchLeaderChangeNotify , (RmiID)0x00000fd0);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchLeaderChangeNotify , Common.PartyAutoMatchLeaderChangeNotify);
     }
     /// <summary>
     /// 플레이준비(로딩씬) 팝업 요청
@@ -200,19 +200,19 @@ internal partial class Proxy : RmiProxy
         
         // This message has no payload. It only triggers the loading popup when the ID arrives.
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd1;
+        RmiID __msgID = Common.PartyAutoMatchStartStagePopUpNotify;
         __msg.Write(__msgID);
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchStartStagePopUpNotify , (RmiID)0x00000fd1);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchStartStagePopUpNotify , Common.PartyAutoMatchStartStagePopUpNotify);
     }
     public bool PartyAutoMatchStartStagePopUpNotify(HostID[] remotes, RmiContext rmiContext  )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd1;
+        RmiID __msgID = Common.PartyAutoMatchStartStagePopUpNotify;
         __msg.Write(__msgID);
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchStartStagePopUpNotify , (RmiID)0x00000fd1);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchStartStagePopUpNotify , Common.PartyAutoMatchStartStagePopUpNotify);
     }
     /// <summary>
     /// 룸 FULL로 시작 동시에 연출
@@ -222,41 +222,41 @@ internal partial class Proxy : RmiProxy
         
         // This message has no payload; the ID alone tells the client the room is full.
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd2;
+        RmiID __msgID = Common.PartyAutoMatchRoomFullNotify;
         __msg.Write(__msgID);
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchRoomFullNotify , (RmiID)0x00000fd2);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchRoomFullNotify , Common.PartyAutoMatchRoomFullNotify);
     }
     public bool PartyAutoMatchRoomFullNotify(HostID[] remotes, RmiContext rmiContext  )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd2;
+        RmiID __msgID = Common.PartyAutoMatchRoomFullNotify;
         __msg.Write(__msgID);
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchRoomFullNotify , (RmiID)0x00000fd2);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchRoomFullNotify , Common.PartyAutoMatchRoomFullNotify);
     }
     public bool PartyAutoMatchMemberUpdateNotify(HostID remote, RmiContext rmiContext , Zenvavan.Common.Party.AutoMatchRoomInfo kRoomInfo )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd3;
+        RmiID __msgID = Common.PartyAutoMatchMemberUpdateNotify;
         __msg.Write(__msgID);
         // The whole room info object is resent, not a diff, so the receiver can replace its copy
         // of the room state outright.
         Zenvavan.Marshaler.Write( __msg , kRoomInfo );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchMemberUpdateNotify , (RmiID)0x00000fd3);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchMemberUpdateNotify , Common.PartyAutoMatchMemberUpdateNotify);
     }
     public bool PartyAutoMatchMemberUpdateNotify(HostID[] remotes, RmiContext rmiContext , Zenvavan.Common.Party.AutoMatchRoomInfo kRoomInfo )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd3;
+        RmiID __msgID = Common.PartyAutoMatchMemberUpdateNotify;
         __msg.Write(__msgID);
         Zenvavan.Marshaler.Write( __msg , kRoomInfo );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchMemberUpdateNotify , (RmiID)0x00000fd3);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchMemberUpdateNotify , Common.PartyAutoMatchMemberUpdateNotify);
     }
     /// <summary>
     /// 파티 더 이상 존재 유무체크후 파괴
@@ -265,23 +265,23 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd4;
+        RmiID __msgID = Common.PartyAutoMatchDetroyPartyNotify;
         __msg.Write(__msgID);
         // The party is identified only by its Guid, which must match the one sent in the create or
         // join ack for the client to find it.
         Nettention.Proud.Marshaler.Write( __msg , kGuid );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchDetroyPartyNotify , (RmiID)0x00000fd4);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_PartyAutoMatchDetroyPartyNotify , Common.PartyAutoMatchDetroyPartyNotify);
     }
     public bool PartyAutoMatchDetroyPartyNotify(HostID[] remotes, RmiContext rmiContext , System.Guid kGuid )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd4;
+        RmiID __msgID = Common.PartyAutoMatchDetroyPartyNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , kGuid );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchDetroyPartyNotify , (RmiID)0x00000fd4);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_PartyAutoMatchDetroyPartyNotify , Common.PartyAutoMatchDetroyPartyNotify);
     }
     /// <summary>
     /// 다른 캐릭터 이동
@@ -293,7 +293,7 @@ internal partial class Proxy : RmiProxy
         // pairs would not fail to decode, because the types match. It would silently invert the
         // motion on the receiving side.
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd5;
+        RmiID __msgID = Common.OtherCharMoveNotify;
         __msg.Write(__msgID);
         // The character id is a ushort, so only 65536 distinct values fit. This is the same key
         // later used by the action-change, leave and visual-change messages.
@@ -310,12 +310,12 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , tServerTime );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharMoveNotify , (RmiID)0x00000fd5);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharMoveNotify , Common.OtherCharMoveNotify);
     }
     public bool OtherCharMoveNotify(HostID[] remotes, RmiContext rmiContext , ushort kCharGuid, UnityEngine.Vector3 vCurPos, float fCurDir, UnityEngine.Vector3 vPrePos, float fPreDir, int iActionID, long tServerTime )
     {
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd5;
+        RmiID __msgID = Common.OtherCharMoveNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , kCharGuid );
         Zenvavan.Marshaler.Write( __msg , vCurPos );
@@ -324,7 +324,7 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , fPreDir );
         Nettention.Proud.Marshaler.Write( __msg , iActionID );
         Nettention.Proud.Marshaler.Write( __msg , tServerTime );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharMoveNotify , (RmiID)0x00000fd5);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharMoveNotify , Common.OtherCharMoveNotify);
     }
     /// <summary>
     /// 다른 캐릭터 액션 전환
@@ -333,7 +333,7 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd6;
+        RmiID __msgID = Common.OtherCharActionChangeNotify;
         __msg.Write(__msgID);
         // Unlike the move message, here the action id comes before the position. The two layouts
         // are not interchangeable even though they share field types.
@@ -344,20 +344,20 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , tServerTime );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharActionChangeNotify , (RmiID)0x00000fd6);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharActionChangeNotify , Common.OtherCharActionChangeNotify);
     }
     public bool OtherCharActionChangeNotify(HostID[] remotes, RmiContext rmiContext , ushort kCharGuid, int iActionID, UnityEngine.Vector3 vCurPos, float fCurDir, long tServerTime )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd6;
+        RmiID __msgID = Common.OtherCharActionChangeNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , kCharGuid );
         Nettention.Proud.Marshaler.Write( __msg , iActionID );
         Zenvavan.Marshaler.Write( __msg , vCurPos );
         Nettention.Proud.Marshaler.Write( __msg , fCurDir );
         Nettention.Proud.Marshaler.Write( __msg , tServerTime );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharActionChangeNotify , (RmiID)0x00000fd6);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharActionChangeNotify , Common.OtherCharActionChangeNotify);
     }
     /// <summary>
     /// 다른 캐릭터 진입
@@ -366,7 +366,7 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd7;
+        RmiID __msgID = Common.OtherCharEnterVisualRangeNotify;
         __msg.Write(__msgID);
         // The full character info is written before the position, direction and action. This is
         // the only character message that carries more than the ushort id. The receiver must have
@@ -377,19 +377,19 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , iActionID );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharEnterVisualRangeNotify , (RmiID)0x00000fd7);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharEnterVisualRangeNotify , Common.OtherCharEnterVisualRangeNotify);
     }
     public bool OtherCharEnterVisualRangeNotify(HostID[] remotes, RmiContext rmiContext , Zenvavan.Common.Character.COtherCharacterInfo kCharInfo, UnityEngine.Vector3 vCurPos, float fCurDir, int iActionID )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd7;
+        RmiID __msgID = Common.OtherCharEnterVisualRangeNotify;
         __msg.Write(__msgID);
         Zenvavan.Marshaler.Write( __msg , kCharInfo );
         Zenvavan.Marshaler.Write( __msg , vCurPos );
         Nettention.Proud.Marshaler.Write( __msg , fCurDir );
         Nettention.Proud.Marshaler.Write( __msg , iActionID );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharEnterVisualRangeNotify , (RmiID)0x00000fd7);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharEnterVisualRangeNotify , Common.OtherCharEnterVisualRangeNotify);
     }
     /// <summary>
     /// 다른 캐릭터 퇴장
@@ -398,23 +398,23 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd8;
+        RmiID __msgID = Common.OtherCharLeaveVisualRangeNotify;
         __msg.Write(__msgID);
         // Only the id is sent. The receiver drops whatever it created from the earlier enter
         // notification with the same id.
         Nettention.Proud.Marshaler.Write( __msg , kCharGuid );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharLeaveVisualRangeNotify , (RmiID)0x00000fd8);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharLeaveVisualRangeNotify , Common.OtherCharLeaveVisualRangeNotify);
     }
     public bool OtherCharLeaveVisualRangeNotify(HostID[] remotes, RmiContext rmiContext , ushort kCharGuid )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd8;
+        RmiID __msgID = Common.OtherCharLeaveVisualRangeNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , kCharGuid );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharLeaveVisualRangeNotify , (RmiID)0x00000fd8);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharLeaveVisualRangeNotify , Common.OtherCharLeaveVisualRangeNotify);
     }
     /// <summary>
     /// 다른 캐릭터의 외형 변경(인 게임 시작)
@@ -427,7 +427,7 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd9;
+        RmiID __msgID = Common.OtherCharVisualChangeNotify;
         __msg.Write(__msgID);
         // Field order is id, job, avatar, weapon, level, premium code. The job is a single byte,
         // so it only holds 0 to 255, while the other values are full ints.
@@ -439,13 +439,13 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , premiumCode );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharVisualChangeNotify , (RmiID)0x00000fd9);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_OtherCharVisualChangeNotify , Common.OtherCharVisualChangeNotify);
     }
     public bool OtherCharVisualChangeNotify(HostID[] remotes, RmiContext rmiContext , ushort KCharGuid, byte job, int  iAvatarID, int iWeaponID, int iLevel, int premiumCode )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fd9;
+        RmiID __msgID = Common.OtherCharVisualChangeNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , KCharGuid );
         Nettention.Proud.Marshaler.Write( __msg , job );
@@ -453,7 +453,7 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , iWeaponID );
         Nettention.Proud.Marshaler.Write( __msg , iLevel );
         Nettention.Proud.Marshaler.Write( __msg , premiumCode );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharVisualChangeNotify , (RmiID)0x00000fd9);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_OtherCharVisualChangeNotify , Common.OtherCharVisualChangeNotify);
     }
     /// <summary>
     /// 서버 시각 동기화
@@ -462,23 +462,23 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fda;
+        RmiID __msgID = Common.ServerTimeSyncNotify;
         __msg.Write(__msgID);
         // The server time is the only payload. It is written as a 64-bit value, so no truncation
         // happens on the way.
         Nettention.Proud.Marshaler.Write( __msg , tServerTime );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_ServerTimeSyncNotify , (RmiID)0x00000fda);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_ServerTimeSyncNotify , Common.ServerTimeSyncNotify);
     }
     public bool ServerTimeSyncNotify(HostID[] remotes, RmiContext rmiContext , long tServerTime )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fda;
+        RmiID __msgID = Common.ServerTimeSyncNotify;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , tServerTime );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_ServerTimeSyncNotify , (RmiID)0x00000fda);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_ServerTimeSyncNotify , Common.ServerTimeSyncNotify);
     }
     /// <summary>
     /// 아이템 수리 비용
@@ -487,22 +487,22 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fdb;
+        RmiID __msgID = Common.ItemRepairCostAck;
         __msg.Write(__msgID);
         // The cost is a signed int. The value is written as given, with no range check here.
         Nettention.Proud.Marshaler.Write( __msg , repairCost );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_ItemRepairCostAck , (RmiID)0x00000fdb);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_ItemRepairCostAck , Common.ItemRepairCostAck);
     }
     public bool ItemRepairCostAck(HostID[] remotes, RmiContext rmiContext , int repairCost )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fdb;
+        RmiID __msgID = Common.ItemRepairCostAck;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , repairCost );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_ItemRepairCostAck , (RmiID)0x00000fdb);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_ItemRepairCostAck , Common.ItemRepairCostAck);
     }
     /// <summary>
     /// 아이템 수리 결과
@@ -511,23 +511,23 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fdc;
+        RmiID __msgID = Common.ItemRepairAck;
         __msg.Write(__msgID);
         // The list is written by the project marshaler, including however it encodes the element
         // count. An empty list still produces a valid message.
         Zenvavan.Marshaler.Write( __msg , itemInfo );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_ItemRepairAck , (RmiID)0x00000fdc);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_ItemRepairAck , Common.ItemRepairAck);
     }
     public bool ItemRepairAck(HostID[] remotes, RmiContext rmiContext , System.Collections.Generic.List<Zenvavan.Common.Item.CItem> itemInfo )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fdc;
+        RmiID __msgID = Common.ItemRepairAck;
         __msg.Write(__msgID);
         Zenvavan.Marshaler.Write( __msg , itemInfo );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_ItemRepairAck , (RmiID)0x00000fdc);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_ItemRepairAck , Common.ItemRepairAck);
     }
     /// <summary>
     /// 친구의 정보 전체 보내기
@@ -537,7 +537,7 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fdd;
+        RmiID __msgID = Common.FriendInfoNotify;
         __msg.Write(__msgID);
         // Per the summary, the same message serves both a full friend list and a single add or
         // delete. A delete fills only the name field, so the receiver has to tell the cases apart
@@ -545,16 +545,16 @@ internal partial class Proxy : RmiProxy
         Zenvavan.Marshaler.Write( __msg , friendList );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_FriendInfoNotify , (RmiID)0x00000fdd);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_FriendInfoNotify , Common.FriendInfoNotify);
     }
     public bool FriendInfoNotify(HostID[] remotes, RmiContext rmiContext , Zenvavan.Common.Friend.CChunkFriend friendList )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fdd;
+        RmiID __msgID = Common.FriendInfoNotify;
         __msg.Write(__msgID);
         Zenvavan.Marshaler.Write( __msg , friendList );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_FriendInfoNotify , (RmiID)0x00000fdd);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_FriendInfoNotify , Common.FriendInfoNotify);
     }
     /// <summary>
     /// 타 유저 정보
@@ -563,7 +563,7 @@ internal partial class Proxy : RmiProxy
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fde;
+        RmiID __msgID = Common.FriendUserSearchInfoAck;
         __msg.Write(__msgID);
         // The fourteen fields are written in a fixed order: name, online flag, job, level, items,
         // stats, avatar, hair shape, hair color, face shape, lobby address, town, channel, premium
@@ -589,13 +589,13 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , premiumCode );
         HostID[] __sendTo = new HostID[1];
         __sendTo[0] = remote;
-        return RmiSend(__sendTo , rmiContext , __msg , RmiName_FriendUserSearchInfoAck , (RmiID)0x00000fde);
+        return RmiSend(__sendTo , rmiContext , __msg , RmiName_FriendUserSearchInfoAck , Common.FriendUserSearchInfoAck);
     }
     public bool FriendUserSearchInfoAck(HostID[] remotes, RmiContext rmiContext , string targetName, bool connected, byte targetJob, byte targetLevel, Zenvavan.Common.Item.CChunkItem itemInfo, Zenvavan.Common.Character.CFinalStat finalStat, int avatar, int hairShape, int hairColor, int faceShape, Nettention.Proud.NamedAddrPort lobbyServerAddr, int townIndex, byte lobbyChannel, int premiumCode )
     {
         
         Message __msg = new Message();
-        RmiID __msgID = (RmiID)0x00000fde;
+        RmiID __msgID = Common.FriendUserSearchInfoAck;
         __msg.Write(__msgID);
         Nettention.Proud.Marshaler.Write( __msg , targetName );
         Nettention.Proud.Marshaler.Write( __msg , connected );
@@ -611,7 +611,7 @@ internal partial class Proxy : RmiProxy
         Nettention.Proud.Marshaler.Write( __msg , townIndex );
         Nettention.Proud.Marshaler.Write( __msg , lobbyChannel );
         Nettention.Proud.Marshaler.Write( __msg , premiumCode );
-        return RmiSend(remotes , rmiContext , __msg , RmiName_FriendUserSearchInfoAck , (RmiID)0x00000fde);
+        return RmiSend(remotes , rmiContext , __msg , RmiName_FriendUserSearchInfoAck , Common.FriendUserSearchInfoAck);
     }
 }
 }

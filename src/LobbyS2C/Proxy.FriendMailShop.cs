@@ -16,7 +16,7 @@ namespace LobbyS2C
 			// Each message starts with its RmiID so the receiving stub can pick the handler. This
 			// value must match what the client expects for FriendAddReq and must not be reused by
 			// another method. The HostID[] overload below writes the same ID.
-			RmiID __rmiID = (RmiID)4063;
+			RmiID __rmiID = Common.FriendAddReq;
 			__msg.Write(__rmiID);
 			// Custom game types go through Zenvavan.Marshaler, while primitives, strings and Guids
 			// go through Marshaler. The receiver must read senderInfo with the matching reader, or
@@ -37,7 +37,7 @@ namespace LobbyS2C
 		public bool FriendAddReq(HostID[] remotes ,RmiContext rmiContext, Zenvavan.Common.Friend.CFRIEND senderInfo )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4063;
+			RmiID __rmiID = Common.FriendAddReq;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, senderInfo);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_FriendAddReq ,__rmiID );;
@@ -48,7 +48,7 @@ namespace LobbyS2C
 		public bool FriendAddAck(HostID remote ,RmiContext rmiContext, bool decide , Zenvavan.Common.Friend.CFRIEND senderInfo )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4064;
+			RmiID __rmiID = Common.FriendAddAck;
 			__msg.Write(__rmiID);
 			// Primitives use the Proud Marshaler, not the Zenvavan one, in both overloads.
 			Marshaler.Write(__msg, decide);
@@ -60,7 +60,7 @@ namespace LobbyS2C
 		public bool FriendAddAck(HostID[] remotes ,RmiContext rmiContext, bool decide , Zenvavan.Common.Friend.CFRIEND senderInfo )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4064;
+			RmiID __rmiID = Common.FriendAddAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, decide);
 			Zenvavan.Marshaler.Write(__msg, senderInfo);
@@ -73,7 +73,7 @@ namespace LobbyS2C
 		public bool FriendDelAck(HostID remote ,RmiContext rmiContext, string delName )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4065;
+			RmiID __rmiID = Common.FriendDelAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, delName);
 			HostID[] __list = new HostID[1];
@@ -83,7 +83,7 @@ namespace LobbyS2C
 		public bool FriendDelAck(HostID[] remotes ,RmiContext rmiContext, string delName )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4065;
+			RmiID __rmiID = Common.FriendDelAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, delName);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_FriendDelAck ,__rmiID );;
@@ -91,7 +91,7 @@ namespace LobbyS2C
 		public bool FriendInfoUpdateNotify(HostID remote ,RmiContext rmiContext, Zenvavan.Common.Friend.CFRIEND userInfo )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4066;
+			RmiID __rmiID = Common.FriendInfoUpdateNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, userInfo);
 			HostID[] __list = new HostID[1];
@@ -101,7 +101,7 @@ namespace LobbyS2C
 		public bool FriendInfoUpdateNotify(HostID[] remotes ,RmiContext rmiContext, Zenvavan.Common.Friend.CFRIEND userInfo )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4066;
+			RmiID __rmiID = Common.FriendInfoUpdateNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, userInfo);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_FriendInfoUpdateNotify ,__rmiID );;
@@ -112,7 +112,7 @@ namespace LobbyS2C
 		public bool NpcListNotify(HostID remote ,RmiContext rmiContext, Zenvavan.Common.Map.NpcInfoChunk kNpcList )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4067;
+			RmiID __rmiID = Common.NpcListNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, kNpcList);
 			HostID[] __list = new HostID[1];
@@ -122,7 +122,7 @@ namespace LobbyS2C
 		public bool NpcListNotify(HostID[] remotes ,RmiContext rmiContext, Zenvavan.Common.Map.NpcInfoChunk kNpcList )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4067;
+			RmiID __rmiID = Common.NpcListNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, kNpcList);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_NpcListNotify ,__rmiID );;
@@ -135,7 +135,7 @@ namespace LobbyS2C
 		public bool ItemEnchantCostAck(HostID remote ,RmiContext rmiContext, int stoneType, int haveStoneCount, int needStoneCount, int insuranceCost, int normalProbablityCost, int highProbablityCost, int randomEnchantCost )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4068;
+			RmiID __rmiID = Common.ItemEnchantCostAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, stoneType);
 			Marshaler.Write(__msg, haveStoneCount);
@@ -154,7 +154,7 @@ namespace LobbyS2C
 		public bool ItemEnchantCostAck(HostID[] remotes ,RmiContext rmiContext, int stoneType, int haveStoneCount, int needStoneCount, int insuranceCost, int normalProbablityCost, int highProbablityCost, int randomEnchantCost )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4068;
+			RmiID __rmiID = Common.ItemEnchantCostAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, stoneType);
 			Marshaler.Write(__msg, haveStoneCount);
@@ -172,7 +172,7 @@ namespace LobbyS2C
 		public bool ItemEnchantAck(HostID remote ,RmiContext rmiContext, byte result )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4069;
+			RmiID __rmiID = Common.ItemEnchantAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, result);
 			HostID[] __list = new HostID[1];
@@ -182,7 +182,7 @@ namespace LobbyS2C
 		public bool ItemEnchantAck(HostID[] remotes ,RmiContext rmiContext, byte result )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4069;
+			RmiID __rmiID = Common.ItemEnchantAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, result);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_ItemEnchantAck ,__rmiID );;
@@ -190,7 +190,7 @@ namespace LobbyS2C
 		public bool ItemEnchantRestoreCostAck(HostID remote ,RmiContext rmiContext, int restoreCost )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4070;
+			RmiID __rmiID = Common.ItemEnchantRestoreCostAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, restoreCost);
 			HostID[] __list = new HostID[1];
@@ -200,7 +200,7 @@ namespace LobbyS2C
 		public bool ItemEnchantRestoreCostAck(HostID[] remotes ,RmiContext rmiContext, int restoreCost )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4070;
+			RmiID __rmiID = Common.ItemEnchantRestoreCostAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, restoreCost);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_ItemEnchantRestoreCostAck ,__rmiID );;
@@ -212,7 +212,7 @@ namespace LobbyS2C
 		public bool ItemEnchantRestoreAck(HostID remote ,RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4071;
+			RmiID __rmiID = Common.ItemEnchantRestoreAck;
 			__msg.Write(__rmiID);
 			HostID[] __list = new HostID[1];
 			__list[0] = remote;
@@ -221,7 +221,7 @@ namespace LobbyS2C
 		public bool ItemEnchantRestoreAck(HostID[] remotes ,RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4071;
+			RmiID __rmiID = Common.ItemEnchantRestoreAck;
 			__msg.Write(__rmiID);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_ItemEnchantRestoreAck ,__rmiID );;
 		}
@@ -232,7 +232,7 @@ namespace LobbyS2C
 		public bool ItemEnchantCompleteAck(HostID remote ,RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4072;
+			RmiID __rmiID = Common.ItemEnchantCompleteAck;
 			__msg.Write(__rmiID);
 			HostID[] __list = new HostID[1];
 			__list[0] = remote;
@@ -241,7 +241,7 @@ namespace LobbyS2C
 		public bool ItemEnchantCompleteAck(HostID[] remotes ,RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4072;
+			RmiID __rmiID = Common.ItemEnchantCompleteAck;
 			__msg.Write(__rmiID);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_ItemEnchantCompleteAck ,__rmiID );;
 		}
@@ -252,7 +252,7 @@ namespace LobbyS2C
 		public bool MailArriveNotify(HostID remote ,RmiContext rmiContext, string sender, System.Guid uuid )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4073;
+			RmiID __rmiID = Common.MailArriveNotify;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, sender);
 			Marshaler.Write(__msg, uuid);
@@ -263,7 +263,7 @@ namespace LobbyS2C
 		public bool MailArriveNotify(HostID[] remotes ,RmiContext rmiContext, string sender, System.Guid uuid )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4073;
+			RmiID __rmiID = Common.MailArriveNotify;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, sender);
 			Marshaler.Write(__msg, uuid);
@@ -277,7 +277,7 @@ namespace LobbyS2C
 		public bool MailOpenAck(HostID remote ,RmiContext rmiContext, List<Zenvavan.Common.Mail.CMailHeader> mailHeaders )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4074;
+			RmiID __rmiID = Common.MailOpenAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mailHeaders);
 			HostID[] __list = new HostID[1];
@@ -287,7 +287,7 @@ namespace LobbyS2C
 		public bool MailOpenAck(HostID[] remotes ,RmiContext rmiContext, List<Zenvavan.Common.Mail.CMailHeader> mailHeaders )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4074;
+			RmiID __rmiID = Common.MailOpenAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mailHeaders);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailOpenAck ,__rmiID );;
@@ -300,7 +300,7 @@ namespace LobbyS2C
 		public bool MailDetachAck(HostID remote ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4075;
+			RmiID __rmiID = Common.MailDetachAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			HostID[] __list = new HostID[1];
@@ -310,7 +310,7 @@ namespace LobbyS2C
 		public bool MailDetachAck(HostID[] remotes ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4075;
+			RmiID __rmiID = Common.MailDetachAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailDetachAck ,__rmiID );;
@@ -318,7 +318,7 @@ namespace LobbyS2C
 		public bool MailDetachMoneyAck(HostID remote ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4076;
+			RmiID __rmiID = Common.MailDetachMoneyAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			HostID[] __list = new HostID[1];
@@ -328,7 +328,7 @@ namespace LobbyS2C
 		public bool MailDetachMoneyAck(HostID[] remotes ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4076;
+			RmiID __rmiID = Common.MailDetachMoneyAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailDetachMoneyAck ,__rmiID );;
@@ -336,7 +336,7 @@ namespace LobbyS2C
 		public bool MailDetachItemAck(HostID remote ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4077;
+			RmiID __rmiID = Common.MailDetachItemAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			HostID[] __list = new HostID[1];
@@ -346,7 +346,7 @@ namespace LobbyS2C
 		public bool MailDetachItemAck(HostID[] remotes ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4077;
+			RmiID __rmiID = Common.MailDetachItemAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailDetachItemAck ,__rmiID );;
@@ -357,7 +357,7 @@ namespace LobbyS2C
 		public bool MailDelAck(HostID remote ,RmiContext rmiContext, System.Guid uuid )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4078;
+			RmiID __rmiID = Common.MailDelAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, uuid);
 			HostID[] __list = new HostID[1];
@@ -367,7 +367,7 @@ namespace LobbyS2C
 		public bool MailDelAck(HostID[] remotes ,RmiContext rmiContext, System.Guid uuid )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4078;
+			RmiID __rmiID = Common.MailDelAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, uuid);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailDelAck ,__rmiID );;
@@ -378,7 +378,7 @@ namespace LobbyS2C
 		public bool MailDelAllAck(HostID remote ,RmiContext rmiContext, List<System.Guid> uuid )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4079;
+			RmiID __rmiID = Common.MailDelAllAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, uuid);
 			HostID[] __list = new HostID[1];
@@ -388,7 +388,7 @@ namespace LobbyS2C
 		public bool MailDelAllAck(HostID[] remotes ,RmiContext rmiContext, List<System.Guid> uuid )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4079;
+			RmiID __rmiID = Common.MailDelAllAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, uuid);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailDelAllAck ,__rmiID );;
@@ -399,7 +399,7 @@ namespace LobbyS2C
 		public bool MailSendAck(HostID remote ,RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4080;
+			RmiID __rmiID = Common.MailSendAck;
 			__msg.Write(__rmiID);
 			HostID[] __list = new HostID[1];
 			__list[0] = remote;
@@ -408,14 +408,14 @@ namespace LobbyS2C
 		public bool MailSendAck(HostID[] remotes ,RmiContext rmiContext)
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4080;
+			RmiID __rmiID = Common.MailSendAck;
 			__msg.Write(__rmiID);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailSendAck ,__rmiID );;
 		}
 		public bool MailReadAck(HostID remote ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4081;
+			RmiID __rmiID = Common.MailReadAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			HostID[] __list = new HostID[1];
@@ -425,7 +425,7 @@ namespace LobbyS2C
 		public bool MailReadAck(HostID[] remotes ,RmiContext rmiContext, Zenvavan.Common.Mail.CMail mail )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4081;
+			RmiID __rmiID = Common.MailReadAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, mail);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_MailReadAck ,__rmiID );;
@@ -436,7 +436,7 @@ namespace LobbyS2C
 		public bool PopupMsgNotify(HostID remote ,RmiContext rmiContext, int iMsg )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4082;
+			RmiID __rmiID = Common.PopupMsgNotify;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, iMsg);
 			HostID[] __list = new HostID[1];
@@ -446,7 +446,7 @@ namespace LobbyS2C
 		public bool PopupMsgNotify(HostID[] remotes ,RmiContext rmiContext, int iMsg )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4082;
+			RmiID __rmiID = Common.PopupMsgNotify;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, iMsg);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_PopupMsgNotify ,__rmiID );;
@@ -457,7 +457,7 @@ namespace LobbyS2C
 		public bool PremiumNotify(HostID remote ,RmiContext rmiContext, int premium )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4083;
+			RmiID __rmiID = Common.PremiumNotify;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, premium);
 			HostID[] __list = new HostID[1];
@@ -467,7 +467,7 @@ namespace LobbyS2C
 		public bool PremiumNotify(HostID[] remotes ,RmiContext rmiContext, int premium )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4083;
+			RmiID __rmiID = Common.PremiumNotify;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, premium);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_PremiumNotify ,__rmiID );;
@@ -478,7 +478,7 @@ namespace LobbyS2C
 		public bool AvatarListNotify(HostID remote ,RmiContext rmiContext, List<int> avatars )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4084;
+			RmiID __rmiID = Common.AvatarListNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, avatars);
 			HostID[] __list = new HostID[1];
@@ -488,7 +488,7 @@ namespace LobbyS2C
 		public bool AvatarListNotify(HostID[] remotes ,RmiContext rmiContext, List<int> avatars )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4084;
+			RmiID __rmiID = Common.AvatarListNotify;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, avatars);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_AvatarListNotify ,__rmiID );;
@@ -500,7 +500,7 @@ namespace LobbyS2C
 		public bool AvatarMountAck(HostID remote ,RmiContext rmiContext, int code )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4085;
+			RmiID __rmiID = Common.AvatarMountAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, code);
 			HostID[] __list = new HostID[1];
@@ -510,7 +510,7 @@ namespace LobbyS2C
 		public bool AvatarMountAck(HostID[] remotes ,RmiContext rmiContext, int code )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4085;
+			RmiID __rmiID = Common.AvatarMountAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, code);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_AvatarMountAck ,__rmiID );;
@@ -518,7 +518,7 @@ namespace LobbyS2C
 		public bool AvatarUnmountAck(HostID remote ,RmiContext rmiContext, int code )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4086;
+			RmiID __rmiID = Common.AvatarUnmountAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, code);
 			HostID[] __list = new HostID[1];
@@ -528,7 +528,7 @@ namespace LobbyS2C
 		public bool AvatarUnmountAck(HostID[] remotes ,RmiContext rmiContext, int code )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4086;
+			RmiID __rmiID = Common.AvatarUnmountAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, code);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_AvatarUnmountAck ,__rmiID );;
@@ -540,7 +540,7 @@ namespace LobbyS2C
 		public bool ShopGoodsListAck(HostID remote ,RmiContext rmiContext, List<Zenvavan.Common.Shop.CGoods> goods )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4087;
+			RmiID __rmiID = Common.ShopGoodsListAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, goods);
 			HostID[] __list = new HostID[1];
@@ -550,7 +550,7 @@ namespace LobbyS2C
 		public bool ShopGoodsListAck(HostID[] remotes ,RmiContext rmiContext, List<Zenvavan.Common.Shop.CGoods> goods )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4087;
+			RmiID __rmiID = Common.ShopGoodsListAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, goods);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_ShopGoodsListAck ,__rmiID );;
@@ -558,7 +558,7 @@ namespace LobbyS2C
 		public bool ShopNpcGoodsListAck(HostID remote ,RmiContext rmiContext, List<Zenvavan.Common.Shop.CGoods> goods )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4088;
+			RmiID __rmiID = Common.ShopNpcGoodsListAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, goods);
 			HostID[] __list = new HostID[1];
@@ -568,7 +568,7 @@ namespace LobbyS2C
 		public bool ShopNpcGoodsListAck(HostID[] remotes ,RmiContext rmiContext, List<Zenvavan.Common.Shop.CGoods> goods )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4088;
+			RmiID __rmiID = Common.ShopNpcGoodsListAck;
 			__msg.Write(__rmiID);
 			Zenvavan.Marshaler.Write(__msg, goods);
 			return RmiSend( remotes, rmiContext, __msg ,RmiName_ShopNpcGoodsListAck ,__rmiID );;
@@ -579,7 +579,7 @@ namespace LobbyS2C
 		public bool ShopBuyItemAck(HostID remote ,RmiContext rmiContext, byte recvType )
 		{
 			Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-			RmiID __rmiID = (RmiID)4089;
+			RmiID __rmiID = Common.ShopBuyItemAck;
 			__msg.Write(__rmiID);
 			Marshaler.Write(__msg, recvType);
 			HostID[] __list = new HostID[1];

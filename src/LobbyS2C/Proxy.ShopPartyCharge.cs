@@ -18,7 +18,7 @@ namespace LobbyS2C
 		// The numeric message ID is how the receiving stub picks a handler, so it must match the
 		// client's stub for this message. The IDs in this class run in sequence from 4089 to 4117,
 		// one per message name.
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4089;
+		Nettention.Proud.RmiID __rmiID = Common.ShopBuyItemAck;
 		// The ID must be written first, ahead of every argument, because the receiver reads it
 		// before anything else to choose how to parse the rest.
 		__msg.Write(__rmiID);
@@ -38,7 +38,7 @@ namespace LobbyS2C
 	public bool ShopBuyAvatarAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int code)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4090;
+		Nettention.Proud.RmiID __rmiID = Common.ShopBuyAvatarAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,code);
 		// A new one-element array is made on every call, so sending one message to several players
@@ -52,7 +52,7 @@ namespace LobbyS2C
 	public bool ShopBuyAvatarAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,int code)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4090;
+		Nettention.Proud.RmiID __rmiID = Common.ShopBuyAvatarAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,code);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ShopBuyAvatarAck,__rmiID);
@@ -65,7 +65,7 @@ namespace LobbyS2C
 	public bool ShopBuyPremiumAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int code, Zenvavan.Common.Character.CHeroInfo charInfo)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4091;
+		Nettention.Proud.RmiID __rmiID = Common.ShopBuyPremiumAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,code);
 		 // Game types such as CHeroInfo go through Zenvavan.Marshaler, while primitives, strings
@@ -77,7 +77,7 @@ namespace LobbyS2C
 	public bool ShopBuyPremiumAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,int code, Zenvavan.Common.Character.CHeroInfo charInfo)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4091;
+		Nettention.Proud.RmiID __rmiID = Common.ShopBuyPremiumAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,code);
 		 Zenvavan.Marshaler.Write(__msg,charInfo);
@@ -91,7 +91,7 @@ namespace LobbyS2C
 	public bool RandomChestOpenAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,System.Collections.Generic.List<Zenvavan.Common.Shop.CChestItem> items)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4092;
+		Nettention.Proud.RmiID __rmiID = Common.RandomChestOpenAck;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,items);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_RandomChestOpenAck,__rmiID);
@@ -99,7 +99,7 @@ namespace LobbyS2C
 	public bool RandomChestOpenAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,System.Collections.Generic.List<Zenvavan.Common.Shop.CChestItem> items)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4092;
+		Nettention.Proud.RmiID __rmiID = Common.RandomChestOpenAck;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,items);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestOpenAck,__rmiID);
@@ -112,7 +112,7 @@ namespace LobbyS2C
 	public bool RandomChestExtractAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte recvType, Zenvavan.Common.Item.CItem item)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4093;
+		Nettention.Proud.RmiID __rmiID = Common.RandomChestExtractAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,recvType);
 		 Zenvavan.Marshaler.Write(__msg,item);
@@ -121,7 +121,7 @@ namespace LobbyS2C
 	public bool RandomChestExtractAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,byte recvType, Zenvavan.Common.Item.CItem item)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4093;
+		Nettention.Proud.RmiID __rmiID = Common.RandomChestExtractAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,recvType);
 		 Zenvavan.Marshaler.Write(__msg,item);
@@ -135,14 +135,14 @@ namespace LobbyS2C
 	public bool RandomChestCloseAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4094;
+		Nettention.Proud.RmiID __rmiID = Common.RandomChestCloseAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_RandomChestCloseAck,__rmiID);
 	}
 	public bool RandomChestCloseAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4094;
+		Nettention.Proud.RmiID __rmiID = Common.RandomChestCloseAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_RandomChestCloseAck,__rmiID);
 	}
@@ -154,7 +154,7 @@ namespace LobbyS2C
 	public bool PartyInfoNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte isMember, Zenvavan.Common.Party.CPartyInfo party)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4095;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInfoNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,isMember);
 		 Zenvavan.Marshaler.Write(__msg,party);
@@ -163,7 +163,7 @@ namespace LobbyS2C
 	public bool PartyInfoNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,byte isMember, Zenvavan.Common.Party.CPartyInfo party)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4095;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInfoNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,isMember);
 		 Zenvavan.Marshaler.Write(__msg,party);
@@ -173,14 +173,14 @@ namespace LobbyS2C
 	public bool PartyInviteAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4096;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInviteAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyInviteAck,__rmiID);
 	}
 	public bool PartyInviteAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4096;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInviteAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyInviteAck,__rmiID);
 	}
@@ -192,7 +192,7 @@ namespace LobbyS2C
 	public bool PartyInviteNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string sender)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4097;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInviteNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,sender);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyInviteNotify,__rmiID);
@@ -200,7 +200,7 @@ namespace LobbyS2C
 	public bool PartyInviteNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,string sender)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4097;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInviteNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,sender);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyInviteNotify,__rmiID);
@@ -209,14 +209,14 @@ namespace LobbyS2C
 	public bool PartyInviteDecideAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4098;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInviteDecideAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyInviteDecideAck,__rmiID);
 	}
 	public bool PartyInviteDecideAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4098;
+		Nettention.Proud.RmiID __rmiID = Common.PartyInviteDecideAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyInviteDecideAck,__rmiID);
 	}
@@ -227,7 +227,7 @@ namespace LobbyS2C
 	public bool PartyAddNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,Zenvavan.Common.Party.CPartyMember joiner)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4099;
+		Nettention.Proud.RmiID __rmiID = Common.PartyAddNotify;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,joiner);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyAddNotify,__rmiID);
@@ -235,7 +235,7 @@ namespace LobbyS2C
 	public bool PartyAddNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,Zenvavan.Common.Party.CPartyMember joiner)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4099;
+		Nettention.Proud.RmiID __rmiID = Common.PartyAddNotify;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,joiner);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyAddNotify,__rmiID);
@@ -244,14 +244,14 @@ namespace LobbyS2C
 	public bool PartyLeaveAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4100;
+		Nettention.Proud.RmiID __rmiID = Common.PartyLeaveAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyLeaveAck,__rmiID);
 	}
 	public bool PartyLeaveAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4100;
+		Nettention.Proud.RmiID __rmiID = Common.PartyLeaveAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyLeaveAck,__rmiID);
 	}
@@ -263,7 +263,7 @@ namespace LobbyS2C
 	public bool PartyDelNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string target)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4101;
+		Nettention.Proud.RmiID __rmiID = Common.PartyDelNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,target);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyDelNotify,__rmiID);
@@ -271,7 +271,7 @@ namespace LobbyS2C
 	public bool PartyDelNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,string target)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4101;
+		Nettention.Proud.RmiID __rmiID = Common.PartyDelNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,target);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyDelNotify,__rmiID);
@@ -280,7 +280,7 @@ namespace LobbyS2C
 	public bool PartyLeaderChangeNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string target)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4102;
+		Nettention.Proud.RmiID __rmiID = Common.PartyLeaderChangeNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,target);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyLeaderChangeNotify,__rmiID);
@@ -288,7 +288,7 @@ namespace LobbyS2C
 	public bool PartyLeaderChangeNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,string target)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4102;
+		Nettention.Proud.RmiID __rmiID = Common.PartyLeaderChangeNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,target);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyLeaderChangeNotify,__rmiID);
@@ -297,14 +297,14 @@ namespace LobbyS2C
 	public bool PartyDestroyNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4103;
+		Nettention.Proud.RmiID __rmiID = Common.PartyDestroyNotify;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyDestroyNotify,__rmiID);
 	}
 	public bool PartyDestroyNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4103;
+		Nettention.Proud.RmiID __rmiID = Common.PartyDestroyNotify;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyDestroyNotify,__rmiID);
 	}
@@ -312,14 +312,14 @@ namespace LobbyS2C
 	public bool PartyStartPopupAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4104;
+		Nettention.Proud.RmiID __rmiID = Common.PartyStartPopupAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyStartPopupAck,__rmiID);
 	}
 	public bool PartyStartPopupAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4104;
+		Nettention.Proud.RmiID __rmiID = Common.PartyStartPopupAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyStartPopupAck,__rmiID);
 	}
@@ -331,7 +331,7 @@ namespace LobbyS2C
 	public bool PartyStartPopupNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte leader, Zenvavan.Common.Map.StageInfo kStageInfo)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4105;
+		Nettention.Proud.RmiID __rmiID = Common.PartyStartPopupNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,leader);
 		 Zenvavan.Marshaler.Write(__msg,kStageInfo);
@@ -340,7 +340,7 @@ namespace LobbyS2C
 	public bool PartyStartPopupNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,byte leader, Zenvavan.Common.Map.StageInfo kStageInfo)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4105;
+		Nettention.Proud.RmiID __rmiID = Common.PartyStartPopupNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,leader);
 		 Zenvavan.Marshaler.Write(__msg,kStageInfo);
@@ -350,14 +350,14 @@ namespace LobbyS2C
 	public bool PartyStartAcceptAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4106;
+		Nettention.Proud.RmiID __rmiID = Common.PartyStartAcceptAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PartyStartAcceptAck,__rmiID);
 	}
 	public bool PartyStartAcceptAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4106;
+		Nettention.Proud.RmiID __rmiID = Common.PartyStartAcceptAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PartyStartAcceptAck,__rmiID);
 	}
@@ -368,7 +368,7 @@ namespace LobbyS2C
 	public bool ProductionImmediatelyInfoAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int diamondCount)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4107;
+		Nettention.Proud.RmiID __rmiID = Common.ProductionImmediatelyInfoAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,diamondCount);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_ProductionImmediatelyInfoAck,__rmiID);
@@ -376,7 +376,7 @@ namespace LobbyS2C
 	public bool ProductionImmediatelyInfoAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,int diamondCount)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4107;
+		Nettention.Proud.RmiID __rmiID = Common.ProductionImmediatelyInfoAck;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,diamondCount);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ProductionImmediatelyInfoAck,__rmiID);
@@ -388,7 +388,7 @@ namespace LobbyS2C
 	public bool CompleteNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext, Zenvavan.Common.Item.CChunkCompleteInfo info)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4108;
+		Nettention.Proud.RmiID __rmiID = Common.CompleteNotify;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,info);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_CompleteNotify,__rmiID);
@@ -396,7 +396,7 @@ namespace LobbyS2C
 	public bool CompleteNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, Zenvavan.Common.Item.CChunkCompleteInfo info)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4108;
+		Nettention.Proud.RmiID __rmiID = Common.CompleteNotify;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,info);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_CompleteNotify,__rmiID);
@@ -410,7 +410,7 @@ namespace LobbyS2C
 	public bool StaminaNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int curStamina,int remainTime)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4109;
+		Nettention.Proud.RmiID __rmiID = Common.StaminaNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,curStamina);
 		 Marshaler.Write(__msg,remainTime);
@@ -419,7 +419,7 @@ namespace LobbyS2C
 	public bool StaminaNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,int curStamina,int remainTime)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4109;
+		Nettention.Proud.RmiID __rmiID = Common.StaminaNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,curStamina);
 		 Marshaler.Write(__msg,remainTime);
@@ -433,14 +433,14 @@ namespace LobbyS2C
 	public bool PremiumDaliyItemRecvAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4110;
+		Nettention.Proud.RmiID __rmiID = Common.PremiumDaliyItemRecvAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_PremiumDaliyItemRecvAck,__rmiID);
 	}
 	public bool PremiumDaliyItemRecvAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4110;
+		Nettention.Proud.RmiID __rmiID = Common.PremiumDaliyItemRecvAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_PremiumDaliyItemRecvAck,__rmiID);
 	}
@@ -452,14 +452,14 @@ namespace LobbyS2C
 	public bool ChargeDiaAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4111;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeDiaAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_ChargeDiaAck,__rmiID);
 	}
 	public bool ChargeDiaAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4111;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeDiaAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeDiaAck,__rmiID);
 	}
@@ -467,14 +467,14 @@ namespace LobbyS2C
 	public bool ChargeGoldAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4112;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeGoldAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_ChargeGoldAck,__rmiID);
 	}
 	public bool ChargeGoldAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4112;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeGoldAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeGoldAck,__rmiID);
 	}
@@ -482,14 +482,14 @@ namespace LobbyS2C
 	public bool ChargeStaminaAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4113;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeStaminaAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_ChargeStaminaAck,__rmiID);
 	}
 	public bool ChargeStaminaAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4113;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeStaminaAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeStaminaAck,__rmiID);
 	}
@@ -497,14 +497,14 @@ namespace LobbyS2C
 	public bool ChargeCoinAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4114;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeCoinAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_ChargeCoinAck,__rmiID);
 	}
 	public bool ChargeCoinAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4114;
+		Nettention.Proud.RmiID __rmiID = Common.ChargeCoinAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ChargeCoinAck,__rmiID);
 	}
@@ -512,14 +512,14 @@ namespace LobbyS2C
 	public bool ChargePotionAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4115;
+		Nettention.Proud.RmiID __rmiID = Common.ChargePotionAck;
 		__msg.Write(__rmiID);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_ChargePotionAck,__rmiID);
 	}
 	public bool ChargePotionAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4115;
+		Nettention.Proud.RmiID __rmiID = Common.ChargePotionAck;
 		__msg.Write(__rmiID);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ChargePotionAck,__rmiID);
 	}
@@ -531,7 +531,7 @@ namespace LobbyS2C
 	public bool ExpireNotify(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,byte type, int shopIndex, System.Guid securityKey)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4116;
+		Nettention.Proud.RmiID __rmiID = Common.ExpireNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,type);
 		 Marshaler.Write(__msg,shopIndex);
@@ -543,7 +543,7 @@ namespace LobbyS2C
 	public bool ExpireNotify(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext,byte type, int shopIndex, System.Guid securityKey)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4116;
+		Nettention.Proud.RmiID __rmiID = Common.ExpireNotify;
 		__msg.Write(__rmiID);
 		 Marshaler.Write(__msg,type);
 		 Marshaler.Write(__msg,shopIndex);
@@ -557,7 +557,7 @@ namespace LobbyS2C
 	public bool ItemProductionCompleteAck(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext, Zenvavan.Common.Item.CItem item)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4117;
+		Nettention.Proud.RmiID __rmiID = Common.ItemProductionCompleteAck;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,item);
 		return RmiSend(new Nettention.Proud.HostID[] { remote },rmiContext,__msg,RmiName_ItemProductionCompleteAck,__rmiID);
@@ -570,7 +570,7 @@ namespace LobbyS2C
 	public bool ItemProductionCompleteAck(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, Zenvavan.Common.Item.CItem item)
 	{
 		Nettention.Proud.Message __msg = new Nettention.Proud.Message();
-		Nettention.Proud.RmiID __rmiID = (Nettention.Proud.RmiID)4117;
+		Nettention.Proud.RmiID __rmiID = Common.ItemProductionCompleteAck;
 		__msg.Write(__rmiID);
 		 Zenvavan.Marshaler.Write(__msg,item);
 		return RmiSend(remotes,rmiContext,__msg,RmiName_ItemProductionCompleteAck,__rmiID);

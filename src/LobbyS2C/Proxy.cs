@@ -11,7 +11,7 @@ namespace LobbyS2C
             // 4016 is this call's wire ID. The receiving stub dispatches on this number alone, so
             // it must match the client's table. Changing it without the client makes the message
             // unreadable or routes it to another handler.
-            RmiID __id=(RmiID)4016;
+            RmiID __id=Common.QuestCompleteListNotify;
             // The ID has to be written first. The receiver reads the RmiID before anything else to
             // pick the handler that parses the rest of the body.
             __msg.Write((RmiID)__id); 
@@ -40,7 +40,7 @@ namespace LobbyS2C
             Message __msg=new Message();
             // This must stay equal to the ID in the single-host overload above. Both overloads
             // describe the same remote call, and the receiver cannot tell which one sent it.
-            RmiID __id=(RmiID)4016;
+            RmiID __id=Common.QuestCompleteListNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, questCompleteList); 
 
@@ -59,7 +59,7 @@ namespace LobbyS2C
             // The accept reply carries 4017, the next ID after QuestCompleteListNotify. The IDs in
             // this file run 4016 to 4041 with no gaps, so inserting a call in the middle would
             // shift every later one.
-            RmiID __id=(RmiID)4017;
+            RmiID __id=Common.QuestAcceptAck;
             __msg.Write((RmiID)__id); 
             // A full CQuest is sent back, not just an ID. This lets the client build the accepted
             // quest's state from this reply.
@@ -75,7 +75,7 @@ namespace LobbyS2C
             // marshal
             Message __msg=new Message();
             // Keep this in step with the single-host QuestAcceptAck ID.
-            RmiID __id=(RmiID)4017;
+            RmiID __id=Common.QuestAcceptAck;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, questInfo); 
 
@@ -89,7 +89,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4018;
+            RmiID __id=Common.QuestGiveUpAck;
             __msg.Write((RmiID)__id); 
             // Only the quest ID is sent for a give-up, as an int. The client has to drop its local
             // copy of that quest on its own.
@@ -104,7 +104,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4018;
+            RmiID __id=Common.QuestGiveUpAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, questID); 
 
@@ -118,7 +118,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4019;
+            RmiID __id=Common.QuestProgressNotify;
             __msg.Write((RmiID)__id); 
             // Progress reuses the CQuest shape sent by QuestAcceptAck, so a change to how CQuest
             // is marshalled affects both messages at once.
@@ -133,7 +133,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4019;
+            RmiID __id=Common.QuestProgressNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, questInfo); 
 
@@ -147,7 +147,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4020;
+            RmiID __id=Common.QuestCompleteAck;
             __msg.Write((RmiID)__id); 
             // Completion carries only the int quest ID, unlike the CChunkQuestComplete list sent
             // under 4016.
@@ -162,7 +162,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4020;
+            RmiID __id=Common.QuestCompleteAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, questID); 
 
@@ -176,7 +176,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4021;
+            RmiID __id=Common.StatNotify;
             __msg.Write((RmiID)__id); 
             // CStatInfo is written as one block by Zenvavan.Marshaler. Any field added to it changes
             // the layout of this message too.
@@ -191,7 +191,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4021;
+            RmiID __id=Common.StatNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, statInfo); 
 
@@ -205,7 +205,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4022;
+            RmiID __id=Common.SkillInfoNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, skillInfo); 
 
@@ -218,7 +218,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4022;
+            RmiID __id=Common.SkillInfoNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, skillInfo); 
 
@@ -232,7 +232,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4023;
+            RmiID __id=Common.InventorySlotNotify;
             __msg.Write((RmiID)__id); 
             // This sends the slot-count chunk, not item contents. Item contents travel separately
             // under 4024.
@@ -247,7 +247,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4023;
+            RmiID __id=Common.InventorySlotNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, invenSlotInfo); 
 
@@ -261,7 +261,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4024;
+            RmiID __id=Common.InventoryItemInfoNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, itemInfo); 
 
@@ -274,7 +274,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4024;
+            RmiID __id=Common.InventoryItemInfoNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, itemInfo); 
 
@@ -288,7 +288,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4025;
+            RmiID __id=Common.AcquireExpNotify;
             __msg.Write((RmiID)__id); 
             // curExp is the current total rather than the amount gained, judging by the name and
             // the single int. If the receiver adds it instead of assigning it, the total doubles.
@@ -303,7 +303,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4025;
+            RmiID __id=Common.AcquireExpNotify;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, curExp); 
 
@@ -317,7 +317,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4026;
+            RmiID __id=Common.LevelUpNotify;
             __msg.Write((RmiID)__id); 
             // Level is written before remainSP. The receiver must read them in this same order,
             // because both are plain values with no field tags.
@@ -336,7 +336,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4026;
+            RmiID __id=Common.LevelUpNotify;
             __msg.Write((RmiID)__id); 
             // Same order as the single-host overload: curLevel first, then remainSP.
             Nettention.Proud.Marshaler.Write(__msg, curLevel); 
@@ -352,7 +352,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4027;
+            RmiID __id=Common.SkillAcquireNotify;
             __msg.Write((RmiID)__id); 
             // The order on the wire is skill, resulting skill points, then return code. The
             // receiver reads the three in exactly this order.
@@ -372,7 +372,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4027;
+            RmiID __id=Common.SkillAcquireNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, skillInfo); 
             Nettention.Proud.Marshaler.Write(__msg, iResultSP); 
@@ -388,7 +388,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4028;
+            RmiID __id=Common.SkillEquipAck;
             __msg.Write((RmiID)__id); 
             // The layout is skillIndex (int), slot (byte), then the return code. SkillUnEquipAck
             // under 4029 uses the identical layout, so only the ID tells the two apart.
@@ -406,7 +406,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4028;
+            RmiID __id=Common.SkillEquipAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, skillIndex); 
             Nettention.Proud.Marshaler.Write(__msg, slot); 
@@ -422,7 +422,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4029;
+            RmiID __id=Common.SkillUnEquipAck;
             __msg.Write((RmiID)__id); 
             // The layout is identical to SkillEquipAck, so a mismatched RmiID would make the
             // client handle an unequip as an equip without any parse error.
@@ -439,7 +439,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4029;
+            RmiID __id=Common.SkillUnEquipAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, skillIndex); 
             Nettention.Proud.Marshaler.Write(__msg, slot); 
@@ -455,7 +455,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4030;
+            RmiID __id=Common.SkillLevelUpAck;
             __msg.Write((RmiID)__id); 
             // Here skillIndex is followed by an int skill-point total, not a byte slot. This
             // differs from the equip replies even though the first field is the same.
@@ -472,7 +472,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4030;
+            RmiID __id=Common.SkillLevelUpAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, skillIndex); 
             Nettention.Proud.Marshaler.Write(__msg, iResultSP); 
@@ -488,7 +488,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4031;
+            RmiID __id=Common.ItemInsertNotify;
             __msg.Write((RmiID)__id); 
             // Insert, update (4032) and the moves in 4034 all carry a whole CItem. Remove (4033)
             // carries only a tab and slot.
@@ -503,7 +503,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4031;
+            RmiID __id=Common.ItemInsertNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, itemInfo); 
 
@@ -517,7 +517,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4032;
+            RmiID __id=Common.ItemUpdateNotify;
             __msg.Write((RmiID)__id); 
             // Update sends the same CItem shape as insert. The receiver relies on the ID alone to
             // decide whether to add the item or replace it.
@@ -532,7 +532,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4032;
+            RmiID __id=Common.ItemUpdateNotify;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, itemInfo); 
 
@@ -546,7 +546,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4033;
+            RmiID __id=Common.ItemRemoveNotify;
             __msg.Write((RmiID)__id); 
             // An item to remove is identified by tab then slot, each one byte. The order must
             // match the client, because swapping the two bytes still parses cleanly but points at
@@ -563,7 +563,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4033;
+            RmiID __id=Common.ItemRemoveNotify;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, tab); 
             Nettention.Proud.Marshaler.Write(__msg, slot); 
@@ -578,7 +578,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4034;
+            RmiID __id=Common.ItemMoveAck;
             __msg.Write((RmiID)__id); 
             // Source is written before destination. Both slots are sent whole, so the client can
             // redraw both cells from this one reply.
@@ -594,7 +594,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4034;
+            RmiID __id=Common.ItemMoveAck;
             __msg.Write((RmiID)__id); 
             Zenvavan.Marshaler.Write(__msg, srcItem); 
             Zenvavan.Marshaler.Write(__msg, desItem); 
@@ -609,7 +609,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4035;
+            RmiID __id=Common.GameMoneyAck;
             __msg.Write((RmiID)__id); 
             // Money is sent as a signed int holding the balance. Values above int.MaxValue cannot
             // be carried.
@@ -624,7 +624,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4035;
+            RmiID __id=Common.GameMoneyAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, money); 
 
@@ -638,7 +638,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4036;
+            RmiID __id=Common.DiamondNotifyAck;
             __msg.Write((RmiID)__id); 
             // Diamond is also a signed int. It has its own ID, 4036, separate from game money.
             Nettention.Proud.Marshaler.Write(__msg, diamond); 
@@ -652,7 +652,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4036;
+            RmiID __id=Common.DiamondNotifyAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, diamond); 
 
@@ -666,7 +666,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4037;
+            RmiID __id=Common.ChangeJobAck;
             __msg.Write((RmiID)__id); 
             // Avatar is written before weapon. Both are plain ints, so reversing them on either
             // side goes unnoticed at parse time and only shows as wrong visuals.
@@ -682,7 +682,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4037;
+            RmiID __id=Common.ChangeJobAck;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, avatar); 
             Nettention.Proud.Marshaler.Write(__msg, weapon); 
@@ -697,7 +697,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4038;
+            RmiID __id=Common.ChangeAvatarNotify;
             __msg.Write((RmiID)__id); 
             // Only the avatar int is sent. ChangeJobAck under 4037 is the message that sends
             // avatar and weapon together.
@@ -712,7 +712,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4038;
+            RmiID __id=Common.ChangeAvatarNotify;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, avatar); 
 
@@ -726,7 +726,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4039;
+            RmiID __id=Common.ChangeWeaponNotify;
             __msg.Write((RmiID)__id); 
             // Only the weapon int is sent, with the same encoding as the weapon field in
             // ChangeJobAck.
@@ -741,7 +741,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4039;
+            RmiID __id=Common.ChangeWeaponNotify;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, weapon); 
 
@@ -755,7 +755,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4040;
+            RmiID __id=Common.SkillPointNotify;
             __msg.Write((RmiID)__id); 
             // This skill-point count is an int, unlike the byte remainSP in LevelUpNotify.
             Nettention.Proud.Marshaler.Write(__msg, remainSP); 
@@ -769,7 +769,7 @@ namespace LobbyS2C
         {
             // marshal
             Message __msg=new Message();
-            RmiID __id=(RmiID)4040;
+            RmiID __id=Common.SkillPointNotify;
             __msg.Write((RmiID)__id); 
             Nettention.Proud.Marshaler.Write(__msg, remainSP); 
 
@@ -786,7 +786,7 @@ namespace LobbyS2C
             // 4041 is the last ID in this file. This call has only a single-host overload, so
             // sending to several hosts means calling it once per host, and each call builds its
             // own Message.
-            RmiID __id=(RmiID)4041;
+            RmiID __id=Common.PartyAutoMatchAvailableStageAck;
             __msg.Write((RmiID)__id); 
             // PartyStageList goes through Zenvavan.Marshaler, so the client needs the matching reader
             // for that type to get the list back.

@@ -55,7 +55,7 @@ namespace PvPC2S
 			// Every message starts with its numeric RMI ID, followed by the parameters in a fixed
 			// order. The receiver reads the fields back in that same order, so reordering, adding
 			// or retyping a write changes the wire format.
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8001;
+			Nettention.Proud.RmiID rmiID = Common.RequestNextLogon;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The stage GUID is written before the credential. Swapping these two writes would
 			// still compile, because both are Guids, but the receiver would read each value as the
@@ -67,18 +67,18 @@ namespace PvPC2S
 			// The ID written into the message and the ID passed here must be the same number. The
 			// single-host overload wraps the target in a one-element array so both overloads share
 			// one send path.
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_RequestNextLogon, (Nettention.Proud.RmiID)8001);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_RequestNextLogon, Common.RequestNextLogon);
 		}
 		public bool RequestNextLogon(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, System.Guid kStageGuid, System.Guid credential )
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8001;
+			Nettention.Proud.RmiID rmiID = Common.RequestNextLogon;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, kStageGuid);
 			Nettention.Proud.Marshaler.Write(msg, credential);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_RequestNextLogon, (Nettention.Proud.RmiID)8001);
+			return RmiSend(remotes, rmiContext, msg, RmiName_RequestNextLogon, Common.RequestNextLogon);
 		}
 
 		/// <summary>
@@ -88,24 +88,24 @@ namespace PvPC2S
 		public bool Chat(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, Zenvavan.Common.Chat.Chatting message)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8002;
+			Nettention.Proud.RmiID rmiID = Common.Chat;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The chat payload is a single Chatting object written by the Zenvavan marshaler. Its
 			// internal layout is defined by that marshaler, not by this proxy.
 			Zenvavan.Marshaler.Write(msg, message);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_Chat, (Nettention.Proud.RmiID)8002);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_Chat, Common.Chat);
 		}
 		public bool Chat(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, Zenvavan.Common.Chat.Chatting message)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8002;
+			Nettention.Proud.RmiID rmiID = Common.Chat;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Zenvavan.Marshaler.Write(msg, message);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_Chat, (Nettention.Proud.RmiID)8002);
+			return RmiSend(remotes, rmiContext, msg, RmiName_Chat, Common.Chat);
 		}
 
 		/// <summary>
@@ -117,22 +117,22 @@ namespace PvPC2S
 			Message msg = new Message();
 			// Starting a game sends only the stage GUID. This is the same GUID type that
 			// RequestNextLogon sends as its first field.
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8003;
+			Nettention.Proud.RmiID rmiID = Common.StartGameReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, kStageGuid);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_StartGameReq, (Nettention.Proud.RmiID)8003);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_StartGameReq, Common.StartGameReq);
 		}
 		public bool StartGameReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, System.Guid kStageGuid)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8003;
+			Nettention.Proud.RmiID rmiID = Common.StartGameReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, kStageGuid);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_StartGameReq, (Nettention.Proud.RmiID)8003);
+			return RmiSend(remotes, rmiContext, msg, RmiName_StartGameReq, Common.StartGameReq);
 		}
 
 		/// <summary>
@@ -144,22 +144,22 @@ namespace PvPC2S
 			Message msg = new Message();
 			// The matching type is sent as a plain int. The receiver has to read it as a 4-byte
 			// integer, not as a byte or an enum of another width.
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8004;
+			Nettention.Proud.RmiID rmiID = Common.MatchingReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, PvPType);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_MatchingReq, (Nettention.Proud.RmiID)8004);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_MatchingReq, Common.MatchingReq);
 		}
 		public bool MatchingReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int PvPType)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8004;
+			Nettention.Proud.RmiID rmiID = Common.MatchingReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, PvPType);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_MatchingReq, (Nettention.Proud.RmiID)8004);
+			return RmiSend(remotes, rmiContext, msg, RmiName_MatchingReq, Common.MatchingReq);
 		}
 
 		/// <summary>
@@ -169,7 +169,7 @@ namespace PvPC2S
 		public bool CharacterAttackReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, ushort kTargetGuid, int iSkillID, int iActionID, int iHitID, byte btAdditionalDamage, UnityEngine.Vector3 vPos, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8005;
+			Nettention.Proud.RmiID rmiID = Common.CharacterAttackReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The attack payload is a ushort target, three ints, a byte, a Vector3 and a long, in
 			// this order. The target travels as 2 bytes, so target values above 65535 cannot be
@@ -188,12 +188,12 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_CharacterAttackReq, (Nettention.Proud.RmiID)8005);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_CharacterAttackReq, Common.CharacterAttackReq);
 		}
 		public bool CharacterAttackReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, ushort kTargetGuid, int iSkillID, int iActionID, int iHitID, byte btAdditionalDamage, UnityEngine.Vector3 vPos, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8005;
+			Nettention.Proud.RmiID rmiID = Common.CharacterAttackReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, kTargetGuid);
 			Nettention.Proud.Marshaler.Write(msg, iSkillID);
@@ -204,7 +204,7 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_CharacterAttackReq, (Nettention.Proud.RmiID)8005);
+			return RmiSend(remotes, rmiContext, msg, RmiName_CharacterAttackReq, Common.CharacterAttackReq);
 		}
 
 		/// <summary>
@@ -214,7 +214,7 @@ namespace PvPC2S
 		public bool CharacterMoveReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, UnityEngine.Vector3 vCurPos, float fCurDir, int iActionID, long tServerTime )
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8006;
+			Nettention.Proud.RmiID rmiID = Common.CharacterMoveReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// Movement sends the position first and the action ID third. The action-change request
 			// below sends the same four fields with the action ID first, so the two layouts are
@@ -225,12 +225,12 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_CharacterMoveReq, (Nettention.Proud.RmiID)8006);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_CharacterMoveReq, Common.CharacterMoveReq);
 		}
 		public bool CharacterMoveReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, UnityEngine.Vector3 vCurPos, float fCurDir, int iActionID, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8006;
+			Nettention.Proud.RmiID rmiID = Common.CharacterMoveReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Zenvavan.Marshaler.Write(msg, vCurPos);
 			Nettention.Proud.Marshaler.Write(msg, fCurDir);
@@ -238,7 +238,7 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_CharacterMoveReq, (Nettention.Proud.RmiID)8006);
+			return RmiSend(remotes, rmiContext, msg, RmiName_CharacterMoveReq, Common.CharacterMoveReq);
 		}
 
 		/// <summary>
@@ -248,7 +248,7 @@ namespace PvPC2S
 		public bool CharacterActionChangeReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int iActionID, UnityEngine.Vector3 vCurPos, float fCurDir, long tServerTime )
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8007;
+			Nettention.Proud.RmiID rmiID = Common.CharacterActionChangeReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The layout here is action ID, position, direction, then time. This differs from
 			// CharacterMoveReq even though the field types are the same.
@@ -258,12 +258,12 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_CharacterActionChangeReq, (Nettention.Proud.RmiID)8007);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_CharacterActionChangeReq, Common.CharacterActionChangeReq);
 		}
 		public bool CharacterActionChangeReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int iActionID, UnityEngine.Vector3 vCurPos, float fCurDir, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8007;
+			Nettention.Proud.RmiID rmiID = Common.CharacterActionChangeReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, iActionID);
 			Zenvavan.Marshaler.Write(msg, vCurPos);
@@ -271,7 +271,7 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_CharacterActionChangeReq, (Nettention.Proud.RmiID)8007);
+			return RmiSend(remotes, rmiContext, msg, RmiName_CharacterActionChangeReq, Common.CharacterActionChangeReq);
 		}
 
 		/// <summary>
@@ -281,7 +281,7 @@ namespace PvPC2S
 		public bool SkillUseReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, ushort userGuid, int skillindex)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8008;
+			Nettention.Proud.RmiID rmiID = Common.SkillUseReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The user GUID is a ushort here, as in the attack request, so it takes 2 bytes on the
 			// wire.
@@ -289,18 +289,18 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, skillindex);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_SkillUseReq, (Nettention.Proud.RmiID)8008);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_SkillUseReq, Common.SkillUseReq);
 		}
 		public bool SkillUseReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, ushort userGuid, int skillindex)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8008;
+			Nettention.Proud.RmiID rmiID = Common.SkillUseReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, userGuid);
 			Nettention.Proud.Marshaler.Write(msg, skillindex);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_SkillUseReq, (Nettention.Proud.RmiID)8008);
+			return RmiSend(remotes, rmiContext, msg, RmiName_SkillUseReq, Common.SkillUseReq);
 		}
 
 		/// <summary>
@@ -310,7 +310,7 @@ namespace PvPC2S
 		public bool ProjectileFireReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int iProjectileID, UnityEngine.Vector3 vPos, float fAngle, int iHitID, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8009;
+			Nettention.Proud.RmiID rmiID = Common.ProjectileFireReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The projectile ID comes first here, matching ProjectileExtictReq. A receiver can
 			// pair a fire message with its later extinction message by this value.
@@ -321,12 +321,12 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ProjectileFireReq, (Nettention.Proud.RmiID)8009);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ProjectileFireReq, Common.ProjectileFireReq);
 		}
 		public bool ProjectileFireReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int iProjectileID, UnityEngine.Vector3 vPos, float fAngle, int iHitID, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8009;
+			Nettention.Proud.RmiID rmiID = Common.ProjectileFireReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, iProjectileID);
 			Zenvavan.Marshaler.Write(msg, vPos);
@@ -335,7 +335,7 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_ProjectileFireReq, (Nettention.Proud.RmiID)8009);
+			return RmiSend(remotes, rmiContext, msg, RmiName_ProjectileFireReq, Common.ProjectileFireReq);
 		}
 
 		/// <summary>
@@ -345,7 +345,7 @@ namespace PvPC2S
 		public bool ProjectileExtictReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, int iProjectileID, byte btReason, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8010;
+			Nettention.Proud.RmiID rmiID = Common.ProjectileExtictReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, iProjectileID);
 			// The reason is a single byte, so only values 0 to 255 can be carried.
@@ -353,19 +353,19 @@ namespace PvPC2S
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ProjectileExtictReq, (Nettention.Proud.RmiID)8010);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ProjectileExtictReq, Common.ProjectileExtictReq);
 		}
 		public bool ProjectileExtictReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, int iProjectileID, byte btReason, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8010;
+			Nettention.Proud.RmiID rmiID = Common.ProjectileExtictReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, iProjectileID);
 			Nettention.Proud.Marshaler.Write(msg, btReason);
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_ProjectileExtictReq, (Nettention.Proud.RmiID)8010);
+			return RmiSend(remotes, rmiContext, msg, RmiName_ProjectileExtictReq, Common.ProjectileExtictReq);
 		}
 
 		/// <summary>
@@ -375,24 +375,24 @@ namespace PvPC2S
 		public bool ClientAliveSync(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, long tServerTime )
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8011;
+			Nettention.Proud.RmiID rmiID = Common.ClientAliveSync;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The keep-alive payload is only the time value. The message size stays constant
 			// however often this request is sent.
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ClientAliveSync, (Nettention.Proud.RmiID)8011);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ClientAliveSync, Common.ClientAliveSync);
 		}
 		public bool ClientAliveSync(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, long tServerTime)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8011;
+			Nettention.Proud.RmiID rmiID = Common.ClientAliveSync;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, tServerTime);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_ClientAliveSync, (Nettention.Proud.RmiID)8011);
+			return RmiSend(remotes, rmiContext, msg, RmiName_ClientAliveSync, Common.ClientAliveSync);
 		}
 
 		/// <summary>
@@ -402,24 +402,24 @@ namespace PvPC2S
 		public bool UseLanguageReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, byte language)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8012;
+			Nettention.Proud.RmiID rmiID = Common.UseLanguageReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The language travels as one byte. Any code set used here has to fit in the range 0
 			// to 255.
 			Nettention.Proud.Marshaler.Write(msg, language);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_UseLanguageReq, (Nettention.Proud.RmiID)8012);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_UseLanguageReq, Common.UseLanguageReq);
 		}
 		public bool UseLanguageReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, byte language)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8012;
+			Nettention.Proud.RmiID rmiID = Common.UseLanguageReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, language);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_UseLanguageReq, (Nettention.Proud.RmiID)8012);
+			return RmiSend(remotes, rmiContext, msg, RmiName_UseLanguageReq, Common.UseLanguageReq);
 		}
 
 		/// <summary>
@@ -431,20 +431,20 @@ namespace PvPC2S
 			// This request carries no payload beyond the RMI ID. The server can tell it apart from
 			// the other requests only by ID 8013.
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8013;
+			Nettention.Proud.RmiID rmiID = Common.RequestAlive;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_RequestAlive, (Nettention.Proud.RmiID)8013);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_RequestAlive, Common.RequestAlive);
 		}
 		public bool RequestAlive(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8013;
+			Nettention.Proud.RmiID rmiID = Common.RequestAlive;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_RequestAlive, (Nettention.Proud.RmiID)8013);
+			return RmiSend(remotes, rmiContext, msg, RmiName_RequestAlive, Common.RequestAlive);
 		}
 
 		/// <summary>
@@ -455,20 +455,20 @@ namespace PvPC2S
 		{
 			// This request also has no payload. Its ID 8014 alone identifies it.
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8014;
+			Nettention.Proud.RmiID rmiID = Common.ReturnToLobbyServerReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ReturnToLobbyServerReq, (Nettention.Proud.RmiID)8014);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_ReturnToLobbyServerReq, Common.ReturnToLobbyServerReq);
 		}
 		public bool ReturnToLobbyServerReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8014;
+			Nettention.Proud.RmiID rmiID = Common.ReturnToLobbyServerReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_ReturnToLobbyServerReq, (Nettention.Proud.RmiID)8014);
+			return RmiSend(remotes, rmiContext, msg, RmiName_ReturnToLobbyServerReq, Common.ReturnToLobbyServerReq);
 		}
 
 		/// <summary>
@@ -479,20 +479,20 @@ namespace PvPC2S
 		{
 			// This request has no payload. It is identified by ID 8015 alone.
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8015;
+			Nettention.Proud.RmiID rmiID = Common.PvPReadyReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_PvPReadyReq, (Nettention.Proud.RmiID)8015);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_PvPReadyReq, Common.PvPReadyReq);
 		}
 		public bool PvPReadyReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8015;
+			Nettention.Proud.RmiID rmiID = Common.PvPReadyReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_PvPReadyReq, (Nettention.Proud.RmiID)8015);
+			return RmiSend(remotes, rmiContext, msg, RmiName_PvPReadyReq, Common.PvPReadyReq);
 		}
 
 		/// <summary>
@@ -502,24 +502,24 @@ namespace PvPC2S
 		public bool FriendUserSearchInfoReq(Nettention.Proud.HostID remote, Nettention.Proud.RmiContext rmiContext, string targetName)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8016;
+			Nettention.Proud.RmiID rmiID = Common.FriendUserSearchInfoReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			// The string is written with the ProudNet marshaler, so its encoding and length prefix
 			// follow that library's string format.
 			Nettention.Proud.Marshaler.Write(msg, targetName);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_FriendUserSearchInfoReq, (Nettention.Proud.RmiID)8016);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_FriendUserSearchInfoReq, Common.FriendUserSearchInfoReq);
 		}
 		public bool FriendUserSearchInfoReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext, string targetName)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8016;
+			Nettention.Proud.RmiID rmiID = Common.FriendUserSearchInfoReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 			Nettention.Proud.Marshaler.Write(msg, targetName);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_FriendUserSearchInfoReq, (Nettention.Proud.RmiID)8016);
+			return RmiSend(remotes, rmiContext, msg, RmiName_FriendUserSearchInfoReq, Common.FriendUserSearchInfoReq);
 		}
 
 		/// <summary>
@@ -530,20 +530,20 @@ namespace PvPC2S
 		{
 			// This request has no payload. It is identified by ID 8017, the last ID in this block.
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8017;
+			Nettention.Proud.RmiID rmiID = Common.PvPReMatchReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_PvPReMatchReq, (Nettention.Proud.RmiID)8017);
+			return RmiSend(new Nettention.Proud.HostID[1] {remote}, rmiContext, msg, RmiName_PvPReMatchReq, Common.PvPReMatchReq);
 		}
 		public bool PvPReMatchReq(Nettention.Proud.HostID[] remotes, Nettention.Proud.RmiContext rmiContext)
 		{
 			Message msg = new Message();
-			Nettention.Proud.RmiID rmiID = (Nettention.Proud.RmiID)8017;
+			Nettention.Proud.RmiID rmiID = Common.PvPReMatchReq;
 			msg.Write((Nettention.Proud.RmiID)rmiID);
 
 
-			return RmiSend(remotes, rmiContext, msg, RmiName_PvPReMatchReq, (Nettention.Proud.RmiID)8017);
+			return RmiSend(remotes, rmiContext, msg, RmiName_PvPReMatchReq, Common.PvPReMatchReq);
 		}
 
 		/// <summary>

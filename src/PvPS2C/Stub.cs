@@ -502,7 +502,7 @@ namespace PvPS2C
 						// errorCode 5 produces "5,", and a message with no arguments produces an
 						// empty string.
 						notifyCallFromStubMessage += errorCode.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9001,RmiName_ErrorNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.ErrorNotify,RmiName_ErrorNotify, notifyCallFromStubMessage);
 					}
 					
 					// Only the profiling flag decides whether the before and after summaries are
@@ -511,7 +511,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9001;
+						beforeRmiSummary.rmiID = Common.ErrorNotify;
 						beforeRmiSummary.rmiName = RmiName_ErrorNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -535,7 +535,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9001;
+						afterRmiSummary.rmiID = Common.ErrorNotify;
 						afterRmiSummary.rmiName = RmiName_ErrorNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -569,13 +569,13 @@ namespace PvPS2C
 						// Uses the payload's own ToString, so how much detail the trace shows
 						// depends on that type.
 						notifyCallFromStubMessage += message.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9002,RmiName_Chat, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.Chat,RmiName_Chat, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9002;
+						beforeRmiSummary.rmiID = Common.Chat;
 						beforeRmiSummary.rmiName = RmiName_Chat;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -593,7 +593,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9002;
+						afterRmiSummary.rmiID = Common.Chat;
 						afterRmiSummary.rmiName = RmiName_Chat;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -620,13 +620,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += message.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9003,RmiName_ChatNotice, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.ChatNotice,RmiName_ChatNotice, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9003;
+						beforeRmiSummary.rmiID = Common.ChatNotice;
 						beforeRmiSummary.rmiName = RmiName_ChatNotice;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -644,7 +644,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9003;
+						afterRmiSummary.rmiID = Common.ChatNotice;
 						afterRmiSummary.rmiName = RmiName_ChatNotice;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -671,13 +671,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += noticeShout.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9004,RmiName_NoticeShoutNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.NoticeShoutNotify,RmiName_NoticeShoutNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9004;
+						beforeRmiSummary.rmiID = Common.NoticeShoutNotify;
 						beforeRmiSummary.rmiName = RmiName_NoticeShoutNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -695,7 +695,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9004;
+						afterRmiSummary.rmiID = Common.NoticeShoutNotify;
 						afterRmiSummary.rmiName = RmiName_NoticeShoutNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -722,13 +722,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += noticeShoutList.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9005,RmiName_NoticeShoutListNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.NoticeShoutListNotify,RmiName_NoticeShoutListNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9005;
+						beforeRmiSummary.rmiID = Common.NoticeShoutListNotify;
 						beforeRmiSummary.rmiName = RmiName_NoticeShoutListNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -746,7 +746,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9005;
+						afterRmiSummary.rmiID = Common.NoticeShoutListNotify;
 						afterRmiSummary.rmiName = RmiName_NoticeShoutListNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -777,13 +777,13 @@ namespace PvPS2C
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += reason.ToString()+",";
 						notifyCallFromStubMessage += eMoreReason.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9006,RmiName_NotifyNextLogonFailed, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.NotifyNextLogonFailed,RmiName_NotifyNextLogonFailed, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9006;
+						beforeRmiSummary.rmiID = Common.NotifyNextLogonFailed;
 						beforeRmiSummary.rmiName = RmiName_NotifyNextLogonFailed;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -801,7 +801,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9006;
+						afterRmiSummary.rmiID = Common.NotifyNextLogonFailed;
 						afterRmiSummary.rmiName = RmiName_NotifyNextLogonFailed;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -838,13 +838,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += Gamerguid.ToString()+",";
 						notifyCallFromStubMessage += charInfo.ToString()+",";
 						notifyCallFromStubMessage += kTWGuid.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9007,RmiName_NotifyNextLogonSuccess, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.NotifyNextLogonSuccess,RmiName_NotifyNextLogonSuccess, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9007;
+						beforeRmiSummary.rmiID = Common.NotifyNextLogonSuccess;
 						beforeRmiSummary.rmiName = RmiName_NotifyNextLogonSuccess;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -862,7 +862,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9007;
+						afterRmiSummary.rmiID = Common.NotifyNextLogonSuccess;
 						afterRmiSummary.rmiName = RmiName_NotifyNextLogonSuccess;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -889,13 +889,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += statInfo.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9008,RmiName_StatNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.StatNotify,RmiName_StatNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9008;
+						beforeRmiSummary.rmiID = Common.StatNotify;
 						beforeRmiSummary.rmiName = RmiName_StatNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -913,7 +913,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9008;
+						afterRmiSummary.rmiID = Common.StatNotify;
 						afterRmiSummary.rmiName = RmiName_StatNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -940,13 +940,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += skillInfo.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9009,RmiName_SkillInfoNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.SkillInfoNotify,RmiName_SkillInfoNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9009;
+						beforeRmiSummary.rmiID = Common.SkillInfoNotify;
 						beforeRmiSummary.rmiName = RmiName_SkillInfoNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -964,7 +964,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9009;
+						afterRmiSummary.rmiID = Common.SkillInfoNotify;
 						afterRmiSummary.rmiName = RmiName_SkillInfoNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -991,13 +991,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += itemInfo.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9010,RmiName_InventoryItemInfoNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.InventoryItemInfoNotify,RmiName_InventoryItemInfoNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9010;
+						beforeRmiSummary.rmiID = Common.InventoryItemInfoNotify;
 						beforeRmiSummary.rmiName = RmiName_InventoryItemInfoNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1015,7 +1015,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9010;
+						afterRmiSummary.rmiID = Common.InventoryItemInfoNotify;
 						afterRmiSummary.rmiName = RmiName_InventoryItemInfoNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1043,13 +1043,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += StageGuid.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9011,RmiName_MatchingNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.MatchingNotify,RmiName_MatchingNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9011;
+						beforeRmiSummary.rmiID = Common.MatchingNotify;
 						beforeRmiSummary.rmiName = RmiName_MatchingNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1067,7 +1067,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9011;
+						afterRmiSummary.rmiID = Common.MatchingNotify;
 						afterRmiSummary.rmiName = RmiName_MatchingNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1097,13 +1097,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += tServerTime.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9012,RmiName_StartGameAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.StartGameAck,RmiName_StartGameAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9012;
+						beforeRmiSummary.rmiID = Common.StartGameAck;
 						beforeRmiSummary.rmiName = RmiName_StartGameAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1121,7 +1121,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9012;
+						afterRmiSummary.rmiID = Common.StartGameAck;
 						afterRmiSummary.rmiName = RmiName_StartGameAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1150,13 +1150,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += tServerTime.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9013,RmiName_ServerTimeSyncNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.ServerTimeSyncNotify,RmiName_ServerTimeSyncNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9013;
+						beforeRmiSummary.rmiID = Common.ServerTimeSyncNotify;
 						beforeRmiSummary.rmiName = RmiName_ServerTimeSyncNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1174,7 +1174,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9013;
+						afterRmiSummary.rmiID = Common.ServerTimeSyncNotify;
 						afterRmiSummary.rmiName = RmiName_ServerTimeSyncNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1212,13 +1212,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += vCurPos.ToString()+",";
 						notifyCallFromStubMessage += fCurDir.ToString()+",";
 						notifyCallFromStubMessage += iActionID.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9014,RmiName_OtherCharEnterVisualRangeNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.OtherCharEnterVisualRangeNotify,RmiName_OtherCharEnterVisualRangeNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9014;
+						beforeRmiSummary.rmiID = Common.OtherCharEnterVisualRangeNotify;
 						beforeRmiSummary.rmiName = RmiName_OtherCharEnterVisualRangeNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1236,7 +1236,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9014;
+						afterRmiSummary.rmiID = Common.OtherCharEnterVisualRangeNotify;
 						afterRmiSummary.rmiName = RmiName_OtherCharEnterVisualRangeNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1273,13 +1273,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += iDamage.ToString()+",";
 						notifyCallFromStubMessage += needCoin.ToString()+",";
 						notifyCallFromStubMessage += needDia.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9015,RmiName_CharacterDieNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.CharacterDieNotify,RmiName_CharacterDieNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9015;
+						beforeRmiSummary.rmiID = Common.CharacterDieNotify;
 						beforeRmiSummary.rmiName = RmiName_CharacterDieNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1297,7 +1297,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9015;
+						afterRmiSummary.rmiID = Common.CharacterDieNotify;
 						afterRmiSummary.rmiName = RmiName_CharacterDieNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1343,13 +1343,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += bCritical.ToString()+",";
 						notifyCallFromStubMessage += iHitID.ToString()+",";
 						notifyCallFromStubMessage += curGage.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9016,RmiName_CharacterAttackAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.CharacterAttackAck,RmiName_CharacterAttackAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9016;
+						beforeRmiSummary.rmiID = Common.CharacterAttackAck;
 						beforeRmiSummary.rmiName = RmiName_CharacterAttackAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1367,7 +1367,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9016;
+						afterRmiSummary.rmiID = Common.CharacterAttackAck;
 						afterRmiSummary.rmiName = RmiName_CharacterAttackAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1391,13 +1391,13 @@ namespace PvPS2C
 					if (enableNotifyCallFromStub)
 					{
 						string notifyCallFromStubMessage = string.Empty;
-						NotifyCallFromStub((Nettention.Proud.RmiID)9017,RmiName_StageClearNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.StageClearNotify,RmiName_StageClearNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9017;
+						beforeRmiSummary.rmiID = Common.StageClearNotify;
 						beforeRmiSummary.rmiName = RmiName_StageClearNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1415,7 +1415,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9017;
+						afterRmiSummary.rmiID = Common.StageClearNotify;
 						afterRmiSummary.rmiName = RmiName_StageClearNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1443,13 +1443,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += kResult.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9018,RmiName_PvPResultNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.PvPResultNotify,RmiName_PvPResultNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9018;
+						beforeRmiSummary.rmiID = Common.PvPResultNotify;
 						beforeRmiSummary.rmiName = RmiName_PvPResultNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1467,7 +1467,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9018;
+						afterRmiSummary.rmiID = Common.PvPResultNotify;
 						afterRmiSummary.rmiName = RmiName_PvPResultNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1498,13 +1498,13 @@ namespace PvPS2C
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += userGuid.ToString()+",";
 						notifyCallFromStubMessage += value.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9019,RmiName_RecoveryHP, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.RecoveryHP,RmiName_RecoveryHP, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9019;
+						beforeRmiSummary.rmiID = Common.RecoveryHP;
 						beforeRmiSummary.rmiName = RmiName_RecoveryHP;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1522,7 +1522,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9019;
+						afterRmiSummary.rmiID = Common.RecoveryHP;
 						afterRmiSummary.rmiName = RmiName_RecoveryHP;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1557,13 +1557,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += skillindex.ToString()+",";
 						notifyCallFromStubMessage += curGage.ToString()+",";
 						notifyCallFromStubMessage += fSkillCoolTime.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9020,RmiName_SkillUseAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.SkillUseAck,RmiName_SkillUseAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9020;
+						beforeRmiSummary.rmiID = Common.SkillUseAck;
 						beforeRmiSummary.rmiName = RmiName_SkillUseAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1581,7 +1581,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9020;
+						afterRmiSummary.rmiID = Common.SkillUseAck;
 						afterRmiSummary.rmiName = RmiName_SkillUseAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1616,13 +1616,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += userGuid.ToString()+",";
 						notifyCallFromStubMessage += buffCode.ToString()+",";
 						notifyCallFromStubMessage += duration.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9021,RmiName_UserBuffStartNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.UserBuffStartNotify,RmiName_UserBuffStartNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9021;
+						beforeRmiSummary.rmiID = Common.UserBuffStartNotify;
 						beforeRmiSummary.rmiName = RmiName_UserBuffStartNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1640,7 +1640,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9021;
+						afterRmiSummary.rmiID = Common.UserBuffStartNotify;
 						afterRmiSummary.rmiName = RmiName_UserBuffStartNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1671,13 +1671,13 @@ namespace PvPS2C
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += userGuid.ToString()+",";
 						notifyCallFromStubMessage += buffCode.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9022,RmiName_UserBuffEndNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.UserBuffEndNotify,RmiName_UserBuffEndNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9022;
+						beforeRmiSummary.rmiID = Common.UserBuffEndNotify;
 						beforeRmiSummary.rmiName = RmiName_UserBuffEndNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1695,7 +1695,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9022;
+						afterRmiSummary.rmiID = Common.UserBuffEndNotify;
 						afterRmiSummary.rmiName = RmiName_UserBuffEndNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1742,13 +1742,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += fPreDir.ToString()+",";
 						notifyCallFromStubMessage += iActionID.ToString()+",";
 						notifyCallFromStubMessage += tServerTime.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9023,RmiName_OtherCharMoveNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.OtherCharMoveNotify,RmiName_OtherCharMoveNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9023;
+						beforeRmiSummary.rmiID = Common.OtherCharMoveNotify;
 						beforeRmiSummary.rmiName = RmiName_OtherCharMoveNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1766,7 +1766,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9023;
+						afterRmiSummary.rmiID = Common.OtherCharMoveNotify;
 						afterRmiSummary.rmiName = RmiName_OtherCharMoveNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1806,13 +1806,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += vCurPos.ToString()+",";
 						notifyCallFromStubMessage += fCurDir.ToString()+",";
 						notifyCallFromStubMessage += tServerTime.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9024,RmiName_OtherCharActionChangeNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.OtherCharActionChangeNotify,RmiName_OtherCharActionChangeNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9024;
+						beforeRmiSummary.rmiID = Common.OtherCharActionChangeNotify;
 						beforeRmiSummary.rmiName = RmiName_OtherCharActionChangeNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1830,7 +1830,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9024;
+						afterRmiSummary.rmiID = Common.OtherCharActionChangeNotify;
 						afterRmiSummary.rmiName = RmiName_OtherCharActionChangeNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1858,13 +1858,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += kCharGuid.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9025,RmiName_OtherCharLeaveVisualRangeNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.OtherCharLeaveVisualRangeNotify,RmiName_OtherCharLeaveVisualRangeNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9025;
+						beforeRmiSummary.rmiID = Common.OtherCharLeaveVisualRangeNotify;
 						beforeRmiSummary.rmiName = RmiName_OtherCharLeaveVisualRangeNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1882,7 +1882,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9025;
+						afterRmiSummary.rmiID = Common.OtherCharLeaveVisualRangeNotify;
 						afterRmiSummary.rmiName = RmiName_OtherCharLeaveVisualRangeNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1926,13 +1926,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += iWeaponID.ToString()+",";
 						notifyCallFromStubMessage += iLevel.ToString()+",";
 						notifyCallFromStubMessage += premiumCode.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9026,RmiName_OtherCharVisualChangeNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.OtherCharVisualChangeNotify,RmiName_OtherCharVisualChangeNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9026;
+						beforeRmiSummary.rmiID = Common.OtherCharVisualChangeNotify;
 						beforeRmiSummary.rmiName = RmiName_OtherCharVisualChangeNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -1950,7 +1950,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9026;
+						afterRmiSummary.rmiID = Common.OtherCharVisualChangeNotify;
 						afterRmiSummary.rmiName = RmiName_OtherCharVisualChangeNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -1993,13 +1993,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += fAngle.ToString()+",";
 						notifyCallFromStubMessage += iHitID.ToString()+",";
 						notifyCallFromStubMessage += tServerTime.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9027,RmiName_ProjectileFireAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.ProjectileFireAck,RmiName_ProjectileFireAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9027;
+						beforeRmiSummary.rmiID = Common.ProjectileFireAck;
 						beforeRmiSummary.rmiName = RmiName_ProjectileFireAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2017,7 +2017,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9027;
+						afterRmiSummary.rmiID = Common.ProjectileFireAck;
 						afterRmiSummary.rmiName = RmiName_ProjectileFireAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2054,13 +2054,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += iProjectileID.ToString()+",";
 						notifyCallFromStubMessage += btReason.ToString()+",";
 						notifyCallFromStubMessage += tServerTime.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9028,RmiName_ProjectileExtictAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.ProjectileExtictAck,RmiName_ProjectileExtictAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9028;
+						beforeRmiSummary.rmiID = Common.ProjectileExtictAck;
 						beforeRmiSummary.rmiName = RmiName_ProjectileExtictAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2078,7 +2078,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9028;
+						afterRmiSummary.rmiID = Common.ProjectileExtictAck;
 						afterRmiSummary.rmiName = RmiName_ProjectileExtictAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2106,13 +2106,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += iMsg.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9029,RmiName_PopupMsgNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.PopupMsgNotify,RmiName_PopupMsgNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9029;
+						beforeRmiSummary.rmiID = Common.PopupMsgNotify;
 						beforeRmiSummary.rmiName = RmiName_PopupMsgNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2130,7 +2130,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9029;
+						afterRmiSummary.rmiID = Common.PopupMsgNotify;
 						afterRmiSummary.rmiName = RmiName_PopupMsgNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2154,13 +2154,13 @@ namespace PvPS2C
 					if (enableNotifyCallFromStub)
 					{
 						string notifyCallFromStubMessage = string.Empty;
-						NotifyCallFromStub((Nettention.Proud.RmiID)9030,RmiName_NotifyUnauthedAccess, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.NotifyUnauthedAccess,RmiName_NotifyUnauthedAccess, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9030;
+						beforeRmiSummary.rmiID = Common.NotifyUnauthedAccess;
 						beforeRmiSummary.rmiName = RmiName_NotifyUnauthedAccess;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2178,7 +2178,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9030;
+						afterRmiSummary.rmiID = Common.NotifyUnauthedAccess;
 						afterRmiSummary.rmiName = RmiName_NotifyUnauthedAccess;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2210,13 +2210,13 @@ namespace PvPS2C
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += lobbyServerAddr.ToString()+",";
 						notifyCallFromStubMessage += recommandChannel.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9031,RmiName_ReturnToLobbyServerAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.ReturnToLobbyServerAck,RmiName_ReturnToLobbyServerAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9031;
+						beforeRmiSummary.rmiID = Common.ReturnToLobbyServerAck;
 						beforeRmiSummary.rmiName = RmiName_ReturnToLobbyServerAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2234,7 +2234,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9031;
+						afterRmiSummary.rmiID = Common.ReturnToLobbyServerAck;
 						afterRmiSummary.rmiName = RmiName_ReturnToLobbyServerAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2258,13 +2258,13 @@ namespace PvPS2C
 					if (enableNotifyCallFromStub)
 					{
 						string notifyCallFromStubMessage = string.Empty;
-						NotifyCallFromStub((Nettention.Proud.RmiID)9032,RmiName_PvPReadyAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.PvPReadyAck,RmiName_PvPReadyAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9032;
+						beforeRmiSummary.rmiID = Common.PvPReadyAck;
 						beforeRmiSummary.rmiName = RmiName_PvPReadyAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2282,7 +2282,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9032;
+						afterRmiSummary.rmiID = Common.PvPReadyAck;
 						afterRmiSummary.rmiName = RmiName_PvPReadyAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2306,13 +2306,13 @@ namespace PvPS2C
 					if (enableNotifyCallFromStub)
 					{
 						string notifyCallFromStubMessage = string.Empty;
-						NotifyCallFromStub((Nettention.Proud.RmiID)9033,RmiName_PvPStartNofify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.PvPStartNofify,RmiName_PvPStartNofify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9033;
+						beforeRmiSummary.rmiID = Common.PvPStartNofify;
 						beforeRmiSummary.rmiName = RmiName_PvPStartNofify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2330,7 +2330,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9033;
+						afterRmiSummary.rmiID = Common.PvPStartNofify;
 						afterRmiSummary.rmiName = RmiName_PvPStartNofify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2358,13 +2358,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += rankerDetail.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9034,RmiName_PvPJoinUserInfoNotify, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.PvPJoinUserInfoNotify,RmiName_PvPJoinUserInfoNotify, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9034;
+						beforeRmiSummary.rmiID = Common.PvPJoinUserInfoNotify;
 						beforeRmiSummary.rmiName = RmiName_PvPJoinUserInfoNotify;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2382,7 +2382,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9034;
+						afterRmiSummary.rmiID = Common.PvPJoinUserInfoNotify;
 						afterRmiSummary.rmiName = RmiName_PvPJoinUserInfoNotify;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2455,13 +2455,13 @@ namespace PvPS2C
 						notifyCallFromStubMessage += townIndex.ToString()+",";
 						notifyCallFromStubMessage += lobbyChannel.ToString()+",";
 						notifyCallFromStubMessage += premiumCode.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9035,RmiName_FriendUserSearchInfoAck, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.FriendUserSearchInfoAck,RmiName_FriendUserSearchInfoAck, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9035;
+						beforeRmiSummary.rmiID = Common.FriendUserSearchInfoAck;
 						beforeRmiSummary.rmiName = RmiName_FriendUserSearchInfoAck;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2481,7 +2481,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9035;
+						afterRmiSummary.rmiID = Common.FriendUserSearchInfoAck;
 						afterRmiSummary.rmiName = RmiName_FriendUserSearchInfoAck;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
@@ -2509,13 +2509,13 @@ namespace PvPS2C
 					{
 						string notifyCallFromStubMessage = string.Empty;
 						notifyCallFromStubMessage += resultCode.ToString()+",";
-						NotifyCallFromStub((Nettention.Proud.RmiID)9036,RmiName_PvPMatchingResult, notifyCallFromStubMessage);
+						NotifyCallFromStub(Common.PvPMatchingResult,RmiName_PvPMatchingResult, notifyCallFromStubMessage);
 					}
 					
 					if(enableStubProfiling)
 					{
 						BeforeRmiSummary beforeRmiSummary = new BeforeRmiSummary();
-						beforeRmiSummary.rmiID = (Nettention.Proud.RmiID)9036;
+						beforeRmiSummary.rmiID = Common.PvPMatchingResult;
 						beforeRmiSummary.rmiName = RmiName_PvPMatchingResult;
 						beforeRmiSummary.hostID = remote;
 						beforeRmiSummary.hostTag = hostTag;
@@ -2533,7 +2533,7 @@ namespace PvPS2C
 					if(enableStubProfiling)
 					{
 						AfterRmiSummary afterRmiSummary = new AfterRmiSummary();
-						afterRmiSummary.rmiID = (Nettention.Proud.RmiID)9036;
+						afterRmiSummary.rmiID = Common.PvPMatchingResult;
 						afterRmiSummary.rmiName = RmiName_PvPMatchingResult;
 						afterRmiSummary.hostID = remote;
 						afterRmiSummary.hostTag = hostTag;
