@@ -79,7 +79,7 @@ namespace Zenvavan.Framework
             string i_strProjectPath)
         {
             // The output folder must exist before FileMode.Create can open the file.
-            CreateDirectory(i_strOutputPath);
+            AssetsInfo.CreateDirectory(i_strOutputPath);
             using (FileStream fsOutStream = new FileStream(i_strOutputPath, FileMode.Create))
             {
                 using (ZipOutputStream cdst = new ZipOutputStream(fsOutStream))
@@ -243,26 +243,6 @@ namespace Zenvavan.Framework
             }
 
             return true;
-        }
-
-        /// <summary>
-        /// Drops the last path segment and creates the missing parents from the top down, so
-        /// "a/b/c.zip" creates "a" and then "a/b". The path must contain a slash or backslash, or
-        /// Substring throws.
-        /// </summary>
-        private static void CreateDirectory(string i_strDirectoryPath)
-        {
-            string strDirectory = i_strDirectoryPath.Replace('\\', '/');
-            strDirectory = strDirectory.Substring(0, strDirectory.LastIndexOf('/'));
-
-            if (!Directory.Exists(strDirectory))
-            {
-                if (strDirectory.LastIndexOf('/') >= 0)
-                {
-                    CreateDirectory(strDirectory);
-                }
-                Directory.CreateDirectory(strDirectory);
-            }
         }
     }
 

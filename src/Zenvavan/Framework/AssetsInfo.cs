@@ -305,8 +305,9 @@ namespace Zenvavan.Framework
         }
 
         /// <summary>
-        /// Same recursive parent creation as in AssetPacker: "a/b/x.xml" creates "a" and then
-        /// "a/b".
+        /// Drops the last path segment and creates the missing parents from the top down, so
+        /// "a/b/x.xml" creates "a" and then "a/b". The path must contain a slash or backslash, or
+        /// Substring throws.
         /// </summary>
         public static void CreateDirectory(string i_strDirectoryPath)
         {

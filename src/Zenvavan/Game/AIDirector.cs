@@ -124,7 +124,6 @@ namespace Zenvavan.Game
 			Destroy(this.gameObject);
 			bEnd = true;
 			yield return 0;
-			bEnd = true;
 		}
 	}
 }

@@ -411,9 +411,7 @@ namespace Zenvavan.Game.UI
 
         public UIIndicator popupIndicatorMonster()
         {
-            UIIndicator cIndicatorMonster = onPopupIndicatorMonster();
-            
-            return cIndicatorMonster;
+            return onPopupIndicatorMonster();
         }
 
         public void recycleIndicator( UIIndicator i_indicator )

@@ -190,7 +190,7 @@ namespace Zenvavan.Framework.Network.DataClass
             }
 
             // Items already at maximum are refused locally with an error and no request is sent.
-            if (m_selectItem != null && m_selectItem.pIsMaxReinforce )
+            if (m_selectItem.pIsMaxReinforce )
             {
                 PopupMessage.errorNotify( ERROR_CODE.ERROR_ITEM_CANNOT_ENCHANT );
 

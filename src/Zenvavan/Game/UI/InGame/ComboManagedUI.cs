@@ -63,18 +63,7 @@ namespace Zenvavan.Game.UI.InGame
             // nClass becomes the base entry of the hero's tens group, e.g. 11, 21 or 31, so the
             // counts are read for that base entry and for base+1 and base+2.
             nSelect = nClass / 10;
-            if (nSelect == 1)
-            {
-                nClass = 11;
-            }
-            else if (nSelect == 2)
-            {
-                nClass = 21;
-            }
-            else
-            {
-                nClass = nSelect * 10 + 1;
-            }
+            nClass = nSelect * 10 + 1;
 
             // Pool size is the base count plus the larger of the two follow-up counts. For
             // example, base 5 with 3 and 4 gives 9 rows. FillClassCombo indexes this pool, so it
