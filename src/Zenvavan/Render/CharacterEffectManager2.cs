@@ -335,8 +335,10 @@ namespace Zenvavan.Render
                         l_cPlayers.Remove(null);
                     }
 
-                    // A non-null player is not removed here, so the list only shrinks if
-                    // DestroyPlayer leads to OnEffectDestroy removing it.
+                    l_cPlayers.Remove(player);
+
+                    // Removing items invalidates the enumerator, so a fresh one is taken after
+                    // each removal and the loop continues until the list is empty.
                     l_cIterator = m_dicStatePlayer[i_strStateName].GetEnumerator();
                 }
             }
@@ -344,8 +346,8 @@ namespace Zenvavan.Render
 
         public bool IsPlayState(string i_strStateName)
         {
-            // True while an entry exists, even if its list of players is empty.
-            return (m_dicStatePlayer.ContainsKey(i_strStateName));
+            // True while the state has players; OnEndState leaves its entry with an empty list.
+            return (m_dicStatePlayer.ContainsKey(i_strStateName) && m_dicStatePlayer[i_strStateName].Count > 0);
         }
 
         public void OnHitSound(string i_strHitID, Transform i_trEmitter, string i_strWeaponMaterial )
