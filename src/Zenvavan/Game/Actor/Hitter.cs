@@ -115,6 +115,7 @@ namespace Zenvavan.Game.Actor
                 // Every damaged target is recorded, whether or not OnDamage returned true, so
                 // later checks skip it unless multi-hit is enabled.
                 this.m_liHitGuid.Add(i_cActor.m_cActor.pTWGuid);
+                this.m_nTotalHitCount++;
             });
             // An explosion damages once and ends, whether or not the cap was reached.
             if (HitCheck.E_TYPE.FIRE_EXPLOSION == this.m_cHitcheck.m_Type)
@@ -186,10 +187,11 @@ namespace Zenvavan.Game.Actor
                 {
                     list.AddRange(Physics.OverlapSphere(base.transform.position, this.m_cHitcheck.m_ExplosionRadius, num));
                 }
-                num = Util.GetLayerMask("Collider");
+                num |= Util.GetLayerMask("Collider");
                 if ((list.Count == 0) && (Physics.OverlapSphere(base.transform.position, this.m_fDetectedRadius, num).Length > 0))
                 {
-                    // This second gather uses the Collider-only mask left in num.
+                    // This second gather adds the Collider layer to the actor mask in num, so the
+                    // actors within the explosion radius are damaged too.
                     list.AddRange(Physics.OverlapSphere(base.transform.position, this.m_cHitcheck.m_ExplosionRadius, num));
                 }
             }
