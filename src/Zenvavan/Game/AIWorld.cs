@@ -725,7 +725,8 @@ namespace Zenvavan.Game
                 if (!m_isBossDiying)
                 {
                     Time.timeScale = 1f;
-                    pBGM.bossDie();
+                    if (null != pBGM)
+                        pBGM.bossDie();
                 }
             }
         }
@@ -873,7 +874,7 @@ namespace Zenvavan.Game
                 createAI.pCurrentHP = m_MaxHP;
 
                 // Boss grade and above switches the stage music to the boss track.
-                if ((int)createAI.pGrade >= (int)eAIGrade.Boss)
+                if ((int)createAI.pGrade >= (int)eAIGrade.Boss && null != AIWorld.instance.pBGM)
                 {
                     AIWorld.instance.pBGM.bossAppear();
                 }
