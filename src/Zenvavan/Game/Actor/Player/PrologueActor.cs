@@ -507,8 +507,8 @@ namespace Zenvavan.Game.Actor.Player {
 			cSkill.gameObject.SetActive(false);
 
 			// Waits until the first combo skill reaches its cutting window, where a follow-up can
-			// interrupt it.
-			while( pManager.GetCurrentAction().IsEnableCuttingTime() == false)
+			// interrupt it, or ends before it.
+			while( pManager.GetCurrentAction() != null && pManager.GetCurrentAction().IsEnableCuttingTime() == false)
 			{
 				yield return 0;
 			}
