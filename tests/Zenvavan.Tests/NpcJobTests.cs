@@ -170,6 +170,12 @@ namespace Zenvavan.Tests
 				host.Type("click " + POPUP + "ChargeBuy(Clone)/OK");
 				host.WaitFor("Ingame(Clone)/Resources/Gold = 1320");
 				Assert.Equal(10, (int)hero.m_items.Find(item => item.m_code == SMALL_POTION).m_count);
+				// she sells no gems: Buy on the empty tab asks nothing
+				host.Type("click " + SHOP + "MenuTabs/Gem");
+				host.Type("click " + SHOP + "Buy");
+				host.Type("click " + SHOP + "MenuTabs/Equip");
+				Assert.DoesNotContain("ChargeBuy(Clone)", host.WaitFor(SHOP + "ItemCompare/Select/Name = Short Sword"));
+				Assert.DoesNotContain("NullReferenceException", host.Printed);
 			}
 		}
 

@@ -510,7 +510,9 @@ namespace Zenvavan.Game.UI
         public void ShopNpcItemBuy()
         {
             // Shows a confirmation with the item's price, and the buy request goes out only on
-            // confirm.
+            // confirm. With nothing selected (an empty tab) there is nothing to buy.
+            if (null == m_selectedItem)
+                return;
             PopupMessage.comfimChageShopCash(OnShopNpcItemBuyPopUp, m_selectedItem.pShopMoney);
         }
 
