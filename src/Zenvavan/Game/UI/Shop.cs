@@ -99,6 +99,15 @@ namespace Zenvavan.Game.UI
 
         }
 
+        void OnDestroy()
+        {
+            if (Zenvavan.Core.BaseMonoSingleton<Framework.NetworkManager>.IsInstance())
+            {
+                Zenvavan.Core.BaseMonoSingleton<Framework.NetworkManager>.instance.pLobbyClient.RemoveListener(this);
+                Zenvavan.Core.BaseMonoSingleton<Framework.NetworkManager>.instance.pBattleClient.RemoveListener(this);
+            }
+        }
+
         // Update is called once per frame
         void Update()
         {
