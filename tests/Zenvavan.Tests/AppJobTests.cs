@@ -263,6 +263,18 @@ namespace Zenvavan.Tests
 			}
 		}
 
+		[Fact]
+		public void ALanguageWithNoTextOfItsOwnReadsTheEnglishText()
+		{
+			using (HostSession host = new HostSession())
+			{
+				// French, saved on a French device: the tables have no French column
+				File.WriteAllText(Path.Combine(host.m_persistent, "PlayerPrefs.json"), "{\"Localizer Language\":" + (int)Zenvavan.Framework.Localizer.eLanguage.French + "}");
+				StartJobTests.LogIn(host);
+				host.WaitFor("LoginScene/SelectServer/Servers/Server(Clone)/Name = Greenvale");
+			}
+		}
+
 		/// <summary>From the open menu, Settings' region choice: Asia, selected.</summary>
 		static void ChooseAsiaInSettings(HostSession host)
 		{

@@ -118,7 +118,7 @@ namespace Zenvavan.Framework {
 		}		
 	
 		/// <summary>
-		/// Languages without a case, such as French, get an empty key.
+		/// French has no column of its own and reads the English one.
 		/// </summary>
 		private string onGetKey() {
 			string strKey = string.Empty;
@@ -132,6 +132,7 @@ namespace Zenvavan.Framework {
 			case eLanguage.Spanish:				strKey = "SPA";			break;
 			case eLanguage.Portuguese:			strKey = "POR";			break;
 			case eLanguage.German:				strKey = "GER";			break;
+			case eLanguage.French:				strKey = "ENG";			break;
 			}
 			return strKey;
 		}
