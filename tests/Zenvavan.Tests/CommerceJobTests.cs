@@ -223,6 +223,12 @@ namespace Zenvavan.Tests
 				host.Type("click " + SETTING + "LootRare");
 				screen = host.WaitFor(SETTING + "LootRare/Check/Label = On");
 				Assert.DoesNotContain(SETTING + "LootHigh/Check", screen);
+				// cash potions, chosen with auto use off, turn it on
+				host.Type("click " + SETTING + "Potion");
+				host.Type("click " + SETTING + "CashPotion");
+				host.WaitFor("button " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				host.Type("click " + POPUP + "MessageBox(Clone)/Buttons/OkCancel/OK");
+				Assert.Contains(SETTING + "Potion/Check/Label = On", host.WaitFor(SETTING + "CashPotion/Check/Label = On"));
 			}
 		}
 

@@ -20,13 +20,15 @@ namespace Zenvavan.Game.UI
 		}
 
 		/// <summary>
-		/// Checked means cash potions; unchecked falls back to normal potions, not to none.
+		/// Checked means cash potions, which turns auto use on; unchecked falls back to normal
+		/// potions, not to none.
 		/// </summary>
 		void onToggle()
 		{
 			pCheck = !pCheck;
 			if (pCheck)
 			{
+				if (null != m_ui)	m_ui.pCheck = true;
 				PremiumInfo.instance.pAutoUsePotionType = eAutoUsePotion.E_CASH_USE;
 			}
 			else
