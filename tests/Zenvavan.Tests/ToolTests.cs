@@ -82,6 +82,10 @@ namespace Zenvavan.Tests
 				// the tables' dotted floats, read where the decimal mark is a comma
 				InGerman(() => cTable.load(Path.Combine(HostSession.Root, "data", "tables", name)));
 				Assert.NotEmpty(cTable.indices);
+				// reLoad reads the same file again, row for row
+				int count = cTable.indices.Length;
+				InGerman(cTable.reLoad);
+				Assert.Equal(count, cTable.indices.Length);
 				foreach (int code in cTable.indices)
 				{
 					IRow row = (IRow)cTable.GetType().GetMethod("getRow").Invoke(cTable, new object[] { code });

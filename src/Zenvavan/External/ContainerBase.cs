@@ -228,11 +228,13 @@ namespace Zenvavan.External
 
 		public override void reLoad()
 		{
-			// unLoad clears the path list, so the foreach below has nothing left to iterate over.
+			// unLoad clears the path list, and load adds each path again, so the paths are
+			// taken first.
+			string[] arPaths = m_currentPaths.ToArray();
 			unLoad();
-			if (null != m_currentPaths)
+			if (null != arPaths)
 			{
-				foreach(var path in m_currentPaths)
+				foreach(var path in arPaths)
 				{
 					load(path);
 				}
