@@ -260,6 +260,8 @@ namespace Zenvavan.Framework.Network.DataClass
 
                 TimeSpan timeSpan = nextTime.Subtract(currentTime);
                 m_strChargeTime = string.Format("{0:D2}h {1:D2}m {2:D2}s", timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
+                m_secStartTime = Time.realtimeSinceStartup;
+                m_secStartRemainTime = timeSpan.TotalSeconds;
             }
 
             protected float m_secStartTime;
